@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace com.calranex.cti.client
+{
+	/// <summary>
+	/// Both fields stay null when the parameterless constructor is used.
+	/// </summary>
+	public class CCNPickupGroup : java.lang.Object
+	{
+		public string pickupGroupNumber;
+
+		public string pickupGroupPartition;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public CCNPickupGroup()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public CCNPickupGroup(string str1, string str2)
+		{
+			pickupGroupNumber = str1;
+			pickupGroupPartition = str2;
+		}
+	}
+}

@@ -1,0 +1,78 @@
+using java.lang;
+
+namespace com.calranex.cti.client.implementation
+{
+	/// <summary>
+	/// One-shot thread that resets a device's active remote destination.
+	/// </summary>
+	internal sealed class ag : Thread
+	{
+		internal Device device;
+
+		internal string destination;
+
+		internal string threadName;
+
+		private readonly Provider provider;
+
+		internal ag(Provider provider, Device device, string destination)
+		{
+			this.provider = provider;
+			this.device = null;
+			this.destination = null;
+			this.threadName = "ResetActiveRDThread";
+			this.device = device;
+			this.destination = destination;
+			base.setName(this.threadName);
+		}
+
+		public sealed override string toString()
+		{
+			return new StringBuffer().append(this.provider).append(" ").append(Provider.O(this.provider)).toString();
+		}
+
+		public sealed override void run()
+		{
+			try
+			{
+				if (this.device != null)
+				{
+					if (this.provider.zf.miscDebugTraceEnabled())
+					{
+						this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" ").append(this.device.getName()).append(": ResetActiveRDThread starting up").toString());
+					}
+					// The flag stays set for the whole attempt and is cleared in finally, even on
+					// failure or a null device.
+					Provider.C(this.provider, true);
+					try
+					{
+						this.device.setActiveRemoteDestination(this.destination, true);
+					}
+					catch (CCNException ex)
+					{
+						int i = ex.getHResult();
+						if (this.provider.zf.protocolDebugTraceEnabled())
+						{
+							this.provider.zf.protocolDebugTrace(new StringBuffer().append(this).append(" ").append(this.device.getName()).append(": ResetActiveRDThread: Error in resetting active RD (").append(this.destination).append("):").append(i).toString());
+						}
+					}
+				}
+				else
+				{
+					if (this.provider.zf.protocolDebugTraceEnabled())
+					{
+						this.provider.zf.protocolDebugTrace(new StringBuffer().append(this).append(": ResetActiveRDThread: ERROR!! dev is NULL?!").toString());
+					}
+				}
+			}
+			finally
+			{
+				if (this.device != null && this.provider.zf.miscDebugTraceEnabled())
+				{
+					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" ").append(this.device.getName()).append(": ResetActiveRDThread exiting").toString());
+				}
+				Provider.C(this.provider, false);
+			}
+		}
+	}
+}

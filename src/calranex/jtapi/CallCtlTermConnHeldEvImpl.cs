@@ -1,0 +1,41 @@
+using System.Runtime.CompilerServices;
+using IKVM.Attributes;
+using IKVM.Runtime;
+using ikvm.@internal;
+using cli = System.Runtime.CompilerServices;
+
+namespace com.calranex.jtapi
+{
+    /// <summary>
+    /// Terminal-connection event reporting the held state.
+    /// </summary>
+    [Implements(new string[] { "javax.telephony.callcontrol.events.CallCtlTermConnHeldEv" })]
+    [SourceFile("CTQF")]
+    public sealed class CallCtlTermConnHeldEvImpl : CallCtlTermConnEvImpl, javax.telephony.callcontrol.events.CallCtlTermConnHeldEv, javax.telephony.callcontrol.events.CallCtlTermConnEv, javax.telephony.callcontrol.events.CallCtlCallEv, javax.telephony.callcontrol.events.CallCtlEv, javax.telephony.events.Ev, javax.telephony.events.CallEv, javax.telephony.events.TermConnEv
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [SpecialName]
+        public static void clg()
+        {
+        }
+
+        // Passes "CallCtlTermConnHeldEv" as the name string to CallCtlTermConnEvImpl.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal CallCtlTermConnHeldEvImpl(javax.telephony.TerminalConnection tc, int cause, int metaCode, javax.telephony.Address callingTerminalName, javax.telephony.Terminal callingTerminal, javax.telephony.Address calledAddress, javax.telephony.Address lastRedirectedAddress, int callType, int trunkUsed) : base("CallCtlTermConnHeldEv", tc, cause, metaCode, callingTerminalName, callingTerminal, calledAddress, lastRedirectedAddress, callType, trunkUsed)
+        {
+        }
+
+        public sealed override int getID()
+        {
+            // Fixed event number 216; it must stay unique among these event classes.
+            return 216;
+        }
+
+        [HideFromJava]
+        static CallCtlTermConnHeldEvImpl()
+        {
+            // Makes CallCtlTermConnEvImpl initialise before this class.
+            CallCtlTermConnEvImpl.clf();
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Runtime.CompilerServices;
+using IKVM.Attributes;
+using IKVM.Runtime;
+using ikvm.@internal;
+using cli = System.Runtime.CompilerServices;
+
+namespace com.calranex.jtapi
+{
+    /// <summary>
+    /// Terminal-connection event reporting the talking state.
+    /// </summary>
+    [Implements(new string[] { "javax.telephony.callcontrol.events.CallCtlTermConnTalkingEv" })]
+    [SourceFile("CTQF")]
+    public sealed class CallCtlTermConnTalkingEvImpl : CallCtlTermConnEvImpl, javax.telephony.callcontrol.events.CallCtlTermConnTalkingEv, javax.telephony.callcontrol.events.CallCtlTermConnEv, javax.telephony.callcontrol.events.CallCtlCallEv, javax.telephony.callcontrol.events.CallCtlEv, javax.telephony.events.Ev, javax.telephony.events.CallEv, javax.telephony.events.TermConnEv
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [SpecialName]
+        public static void clj()
+        {
+        }
+
+        // Passes "CallCtlTermConnTalkingEv" as the name string to CallCtlTermConnEvImpl.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal CallCtlTermConnTalkingEvImpl(javax.telephony.TerminalConnection tc, int cause, int metaCode, javax.telephony.Address callingTerminalName, javax.telephony.Terminal callingTerminal, javax.telephony.Address calledAddress, javax.telephony.Address lastRedirectedAddress, int callType, int trunkUsed) : base("CallCtlTermConnTalkingEv", tc, cause, metaCode, callingTerminalName, callingTerminal, calledAddress, lastRedirectedAddress, callType, trunkUsed)
+        {
+        }
+
+        public sealed override int getID()
+        {
+            // Fixed event number 219; it must stay unique among these event classes.
+            return 219;
+        }
+
+        [HideFromJava]
+        static CallCtlTermConnTalkingEvImpl()
+        {
+            // Makes CallCtlTermConnEvImpl initialise before this class.
+            CallCtlTermConnEvImpl.clf();
+        }
+    }
+}

@@ -1,0 +1,272 @@
+namespace com.evreren.asn1
+{
+    public class ASN1Template
+    {
+        internal ASN1Container[] asn1Def;
+        internal int numberOfEntries;
+        internal byte[] tagAndLen;
+        internal int tagLen;
+        internal int tagAndLenLen;
+        private bool completed;
+
+        public ASN1Template(ASN1Container[] asncarr)
+        {
+            numberOfEntries = asncarr.Length;
+            asn1Def = asncarr;
+        }
+
+        public virtual int derEncodeInit()
+        {
+            bool flag = true;
+            completed = false;
+            int i = 0;
+            int j = 0;
+            for (; i < numberOfEntries; i++)
+            {
+                j += asn1Def[i].derEncodeInit(asn1Def, i);
+                if (asn1Def[i].aConstructed == flag)
+                {
+                    i = findLastIndex(asn1Def, i);
+                }
+            }
+            return j;
+        }
+
+        public virtual int derEncode(byte[] buffer, int i)
+        {
+            bool flag = true;
+            if (buffer == null)
+            {
+                string s = "Passed in byte array in null in ASN1Template.";
+                throw new ASN_Exception(s);
+            }
+            if (buffer.Length == 0)
+            {
+                string s1 = "Passed in byte array in null in ASN1Template.";
+                throw new ASN_Exception(s1);
+            }
+
+            int j = 0;
+            int k = i;
+            for (; j < numberOfEntries; j++)
+            {
+                i += asn1Def[j].derEncode(asn1Def, j, buffer, i);
+                if (asn1Def[j].aConstructed == flag)
+                {
+                    j = findLastIndex(asn1Def, j);
+                }
+            }
+            completed = true;
+            return i - k;
+        }
+
+        public virtual void berEncodeInit()
+        {
+            bool flag = true;
+            completed = false;
+            for (int i = 0; i < numberOfEntries; i++)
+            {
+                asn1Def[i].berEncodeInit(asn1Def, i);
+                if (asn1Def[i].aConstructed == flag)
+                {
+                    i = findLastIndex(asn1Def, i);
+                }
+            }
+        }
+
+        public virtual int berEncodeUpdate(byte[] buffer, int i)
+        {
+            bool flag = true;
+            int j = 0;
+            int k = i;
+            for (; j < numberOfEntries; j++)
+            {
+                if ((asn1Def[j].state & 0x2000000) != 0)
+                {
+                    continue;
+                }
+                i += asn1Def[j].berEncodeUpdate(asn1Def, j, buffer, i);
+                if ((asn1Def[j].state & 0x2000000) == 0)
+                {
+                    break;
+                }
+                if (asn1Def[j].aConstructed == flag)
+                {
+                    j = findLastIndex(asn1Def, j);
+                }
+            }
+            if (j >= numberOfEntries)
+            {
+                completed = true;
+            }
+            return i - k;
+        }
+
+        public virtual int berEncodeFinal(byte[] buffer, int i)
+        {
+            bool flag = true;
+            int j = 0;
+            int k = i;
+            for (; j < numberOfEntries; j++)
+            {
+                if ((asn1Def[j].state & 0x2000000) != 0)
+                {
+                    continue;
+                }
+                asn1Def[j].state |= 0x40000;
+            }
+
+            j = 0;
+            for (; j < numberOfEntries; j++)
+            {
+                if ((asn1Def[j].state & 0x2000000) != 0)
+                {
+                    continue;
+                }
+                i += asn1Def[j].berEncodeUpdate(asn1Def, j, buffer, i);
+                if (asn1Def[j].aConstructed == flag)
+                {
+                    j = findLastIndex(asn1Def, j);
+                }
+            }
+            if (j >= numberOfEntries)
+            {
+                completed = true;
+            }
+            return i - k;
+        }
+
+        public virtual void berDecodeInit()
+        {
+            completed = false;
+            for (int i = 0; i < numberOfEntries; i++)
+            {
+                asn1Def[i].initializeForDecode();
+            }
+            tagAndLen = new byte[10];
+            tagAndLenLen = 0;
+        }
+
+        public virtual int berDecodeUpdate(byte[] buffer, int i, int j)
+        {
+            bool flag = true;
+            int k = 0;
+            int l = i;
+            for (; k < numberOfEntries; k++)
+            {
+                if ((asn1Def[k].state & 0x2000000) != 0)
+                {
+                    k = setEntryDecodeEmpty(k);
+                    k--;
+                    continue;
+                }
+                int i1 = asn1Def[k].berDecodeUpdate(this, k, buffer, i, j + i);
+                i += i1;
+                j -= i1;
+                if ((asn1Def[k].state & 0x2000000) == 0)
+                {
+                    break;
+                }
+                if (asn1Def[k].aConstructed == flag)
+                {
+                    k = findLastIndex(asn1Def, k);
+                }
+            }
+            if (k >= numberOfEntries)
+            {
+                completed = true;
+            }
+            return i - l;
+        }
+
+        public virtual void berDecodeFinal()
+        {
+            bool flag = true;
+            if (completed == flag)
+            {
+                return;
+            }
+            
+            int i = 0;
+            tagAndLenLen = 0;
+            for (; i < numberOfEntries; i++)
+            {
+                i = checkComplete(i);
+                if (asn1Def[i].aConstructed == flag)
+                {
+                    i = findLastIndex(asn1Def, i);
+                }
+            }
+            completed = true;
+        }
+
+        internal static int findLastIndex(ASN1Container[] containers, int i)
+        {
+            bool flag = true;
+            int j = 1;
+            int k = i;
+            while (j > 0)
+            {
+                if (k >= containers.Length)
+                {
+                    break;
+                }
+                k++;
+                if (containers[k].aConstructed == flag)
+                {
+                    j++;
+                }
+                if (containers[k].theTag == -1)
+                {
+                    j--;
+                }
+            }
+            return k;
+        }
+
+        internal virtual int setEntryDecodeEmpty(int i)
+        {
+            bool flag = true;
+            asn1Def[i].setEntryEmpty();
+            asn1Def[i].dataPresent = false;
+            asn1Def[i].state = 0x2000000;
+            if (asn1Def[i].aConstructed == flag)
+            {
+                for (i++; asn1Def[i].theTag != -1; i = setEntryDecodeEmpty(i))
+                {
+                }
+            }
+            i++;
+            return i;
+        }
+
+        internal virtual int checkComplete(int i)
+        {
+            bool flag = true;
+            int j = i;
+            if (asn1Def[i].aConstructed == flag)
+            {
+                j = findLastIndex(asn1Def, i);
+            }
+            else if (asn1Def[i].isComplete() == flag)
+            {
+                return j;
+            }
+            if (i == j)
+            {
+                asn1Def[i].checkOptional(this, i);
+                return j;
+            }
+            for (int k = i + 1; k < j; k = checkComplete(k), k++)
+            {
+            }
+            asn1Def[i].state = 0x2000000;
+            return j;
+        }
+
+        public virtual bool isComplete()
+        {
+            return completed;
+        }
+    }
+}
