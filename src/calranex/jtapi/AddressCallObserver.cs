@@ -18,7 +18,7 @@ namespace com.calranex.jtapi {
 		
 		internal bool eventsEnabled;
 		
-		internal VectorLight callFilterLines;
+		internal ArrayList callFilterLines;
 		
 		internal java.util.Hashtable lineObservers;
 		
@@ -65,7 +65,7 @@ namespace com.calranex.jtapi {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal AddressCallObserver(IntraProviderAddress address) {
 			this.eventsEnabled = true;
-			this.callFilterLines = new VectorLight();
+			this.callFilterLines = new ArrayList();
 			this.provider = (ProviderImpl)address.getProvider();
 			this.address = address;
 			this.lineObservers = new java.util.Hashtable();
@@ -174,7 +174,7 @@ namespace com.calranex.jtapi {
 		/// This returns the live list, not a copy, so callers that change it change this observer's
 		/// state.
 		/// </summary>
-		public VectorLight getLinesWithCallFilterEnabled() {
+		public ArrayList getLinesWithCallFilterEnabled() {
 			return this.callFilterLines;
 		}
 		

@@ -13,7 +13,7 @@ namespace com.calranex.jtapi
 	using CalranexTerminalObserver = com.calranex.jtapi.extensions.CalranexTerminalObserver;
 	using ICCNCall = com.calranex.cti.client.ICCNCall;
 	using ICCNLine = com.calranex.cti.client.ICCNLine;
-	using VectorLight = com.calranex.cti.util.VectorLight;
+	using ArrayList = com.calranex.cti.util.ArrayList;
 	using Address = javax.telephony.Address;
 	using AddressObserver = javax.telephony.AddressObserver;
 	using CallObserver = javax.telephony.CallObserver;
@@ -33,7 +33,7 @@ namespace com.calranex.jtapi
 
 		internal ProviderImpl provider;
 
-		internal VectorLight connections;
+		internal ArrayList connections;
 		internal string name;
 		internal string displayName;
 		internal int partyType;
@@ -104,7 +104,7 @@ namespace com.calranex.jtapi
 		internal AddressImpl(String str1, String str2, ProviderImpl aprovider)
 		{
 			// These two assignments are repeated inside InitBlock, which runs next.
-			connections = new VectorLight();
+			connections = new ArrayList();
 			partyType = 1;
 			InitBlock();
 			name = str1;
@@ -130,7 +130,7 @@ namespace com.calranex.jtapi
 
 		private void  InitBlock()
 		{
-			connections = new VectorLight();
+			connections = new ArrayList();
 			partyType = 1;
 			addressFlag = false;
 			providerId = "";

@@ -99,7 +99,7 @@ namespace com.calranex.jtapi {
         /// </summary>
         internal Call[] getCalls() {
             Call[] a = null;
-            VectorLight b = new VectorLight();
+            ArrayList b = new ArrayList();
             try {
                 // Locking the table keeps the enumeration steady against writers that lock the
                 // same object; Hashtable methods lock it too.

@@ -22,7 +22,7 @@ namespace com.calranex.jtapi
     {
         internal ProviderImpl m_provider;
         internal int m_state;
-        internal VectorLight m_connections;
+        internal ArrayList m_connections;
         internal ProxyMap m_observers;
         internal CallManager m_callManager;
         internal CountedCondition m_conditionConnCreated;
@@ -31,15 +31,15 @@ namespace com.calranex.jtapi
         internal Condition m_conditionTransferDone;
         internal Condition m_conditionConferenceDone;
         internal Condition m_conditionConnRemove;
-        internal VectorLight observedAndDropped;
-        internal VectorLight observedSetInGetOrCreate;
+        internal ArrayList observedAndDropped;
+        internal ArrayList observedSetInGetOrCreate;
         internal Address m_callingAddress;
         internal Address m_calledAddress;
         internal Terminal m_callingTerminal;
         internal Address m_lastRedirectedAddress;
         internal TerminalConnection m_conferenceController;
         internal TerminalConnection m_transferController;
-        internal VectorLight m_inServiceProviders;
+        internal ArrayList m_inServiceProviders;
         internal CCNGlobalCallID m_globalCallID;
         internal TerminalConnection m_consultingTerminalConnection;
         internal ConferenceManager m_conferenceManager;
@@ -87,9 +87,9 @@ namespace com.calranex.jtapi
         internal Terminal m_currentCalledTerminal;
         private ConnectionIDImpl m_connectionID;
         private AddressImpl m_lastConfigureAddress;
-        internal VectorLight m_externalAddresses;
+        internal ArrayList m_externalAddresses;
         internal bool m_isConference;
-        internal VectorLight m_validFwdingAddr;
+        internal ArrayList m_validFwdingAddr;
         internal int m_callForwardAllKPI;
         internal ExtraProviderAddress m_unknownAddress;
         internal TerminalConnection m_xferInitTerminalConnection;
@@ -129,7 +129,7 @@ namespace com.calranex.jtapi
         /// </summary>
         public CalranexHuntConnectionImpl[] getHuntConnections()
         {
-            VectorLight vector = new VectorLight();
+            ArrayList vector = new ArrayList();
             lock (m_connections)
             {
                 Iterator i = m_connections.elements();
@@ -265,7 +265,7 @@ namespace com.calranex.jtapi
         {
             if (m_state == 33)
             {
-                VectorLight vector = new VectorLight(getConnections());
+                ArrayList vector = new ArrayList(getConnections());
                 Iterator i = vector.elements();
                 while (i.hasMoreElements())
                 {
@@ -351,9 +351,9 @@ namespace com.calranex.jtapi
             m_currentCalledTerminal = null;
             m_connectionID = null;
             m_lastConfigureAddress = null;
-            m_externalAddresses = new VectorLight();
+            m_externalAddresses = new ArrayList();
             m_isConference = false;
-            m_validFwdingAddr = new VectorLight();
+            m_validFwdingAddr = new ArrayList();
             m_callForwardAllKPI = 0;
             m_unknownAddress = null;
             m_xferInitTerminalConnection = null;
@@ -361,13 +361,13 @@ namespace com.calranex.jtapi
             m_postConditionTimeout = provider.getJtapiPostConditionTimeoutMillis();
             m_globalCallID = ccnCallId;
             m_state = state;
-            m_connections = new VectorLight();
+            m_connections = new ArrayList();
             m_observers = new ProxyMap();
-            m_inServiceProviders = new VectorLight();
-            observedSetInGetOrCreate = new VectorLight();
+            m_inServiceProviders = new ArrayList();
+            observedSetInGetOrCreate = new ArrayList();
             m_callManager = new CallManager(provider, this);
             m_CallIDImpl = new CallIDImpl(ccnCallId, this);
-            observedAndDropped = new VectorLight();
+            observedAndDropped = new ArrayList();
             isTransferEnabled = true;
             isConferenceEnabled = false;
             m_providerID = provider.getProviderID();
@@ -384,7 +384,7 @@ namespace com.calranex.jtapi
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal void observationStarted(object observed)
         {
-            VectorLight proxies = new VectorLight();
+            ArrayList proxies = new ArrayList();
             if (observed is IntraProviderAddress)
             {
                 proxies.@add(((IntraProviderAddress)observed).getAddressImpl());
@@ -505,7 +505,7 @@ namespace com.calranex.jtapi
         /// Ending observation here means removing each observer's reference to this call from the
         /// provider. A null list does nothing.
         /// </summary>
-        public void sendObservationEnded(VectorLight v)
+        public void sendObservationEnded(ArrayList v)
         {
             if (v != null)
             {
@@ -533,7 +533,7 @@ namespace com.calranex.jtapi
             {
                 if (!m_inServiceProviders.isEmpty())
                 {
-                    VectorLight inNewService = new VectorLight();
+                    ArrayList inNewService = new ArrayList();
                     Iterator i = m_inServiceProviders.elements();
                     while (i.hasMoreElements())
                     {
@@ -541,15 +541,15 @@ namespace com.calranex.jtapi
                         // Processed entries are collected here and removed only after the loop, so
                         // m_inServiceProviders is not changed while it is being iterated.
                         inNewService.addElement(observed);
-                        VectorLight v = m_observers.removeObserved(observed);
+                        ArrayList v = m_observers.removeObserved(observed);
                         if (v != null && !v.isEmpty())
                         {
                             if (m_transferManager != null)
                             {
-                                VectorLight v2 = m_transferManager.previousObservers;
+                                ArrayList v2 = m_transferManager.previousObservers;
                                 if (m_transferManager.getConsultCall() != null && !java.lang.Object.instancehelper_equals((object)m_transferManager.getConsultCall(), (object)this) && v2 != null && !v2.isEmpty())
                                 {
-                                    VectorLight similar = new VectorLight();
+                                    ArrayList similar = new ArrayList();
                                     i = v.elements();
                                     while (i.hasMoreElements())
                                     {
@@ -738,7 +738,7 @@ namespace com.calranex.jtapi
         private bool areExternalConnectionsActiveOrHeld()
         {
             int counter = 0;
-            VectorLight vector = new VectorLight(getConnections());
+            ArrayList vector = new ArrayList(getConnections());
             Iterator i = vector.elements();
             while (i.hasMoreElements())
             {
@@ -1589,7 +1589,7 @@ namespace com.calranex.jtapi
         /// Sends jes only to the given proxies. A null jes or a null list sends nothing, but
         /// pending observation-ended work is still flushed.
         /// </summary>
-        public void deliverEvents(JtapiEventSet jes, VectorLight vl)
+        public void deliverEvents(JtapiEventSet jes, ArrayList vl)
         {
             if (jes != null && vl != null)
             {
@@ -1655,9 +1655,9 @@ namespace com.calranex.jtapi
         /// <summary>
         /// Returns every connection on an equal address. The result is an empty vector, never null.
         /// </summary>
-        internal VectorLight getAllConnection(AddressImpl address)
+        internal ArrayList getAllConnection(AddressImpl address)
         {
-            VectorLight vector = new VectorLight();
+            ArrayList vector = new ArrayList();
             if (address != null)
             {
                 lock (m_connections)
@@ -1715,7 +1715,7 @@ namespace com.calranex.jtapi
             {
                 if (!m_observers.isEmpty())
                 {
-                    VectorLight v = new VectorLight();
+                    ArrayList v = new ArrayList();
                     Enumeration i = m_observers.keys();
                     while (i.hasMoreElements())
                     {
@@ -1879,7 +1879,7 @@ namespace com.calranex.jtapi
             m_provider.assertValidState();
             if (IsConferenceActive())
             {
-                VectorLight vector = new VectorLight(getConnections());
+                ArrayList vector = new ArrayList(getConnections());
                 if (!vector.isEmpty())
                 {
                     // The call-clear wait is used only when areExternalConnectionsActiveOrHeld()

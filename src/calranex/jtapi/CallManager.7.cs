@@ -426,7 +426,7 @@ namespace com.calranex.jtapi
 				// participant that is matched below is removed, and whatever remains is treated as
 				// gone from the call.
 				javax.telephony.Connection[] receivedConnections = cnc.getConnections();
-				com.calranex.cti.util.VectorLight unhandledConnections = new com.calranex.cti.util.VectorLight((object[]) receivedConnections);
+				com.calranex.cti.util.ArrayList unhandledConnections = new com.calranex.cti.util.ArrayList((object[]) receivedConnections);
 				com.calranex.cti.client.ICCNCall confOwningCall = null;
 				AddressImpl owningConfAddr = null;
 				// The conference owner comes from the conference helper when there is one;
@@ -649,7 +649,7 @@ namespace com.calranex.jtapi
 			if (callAddress != null)
 			{
 				javax.telephony.Connection[] receivedConnections = cnc.getConnections();
-				com.calranex.cti.util.VectorLight unhandledConnections = new com.calranex.cti.util.VectorLight((object[]) receivedConnections);
+				com.calranex.cti.util.ArrayList unhandledConnections = new com.calranex.cti.util.ArrayList((object[]) receivedConnections);
 				for (int i = 0; i < callAddress.Length; i++)
 				{
 					com.calranex.jtapi.extensions.CalranexPartyInfo partyToDP = null;

@@ -93,7 +93,7 @@ namespace com.calranex.jtapi
                 // Copy of the call's current connections. Every connection matched below is
                 // removed from it, so what is left at the end are connections no longer among the
                 // participants.
-                var enumeration = new com.calranex.cti.util.VectorLight(cnc.getConnections());
+                var enumeration = new com.calranex.cti.util.ArrayList(cnc.getConnections());
                 for (var l = 0; l < array.Length; l++)
                 {
                     var connectionImpl = (ConnectionImpl)cnc.C(array[l]);

@@ -12,14 +12,14 @@ namespace com.calranex.jtapi
 	/// </summary>
 	public class CalranexConferenceChainImpl : java.lang.Object, com.calranex.jtapi.extensions.CalranexConferenceChain
 	{
-		private com.calranex.cti.util.VectorLight connections;
+		private com.calranex.cti.util.ArrayList connections;
 
 		private readonly ProviderImpl provider;
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void addConnection(javax.telephony.Connection connection)
 		{
-			com.calranex.cti.util.VectorLight vectorLight = connections;
+			com.calranex.cti.util.ArrayList vectorLight = connections;
 			global::System.Threading.Monitor.Enter((object)vectorLight);
 			try
 			{
@@ -41,7 +41,7 @@ namespace com.calranex.jtapi
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void removeConnection(javax.telephony.Connection connection)
 		{
-			com.calranex.cti.util.VectorLight vectorLight = connections;
+			com.calranex.cti.util.ArrayList vectorLight = connections;
 			global::System.Threading.Monitor.Enter((object)vectorLight);
 			try
 			{
@@ -68,8 +68,8 @@ namespace com.calranex.jtapi
 		{
 			// The result list is local, so it is filled under the lock and then copied after the
 			// lock is released.
-			VectorLight vectorLight = new com.calranex.cti.util.VectorLight();
-			com.calranex.cti.util.VectorLight vectorLight2 = connections;
+			ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
+			com.calranex.cti.util.ArrayList vectorLight2 = connections;
 			global::System.Threading.Monitor.Enter((object)vectorLight2);
 			try
 			{
@@ -106,7 +106,7 @@ namespace com.calranex.jtapi
 		internal CalranexConferenceChainImpl(ProviderImpl chainProvider, javax.telephony.Connection connection)
 		{
 			connections = null;
-			connections = new com.calranex.cti.util.VectorLight();
+			connections = new com.calranex.cti.util.ArrayList();
 			connections.addElement((object)connection);
 			provider = chainProvider;
 			if (chainProvider.jtapiImplDebugTraceEnabled())
@@ -135,7 +135,7 @@ namespace com.calranex.jtapi
 		public javax.telephony.Connection[] getChainedConferenceConnections()
 		{
 			javax.telephony.Connection[] array = null;
-			com.calranex.cti.util.VectorLight vectorLight = connections;
+			com.calranex.cti.util.ArrayList vectorLight = connections;
 			global::System.Threading.Monitor.Enter((object)vectorLight);
 			try
 			{

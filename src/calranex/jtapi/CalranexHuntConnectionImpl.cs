@@ -50,6 +50,6 @@ namespace com.calranex.jtapi
 			}
 		}
 
-		internal com.calranex.cti.util.VectorLight agentConnsVector;
+		internal com.calranex.cti.util.ArrayList agentConnsVector;
 	}
 }

@@ -59,7 +59,7 @@ namespace com.calranex.jtapi
 		internal void removeConferenceChain(CalranexConferenceChainImpl conferenceChain)
 		{
 			Enumeration enumeration = this.conferenceChains.keys();
-			VectorLight vectorLight = new VectorLight();
+			ArrayList vectorLight = new ArrayList();
 			while (enumeration.hasMoreElements())
 			{
 				ConferenceBridgeID conferenceBridgeID = (ConferenceBridgeID)enumeration.nextElement();

@@ -27,7 +27,7 @@ namespace com.calranex.jtapi
 
 		internal AddressImpl controllerAddress;
 
-		internal VectorLight observers;
+		internal ArrayList observers;
 
 		internal TerminalImpl controllerTerminal;
 
@@ -55,9 +55,9 @@ namespace com.calranex.jtapi
 
 		internal bool conferenceChain;
 
-		internal VectorLight conferenceLines;
+		internal ArrayList conferenceLines;
 
-		internal VectorLight startedLines;
+		internal ArrayList startedLines;
 
 		internal string controllerTerminalName;
 
@@ -367,9 +367,9 @@ namespace com.calranex.jtapi
 		/// </summary>
 		private void sendConferenceStartEvent()
 		{
-			this.observers = new VectorLight();
+			this.observers = new ArrayList();
 			this.setConnectionIDs();
-			VectorLight vectorLight = new VectorLight();
+			ArrayList vectorLight = new ArrayList();
 			for (int i = 0; this.consultCalls != null && i < this.consultCalls.Length; i++)
 			{
 				if (this.consultCalls[i] != null)
@@ -485,7 +485,7 @@ namespace com.calranex.jtapi
 		/// </summary>
 		private void processCallStateIdle(AddressImpl address, ICCNCall[] calls)
 		{
-			VectorLight vectorLight = new VectorLight();
+			ArrayList vectorLight = new ArrayList();
 			for (int i = 0; this.consultCalls != null && i < this.consultCalls.Length; i++)
 			{
 				if (this.consultCalls[i] != null && this.consultCalls[i].getState() != 34)
@@ -710,8 +710,8 @@ namespace com.calranex.jtapi
 			this.failedCalls = null;
 			this.conferenceFailed = false;
 			this.conferenceChain = false;
-			this.conferenceLines = new VectorLight();
-			this.startedLines = new VectorLight();
+			this.conferenceLines = new ArrayList();
+			this.startedLines = new ArrayList();
 			this.provider = provider;
 			this.conferenceId = conferenceId;
 			this.callFactory = provider.Z();

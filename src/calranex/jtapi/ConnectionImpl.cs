@@ -28,9 +28,9 @@ namespace com.calranex.jtapi
 
 		internal ICCNCall activeCall;
 
-		internal VectorLight ccnCalls;
+		internal ArrayList ccnCalls;
 
-		internal VectorLight terminalConnections;
+		internal ArrayList terminalConnections;
 
 		internal int state;
 
@@ -138,7 +138,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal bool needsDisconnectCondition()
 		{
-			VectorLight vectorLight;
+			ArrayList vectorLight;
 			Monitor.Enter((vectorLight = terminalConnections));
 			try
 			{
@@ -733,8 +733,8 @@ namespace com.calranex.jtapi
 			int num = (addressPI ? 1 : 0);
 			int num2 = (flag ? 1 : 0);
 			int num3 = (internalConnection ? 1 : 0);
-			ccnCalls = new VectorLight();
-			terminalConnections = new VectorLight();
+			ccnCalls = new ArrayList();
+			terminalConnections = new ArrayList();
 			external = false;
 			requestController = null;
 			huntConnection = null;
@@ -1009,7 +1009,7 @@ namespace com.calranex.jtapi
 		public TerminalConnection[] getTerminalConnections()
 		{
 			TerminalConnection[] array = null;
-			VectorLight vectorLight;
+			ArrayList vectorLight;
 			Monitor.Enter((vectorLight = terminalConnections));
 			try
 			{
@@ -1058,7 +1058,7 @@ namespace com.calranex.jtapi
 				if (activeCall == null)
 				{
 					// firstElement is reached only when activeCall was the removed leg. The result
-					// for a now-empty ccnCalls depends on VectorLight.
+					// for a now-empty ccnCalls depends on ArrayList.
 					activeCall = (ICCNCall)ccnCalls.firstElement();
 				}
 			}
@@ -1314,7 +1314,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void addTerminalConnection(TerminalConnection tc)
 		{
-			VectorLight vectorLight;
+			ArrayList vectorLight;
 			Monitor.Enter((vectorLight = terminalConnections));
 			try
 			{
@@ -1329,7 +1329,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void removeTerminalConnection(TerminalConnection tc)
 		{
-			VectorLight vectorLight;
+			ArrayList vectorLight;
 			Monitor.Enter((vectorLight = terminalConnections));
 			try
 			{

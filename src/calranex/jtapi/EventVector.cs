@@ -7,7 +7,7 @@ namespace com.calranex.jtapi
 	/// List of call events that can be stamped with one meta code together.
 	/// </summary>
 	[SourceFile("CTQF")]
-	public sealed class EventVector : com.calranex.cti.util.VectorLight
+	public sealed class EventVector : com.calranex.cti.util.ArrayList
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal EventVector()

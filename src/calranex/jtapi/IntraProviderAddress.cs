@@ -19,19 +19,19 @@ namespace com.calranex.jtapi
 		internal AddressCallObserver callObserver;
 
 		[Modifiers(Modifiers.Final)]
-		internal util.VectorLight addressObservers;
+		internal util.ArrayList addressObservers;
 
 		[Modifiers(Modifiers.Final)]
-		internal util.VectorLight addressObserverProxies;
+		internal util.ArrayList addressObserverProxies;
 
 		[Modifiers(Modifiers.Final)]
-		internal util.VectorLight callObservers;
+		internal util.ArrayList callObservers;
 
-		internal util.VectorLight callObserverProxies;
+		internal util.ArrayList callObserverProxies;
 
-		internal util.VectorLight forwardingList;
+		internal util.ArrayList forwardingList;
 
-		internal util.VectorLight inServiceLines;
+		internal util.ArrayList inServiceLines;
 
 		internal java.util.Hashtable lineTerminals;
 
@@ -39,7 +39,7 @@ namespace com.calranex.jtapi
 
 		internal extensions.CalranexPickupGroup pickupGroup;
 
-		internal util.VectorLight restrictedLines;
+		internal util.ArrayList restrictedLines;
 
 		internal int addressState;
 
@@ -65,7 +65,7 @@ namespace com.calranex.jtapi
 				forwarding = new javax.telephony.callcontrol.CallControlForwarding[1];
 				forwarding[0] = new javax.telephony.callcontrol.CallControlForwarding(ccncfiarr[0].getForwardDestination(), 1);
 			}
-			util.VectorLight events = new util.VectorLight();
+			util.ArrayList events = new util.ArrayList();
 			CallCtlAddrFwdEvImpl ev = new CallCtlAddrFwdEvImpl(this, forwarding);
 			ev.I();
 			events.addElement(ev);
@@ -110,7 +110,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AutoAcceptStatusChanged(com.calranex.cti.client.ICCNLine iccnl, int i)
 		{
-			util.VectorLight events = new util.VectorLight();
+			util.ArrayList events = new util.ArrayList();
 			if (cki.jtapiImplDebugTraceEnabled())
 			{
 				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)iccnl).append("] AutoAcceptStatusChanged: Status ="
@@ -134,7 +134,7 @@ namespace com.calranex.jtapi
 			}
 			if (eventFilter.getCalranexAddrIntercomInfoRestorationFailedEvFilter())
 			{
-				util.VectorLight events = new util.VectorLight();
+				util.ArrayList events = new util.ArrayList();
 				if (cki.jtapiImplDebugTraceEnabled())
 				{
 					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("IntercomAddress [").append((object)line).append("] Target Info restoration failed"
@@ -159,7 +159,7 @@ namespace com.calranex.jtapi
 			}
 			if (eventFilter.getCalranexAddrIntercomInfoChangedEvFilter())
 			{
-				util.VectorLight events = new util.VectorLight();
+				util.ArrayList events = new util.ArrayList();
 				if (cki.jtapiImplDebugTraceEnabled())
 				{
 					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("IntercomAddress [").append((object)line).append("] Target Info Changed").toString()
@@ -184,7 +184,7 @@ namespace com.calranex.jtapi
 					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Recording config Changed to "
 					).append(i).toString());
 				}
-				util.VectorLight events = new util.VectorLight();
+				util.ArrayList events = new util.ArrayList();
 				CalranexAddrRecordingConfigChangedEvImpl.con();
 				CalranexAddrRecordingConfigChangedEvImpl ev = new CalranexAddrRecordingConfigChangedEvImpl(this, getTerminal(iccnl), 100, i);
 				ev.I();
@@ -207,7 +207,7 @@ namespace com.calranex.jtapi
 				}
 				CalranexPickupGroupImpl oldGroup = new CalranexPickupGroupImpl(str1, str2);
 				CalranexPickupGroupImpl newGroup = new CalranexPickupGroupImpl(str3, str4);
-				util.VectorLight events = new util.VectorLight();
+				util.ArrayList events = new util.ArrayList();
 				CalranexAddrPickupGroupChangedEvImpl ev = new CalranexAddrPickupGroupChangedEvImpl(this, 100, oldGroup, newGroup);
 				ev.I();
 				events.addElement(ev);
@@ -232,7 +232,7 @@ namespace com.calranex.jtapi
 				// The cached pilot is updated only when the filter allows the event. While the
 				// event is filtered out, the cache keeps the old value.
 				voiceMailPilot = str;
-				util.VectorLight events = new util.VectorLight();
+				util.ArrayList events = new util.ArrayList();
 				CalranexAddrVoiceMailPilotChangedEvImpl ev = new CalranexAddrVoiceMailPilotChangedEvImpl(this, 100, str);
 				ev.I();
 				events.addElement(ev);
@@ -261,7 +261,7 @@ namespace com.calranex.jtapi
 					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Park State is ").append(com.calranex.cti.client.CTITrace.parkState(i)
 					).append(" cause: ").append(cause).append(" CalranexCallID: ").append((object)callId).toString());
 				}
-				util.VectorLight events = new util.VectorLight();
+				util.ArrayList events = new util.ArrayList();
 				CalranexAddrParkStatusEvImpl.cok();
 				CalranexAddrParkStatusEvImpl ev = new CalranexAddrParkStatusEvImpl(this, i, str1, callId, str2, str3, str4, str5, getTerminal(iccnl), cause);
 				ev.I();
@@ -281,7 +281,7 @@ namespace com.calranex.jtapi
 					cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Monitoring Terminated   cause: ").append(i2
 					).append(" CalranexCallID: ").append(i3).toString());
 				}
-				util.VectorLight events = new util.VectorLight();
+				util.ArrayList events = new util.ArrayList();
 				CalranexAddrMonitoringTerminatedEvImpl ev = new CalranexAddrMonitoringTerminatedEvImpl(this, i1, i2, str1, str2, i3, str3);
 				ev.I();
 				events.addElement(ev);
@@ -460,16 +460,16 @@ namespace com.calranex.jtapi
 		internal IntraProviderAddress(string a, string b, ProviderImpl c) : base(a, b, c)
 		{
 			terminalLines = new java.util.Hashtable();
-			addressObservers = new util.VectorLight();
-			addressObserverProxies = new util.VectorLight();
-			callObservers = new util.VectorLight();
-			callObserverProxies = new util.VectorLight();
+			addressObservers = new util.ArrayList();
+			addressObserverProxies = new util.ArrayList();
+			callObservers = new util.ArrayList();
+			callObserverProxies = new util.ArrayList();
 			forwardingList = null;
-			inServiceLines = new util.VectorLight();
+			inServiceLines = new util.ArrayList();
 			lineTerminals = new java.util.Hashtable();
 			lineOpenStates = new java.util.Hashtable();
 			pickupGroup = null;
-			restrictedLines = new util.VectorLight();
+			restrictedLines = new util.ArrayList();
 			addressState = 0;
 			voiceMailPilot = "__JTAPI__";
 			eventFilter = null;
@@ -542,7 +542,7 @@ namespace com.calranex.jtapi
 			return lineTerminals;
 		}
 
-		internal util.VectorLight getCallObserverProxies()
+		internal util.ArrayList getCallObserverProxies()
 		{
 			return callObserverProxies;
 		}
@@ -796,7 +796,7 @@ namespace com.calranex.jtapi
 		{
 			if (isInService())
 			{
-				util.VectorLight events = new util.VectorLight();
+				util.ArrayList events = new util.ArrayList();
 				util.Iterator lines = inServiceLines.elements();
 				while (lines.hasMoreElements())
 				{
@@ -1088,7 +1088,7 @@ namespace com.calranex.jtapi
 			{
 				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)line).append("] out of service").toString());
 			}
-			util.VectorLight events = new util.VectorLight();
+			util.ArrayList events = new util.ArrayList();
 			CalranexAddrOutOfServiceEvImpl.coj();
 			CalranexAddrOutOfServiceEvImpl ev = new CalranexAddrOutOfServiceEvImpl(this, cause, getTerminal(line));
 			ev.I();
@@ -1110,7 +1110,7 @@ namespace com.calranex.jtapi
 			// Only lines that are open but not in service produce an event. Lines that are closed,
 			// or already in service, are skipped, so the set can be empty. An empty set is still
 			// delivered.
-			util.VectorLight events = new util.VectorLight();
+			util.ArrayList events = new util.ArrayList();
 			if (!lineOpenStates.isEmpty())
 			{
 				java.util.Enumeration lines = lineOpenStates.keys();
@@ -1155,7 +1155,7 @@ namespace com.calranex.jtapi
 			{
 				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)line).append("]  in service").toString());
 			}
-			util.VectorLight events = new util.VectorLight();
+			util.ArrayList events = new util.ArrayList();
 			if (inServiceLines.contains(line))
 			{
 				CalranexAddrInServiceEvImpl.cof();
@@ -1194,7 +1194,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Modifiers(Modifiers.Private | Modifiers.Final)]
 		private void checkLinesAndCleanUp()
 		{
-			util.VectorLight invalidLines = new util.VectorLight();
+			util.ArrayList invalidLines = new util.ArrayList();
 			if (inServiceLines != null)
 			{
 				util.Iterator lines = inServiceLines.elements();
@@ -1595,7 +1595,7 @@ namespace com.calranex.jtapi
 			}
 			com.calranex.cti.client.ICCNLine line = (com.calranex.cti.client.ICCNLine)terminalLines.get(t);
 			extensions.CalranexAddressCallInfo callInfo = null;
-			util.VectorLight calls = new util.VectorLight();
+			util.ArrayList calls = new util.ArrayList();
 			try
 			{
 				com.calranex.cti.client.ICCNLineInfo info = line.getInfo();
@@ -1859,7 +1859,7 @@ namespace com.calranex.jtapi
 		{
 			// The list is replaced before any check, so it is reset even when the request is then
 			// rejected.
-			forwardingList = new util.VectorLight();
+			forwardingList = new util.ArrayList();
 			if (cki.jtapiDebugTraceEnabled())
 			{
 				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setForwarding ").toString());
@@ -1923,7 +1923,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidStateException"})]
 		public sealed override void cancelForwarding()
 		{
-			forwardingList = new util.VectorLight();
+			forwardingList = new util.ArrayList();
 			if (cki.jtapiDebugTraceEnabled())
 			{
 				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: cancelForwarding ").toString());

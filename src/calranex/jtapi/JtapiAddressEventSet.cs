@@ -22,7 +22,7 @@ namespace com.calranex.jtapi
 	[SourceFile("CTQF")]
 	public sealed class JtapiAddressEventSet : Object, JtapiEventSet
 	{
-		internal VectorLight eventList;
+		internal ArrayList eventList;
 
 		internal AddrEv[] coreEvents;
 
@@ -42,7 +42,7 @@ namespace com.calranex.jtapi
 				eventList = null;
 				return;
 			}
-			eventList = new VectorLight();
+			eventList = new ArrayList();
 			while (iterator.isValid())
 			{
 				AddrEv nextCallControlEv = (AddrEv)iterator.@get();

@@ -25,7 +25,7 @@ namespace com.calranex.jtapi
 	public sealed class JtapiCallEventSet : Object, JtapiEventSet
 	{
 		[Modifiers(Modifiers.Final)]
-		internal VectorLight eventList;
+		internal ArrayList eventList;
 
 		internal int coreCount;
 
@@ -43,7 +43,7 @@ namespace com.calranex.jtapi
 				eventList = null;
 				return;
 			}
-			eventList = new VectorLight();
+			eventList = new ArrayList();
 			while (iterator.isValid())
 			{
 				CallEv nextCallControlEv = (CallEv)iterator.@get();

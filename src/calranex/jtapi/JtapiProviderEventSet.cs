@@ -21,7 +21,7 @@ namespace com.calranex.jtapi
 	[SourceFile("CTQF")]
 	public sealed class JtapiProviderEventSet : Object, JtapiEventSet
 	{
-		internal VectorLight eventList;
+		internal ArrayList eventList;
 
 		internal int coreCount;
 
@@ -56,7 +56,7 @@ namespace com.calranex.jtapi
 			// A null event leaves eventList null and coreCount at zero.
 			if (anEv != null)
 			{
-				eventList = new VectorLight();
+				eventList = new ArrayList();
 				eventList.addElement(anEv);
 				coreCount++;
 				coreEvents = new ProvEv[]
@@ -71,7 +71,7 @@ namespace com.calranex.jtapi
 		{
 			if (events != null)
 			{
-				eventList = new VectorLight();
+				eventList = new ArrayList();
 				while (events.isValid())
 				{
 					ProvEv nextCallControlEv = (ProvEv)events.@get();

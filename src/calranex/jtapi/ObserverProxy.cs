@@ -67,7 +67,7 @@ namespace com.calranex.jtapi
 		{
 			int num = b ? 1 : 0;
 			global::com.calranex.jtapi.ObservedObject entry = new global::com.calranex.jtapi.ObservedObject(this, a, num != 0);
-			global::com.calranex.cti.util.VectorLight vectorLight;
+			global::com.calranex.cti.util.ArrayList vectorLight;
 			// The list itself is the lock, so a contains check and the add that follows cannot
 			// interleave with a removal.
 			Monitor.Enter(vectorLight = this.observedObjects);
@@ -93,7 +93,7 @@ namespace com.calranex.jtapi
 			this.name = java.lang.Object.instancehelper_toString(b);
 			this.noObservedObjects = false;
 			this.provider = e;
-			this.observedObjects = new global::com.calranex.cti.util.VectorLight();
+			this.observedObjects = new global::com.calranex.cti.util.ArrayList();
 			// The first watched object is recorded before any thread exists, so the list is never
 			// empty while the proxy is live.
 			this.addObserved(c, num != 0);
@@ -125,7 +125,7 @@ namespace com.calranex.jtapi
 		internal bool removeObserved(object a, bool b)
 		{
 			int num = b ? 1 : 0;
-			global::com.calranex.cti.util.VectorLight vectorLight;
+			global::com.calranex.cti.util.ArrayList vectorLight;
 			Monitor.Enter(vectorLight = this.observedObjects);
 			try
 			{
@@ -166,7 +166,7 @@ namespace com.calranex.jtapi
 		[global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void removeAllObserved()
 		{
-			global::com.calranex.cti.util.VectorLight vectorLight;
+			global::com.calranex.cti.util.ArrayList vectorLight;
 			Monitor.Enter(vectorLight = this.observedObjects);
 			try
 			{
@@ -456,7 +456,7 @@ namespace com.calranex.jtapi
 		private global::com.calranex.jtapi.ObserverThread observerThread;
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
-		private global::com.calranex.cti.util.VectorLight observedObjects;
+		private global::com.calranex.cti.util.ArrayList observedObjects;
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
 		private string name;

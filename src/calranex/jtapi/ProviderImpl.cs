@@ -19,7 +19,7 @@ namespace com.calranex.jtapi
 
 		private global::java.util.Hashtable extExtraAddresses;
 
-		private global::com.calranex.cti.util.VectorLight listeners;
+		private global::com.calranex.cti.util.ArrayList listeners;
 
 		private ObserverManager observerManager;
 
@@ -43,7 +43,7 @@ namespace com.calranex.jtapi
 
 		private com.calranex.cti.util.Token closeToken;
 
-		private com.calranex.cti.util.VectorLight unusedList;
+		private com.calranex.cti.util.ArrayList unusedList;
 
 		private string appInfo;
 
@@ -100,12 +100,12 @@ namespace com.calranex.jtapi
 		{
 			this.traceModule = null;
 			this.capabilitiesTable = new global::java.util.Hashtable();
-			this.listeners = new com.calranex.cti.util.VectorLight();
+			this.listeners = new com.calranex.cti.util.ArrayList();
 			this.observerManager = new ObserverManager(this);
 			this.currentServerName = "";
 			this.shutdownToken = new com.calranex.cti.util.Token();
 			this.closeToken = new com.calranex.cti.util.Token();
-			this.unusedList = new com.calranex.cti.util.VectorLight();
+			this.unusedList = new com.calranex.cti.util.ArrayList();
 			this.appInfo = "none";
 			this.providerState = 17;
 			this.progressAsDisconnectedCauses = null;
@@ -800,7 +800,7 @@ namespace com.calranex.jtapi
 		public javax.telephony.Address[] getAddresses(string partition)
 		{
 			javax.telephony.Address[] array = null;
-			com.calranex.cti.util.VectorLight vectorLight = new com.calranex.cti.util.VectorLight();
+			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
 			if (this.traceModule.jtapiDebugTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getPartitionAddresses");
@@ -1061,7 +1061,7 @@ namespace com.calranex.jtapi
 			{
 				this.traceRequest(this + " Request: getObservers");
 			}
-			com.calranex.cti.util.VectorLight vectorLight;
+			com.calranex.cti.util.ArrayList vectorLight;
 			global::System.Threading.Monitor.Enter(vectorLight = this.listeners);
 			try
 			{
@@ -1266,7 +1266,7 @@ namespace com.calranex.jtapi
 		/// </summary>
 		internal int[] parseProgressAsDisconnectedCauses(string str)
 		{
-			com.calranex.cti.util.VectorLight vectorLight = new com.calranex.cti.util.VectorLight();
+			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
 			global::java.util.StringTokenizer stringTokenizer = new global::java.util.StringTokenizer(str, ",");
 			int[] array = null;
 			while (stringTokenizer.hasMoreTokens())
@@ -1725,7 +1725,7 @@ namespace com.calranex.jtapi
 		public javax.telephony.Address[] getAddresses()
 		{
 			javax.telephony.Address[] array = null;
-			com.calranex.cti.util.VectorLight vectorLight = new com.calranex.cti.util.VectorLight();
+			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
 			if (this.traceModule.jtapiDebugTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getAddresses");
@@ -2036,7 +2036,7 @@ namespace com.calranex.jtapi
 		public javax.telephony.Terminal[] getTerminals()
 		{
 			javax.telephony.Terminal[] array = null;
-			com.calranex.cti.util.VectorLight vectorLight = new com.calranex.cti.util.VectorLight();
+			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
 			if (this.traceModule.jtapiDebugTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getTerminals ");
@@ -2092,7 +2092,7 @@ namespace com.calranex.jtapi
 		public com.calranex.jtapi.extensions.CalranexMediaTerminal[] getMediaTerminals()
 		{
 			com.calranex.jtapi.extensions.CalranexMediaTerminal[] array = null;
-			com.calranex.cti.util.VectorLight vectorLight = new com.calranex.cti.util.VectorLight();
+			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
 			if (this.traceModule.jtapiDebugTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getMediaTerminals");
@@ -2354,7 +2354,7 @@ namespace com.calranex.jtapi
 			}
 			if (po != null)
 			{
-				com.calranex.cti.util.VectorLight vectorLight;
+				com.calranex.cti.util.ArrayList vectorLight;
 				global::System.Threading.Monitor.Enter(vectorLight = this.listeners);
 				try
 				{
@@ -2387,7 +2387,7 @@ namespace com.calranex.jtapi
 			}
 			if (po != null)
 			{
-				com.calranex.cti.util.VectorLight vectorLight;
+				com.calranex.cti.util.ArrayList vectorLight;
 				global::System.Threading.Monitor.Enter(vectorLight = this.listeners);
 				try
 				{
@@ -2864,7 +2864,7 @@ namespace com.calranex.jtapi
 				try
 				{
 					javax.telephony.Address[] addresses = this.getAddresses();
-					com.calranex.cti.util.VectorLight vectorLight = new com.calranex.cti.util.VectorLight();
+					com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
 					for (int i = 0; i < addresses.Length; i++)
 					{
 						if (addresses[i] is global::javax.telephony.callcenter.RouteAddress)
@@ -2963,7 +2963,7 @@ namespace com.calranex.jtapi
 			try
 			{
 				javax.telephony.Address[] addresses = this.getAddresses();
-				com.calranex.cti.util.VectorLight vectorLight = new com.calranex.cti.util.VectorLight();
+				com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
 				for (int i = 0; i < addresses.Length; i++)
 				{
 					if (addresses[i] is global::com.calranex.jtapi.extensions.CalranexIntercomAddress)
@@ -3187,7 +3187,7 @@ namespace com.calranex.jtapi
 		public com.calranex.jtapi.extensions.CalranexRemoteTerminal[] getRemoteTerminals()
 		{
 			com.calranex.jtapi.extensions.CalranexRemoteTerminal[] array = null;
-			com.calranex.cti.util.VectorLight vectorLight = new com.calranex.cti.util.VectorLight();
+			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
 			if (this.traceModule.jtapiDebugTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getRemoteTerminals() ");

@@ -8,7 +8,7 @@ namespace com.calranex.jtapi
 	using MethodNotSupportedException = javax.telephony.MethodNotSupportedException;
 	using CCNException = com.calranex.cti.client.CCNException;
 	using CCNRemoteDestinationInfo = com.calranex.cti.client.CCNRemoteDestinationInfo;
-	using VectorLight = com.calranex.cti.util.VectorLight;
+	using ArrayList = com.calranex.cti.util.ArrayList;
 
 
     ////////////////////////////////////////////////////////////////
@@ -432,7 +432,7 @@ namespace com.calranex.jtapi
 		    
 		    // Report the failure
 		    //
-		    VectorLight vectorLight = new VectorLight();
+		    ArrayList vectorLight = new ArrayList();
 		    CalranexTermRegistrationFailedEvImpl ctrfei = new CalranexTermRegistrationFailedEvImpl(this, reason );
 		    // The observer events are built before the event goes into the set that is sent.
 		    ctrfei.generateInternalObserverEvents();

@@ -20,12 +20,12 @@ namespace com.calranex.jtapi
         internal RouteAddressImpl(string name, string dirName, ProviderImpl prov)
             : base(name, dirName, prov)
         {
-            elements = new VectorLight();
+            elements = new ArrayList();
         }
 
         // Holds the registered RouteCallback objects and also serves as the lock for every read
         // and change of them. Registration caps the list at 10 entries.
-        internal VectorLight elements;
+        internal ArrayList elements;
 
         // Call observer that holds the active route sessions of this address.
         internal RouteAddressCallObserver routeCallObserver;

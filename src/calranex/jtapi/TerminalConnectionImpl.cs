@@ -17,7 +17,7 @@ namespace com.calranex.jtapi
 		// The call legs this terminal connection covers. activeCallLeg is always one of them or
 		// null.
 		internal ProviderImpl provider;
-		internal VectorLight ccnCalls;
+		internal ArrayList ccnCalls;
 		internal com.calranex.cti.client.ICCNCall activeCallLeg;
 		internal TerminalImpl terminal;
 		internal ConnectionImpl connection;
@@ -445,7 +445,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal TerminalConnectionImpl(ProviderImpl a, javax.telephony.Connection b, javax.telephony.Terminal c, com.calranex.cti.client.ICCNCall d)
 		{
-			ccnCalls = new VectorLight();
+			ccnCalls = new ArrayList();
 			activeCallLeg = null;
 			state = 64;
 			callControlState = 96;

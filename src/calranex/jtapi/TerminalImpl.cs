@@ -12,25 +12,25 @@ namespace com.calranex.jtapi
 
         internal string name;
 
-        internal com.calranex.cti.util.VectorLight addresses;
+        internal com.calranex.cti.util.ArrayList addresses;
 
-        internal com.calranex.cti.util.VectorLight terminalConnections;
+        internal com.calranex.cti.util.ArrayList terminalConnections;
 
         internal RTPInputProperties rtpInputProperties;
 
         internal RTPOutputProperties rtpOutputProperties;
 
-        internal com.calranex.cti.util.VectorLight callObservers;
+        internal com.calranex.cti.util.ArrayList callObservers;
 
-        internal com.calranex.cti.util.VectorLight terminalObservers;
+        internal com.calranex.cti.util.ArrayList terminalObservers;
 
         internal bool open;
 
         internal int state;
 
-        internal com.calranex.cti.util.VectorLight heldCalls;
+        internal com.calranex.cti.util.ArrayList heldCalls;
 
-        internal com.calranex.cti.util.VectorLight heldTerminalConnections;
+        internal com.calranex.cti.util.ArrayList heldTerminalConnections;
 
         internal java.util.Hashtable callTerminalConnections;
 
@@ -42,9 +42,9 @@ namespace com.calranex.jtapi
 
         internal javax.telephony.TerminalConnection secondaryTerminalConnection;
 
-        internal com.calranex.cti.util.VectorLight callObserverProxies;
+        internal com.calranex.cti.util.ArrayList callObserverProxies;
 
-        internal com.calranex.cti.util.VectorLight terminalObserverProxies;
+        internal com.calranex.cti.util.ArrayList terminalObserverProxies;
 
         internal bool inProviderDomain;
 
@@ -570,7 +570,7 @@ namespace com.calranex.jtapi
             }
             // With a null proxy the event goes to all terminal observers; otherwise it goes to
             // that proxy alone.
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             CalranexTermOutOfServiceEvImpl outOfServiceEvent = new CalranexTermOutOfServiceEvImpl(this, cause);
             outOfServiceEvent.I();
             events.addElement(outOfServiceEvent);
@@ -615,7 +615,7 @@ namespace com.calranex.jtapi
             {
                 provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append(provider).append(" Terminal \"").append(name).append("\" in service").toString());
             }
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             CalranexTermInServiceEvImpl.csg();
             CalranexTermInServiceEvImpl inServiceEvent = new CalranexTermInServiceEvImpl(this, locale, supportedEncoding, dndStatus, dndOption);
             inServiceEvent.I();
@@ -809,7 +809,7 @@ namespace com.calranex.jtapi
                     {
                         CalranexTermDeviceStateActiveEvImpl stateEvent = new CalranexTermDeviceStateActiveEvImpl(this);
                         stateEvent.I();
-                        com.calranex.cti.util.VectorLight events = new com.calranex.cti.util.VectorLight();
+                        com.calranex.cti.util.ArrayList events = new com.calranex.cti.util.ArrayList();
                         events.addElement(stateEvent);
                         deliverEvent(new JtapiTerminalEventSet(events.elements()), proxy);
                     }
@@ -822,7 +822,7 @@ namespace com.calranex.jtapi
                     {
                         CalranexTermDeviceStateHeldEvImpl stateEvent = new CalranexTermDeviceStateHeldEvImpl(this);
                         stateEvent.I();
-                        com.calranex.cti.util.VectorLight events = new com.calranex.cti.util.VectorLight();
+                        com.calranex.cti.util.ArrayList events = new com.calranex.cti.util.ArrayList();
                         events.addElement(stateEvent);
                         deliverEvent(new JtapiTerminalEventSet(events.elements()), proxy);
                     }
@@ -835,7 +835,7 @@ namespace com.calranex.jtapi
                     {
                         CalranexTermDeviceStateAlertingEvImpl stateEvent = new CalranexTermDeviceStateAlertingEvImpl(this);
                         stateEvent.I();
-                        com.calranex.cti.util.VectorLight events = new com.calranex.cti.util.VectorLight();
+                        com.calranex.cti.util.ArrayList events = new com.calranex.cti.util.ArrayList();
                         events.addElement(stateEvent);
                         deliverEvent(new JtapiTerminalEventSet(events.elements()), proxy);
                     }
@@ -848,7 +848,7 @@ namespace com.calranex.jtapi
                     {
                         CalranexTermDeviceStateIdleEvImpl stateEvent = new CalranexTermDeviceStateIdleEvImpl(this);
                         stateEvent.I();
-                        com.calranex.cti.util.VectorLight events = new com.calranex.cti.util.VectorLight();
+                        com.calranex.cti.util.ArrayList events = new com.calranex.cti.util.ArrayList();
                         events.addElement(stateEvent);
                         deliverEvent(new JtapiTerminalEventSet(events.elements()), proxy);
                     }
@@ -861,7 +861,7 @@ namespace com.calranex.jtapi
                     {
                         CalranexTermDeviceStateWhisperEvImpl stateEvent = new CalranexTermDeviceStateWhisperEvImpl(this);
                         stateEvent.I();
-                        com.calranex.cti.util.VectorLight events = new com.calranex.cti.util.VectorLight();
+                        com.calranex.cti.util.ArrayList events = new com.calranex.cti.util.ArrayList();
                         events.addElement(stateEvent);
                         deliverEvent(new JtapiTerminalEventSet(events.elements()), proxy);
                     }
@@ -1152,7 +1152,7 @@ namespace com.calranex.jtapi
                     {
                         provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append("Terminal \"").append(name).append("\" SnapShot event due to filter enabling").toString());
                     }
-                    VectorLight events = new VectorLight();
+                    ArrayList events = new ArrayList();
                     CalranexTermDNDStatusChangedEvImpl.cro();
                     CalranexTermDNDStatusChangedEvImpl dndEvent = new CalranexTermDNDStatusChangedEvImpl(this, 110, dndStatus);
                     dndEvent.I();
@@ -1264,7 +1264,7 @@ namespace com.calranex.jtapi
             // call.
             if (device.getType() == 503 && device.isRegisteredExtendByThisApp())
             {
-                VectorLight events = new VectorLight();
+                ArrayList events = new ArrayList();
                 CalranexTermRegistrationFailedEvImpl failedEvent = new CalranexTermRegistrationFailedEvImpl(this, reason);
                 failedEvent.I();
                 events.addElement(failedEvent);
@@ -1317,7 +1317,7 @@ namespace com.calranex.jtapi
             {
                 provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append("Terminal \"").append(name).append("\" SnapShot event after in service").toString());
             }
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             CalranexTermDNDStatusChangedEvImpl.cro();
             CalranexTermDNDStatusChangedEvImpl dndEvent = new CalranexTermDNDStatusChangedEvImpl(this, 110, dndStatus);
             dndEvent.I();
@@ -1429,17 +1429,17 @@ namespace com.calranex.jtapi
         {
             // Collections are created before the device is attached, because addLines calls back
             // into addAddress and the provider during construction.
-            addresses = new com.calranex.cti.util.VectorLight();
-            terminalConnections = new com.calranex.cti.util.VectorLight();
-            callObservers = new com.calranex.cti.util.VectorLight();
-            terminalObservers = new com.calranex.cti.util.VectorLight();
+            addresses = new com.calranex.cti.util.ArrayList();
+            terminalConnections = new com.calranex.cti.util.ArrayList();
+            callObservers = new com.calranex.cti.util.ArrayList();
+            terminalObservers = new com.calranex.cti.util.ArrayList();
             open = false;
             state = 0;
-            heldCalls = new com.calranex.cti.util.VectorLight();
-            heldTerminalConnections = new com.calranex.cti.util.VectorLight();
+            heldCalls = new com.calranex.cti.util.ArrayList();
+            heldTerminalConnections = new com.calranex.cti.util.ArrayList();
             callTerminalConnections = new java.util.Hashtable();
-            callObserverProxies = new com.calranex.cti.util.VectorLight();
-            terminalObserverProxies = new com.calranex.cti.util.VectorLight();
+            callObserverProxies = new com.calranex.cti.util.ArrayList();
+            terminalObserverProxies = new com.calranex.cti.util.ArrayList();
             providerId = "";
             filter = null;
             // The initial device state 4 matches no case in sendSnapShotDeviceStateEvent, so no
@@ -1594,7 +1594,7 @@ namespace com.calranex.jtapi
             }
         }
 
-        internal com.calranex.cti.util.VectorLight getCallObserverProxies()
+        internal com.calranex.cti.util.ArrayList getCallObserverProxies()
         {
             return callObserverProxies;
         }
@@ -2041,7 +2041,7 @@ namespace com.calranex.jtapi
             {
                 provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append("Terminal \"").append(name).append("\" DeviceDataEvent").toString());
             }
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             CalranexTermDataEvImpl dataEvent = new CalranexTermDataEvImpl(this, data);
             dataEvent.I();
             events.addElement(dataEvent);
@@ -2069,7 +2069,7 @@ namespace com.calranex.jtapi
             {
                 provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append("Terminal \"").append(name).append("\" KeyPressed").toString());
             }
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             CalranexTermButtonPressedEvImpl buttonEvent = new CalranexTermButtonPressedEvImpl(this, key);
             buttonEvent.I();
             events.addElement(buttonEvent);
@@ -2219,7 +2219,7 @@ namespace com.calranex.jtapi
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexMediaOpenLogicalChannelEvImpl channelEvent = new CalranexMediaOpenLogicalChannelEvImpl(this, handle, payloadType, packetSize, mediaConnectionMode, ipAddressingMode, rtpRequired);
             channelEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(channelEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2237,7 +2237,7 @@ namespace com.calranex.jtapi
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexMediaOpenIPPortEvImpl portEvent = new CalranexMediaOpenIPPortEvImpl(this, handle, ipAddressingMode);
             portEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(portEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2273,7 +2273,7 @@ namespace com.calranex.jtapi
             CalranexRTPOutputStartedEvImpl.cqx();
             CalranexRTPOutputStartedEvImpl startedEvent = new CalranexRTPOutputStartedEvImpl(this, rtpOutputProperties, calranexCallId, handle, mediaConnectionMode);
             startedEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(startedEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2299,7 +2299,7 @@ namespace com.calranex.jtapi
             // Clearing the properties makes getRTPOutputProperties report no active connection
             // until transmission starts again.
             rtpOutputProperties = null;
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(stoppedEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2333,7 +2333,7 @@ namespace com.calranex.jtapi
             CalranexRTPInputStartedEvImpl.cqu();
             CalranexRTPInputStartedEvImpl startedEvent = new CalranexRTPInputStartedEvImpl(this, rtpInputProperties, calranexCallId, handle, mediaConnectionMode);
             startedEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(startedEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2359,7 +2359,7 @@ namespace com.calranex.jtapi
             // Clearing the properties makes getRTPInputProperties report no active connection
             // until reception starts again.
             rtpInputProperties = null;
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(stoppedEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2389,7 +2389,7 @@ namespace com.calranex.jtapi
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexRTPOutputKeyEvImpl keyEvent = new CalranexRTPOutputKeyEvImpl(this, calranexCallId, handle, result, encryptionKeyInfo);
             keyEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(keyEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2417,7 +2417,7 @@ namespace com.calranex.jtapi
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexRTPInputKeyEvImpl keyEvent = new CalranexRTPInputKeyEvImpl(this, calranexCallId, handle, result, encryptionKeyInfo);
             keyEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(keyEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2454,7 +2454,7 @@ namespace com.calranex.jtapi
             }
             CalranexTermSnapshotEvImpl snapshotEvent = new CalranexTermSnapshotEvImpl(this, indicators);
             snapshotEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(snapshotEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2473,7 +2473,7 @@ namespace com.calranex.jtapi
             }
             CalranexTermSnapshotCompletedEvImpl completedEvent = new CalranexTermSnapshotCompletedEvImpl(this);
             completedEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(completedEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2740,7 +2740,7 @@ namespace com.calranex.jtapi
             deviceState = 1;
             CalranexTermDeviceStateActiveEvImpl stateEvent = new CalranexTermDeviceStateActiveEvImpl(this);
             stateEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(stateEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2754,7 +2754,7 @@ namespace com.calranex.jtapi
             deviceState = 3;
             CalranexTermDeviceStateHeldEvImpl stateEvent = new CalranexTermDeviceStateHeldEvImpl(this);
             stateEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(stateEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2768,7 +2768,7 @@ namespace com.calranex.jtapi
             deviceState = 2;
             CalranexTermDeviceStateAlertingEvImpl stateEvent = new CalranexTermDeviceStateAlertingEvImpl(this);
             stateEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(stateEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2782,7 +2782,7 @@ namespace com.calranex.jtapi
             deviceState = 0;
             CalranexTermDeviceStateIdleEvImpl stateEvent = new CalranexTermDeviceStateIdleEvImpl(this);
             stateEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(stateEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2796,7 +2796,7 @@ namespace com.calranex.jtapi
             deviceState = 5;
             CalranexTermDeviceStateWhisperEvImpl stateEvent = new CalranexTermDeviceStateWhisperEvImpl(this);
             stateEvent.I();
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             events.addElement(stateEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
         }
@@ -2993,7 +2993,7 @@ namespace com.calranex.jtapi
                 dndStatus = dnd;
                 if (filter.getDNDChangedEvFilter())
                 {
-                    VectorLight events = new VectorLight();
+                    ArrayList events = new ArrayList();
                     CalranexTermDNDStatusChangedEvImpl dndEvent = new CalranexTermDNDStatusChangedEvImpl(this, dnd);
                     dndEvent.I();
                     events.addElement(dndEvent);
@@ -3012,7 +3012,7 @@ namespace com.calranex.jtapi
             // The option is always cached and dispatched. The option filter acts through
             // getDNDOptionChangedEnabled, not here.
             dndOption = option;
-            VectorLight events = new VectorLight();
+            ArrayList events = new ArrayList();
             CalranexTermDNDOptionChangedEvImpl optionEvent = new CalranexTermDNDOptionChangedEvImpl(this, option);
             optionEvent.I();
             events.addElement(optionEvent);

@@ -9,7 +9,7 @@ using CTITrace = com.calranex.cti.client.CTITrace;
 using ICCNCall = com.calranex.cti.client.ICCNCall;
 using ICCNCallInfo = com.calranex.cti.client.ICCNCallInfo;
 using ICCNLine = com.calranex.cti.client.ICCNLine;
-using VectorLight = com.calranex.cti.util.VectorLight;
+using ArrayList = com.calranex.cti.util.ArrayList;
 namespace com.calranex.jtapi{
 	
 	/// <summary> One instance of this class is created for each consult transfer request.
@@ -47,7 +47,7 @@ namespace com.calranex.jtapi{
 		internal javax.telephony.TerminalConnection transferControllerTermConn = null;
 		//controller's Address for the final call
 		internal AddressImpl transferControllerAddress;
-		internal VectorLight eventObservers;
+		internal ArrayList eventObservers;
 		
 		internal bool outboundHold;
 		internal TerminalImpl controllerTerminal;
@@ -59,8 +59,8 @@ namespace com.calranex.jtapi{
 		internal int callingCallType = 0;
 		internal int calledCallType = 0;
 		internal Hashtable confLineCounts = new Hashtable();
-		internal VectorLight expectedTxEndLines = new VectorLight();
-		internal VectorLight txStartLines = new VectorLight();
+		internal ArrayList expectedTxEndLines = new ArrayList();
+		internal ArrayList txStartLines = new ArrayList();
 		
 		internal System.String controllerTerminalName;
 		internal CCNCallID finalCallID; //CALLID PASSED IN THE START EVENT FOR THE FINAL CALL
@@ -859,7 +859,7 @@ namespace com.calranex.jtapi{
 				// rest are sent observation ended.
 				ProxyMap proxymap = finalCall.clq;
 				
-				VectorLight vectorlight = new VectorLight();
+				ArrayList vectorlight = new ArrayList();
 				for (com.calranex.cti.util.Iterator j1 = eventObservers.elements(); j1.hasMoreElements(); )
 				{
 					ObserverProxy observerproxy = (ObserverProxy) j1.nextElement();
@@ -1067,7 +1067,7 @@ namespace com.calranex.jtapi{
 			releaseAnswerThreads();
 			
 			EventVector v = new EventVector();
-			eventObservers = new VectorLight();
+			eventObservers = new ArrayList();
 			if (provider.jtapiDebugTraceEnabled())
 				provider.jtapiDebugTrace("[" + consultCall + "]CalranexTransferStartEv event." + "TransferController=" + transferControllerTermConn);
 			if (finalCall != null)

@@ -235,7 +235,7 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
             this.registeredCapabilities = null;
             this.registeredAddressV6 = null;
             this.activeRegistrationType = -1;
-            global::com.calranex.cti.util.VectorLight vectorlight = new global::com.calranex.cti.util.VectorLight();
+            global::com.calranex.cti.util.ArrayList vectorlight = new global::com.calranex.cti.util.ArrayList();
             global::com.calranex.jtapi.CalranexTermRegistrationFailedEvImpl failedEvent = new global::com.calranex.jtapi.CalranexTermRegistrationFailedEvImpl(this, reason);
             // The event is prepared before it is placed in the set and dispatched through
             // I(eventSet).

@@ -64,7 +64,7 @@ namespace com.calranex.cti.util
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public global::com.calranex.cti.util.Iterator head()
 		{
-			return new global::com.calranex.cti.util.bb(this);
+			return new global::com.calranex.cti.util.ArrayListIterator(this);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -154,7 +154,7 @@ namespace com.calranex.cti.util
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public global::java.util.Enumeration elements()
+		public global::com.calranex.cti.util.Iterator elements()
 		{
 			return head();
 		}
@@ -267,7 +267,7 @@ namespace com.calranex.cti.util
 		public global::com.calranex.cti.util.Iterator find(object obj)
 		{
 			// A missing object gives index -1, which is passed to the iterator unchanged.
-			return new global::com.calranex.cti.util.bb(this, indexOf(obj));
+			return new global::com.calranex.cti.util.ArrayListIterator(this, indexOf(obj));
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -8,11 +8,11 @@ namespace com.calranex.cti.util {
     /// </summary>
     public class MultiOutputStream : java.io.OutputStream {
 
-        private readonly VectorLight outputStreams;
+        private readonly ArrayList outputStreams;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MultiOutputStream() {
-            outputStreams = new VectorLight();
+            outputStreams = new ArrayList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -354,6 +354,12 @@ namespace com.calranex.services.tracing
 		}
 
 		/// <exception cref="java.io.IOException"></exception>
+		public LogFileTraceWriter(string str1, string str2, string str3, string str4, int i1, int i2, bool b)
+			: this(str1, str2, str3, str4, i1, i2, 7, b)
+		{
+		}
+
+		/// <exception cref="java.io.IOException"></exception>
 		public LogFileTraceWriter(string str1, string str2, int i1, int i2)
 			: this(".", (string)null, str1, str2, i1, i2, 7, true)
 		{

@@ -11,7 +11,7 @@ namespace com.calranex.services.tracing
 		/// Every module ever registered, in order; entries are only added. Access is locked on this
 		/// vector.
 		/// </summary>
-		internal static VectorLight modules;
+		internal static ArrayList modules;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
@@ -68,7 +68,7 @@ namespace com.calranex.services.tracing
 
 		static TraceManagerFactory()
 		{
-			modules = new VectorLight();
+			modules = new ArrayList();
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace com.calranex.cti.client.implementation
 	using Iterator = com.calranex.cti.util.Iterator;
 	using ThrowableHandler = com.calranex.cti.util.ThrowableHandler;
 	using Token = com.calranex.cti.util.Token;
-	using VectorLight = com.calranex.cti.util.VectorLight;
+	using ArrayList = com.calranex.cti.util.ArrayList;
 	using Version = com.calranex.cti.util.Version;
 	using MessageInputStream = com.calranex.cti.protocol.MessageInputStream;
 	using MessageOutputStream = com.calranex.cti.protocol.MessageOutputStream;
@@ -271,7 +271,7 @@ namespace com.calranex.cti.client.implementation
 
 						if (deviceMapRefreshNeeded)
 						{
-							refreshedDevices = new VectorLight();
+							refreshedDevices = new ArrayList();
 						}
 
 						allDevicesAndLinesCompleted = new Condition();

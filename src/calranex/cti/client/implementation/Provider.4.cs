@@ -1163,7 +1163,7 @@ namespace com.calranex.cti.client.implementation
 					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceConfigurationChangedEvent").toString());
 				}
 				com.calranex.cti.protocol.ProviderDeviceConfigurationChangedEvent configurationEvent = (com.calranex.cti.protocol.ProviderDeviceConfigurationChangedEvent)providerEvent;
-				com.calranex.cti.util.VectorLight changedDevices = new com.calranex.cti.util.VectorLight();
+				com.calranex.cti.util.ArrayList changedDevices = new com.calranex.cti.util.ArrayList();
 				// Unknown device names are skipped. The application gets one array holding only
 				// the known devices, or nothing when none are known.
 				for (int index = 0; index < configurationEvent.deviceConfigChange.Length; index++)

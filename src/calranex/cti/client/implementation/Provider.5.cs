@@ -21,12 +21,12 @@ namespace com.calranex.cti.client.implementation {
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void refreshDeviceMap() {
-			com.calranex.cti.util.VectorLight removedDevices = new com.calranex.cti.util.VectorLight();
+			com.calranex.cti.util.ArrayList removedDevices = new com.calranex.cti.util.ArrayList();
 			int previousCount = yp.C();
 			int currentCount = copyInto.size();
 			// The loop below works on a copy of the enumeration, draining it from the front, so
 			// removals from the map do not disturb it.
-			com.calranex.cti.util.VectorLight devices = new com.calranex.cti.util.VectorLight(yp.Z());
+			com.calranex.cti.util.ArrayList devices = new com.calranex.cti.util.ArrayList(yp.Z());
 			while (true) {
 				if (devices.size() > 0) {
 					Device device = (Device)devices.firstElement();
@@ -478,7 +478,7 @@ namespace com.calranex.cti.client.implementation {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new[] { "com.calranex.cti.client.CCNException" })]
 		public void updateDevicesAndLines(com.calranex.cti.protocol.DeviceInfo di, com.calranex.cti.protocol.LineInfo[] liarr, bool b1, int i1, int i2, bool b2) {
-			com.calranex.cti.util.VectorLight changedDevices = new com.calranex.cti.util.VectorLight();
+			com.calranex.cti.util.ArrayList changedDevices = new com.calranex.cti.util.ArrayList();
 			Device device;
 			// The name is recorded in copyInto so that refreshDeviceMap keeps this device.
 			if (configuredPorts) {

@@ -330,7 +330,7 @@ namespace com.calranex.cti.client.implementation
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string[] SplitCommaList(string list)
         {
-            com.calranex.cti.util.VectorLight vectorLight = new com.calranex.cti.util.VectorLight();
+            com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
             // StringTokenizer skips empty fields, so "a,,b" yields two entries. Trimming turns " a
             // , b " into "a" and "b", and a blank field such as " " becomes "". A null list throws
             // from the tokenizer's constructor.
@@ -508,7 +508,7 @@ namespace com.calranex.cti.client.implementation
 
         private int canOpen;
 
-        internal com.calranex.cti.util.VectorLight pendingRequests;
+        internal com.calranex.cti.util.ArrayList pendingRequests;
 
         private int requestCount;
 
@@ -516,7 +516,7 @@ namespace com.calranex.cti.client.implementation
 
         private bool clear;
 
-        private com.calranex.cti.util.VectorLight clientHeartbeat;
+        private com.calranex.cti.util.ArrayList clientHeartbeat;
 
         private bool clone;
 
@@ -530,9 +530,9 @@ namespace com.calranex.cti.client.implementation
 
         private com.calranex.cti.util.Condition controlAnyDevice;
 
-        private com.calranex.cti.util.VectorLight controlModeBitMap;
+        private com.calranex.cti.util.ArrayList controlModeBitMap;
 
-        private com.calranex.cti.util.VectorLight copyInto;
+        private com.calranex.cti.util.ArrayList copyInto;
 
         private int heartbeatCount;
 
@@ -542,7 +542,7 @@ namespace com.calranex.cti.client.implementation
 
         private ah ctiDebugTrace;
 
-        private com.calranex.cti.util.VectorLight ctiDebugTraceEnabled;
+        private com.calranex.cti.util.ArrayList ctiDebugTraceEnabled;
 
         private bool ctiImplDebug;
 

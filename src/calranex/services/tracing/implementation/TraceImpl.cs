@@ -28,7 +28,6 @@ namespace com.calranex.services.tracing.implementation
 		internal TraceImpl(TraceManagerImpl traceManagerImpl, string subFacility, int type)
 		{
 			defaultMnemonic = "UNK";
-			// Set but never read in the code here.
 			bufferCapacity = 128;
 			traceManager = traceManagerImpl;
 			subFacilityName = subFacility;
@@ -44,6 +43,25 @@ namespace com.calranex.services.tracing.implementation
 				// the check.
 				traceManager.I(CTQF(str1, str2), traceType);
 			}
+		}
+
+		/// <summary>
+		/// Formats a line as the time stamp, then " %", the module, "-" sub-facility (when set),
+		/// "-" type, "-" mnemonic, ":" and the text, e.g.
+		/// "May 26 14:41:46.537 PDT %TEST-TESTIMPL-5-UNK:Hello World".
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string CTQF(string mnemonic, string str)
+		{
+			java.lang.StringBuffer buffer = new java.lang.StringBuffer(bufferCapacity);
+			traceManager.I(buffer);
+			buffer.append(" %").append(traceManager.getName());
+			if (subFacilityName != null)
+			{
+				buffer.append('-').append(subFacilityName);
+			}
+			buffer.append('-').append(traceType).append('-').append(mnemonic).append(':').append(str);
+			return buffer.toString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -23,7 +23,7 @@ namespace com.calranex.services.tracing.implementation
 		private Hashtable traces;
 
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private VectorLight subFacilityList;
+		private ArrayList subFacilityList;
 
 		[Modifiers(Modifiers.Static | Modifiers.Final | Modifiers.Private)]
 		private static DateFormatSymbols dateFormatSymbols;
@@ -46,7 +46,7 @@ namespace com.calranex.services.tracing.implementation
 			// its instant.
 			calendar = new GregorianCalendar();
 			traces = new Hashtable();
-			subFacilityList = new VectorLight();
+			subFacilityList = new ArrayList();
 			name = moduleName;
 			if (subFacilities != null)
 			{

@@ -17,8 +17,8 @@ namespace com.calranex.services.tracing.implementation {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private VectorLight toVector(TraceWriter[] writers) {
-			VectorLight vector = new VectorLight();
+		private ArrayList toVector(TraceWriter[] writers) {
+			ArrayList vector = new ArrayList();
 			if (writers != null) {
 				int index = 0;
 				while (true) {
@@ -33,7 +33,7 @@ namespace com.calranex.services.tracing.implementation {
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private TraceWriter[] toArray(VectorLight vector) {
+		private TraceWriter[] toArray(ArrayList vector) {
 			int count = vector.size();
 			TraceWriter[] writers = new TraceWriter[count];
 			vector.copyInto(writers);
@@ -54,14 +54,14 @@ namespace com.calranex.services.tracing.implementation {
 		public virtual void addTraceWriter(TraceWriter tw) {
 			// Writers are added by building a new array and replacing the field, so the array the
 			// field held before is never changed in place.
-			VectorLight vector = toVector(traceWriters);
+			ArrayList vector = toVector(traceWriters);
 			vector.addElement(tw);
 			traceWriters = toArray(vector);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void removeTraceWriter(TraceWriter tw) {
-			VectorLight vector = toVector(traceWriters);
+			ArrayList vector = toVector(traceWriters);
 			vector.removeElement(tw);
 			traceWriters = toArray(vector);
 		}
