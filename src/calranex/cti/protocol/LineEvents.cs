@@ -1,0 +1,303 @@
+namespace com.calranex.cti.protocol
+{
+	/// <summary>An event on one line.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class NewCallEvent : LineEvent
+	{
+		public bool bIsRolloverCall;
+		public bool bPrivacy;
+		public bool bRemoteInUse;
+		public bool callPresentable;
+		public string calledParty;
+		public PartyDNInfo calledPartyDNInfo;
+		public string calledPartyName;
+		public bool calledPartyNamePi;
+		public bool calledPartyPi;
+		public string callingParty;
+		public PartyDNInfo callingPartyDNInfo;
+		public string callingPartyDeviceName;
+		public int callingPartyIpAddr;
+		public byte[] callingPartyIpAddr_v6;
+		public int callingPartyIpAddressingMode;
+		public string callingPartyName;
+		public bool callingPartyNamePi;
+		public bool callingPartyPi;
+		public int cdpnPatternUsage;
+		public string cgpnHuntMemberDN;
+		public string cgpnHuntMemberPartition;
+		public int cgpnPatternUsage;
+		public string deviceName;
+		public string farEndLineIdDN;
+		public string farEndLineIdPartition;
+		public int farEndpointCallManagerID;
+		public int farEndpointType;
+		public int featurePriority;
+		public string globalizedCallingParty;
+		public string lastRedirectingParty;
+		public PartyDNInfo lastRedirectingPartyDNInfo;
+		public string lastRedirectingPartyName;
+		public bool lastRedirectingPartyNamePi;
+		public bool lastRedirectingPartyPi;
+		public string mediaDeviceName;
+		public int mediaResourceId;
+		public int origin;
+		public string originalCalledParty;
+		public PartyDNInfo originalCalledPartyDNInfo;
+		public bool originalCalledPartyNamePi;
+		public bool originalCalledPartyPi;
+		public string originalPartyName;
+		public int reason;
+		public string unModifiedCalledParty;
+		public string unModifiedCallingParty;
+		public string unModifiedLastRedirectingParty;
+		public string unModifiedOriginalCalledParty;
+		public int unicodeCalledPartyLocale;
+		public UnicodeString unicodeCalledPartyName;
+		public int unicodeCallingPartyLocale;
+		public UnicodeString unicodeCallingPartyName;
+		public int unicodeLastRedirectingPartyLocale;
+		public int unicodeOriginalCalledPartyLocale;
+		public UnicodeString unicodeOriginalCalledPartyName;
+		public UnicodeString unicodelastRedirectingPartyName;
+		public string uniqueProtocolCallReference;
+		public int callCallManagerID;
+		public int callLegID;
+	}
+
+	/// <summary>An event on one line.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class ExistingCallEvent : LineEvent
+	{
+		public bool bPrivacy;
+		public bool bRemoteInUse;
+		public bool callPresentable;
+		public int callSelectStatus;
+		public string calledParty;
+		public PartyDNInfo calledPartyDNInfo;
+		public string calledPartyName;
+		public bool calledPartyNamePi;
+		public bool calledPartyPi;
+		public string callingParty;
+		public PartyDNInfo callingPartyDNInfo;
+		public string callingPartyDeviceName;
+		public int callingPartyIpAddr;
+		public byte[] callingPartyIpAddr_v6;
+		public int callingPartyIpAddressingMode;
+		public string callingPartyName;
+		public bool callingPartyNamePi;
+		public bool callingPartyPi;
+		public string cdpnHuntMemberDN;
+		public string cdpnHuntMemberPartition;
+		public int cdpnPatternUsage;
+		public string cgpnHuntMemberDN;
+		public string cgpnHuntMemberPartition;
+		public int cgpnPatternUsage;
+		public bool consultSetupbyRollover;
+		public string deviceName;
+		public string farEndLineIdDN;
+		public string farEndLineIdPartition;
+		public int featurePriority;
+		public string globalizedCallingParty;
+		public string lastRedirectingParty;
+		public PartyDNInfo lastRedirectingPartyDNInfo;
+		public string lastRedirectingPartyName;
+		public bool lastRedirectingPartyNamePi;
+		public bool lastRedirectingPartyPi;
+		public int origin;
+		public string originalCalledParty;
+		public PartyDNInfo originalCalledPartyDNInfo;
+		public string originalCalledPartyName;
+		public bool originalCalledPartyNamePi;
+		public bool originalCalledPartyPi;
+		public int reason;
+		public string unModifiedCalledParty;
+		public string unModifiedCallingParty;
+		public string unModifiedLastRedirectingParty;
+		public string unModifiedOriginalCalledParty;
+		public int unicodeCalledPartyLocale;
+		public UnicodeString unicodeCalledPartyName;
+		public int unicodeCallingPartyLocale;
+		public UnicodeString unicodeCallingPartyName;
+		public int unicodeLastRedirectingPartyLocale;
+		public int unicodeOriginalCalledPartyLocale;
+		public UnicodeString unicodeOriginalCalledPartyName;
+		public UnicodeString unicodelastRedirectingPartyName;
+		public string uniqueProtocolCallReference;
+	}
+
+	/// <summary>An event on one line.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class LineHuntCallStatusEvent : LineEvent
+	{
+		public int huntCallDisposition;
+		public string reRouteDn;
+		public string reRoutePartition;
+	}
+
+	/// <summary>An event on one call leg of a line.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallStateChangedEvent_V2 : CallEvent
+	{
+		public bool bCallClearedByHuntList;
+		public bool bIsConsultSetupByRollover;
+		public bool bRemoteInUse;
+		public string cdpnHuntMemberDN;
+		public string cdpnHuntMemberPartition;
+		public string cgpnHuntMemberDN;
+		public string cgpnHuntMemberPartition;
+		public string fwdDestinationAddress;
+		public PartyDNInfo_V2 fwdDestinationPartyDNInfo;
+		public int overallCallSecurityStatus;
+		public int reason;
+	}
+
+	/// <summary>An event on one call leg of a line.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallPartyInfoChangedEvent : CallEvent
+	{
+		public bool bPrivacy;
+		public bool bRemoteInUse;
+		public string calledParty;
+		public PartyDNInfo calledPartyDNInfo;
+		public string calledPartyName;
+		public bool calledPartyNamePi;
+		public bool calledPartyPi;
+		public string callingParty;
+		public PartyDNInfo callingPartyDNInfo;
+		public string callingPartyName;
+		public bool callingPartyNamePi;
+		public bool callingPartyPi;
+		public string cdpnHuntMemberDN;
+		public string cdpnHuntMemberPartition;
+		public int cdpnPatternUsage;
+		public string cgpnHuntMemberDN;
+		public string cgpnHuntMemberPartition;
+		public int cgpnPatternUsage;
+		public string currentCalledPartyDeviceName;
+		public string currentCallingPartyDeviceName;
+		public string farEndLineIdDN;
+		public string farEndLineIdPartition;
+		public int farEndPointType;
+		public string globalizedCallingParty;
+		public string lastRedirectingParty;
+		public PartyDNInfo lastRedirectingPartyDNInfo;
+		public string lastRedirectingPartyName;
+		public bool lastRedirectingPartyNamePi;
+		public bool lastRedirectingPartyPi;
+		public string originalCalledParty;
+		public PartyDNInfo originalCalledPartyDNInfo;
+		public string originalCalledPartyName;
+		public bool originalCalledPartyNamePi;
+		public bool originalCalledPartyPi;
+		public int reason;
+		public string unModifiedCalledParty;
+		public string unModifiedCallingParty;
+		public string unModifiedLastRedirectingParty;
+		public string unModifiedOriginalCalledParty;
+		public int unicodeCalledPartyLocale;
+		public UnicodeString unicodeCalledPartyName;
+		public int unicodeCallingPartyLocale;
+		public UnicodeString unicodeCallingPartyName;
+		public int unicodeLastRedirectingPartyLocale;
+		public int unicodeOriginalCalledPartyLocale;
+		public UnicodeString unicodeOriginalCalledPartyName;
+		public UnicodeString unicodelastRedirectingPartyName;
+	}
+
+	/// <summary>An event on one call leg of a line.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallPrivacyChangedEvent : CallEvent
+	{
+		public bool bPrivacy;
+		public string calledParty;
+		public PartyDNInfo calledPartyDNInfo;
+		public string calledPartyName;
+		public bool calledPartyNamePi;
+		public bool calledPartyPi;
+		public string callingParty;
+		public PartyDNInfo callingPartyDNInfo;
+		public string callingPartyName;
+		public bool callingPartyNamePi;
+		public bool callingPartyPi;
+		public string globalizedCallingParty;
+		public int reason;
+		public string unModifiedCalledParty;
+		public string unModifiedCallingParty;
+		public int unicodeCalledPartyLocale;
+		public int unicodeCallingPartyLocale;
+	}
+
+	/// <summary>An event on one call leg of a line.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallSelectChangedEvent : CallEvent
+	{
+		public bool bPrivacy;
+		public int callSelectStatus;
+		public string calledParty;
+		public PartyDNInfo calledPartyDNInfo;
+		public string calledPartyName;
+		public bool calledPartyNamePi;
+		public bool calledPartyPi;
+		public string callingParty;
+		public PartyDNInfo callingPartyDNInfo;
+		public string callingPartyName;
+		public bool callingPartyNamePi;
+		public bool callingPartyPi;
+		public string globalizedCallingParty;
+		public int reason;
+		public string unModifiedCalledParty;
+		public string unModifiedCallingParty;
+		public int unicodeCalledPartyLocale;
+		public int unicodeCallingPartyLocale;
+	}
+
+	/// <summary>An event on one call leg of a line.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallPresentEvent : CallEvent
+	{
+		public bool bPresentable;
+	}
+
+	/// <summary>An event on one call leg of a line.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class GlobalCallHandleChangedEvent : CallEvent
+	{
+		public bool bPrivacy;
+		public bool bRemoteInUse;
+		public string calledParty;
+		public PartyDNInfo calledPartyDNInfo;
+		public string calledPartyName;
+		public bool calledPartyNamePi;
+		public bool calledPartyPi;
+		public string callingParty;
+		public PartyDNInfo callingPartyDNInfo;
+		public string callingPartyName;
+		public bool callingPartyNamePi;
+		public bool callingPartyPi;
+		public string globalizedCallingParty;
+		public string lastRedirectingParty;
+		public PartyDNInfo lastRedirectingPartyDNInfo;
+		public string lastRedirectingPartyName;
+		public bool lastRedirectingPartyNamePi;
+		public bool lastRedirectingPartyPi;
+		public PartyDNInfo originalCalledPartyDNInfo;
+		public bool originalCalledPartyNamePi;
+		public bool originalCalledPartyPi;
+		public string originalParty;
+		public string originalPartyName;
+		public int reason;
+		public string unModifiedCalledParty;
+		public string unModifiedCallingParty;
+		public string unModifiedLastRedirectingParty;
+		public string unModifiedOriginalCalledParty;
+		public int unicodeCalledPartyLocale;
+		public UnicodeString unicodeCalledPartyName;
+		public int unicodeCallingPartyLocale;
+		public UnicodeString unicodeCallingPartyName;
+		public int unicodeLastRedirectingPartyLocale;
+		public int unicodeOriginalCalledPartyLocale;
+		public UnicodeString unicodeOriginalCalledPartyName;
+		public UnicodeString unicodelastRedirectingPartyName;
+		public string uniqueProtocolCallReference;
+	}
+}
