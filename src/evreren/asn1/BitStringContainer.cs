@@ -186,6 +186,22 @@ namespace com.evreren.asn1
             return j - i1;
         }
 
+        /// <summary>
+        /// data holds the bits from offset for len bytes. For UNNAMED, bits counts the bits used and
+        /// all len bytes are kept; for NAMED, trailing zero bytes and bits are dropped.
+        /// </summary>
+        public BitStringContainer(int special, bool present, int optionTag, byte[] data, int offset, int len, int bits, int type) : base(special, present, optionTag, ASN1.BIT_STRING)
+        {
+            this.special |= ASN1.INDEFINITE_LENGTH;
+            numberOfBits = bits;
+            if (data == null)
+            {
+                return;
+            }
+            addData(data, offset, setLength(data, offset, len, type), true, true);
+            unusedBits = setUnusedBits(data, offset, dataLen, bits, type);
+        }
+
         public override bool sameType(ASN1Container container)
         {
             if (((object) container) is BitStringContainer)

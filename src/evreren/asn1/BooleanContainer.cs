@@ -38,6 +38,18 @@ namespace com.evreren.asn1
             return l;
         }
 
+        /// <summary>
+        /// A present value is encoded as FF for true and 00 for false.
+        /// </summary>
+        public BooleanContainer(int special, bool present, int optionTag, bool value) : base(special, present, optionTag, ASN1.BOOLEAN)
+        {
+            this.value = value;
+            if (present)
+            {
+                addData(new byte[] { (byte)(value ? 255 : 0) }, 0, 1, true, true);
+            }
+        }
+
         public override bool sameType(ASN1Container container)
         {
             if (((object) container) is BooleanContainer)

@@ -11,6 +11,24 @@ namespace com.evreren.asn1
 		protected internal int minLen;
 		protected internal int maxLen;
 		/// <summary>
+		/// tag is the string type; data holds len bytes from offset at charSize bytes per character,
+		/// widened or narrowed to octetsPerChar.
+		/// </summary>
+		protected internal CharacterStringContainer(int special, bool present, int optionTag, int tag, int octetsPerChar, byte[] data, int offset, int len, int charSize, int minLen, int maxLen) : base(special, present, optionTag, tag)
+		{
+			this.octetsPerChar = octetsPerChar;
+			this.minLen = minLen;
+			this.maxLen = maxLen;
+			if (data == null)
+			{
+				return;
+			}
+			base.addData(data, offset, len, true, true);
+			convertToByteArray(octetsPerChar, charSize);
+			checkCharacters(true);
+		}
+
+		/// <summary>
 		/// Only the low 16 bits of each char are kept. For width 4 the two high bytes stay zero, so
 		/// 'A' becomes 00 00 00 41; any other width returns null.
 		/// </summary>
@@ -129,7 +147,7 @@ namespace com.evreren.asn1
 					count = 0;
 					while (count < oldWidth)
 					{
-						converted[target] = unchecked((byte)data[source + dataOffset]);
+						converted[target] = unchecked((byte)data[source]);
 						count++;
 						target++;
 						source++;

@@ -464,6 +464,19 @@ namespace com.evreren.asn1
 			}
 		}
 
+		/// <summary>
+		/// data holds a whole encoding, tag and length included, which is written out as it is.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public EncodedContainer(int special, bool present, int optionTag, byte[] data, int offset, int len) : base(special, present, optionTag, ASN1.ENCODED)
+		{
+			encoded = true;
+			if (data != null)
+			{
+				addData(data, offset, len, true, true);
+			}
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			161,

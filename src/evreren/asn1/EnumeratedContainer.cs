@@ -5,6 +5,17 @@ namespace com.evreren.asn1
 {
 	public partial class EnumeratedContainer : IntegerContainer
 	{
+		[Throws(new string[]
+		{
+			"com.evreren.asn1.ASN_Exception"
+		})]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public EnumeratedContainer(int special, bool present, int optionTag, int value) : base(special, present, optionTag, null, 0, 0, true)
+		{
+			subTag = ASN1.ENUMERATED;
+			convertInt(value);
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			6,

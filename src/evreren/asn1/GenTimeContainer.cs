@@ -463,6 +463,35 @@ namespace com.evreren.asn1
 			return consumed;
 		}
 
+		[Throws(new string[]
+		{
+			"com.evreren.asn1.ASN_Exception"
+		})]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public GenTimeContainer(int special, bool present, int optionTag, Date date) : base(special, present, optionTag, ASN1.GEN_TIME)
+		{
+			y2kCutoff = 50;
+			setTime(date, 4, true);
+		}
+
+		/// <summary>
+		/// Writes date as GMT digits with a yearBytes-digit year, and tenths of a second when
+		/// fraction is set; null leaves the value empty.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal virtual void setTime(Date date, int yearBytes, bool fraction)
+		{
+			theTime = date;
+			if (date == null)
+			{
+				return;
+			}
+			Calendar calendar = Calendar.getInstance(java.util.TimeZone.getTimeZone("GMT"));
+			calendar.setTimeInMillis(date.getTime());
+			byte[] array = createTimeArray(calendar, yearBytes, fraction);
+			addData(array, 0, array.Length, true, true);
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			161,

@@ -63,6 +63,15 @@ namespace com.evreren.asn1
 			}
 		}
 
+		[Throws(new string[]
+		{
+			"com.evreren.asn1.ASN_Exception"
+		})]
+		public IA5StringContainer(int special, bool present, int optionTag, byte[] data, int offset, int len, int minLen, int maxLen) : base(special, present, optionTag, ASN1.IA5_STRING, 1, data, offset, len, 1, minLen, maxLen)
+		{
+			this.special |= ASN1.INDEFINITE_LENGTH;
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			92,

@@ -166,6 +166,8 @@ namespace com.evreren.asn1
 				if (carry == 1)
 				{
 					dataLen = 1;
+					// The loop left dataOffset one before the first byte; all are zero, so the first is kept.
+					dataOffset++;
 					for (int k = 0; k < negated.Length; k++)
 					{
 						negated[k] = 0;
@@ -186,11 +188,11 @@ namespace com.evreren.asn1
 			// FE.
 			while (index < end)
 			{
-				if ((sbyte)data[index] != -1)
+				if ((sbyte)data[dataOffset] != -1)
 				{
 					break;
 				}
-				if ((sbyte)data[index + 1] >= 0)
+				if ((sbyte)data[dataOffset + 1] >= 0)
 				{
 					break;
 				}
@@ -326,6 +328,24 @@ namespace com.evreren.asn1
 				return 0;
 			}
 			throw new ASN_Exception("INTEGER not allowed to have length 0.");
+		}
+
+		/// <summary>
+		/// data holds the value big-endian from offset for len bytes; with positive set it is read as
+		/// an unsigned magnitude, otherwise as the magnitude of a negative value (or its two's
+		/// complement when the high bit is set). null data leaves the value empty.
+		/// </summary>
+		[Throws(new string[]
+		{
+			"com.evreren.asn1.ASN_Exception"
+		})]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public IntegerContainer(int special, bool present, int optionTag, byte[] data, int offset, int len, bool positive) : base(special, present, optionTag, ASN1.INTEGER)
+		{
+			if (data != null)
+			{
+				addData(data, offset, len, positive, true, true);
+			}
 		}
 
 		[LineNumberTable(new byte[]

@@ -39,6 +39,10 @@ namespace com.evreren.asn1
 			}
 		}
 		
+		public NumericStringContainer(int special, bool present, int optionTag, byte[] data, int offset, int len, int minLen, int maxLen) : base(special, present, optionTag, ASN1.NUMERIC_STRING, 1, data, offset, len, 1, minLen, maxLen)
+		{
+		}
+
 		public override bool sameType(ASN1Container asnc)
 		{
 			return asnc is NumericStringContainer;

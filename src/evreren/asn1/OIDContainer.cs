@@ -68,6 +68,27 @@ namespace com.evreren.asn1
 			return result;
 		}
 		
+		/// <summary>
+		/// data holds the OID content bytes from offset for len bytes. Unless special has
+		/// UNLISTED_OID, they are looked up in OIDList between start and end for the transformation
+		/// name.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public OIDContainer(int special, bool present, int optionTag, byte[] data, int offset, int len, int start, int end) : base(special, present, optionTag, ASN1.OBJECT_ID)
+		{
+			startIndex = start;
+			endIndex = end;
+			if (data == null)
+			{
+				return;
+			}
+			addData(data, offset, len, true, true);
+			if ((this.special & CANNOT_CONTINUE) == 0)
+			{
+				transformation = OIDList.getTrans(data, offset, len, start, end);
+			}
+		}
+
 		public override bool sameType(ASN1Container asnc)
 		{
 			return asnc is OIDContainer;

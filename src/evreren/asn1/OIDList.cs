@@ -4,12 +4,6 @@ using System.Runtime.CompilerServices;
 using ASN_Exception = com.evreren.asn1.ASN_Exception;
 using ASN1Container = com.evreren.asn1.ASN1Container;
 using ASN1Template = com.evreren.asn1.ASN1Template;
-using DistinguishedName = com.evreren.asn1.DistinguishedName;
-using GeneralName = com.evreren.asn1.GeneralName;
-using RP = com.evreren.asn1.RP;
-using RSAPublicKeyContainer = com.evreren.asn1.RSAPublicKeyContainer;
-using SubjectPublicKeyInfo = com.evreren.asn1.SubjectPublicKeyInfo;
-using X501Attribute = com.evreren.asn1.X501Attribute;
 using java.lang;
 
 namespace com.evreren.asn1

@@ -426,6 +426,19 @@ namespace com.evreren.asn1
             return i2 - start;
         }
 
+        /// <summary>
+        /// ofType is ASN1.SEQUENCE or ASN1.SET; each element must be of the same type as inner, and
+        /// decoding fills blank copies of it.
+        /// </summary>
+        public OfContainer(int special, bool present, int optionTag, int ofType, ASN1Container inner) : base(special, present, optionTag, ofType)
+        {
+            // The elements live in contents, not in the template after this entry, so the template
+            // must not look for children; setTag still writes the constructed bit.
+            aConstructed = false;
+            this.ofType = ofType;
+            internalContainer = inner;
+        }
+
         public override bool sameType(ASN1Container asnc)
         {
             object obj = asnc;

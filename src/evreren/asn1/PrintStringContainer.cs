@@ -58,6 +58,11 @@ namespace com.evreren.asn1
             }
         }
 
+        public PrintStringContainer(int special, bool present, int optionTag, byte[] data, int offset, int len, int minLen, int maxLen) : base(special, present, optionTag, ASN1.PRINT_STRING, 1, data, offset, len, 1, minLen, maxLen)
+        {
+            this.special |= ASN1.INDEFINITE_LENGTH;
+        }
+
         public override bool sameType(ASN1Container asnc)
         {
             var container = asnc;

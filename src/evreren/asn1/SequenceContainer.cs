@@ -222,6 +222,10 @@ namespace com.evreren.asn1
             }
         }
 
+        public SequenceContainer(int special, bool present, int optionTag) : base(special, present, optionTag, ASN1.SEQUENCE)
+        {
+        }
+
         public override bool sameType(ASN1Container asnc)
         {
             var container = asnc;

@@ -327,6 +327,10 @@ namespace com.evreren.asn1
 			}
 		}
 		
+		public SetContainer(int special, bool present, int optionTag) : base(special, present, optionTag, ASN1.SET)
+		{
+		}
+
 		/// <summary> Determine if the ASN1Container passed in is the same kind as the
 		/// callee.  Drops the explicit tags.
 		/// 

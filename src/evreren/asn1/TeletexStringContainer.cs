@@ -3,6 +3,11 @@ namespace com.evreren.asn1
 {
 	public partial class TeletexStringContainer : CharacterStringContainer
 	{
+		public TeletexStringContainer(int special, bool present, int optionTag, byte[] data, int offset, int len, int minLen, int maxLen) : base(special, present, optionTag, ASN1.TELETEX_STRING, 1, data, offset, len, 1, minLen, maxLen)
+		{
+			this.special |= ASN1.INDEFINITE_LENGTH;
+		}
+
 		public override bool sameType(ASN1Container asnc)
 		{
 			if ((System.Object) asnc is TeletexStringContainer)

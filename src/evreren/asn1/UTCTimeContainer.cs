@@ -144,6 +144,13 @@ namespace com.evreren.asn1
 			theDate.set(java.util.Calendar.MILLISECOND, 0);
 			theTime = theDate.getTime();
 		}
+
+		public UTCTimeContainer(int special, bool present, int optionTag, java.util.Date date) : base(special, present, optionTag, null)
+		{
+			subTag = ASN1.UTC_TIME;
+			setTime(date, 2, false);
+		}
+
 		public override bool sameType(ASN1Container asnc)
 		{
 			if ((System.Object) asnc is UTCTimeContainer)

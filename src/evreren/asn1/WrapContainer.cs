@@ -288,6 +288,15 @@ namespace com.evreren.asn1
 			}
 		}
 		
+		/// <summary>
+		/// Encodes inner inside a wrapType value, e.g. ASN1.OCTET_STRING or ASN1.BIT_STRING.
+		/// </summary>
+		public WrapContainer(int special, bool present, int optionTag, int wrapType, ASN1Container inner) : base(special, present, optionTag, wrapType)
+		{
+			this.wrapType = wrapType;
+			internalContainer = inner;
+		}
+
 		public override bool sameType(ASN1Container asnc)
 		{
 			// Any WrapContainer matches, whatever its wrapType or inner container.
