@@ -380,6 +380,7 @@ namespace java.util
 		private readonly TimeZone zone;
 		private readonly int[] fields = new int[17];
 		private long time;
+		private bool dirty;
 
 		protected Calendar(TimeZone zone) { this.zone = zone; setTimeInMillis(lang.System.currentTimeMillis()); }
 
@@ -387,8 +388,8 @@ namespace java.util
 		public static Calendar getInstance(TimeZone zone) => new GregorianCalendar(zone);
 
 		public TimeZone getTimeZone() => zone;
-		public Date getTime() => new Date(time);
-		public long getTimeInMillis() => time;
+		public Date getTime() { complete(); return new Date(time); }
+		public long getTimeInMillis() { complete(); return time; }
 
 		public void setTimeInMillis(long millis)
 		{
@@ -410,12 +411,25 @@ namespace java.util
 			fields[DST_OFFSET] = (int)(zone.info.GetUtcOffset(utc) - zone.info.BaseUtcOffset).TotalMilliseconds;
 		}
 
-		public int get(int field) => fields[field];
+		public int get(int field)
+		{
+			complete();
+			return fields[field];
+		}
 
+		/// <summary>As in Java, fields set one after another are resolved together when next read.</summary>
 		public void set(int field, int value)
 		{
+			complete();
 			fields[field] = value;
 			if (field == HOUR) fields[HOUR_OF_DAY] = fields[AM_PM] * 12 + value;
+			dirty = true;
+		}
+
+		private void complete()
+		{
+			if (!dirty) return;
+			dirty = false;
 			var local = new global::System.DateTime(fields[YEAR], 1, 1).AddMonths(fields[MONTH]).AddDays(fields[DATE] - 1)
 				.AddHours(fields[HOUR_OF_DAY]).AddMinutes(fields[MINUTE]).AddSeconds(fields[SECOND]).AddMilliseconds(fields[MILLISECOND]);
 			var utc = global::System.TimeZoneInfo.ConvertTimeToUtc(global::System.DateTime.SpecifyKind(local, global::System.DateTimeKind.Unspecified), zone.info);
