@@ -1,0 +1,10 @@
+namespace com.calranex.jtapi.extensions
+{
+	/// <summary>
+	/// The settings of this implementation.
+	/// </summary>
+	[global::IKVM.Attributes.SourceFileAttribute("CalranexJtapiProperties.java")]
+	public interface CalranexJtapiProperties
+	{
+	}
+}

@@ -1,0 +1,24 @@
+namespace com.calranex.jtapi.extensions
+{
+	/// <summary>
+	/// A provider feature event that names the terminal that registered.
+	/// </summary>
+	[global::IKVM.Attributes.ImplementsAttribute(new string[]
+	{
+		"com.calranex.jtapi.extensions.CalranexProvFeatureEv"
+	})]
+	[global::IKVM.Attributes.SourceFileAttribute("CalranexProvTerminalRegisteredEv.java")]
+	public interface CalranexProvTerminalRegisteredEv : CalranexProvFeatureEv, CalranexProvEv, CalranexEv, javax.telephony.events.Ev, javax.telephony.events.ProvEv
+	{
+		// This must equal CALRANEX_PROV_TERMINAL_REGISTERED_EV in CalranexEventID and the __Fields copy below.
+		public const int ID = 1073741848;
+		
+		javax.telephony.Terminal getTerminal();
+		
+		[global::IKVM.Attributes.HideFromJavaAttribute]
+		public static class __Fields
+		{
+			public const int ID = 1073741848;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace com.calranex.jtapi.extensions
+{
+	/// <summary>
+	/// Names one RTP stream of a media terminal's call.
+	/// </summary>
+	[global::IKVM.Attributes.SourceFileAttribute("CalranexRTPHandle.java")]
+	public interface CalranexRTPHandle
+	{
+	}
+}

@@ -1,0 +1,25 @@
+namespace com.calranex.jtapi.extensions
+{
+	/// <summary>
+	/// A terminal connection event that reports monitoring ended.
+	/// </summary>
+	[global::IKVM.Attributes.ImplementsAttribute(new string[]
+	{
+		"javax.telephony.events.TermConnEv"
+	})]
+	[global::IKVM.Attributes.SourceFileAttribute("CalranexTermConnMonitoringEndEv.java")]
+	public interface CalranexTermConnMonitoringEndEv : javax.telephony.events.TermConnEv, javax.telephony.events.CallEv, javax.telephony.events.Ev
+	{
+		// This must equal CALRANEX_TERM_CONN_MONITORING_END_EV in CalranexEventID and the __Fields copy below.
+		public const int ID = 1073762311;
+		
+		int getMonitorType();
+		int getToneDirection();
+		
+		[global::IKVM.Attributes.HideFromJavaAttribute]
+		public static class __Fields
+		{
+			public const int ID = 1073762311;
+		}
+	}
+}

@@ -1,0 +1,29 @@
+namespace com.calranex.jtapi.extensions
+{
+	/// <summary>
+	/// A call event that reports the end of a transfer and whether it succeeded.
+	/// </summary>
+	[global::IKVM.Attributes.ImplementsAttribute(new string[]
+	{
+		"com.calranex.jtapi.extensions.CalranexCallEv"
+	})]
+	[global::IKVM.Attributes.SourceFileAttribute("CalranexTransferEndEv.java")]
+	public interface CalranexTransferEndEv : CalranexCallEv, CalranexEv, javax.telephony.events.Ev, javax.telephony.events.CallEv
+	{
+		// This must equal CALRANEX_TRANSFER_END_EV in CalranexEventID and the __Fields copy below.
+		public const int ID = 1073754117;
+		
+		javax.telephony.Call getTransferredCall();
+		javax.telephony.Call getFinalCall();
+		javax.telephony.TerminalConnection getTransferController();
+		javax.telephony.TerminalConnection[] getTransferControllers();
+		javax.telephony.Address getTransferControllerAddress();
+		bool isSuccess();
+		
+		[global::IKVM.Attributes.HideFromJavaAttribute]
+		public static class __Fields
+		{
+			public const int ID = 1073754117;
+		}
+	}
+}
