@@ -39,6 +39,7 @@ namespace Calranex.Tests
 			{
 				Task<string> received = Receive(listener, 10);
 				Assert.Equal("Done sending alarms\n", Program.Run("com.calranex.services.alarm.DefaultAlarmWriter", "127.0.0.1"));
+				Assert.True(received.Wait(5000), "no connection");
 				Match m = Regex.Match(received.Result, "^(<Alarm Name=\"startup (?<n>\\d+)\" Severity=\"6\"><Facility>TEST</Facility><SubFacility>TEST_SS</SubFacility>" + Params + "</Alarm>){10}$");
 				Assert.True(m.Success, received.Result);
 				Assert.Equal("1 2 3 4 5 6 7 8 9 10", string.Join(" ", m.Groups["n"].Captures.Cast<Capture>().Select(c => c.Value)));
@@ -73,6 +74,7 @@ namespace Calranex.Tests
 			{
 				Task<string> received = Receive(listener, 1);
 				alarm.send("JtapiLinkDown", "Description", "sent");
+				Assert.True(received.Wait(5000), "no connection");
 				Assert.Equal("<Alarm Name=\"JtapiLinkDown\" Severity=\"3\"><Facility>JTAPI</Facility><SubFacility>CTIIMPL</SubFacility><ParamList><Param Name=\"Description\" Value=\"sent\"></Param></ParamList></Alarm>", received.Result);
 			}
 			finally
