@@ -154,13 +154,11 @@ namespace java.io
 
 	public class FileOutputStream : NativeOutputStream
 	{
-		public FileOutputStream(string name) : this(name, false) { }
-		public FileOutputStream(string name, bool append) : base(Open(name, append)) { }
-		public FileOutputStream(File file) : this(file.getPath(), false) { }
+		public FileOutputStream(string name) : base(Open(name)) { }
 
-		private static global::System.IO.Stream Open(string name, bool append)
+		private static global::System.IO.Stream Open(string name)
 		{
-			try { return new global::System.IO.FileStream(name, append ? global::System.IO.FileMode.Append : global::System.IO.FileMode.Create, global::System.IO.FileAccess.Write); }
+			try { return new global::System.IO.FileStream(name, global::System.IO.FileMode.Create, global::System.IO.FileAccess.Write); }
 			catch (global::System.Exception e) when (e is global::System.IO.IOException || e is global::System.UnauthorizedAccessException)
 			{
 				throw new FileNotFoundException(name + " (" + e.Message + ")");
@@ -201,13 +199,10 @@ namespace java.io
 		private readonly global::System.IO.MemoryStream buf = new global::System.IO.MemoryStream();
 
 		public ByteArrayOutputStream() { }
-		public ByteArrayOutputStream(int size) { }
 
 		public override void write(int b) { lock (buf) buf.WriteByte((byte)b); }
 		public override void write(byte[] b, int off, int len) { lock (buf) buf.Write(b, off, len); }
 		public byte[] toByteArray() { lock (buf) return buf.ToArray(); }
-		public int size() => (int)buf.Length;
-		public void reset() { lock (buf) buf.SetLength(0); }
 		public override string toString() => Encoding.UTF8.GetString(toByteArray());
 	}
 
@@ -238,13 +233,6 @@ namespace java.io
 				off += n;
 				len -= n;
 			}
-		}
-
-		public int readInt()
-		{
-			byte[] b = new byte[4];
-			readFully(b);
-			return (b[0] << 24) | (b[1] << 16) | (b[2] << 8) | b[3];
 		}
 	}
 
@@ -345,17 +333,8 @@ namespace java.io
 			catch (IOException) { }
 		}
 
-		public void print(string s) => Write(s ?? "null");
-		public void print(object obj) => Write(lang.String.valueOf(obj));
-		public void print(int i) => Write(lang.String.valueOf(i));
-		public void print(char c) => Write(c.ToString());
-		public void println() => Write("\n");
 		public void println(string s) => Write((s ?? "null") + "\n");
 		public void println(object obj) => Write(lang.String.valueOf(obj) + "\n");
-		public void println(int i) => Write(lang.String.valueOf(i) + "\n");
-		public void println(long l) => Write(lang.String.valueOf(l) + "\n");
-		public void println(bool b) => Write(lang.String.valueOf(b) + "\n");
-		public void println(char c) => Write(c + "\n");
 
 		public override void flush()
 		{
@@ -397,10 +376,7 @@ namespace java.io
 		}
 
 		public void print(string s) => Write(s ?? "null", false);
-		public void print(object obj) => Write(lang.String.valueOf(obj), false);
-		public void println() => Write("", true);
 		public void println(string s) => Write(s ?? "null", true);
-		public void println(object obj) => Write(lang.String.valueOf(obj), true);
 
 		public void flush()
 		{
@@ -427,12 +403,8 @@ namespace java.io
 		public File(File parent, string child) : this(parent?.path, child) { }
 
 		public string getPath() => path;
-		public string getName() => global::System.IO.Path.GetFileName(path);
-		public string getAbsolutePath() => global::System.IO.Path.GetFullPath(path);
 		public bool exists() => global::System.IO.File.Exists(path) || global::System.IO.Directory.Exists(path);
 		public bool isDirectory() => global::System.IO.Directory.Exists(path);
-		public bool isFile() => global::System.IO.File.Exists(path);
-		public long length() => isFile() ? new global::System.IO.FileInfo(path).Length : 0L;
 
 		public bool canWrite()
 		{
@@ -483,7 +455,7 @@ namespace java.io
 			return names.ToArray();
 		}
 
-		public net.URL toURL() => new net.URL("file:" + getAbsolutePath() + (isDirectory() ? "/" : ""));
+		public net.URL toURL() => new net.URL("file:" + global::System.IO.Path.GetFullPath(path) + (isDirectory() ? "/" : ""));
 
 		public override string toString() => path;
 		public override bool equals(object obj) => obj is File f && f.path == path;

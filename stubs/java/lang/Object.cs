@@ -32,8 +32,6 @@ namespace java.lang
 
 		public void wait(long timeout) => instancehelper_wait(this, timeout);
 
-		public void notify() => instancehelper_notify(this);
-
 		public void notifyAll() => instancehelper_notifyAll(this);
 
 		public static bool instancehelper_equals(object obj, object other)
@@ -68,12 +66,6 @@ namespace java.lang
 			if (timeout < 0) throw new IllegalArgumentException("timeout value is negative");
 			if (!Monitor.IsEntered(obj)) throw new IllegalMonitorStateException();
 			Thread.currentThread().waitOn(obj, timeout);
-		}
-
-		public static void instancehelper_notify(object obj)
-		{
-			if (!Monitor.IsEntered(obj)) throw new IllegalMonitorStateException();
-			Monitor.Pulse(obj);
 		}
 
 		public static void instancehelper_notifyAll(object obj)
@@ -119,8 +111,6 @@ namespace java.lang
 			catch (global::System.Reflection.TargetInvocationException e) { throw e.InnerException; }
 			catch (global::System.MissingMethodException e) { throw new InstantiationException(e.Message); }
 		}
-
-		public global::System.Type ToType() => type;
 	}
 
 	public interface Runnable

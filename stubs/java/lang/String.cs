@@ -26,9 +26,6 @@ namespace java.lang
 
 		public static string valueOf(bool b) => b ? "true" : "false";
 		public static string valueOf(int i) => i.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
-		public static string valueOf(long l) => l.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
-		public static string valueOf(char c) => c.ToString();
-		public static string valueOf(char[] chars) => new string(chars);
 
 		public static int instancehelper_length(string s) => s.Length;
 		public static char instancehelper_charAt(string s, int i)
@@ -53,7 +50,6 @@ namespace java.lang
 			offset >= 0 && offset <= s.Length - prefix.Length && string.CompareOrdinal(s, offset, prefix, 0, prefix.Length) == 0;
 		public static bool instancehelper_endsWith(string s, string suffix) => s.EndsWith(suffix, global::System.StringComparison.Ordinal);
 		public static int instancehelper_indexOf(string s, string str) => s.IndexOf(str, global::System.StringComparison.Ordinal);
-		public static int instancehelper_indexOf(string s, int ch) => s.IndexOf((char)ch);
 		public static int instancehelper_lastIndexOf(string s, string str) => s.LastIndexOf(str, global::System.StringComparison.Ordinal);
 
 		public static string instancehelper_substring(string s, int begin)
@@ -70,7 +66,6 @@ namespace java.lang
 
 		public static string instancehelper_trim(string s) => s.Trim(TrimChars(s));
 		public static string instancehelper_toUpperCase(string s) => s.ToUpperInvariant();
-		public static string instancehelper_toLowerCase(string s) => s.ToLowerInvariant();
 		public static char[] instancehelper_toCharArray(string s) => s.ToCharArray();
 		public static byte[] instancehelper_getBytes(string s) => Encoding.UTF8.GetBytes(s);
 		public static string instancehelper_replaceAll(string s, string regex, string replacement) =>
@@ -87,7 +82,6 @@ namespace java.lang
 		public static string newhelper() => "";
 		public static string newhelper(string s) => s;
 		public static string newhelper(char[] chars) => new string(chars);
-		public static string newhelper(char[] chars, int offset, int count) => new string(chars, offset, count);
 		public static string newhelper(byte[] bytes) => Encoding.UTF8.GetString(bytes);
 		public static string newhelper(byte[] bytes, int offset, int length) => Encoding.UTF8.GetString(bytes, offset, length);
 	}
@@ -104,20 +98,15 @@ namespace java.lang
 		public StringBuffer append(object obj) { sb.Append(String.valueOf(obj)); return this; }
 		public StringBuffer append(bool b) { sb.Append(b ? "true" : "false"); return this; }
 		public StringBuffer append(char c) { sb.Append(c); return this; }
-		public StringBuffer append(char[] chars) { sb.Append(chars); return this; }
 		public StringBuffer append(int i) { sb.Append(String.valueOf(i)); return this; }
-		public StringBuffer append(long l) { sb.Append(String.valueOf(l)); return this; }
+		public StringBuffer append(long l) { sb.Append(l.ToString(global::System.Globalization.CultureInfo.InvariantCulture)); return this; }
 		public StringBuffer append(double d) { sb.Append(Double.toString(d)); return this; }
-		public StringBuffer append(float f) { sb.Append(Double.toString(f)); return this; }
 
 		public int length() => sb.Length;
 		public void setLength(int len)
 		{
 			if (len < sb.Length) sb.Length = len; else sb.Append('\0', len - sb.Length);
 		}
-		public char charAt(int i) => sb[i];
-		public StringBuffer insert(int offset, string s) { sb.Insert(offset, s ?? "null"); return this; }
-		public StringBuffer reverse() { char[] a = sb.ToString().ToCharArray(); global::System.Array.Reverse(a); sb.Clear().Append(a); return this; }
 		public override string toString() => sb.ToString();
 	}
 
@@ -137,22 +126,16 @@ namespace java.lang
 
 	public sealed class Integer : Object
 	{
-		public const int MAX_VALUE = int.MaxValue;
-		public const int MIN_VALUE = int.MinValue;
-
 		private readonly int value;
 
 		public Integer(int value) { this.value = value; }
 		public Integer(string s) : this(parseInt(s)) { }
 
 		public int intValue() => value;
-		public long longValue() => value;
 		public override bool equals(object obj) => obj is Integer other && other.value == value;
 		public override int hashCode() => value;
 		public override string toString() => toString(value);
 
-		public static Integer valueOf(int i) => new Integer(i);
-		public static Integer valueOf(string s) => new Integer(parseInt(s));
 		public static string toString(int i) => String.valueOf(i);
 		public static string toHexString(int i) => ((uint)i).ToString("x");
 
@@ -183,7 +166,7 @@ namespace java.lang
 		}
 	}
 
-	public static class Character
+	internal static class Character
 	{
 		public static int digit(char c, int radix)
 		{
@@ -195,7 +178,6 @@ namespace java.lang
 	public sealed class Boolean : Object
 	{
 		public static readonly Boolean TRUE = new Boolean(true);
-		public static readonly Boolean FALSE = new Boolean(false);
 
 		private readonly bool value;
 
@@ -207,7 +189,6 @@ namespace java.lang
 		public override bool equals(object obj) => obj is Boolean other && other.value == value;
 		public override int hashCode() => value ? 1231 : 1237;
 		public override string toString() => value ? "true" : "false";
-		public static Boolean valueOf(bool b) => b ? TRUE : FALSE;
 	}
 
 	public static class Math
@@ -215,11 +196,6 @@ namespace java.lang
 		private static readonly global::System.Random rng = new global::System.Random();
 
 		public static double random() { lock (rng) return rng.NextDouble(); }
-		public static int max(int a, int b) => a > b ? a : b;
-		public static int min(int a, int b) => a < b ? a : b;
-		public static long max(long a, long b) => a > b ? a : b;
-		public static long min(long a, long b) => a < b ? a : b;
-		public static int abs(int a) => a < 0 ? -a : a;
 	}
 
 	public sealed class System
@@ -258,8 +234,6 @@ namespace java.lang
 		}
 
 		public static string getProperty(string key) => getProperties().getProperty(key);
-
-		public static string getProperty(string key, string def) => getProperties().getProperty(key) ?? def;
 
 		public static void arraycopy(object src, int srcPos, object dest, int destPos, int length)
 		{

@@ -32,8 +32,6 @@ namespace java.lang
 
 		public Thread(string name) : this(null, name) { }
 
-		public Thread(Runnable target) : this(target, null) { }
-
 		public Thread(Runnable target, string name)
 		{
 			this.target = target;
@@ -96,8 +94,6 @@ namespace java.lang
 			if (thread != null) thread.IsBackground = on;
 		}
 
-		public bool isDaemon() => daemon;
-
 		public void setPriority(int priority) { }
 
 		public bool isAlive() => alive;
@@ -111,8 +107,6 @@ namespace java.lang
 				lock (o) Monitor.PulseAll(o);
 			}
 		}
-
-		public bool isInterrupted() => interruptFlag;
 
 		public static bool interrupted()
 		{

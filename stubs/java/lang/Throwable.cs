@@ -21,7 +21,6 @@ namespace java.lang
 
 		public override string Message => detailMessage ?? "";
 		public virtual string getMessage() => detailMessage;
-		public virtual string getLocalizedMessage() => getMessage();
 		public global::System.Exception getCause() => cause;
 
 		public global::System.Exception initCause(global::System.Exception cause)
@@ -34,7 +33,7 @@ namespace java.lang
 
 		public virtual string toString()
 		{
-			string message = getLocalizedMessage();
+			string message = getMessage();
 			string name = GetType().FullName;
 			return message != null ? name + ": " + message : name;
 		}

@@ -192,10 +192,7 @@ namespace java.net
 			return output ?? (output = new io.NativeOutputStream(new NetworkStream(socket, false)));
 		}
 
-		public void setSoTimeout(int timeout) { if (socket != null) socket.ReceiveTimeout = timeout; }
 		public void setTcpNoDelay(bool on) { if (socket != null) socket.NoDelay = on; }
-		public InetAddress getInetAddress() => socket?.RemoteEndPoint is IPEndPoint ep ? new InetAddress(ep.Address, null) : null;
-		public bool isConnected() => socket != null && socket.Connected;
 
 		public void close()
 		{
@@ -220,8 +217,6 @@ namespace java.net
 			try { listener.Start(); }
 			catch (global::System.Net.Sockets.SocketException e) { throw new SocketException(e.Message, e); }
 		}
-
-		public int getLocalPort() => ((IPEndPoint)listener.LocalEndpoint).Port;
 
 		public Socket accept()
 		{

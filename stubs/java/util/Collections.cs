@@ -142,21 +142,10 @@ namespace java.util
 
 	public class Properties : Hashtable
 	{
-		protected Properties defaults;
-
 		public Properties() { }
-		public Properties(Properties defaults) { this.defaults = defaults; }
 		protected Properties(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) { }
 
-		public virtual string getProperty(string key)
-		{
-			string value = get(key) as string;
-			return value ?? defaults?.getProperty(key);
-		}
-
-		public virtual string getProperty(string key, string defaultValue) => getProperty(key) ?? defaultValue;
-
-		public virtual object setProperty(string key, string value) => put(key, value);
+		public virtual string getProperty(string key) => get(key) as string;
 
 		/// <summary>Reads key=value (or key:value, key value) lines; # and ! start comments;
 		/// a trailing backslash continues a line.</summary>
@@ -214,7 +203,7 @@ namespace java.util
 
 		private static char Unescape(char c) => c == 't' ? '\t' : c == 'n' ? '\n' : c == 'r' ? '\r' : c == 'f' ? '\f' : c;
 
-		public virtual void store(io.OutputStream @out, string comments)
+		private void store(io.OutputStream @out, string comments)
 		{
 			var sb = new StringBuilder();
 			if (comments != null) sb.Append('#').Append(comments).Append('\n');
@@ -275,7 +264,6 @@ namespace java.util
 			}
 		}
 		public int size() { lock (items) return items.Count; }
-		public Enumeration elements() { lock (items) return new ArrayEnumeration(items.ToArray()); }
 	}
 
 	/// <summary>Java's StringTokenizer: tokens split at any of the delimiter characters, which are
@@ -287,7 +275,6 @@ namespace java.util
 		private readonly bool returnDelims;
 		private int pos;
 
-		public StringTokenizer(string str) : this(str, " \t\n\r\f", false) { }
 		public StringTokenizer(string str, string delim) : this(str, delim, false) { }
 		public StringTokenizer(string str, string delim, bool returnDelims)
 		{
@@ -323,11 +310,6 @@ namespace java.util
 			return str.Substring(start, pos - start);
 		}
 
-		public string nextToken(string delim)
-		{
-			return new StringTokenizer(str.Substring(pos), delim, returnDelims).nextToken();
-		}
-
 		public int countTokens()
 		{
 			int count = 0;
@@ -351,8 +333,6 @@ namespace java.util
 		internal global::System.DateTime Local => new global::System.DateTime(1970, 1, 1, 0, 0, 0, global::System.DateTimeKind.Utc).AddMilliseconds(time).ToLocalTime();
 
 		public override string toString() => Local.ToString("ddd MMM dd HH:mm:ss yyyy", global::System.Globalization.CultureInfo.InvariantCulture);
-		public override bool equals(object obj) => obj is Date d && d.time == time;
-		public override int hashCode() => (int)time ^ (int)(time >> 32);
 	}
 
 	public class TimeZone : lang.Object
@@ -363,7 +343,7 @@ namespace java.util
 
 		public string getID() => info.Id;
 
-		public static TimeZone getDefault() => new TimeZone(global::System.TimeZoneInfo.Local);
+		internal static TimeZone getDefault() => new TimeZone(global::System.TimeZoneInfo.Local);
 
 		public static TimeZone getTimeZone(string id)
 		{
@@ -374,8 +354,7 @@ namespace java.util
 
 	public class Calendar : lang.Object
 	{
-		public const int ERA = 0, YEAR = 1, MONTH = 2, DATE = 5, DAY_OF_MONTH = 5, DAY_OF_WEEK = 7, AM_PM = 9, HOUR = 10,
-			HOUR_OF_DAY = 11, MINUTE = 12, SECOND = 13, MILLISECOND = 14, ZONE_OFFSET = 15, DST_OFFSET = 16;
+		public const int YEAR = 1, MONTH = 2, DATE = 5, HOUR_OF_DAY = 11, MINUTE = 12, SECOND = 13, MILLISECOND = 14, ZONE_OFFSET = 15, DST_OFFSET = 16;
 
 		private readonly TimeZone zone;
 		private readonly int[] fields = new int[17];
@@ -396,13 +375,9 @@ namespace java.util
 			time = millis;
 			var utc = new global::System.DateTime(1970, 1, 1, 0, 0, 0, global::System.DateTimeKind.Utc).AddMilliseconds(millis);
 			var local = global::System.TimeZoneInfo.ConvertTimeFromUtc(utc, zone.info);
-			fields[ERA] = 1;
 			fields[YEAR] = local.Year;
 			fields[MONTH] = local.Month - 1;
 			fields[DATE] = local.Day;
-			fields[DAY_OF_WEEK] = (int)local.DayOfWeek + 1;
-			fields[AM_PM] = local.Hour < 12 ? 0 : 1;
-			fields[HOUR] = local.Hour % 12;
 			fields[HOUR_OF_DAY] = local.Hour;
 			fields[MINUTE] = local.Minute;
 			fields[SECOND] = local.Second;
@@ -422,7 +397,6 @@ namespace java.util
 		{
 			complete();
 			fields[field] = value;
-			if (field == HOUR) fields[HOUR_OF_DAY] = fields[AM_PM] * 12 + value;
 			dirty = true;
 		}
 
