@@ -39,7 +39,9 @@ namespace com.calranex.cti.protocol
 			int length = global::com.calranex.cti.util.Endian.fromUnswappedArray(header, 0);
 			if (length < 4)
 			{
-				throw truncated(header, count, 8);
+				DeserializationException ex = new DeserializationException(new java.lang.StringBuffer().append("frame length ").append(length).append(" leaves no room for the message ID").toString());
+				ex.setAssociatedBytes(header, count);
+				throw ex;
 			}
 			frame = new byte[length];
 			count = readFully(frame, length);

@@ -5,13 +5,10 @@ namespace com.calranex.services.tracing
 	[global::IKVM.Attributes.SourceFile("CTQF")]
 	internal sealed class DirNameFilter : java.lang.Object, java.io.FilenameFilter
 	{
-		private readonly LogFileTraceWriter writer;
-
 		private readonly string prefix;
 
 		internal DirNameFilter(LogFileTraceWriter writer, string baseName)
 		{
-			this.writer = writer;
 			prefix = new java.lang.StringBuffer().append(baseName).append(LogFileTraceWriter.DIR_BASE_NAME_NUM_SEPERATOR).toString();
 		}
 
