@@ -194,6 +194,12 @@ namespace java.net
 
 		public void setTcpNoDelay(bool on) { if (socket != null) socket.NoDelay = on; }
 
+		public void setTrafficClass(int tc)
+		{
+			try { socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.TypeOfService, tc); }
+			catch (global::System.Net.Sockets.SocketException e) { throw new SocketException(e.Message, e); }
+		}
+
 		public void close()
 		{
 			if (socket == null) return;

@@ -67,6 +67,10 @@ namespace java.util
 
 		public Hashtable() { map = new Dictionary<object, object>(); }
 		public Hashtable(int initialCapacity) { map = new Dictionary<object, object>(initialCapacity); }
+		private Hashtable(Dictionary<object, object> entries) { map = entries; }
+
+		/// <summary>A shallow copy, as Java's Hashtable.clone gives.</summary>
+		public virtual object clone() { lock (map) return new Hashtable(new Dictionary<object, object>(map)); }
 
 		public virtual object put(object key, object value)
 		{

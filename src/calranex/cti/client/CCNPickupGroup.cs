@@ -23,5 +23,15 @@ namespace com.calranex.cti.client
 			pickupGroupNumber = str1;
 			pickupGroupPartition = str2;
 		}
+
+		public override bool equals(object obj)
+		{
+			return obj is CCNPickupGroup other && string.Equals(pickupGroupNumber, other.pickupGroupNumber) && string.Equals(pickupGroupPartition, other.pickupGroupPartition);
+		}
+
+		public override int hashCode()
+		{
+			return pickupGroupNumber == null ? 0 : java.lang.String.instancehelper_hashCode(pickupGroupNumber);
+		}
 	}
 }

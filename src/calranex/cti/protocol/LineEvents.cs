@@ -62,6 +62,11 @@ namespace com.calranex.cti.protocol
 		public string uniqueProtocolCallReference;
 		public int callCallManagerID;
 		public int callLegID;
+		public int state;
+		public int globalCallManagerID;
+		public int globalCallID;
+		public byte[] userData;
+		public int auxData;
 	}
 
 	/// <summary>An event on one line.</summary>
@@ -123,6 +128,11 @@ namespace com.calranex.cti.protocol
 		public UnicodeString unicodeOriginalCalledPartyName;
 		public UnicodeString unicodelastRedirectingPartyName;
 		public string uniqueProtocolCallReference;
+		public int state;
+		public int globalCallManagerID;
+		public int globalCallID;
+		public int callCallManagerID;
+		public int callLegID;
 	}
 
 	/// <summary>An event on one line.</summary>
@@ -149,6 +159,7 @@ namespace com.calranex.cti.protocol
 		public PartyDNInfo_V2 fwdDestinationPartyDNInfo;
 		public int overallCallSecurityStatus;
 		public int reason;
+		public int state;
 	}
 
 	/// <summary>An event on one call leg of a line.</summary>
@@ -299,5 +310,7 @@ namespace com.calranex.cti.protocol
 		public UnicodeString unicodeOriginalCalledPartyName;
 		public UnicodeString unicodelastRedirectingPartyName;
 		public string uniqueProtocolCallReference;
+		public int globalCallManagerID;
+		public int globalCallID;
 	}
 }

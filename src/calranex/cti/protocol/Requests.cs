@@ -168,20 +168,39 @@ namespace com.calranex.cti.protocol
 
 	/// <summary>A request from the client; the answer carries its sequence number.</summary>
 	[global::IKVM.Attributes.SourceFile("CTQF")]
-	public class CallCloseRequest : Request
+	public class CallCloseRequest : CallRequest
 	{
-		public int lineCallManagerID;
-		public int lineID;
-		public int callCallManagerID;
-		public int callLegID;
-
 		public CallCloseRequest(int seq, int lineCallManagerID, int lineID, int callCallManagerID, int callLegID)
+			: base(seq, lineCallManagerID, lineID, callCallManagerID, callLegID)
+		{
+		}
+	}
+
+	/// <summary>A request from the client; the answer carries its sequence number.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class ProviderPickupNotificationUnregisterRequest : Request
+	{
+		public string pickupGroupNumber;
+		public string pickupGroupPartition;
+
+		public ProviderPickupNotificationUnregisterRequest(int seq, string pickupGroupNumber, string pickupGroupPartition)
 			: base(seq)
 		{
-			this.lineCallManagerID = lineCallManagerID;
-			this.lineID = lineID;
-			this.callCallManagerID = callCallManagerID;
-			this.callLegID = callLegID;
+			this.pickupGroupNumber = pickupGroupNumber;
+			this.pickupGroupPartition = pickupGroupPartition;
+		}
+	}
+
+	/// <summary>Asks for ProviderFeatureActivatedEvent when the feature featureID is used.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class ProviderFeatureRegisterRequest : Request
+	{
+		public int featureID;
+
+		public ProviderFeatureRegisterRequest(int seq, int featureID)
+			: base(seq)
+		{
+			this.featureID = featureID;
 		}
 	}
 }

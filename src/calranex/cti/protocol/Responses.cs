@@ -137,4 +137,16 @@ namespace com.calranex.cti.protocol
 		public int numHoldPending;
 		public int numParkedCalls;
 	}
+
+	/// <summary>The answer to the request of the same sequence number.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class ProviderPickupNotificationUnregisterResponse : Response
+	{
+	}
+
+	/// <summary>The answer to the request of the same sequence number.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class ProviderFeatureRegisterResponse : Response
+	{
+	}
 }

@@ -181,6 +181,7 @@ namespace com.calranex.cti.protocol
 	{
 		public int fwdType;
 		public string fwdDestination;
+		public string fwdPartition;
 	}
 
 	/// <summary>A structure carried inside messages.</summary>
@@ -202,5 +203,24 @@ namespace com.calranex.cti.protocol
 	[global::IKVM.Attributes.SourceFile("CTQF")]
 	public class LineInfo : java.lang.Object
 	{
+		public string name;
+		public string partition;
+		public int instance;
+		public string displayName;
+		public string unicodeDisplayName;
+		public string asciiLabel;
+		public string unicodeLabel;
+		public string voiceMailPilot;
+		public int maxCalls;
+		public int busyTrigger;
+		public int autoAnswerStatus;
+		public int recordingConfig;
+		public string pickupGroupNumber;
+		public string pickupGroupPartition;
+		public bool isIntercom;
+		public string intercomTargetNumber;
+		public string intercomTargetAsciiLabel;
+		public string intercomTargetUnicodeLabel;
+		public bool isRestricted;
 	}
 }

@@ -164,6 +164,15 @@ namespace com.calranex.cti.util
 		{
 		}
 
+		/// <summary>A list of the elements that enumeration gives, in its order.</summary>
+		public ArrayList(global::java.util.Enumeration enumeration) : this(10)
+		{
+			while (enumeration.hasMoreElements())
+			{
+				addElement(enumeration.nextElement());
+			}
+		}
+
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void addElement(object obj)
 		{

@@ -32,9 +32,9 @@ namespace com.calranex.cti.client.implementation
 			// The token lets only the first caller run the shutdown. Later calls only log.
 			if (this.shutdownToken.take() && this.running)
 			{
-				if (this.provider.zf.miscDebugTraceEnabled())
+				if (this.provider.traceModule.miscDebugTraceEnabled())
 				{
-					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" shutting down").toString());
+					this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" shutting down").toString());
 				}
 				this.running = false;
 				this.wakeCondition.set();
@@ -42,9 +42,9 @@ namespace com.calranex.cti.client.implementation
 				// would never return.
 				if (!base.equals(Thread.currentThread()))
 				{
-					if (this.provider.zf.miscDebugTraceEnabled())
+					if (this.provider.traceModule.miscDebugTraceEnabled())
 					{
-						this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" waiting for exit").toString());
+						this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" waiting for exit").toString());
 					}
 					try
 					{
@@ -52,16 +52,16 @@ namespace com.calranex.cti.client.implementation
 					}
 					catch (InterruptedException ex)
 					{
-						if (this.provider.zf.miscDebugTraceEnabled())
+						if (this.provider.traceModule.miscDebugTraceEnabled())
 						{
-							this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append("InterruptedException").append(ex).toString());
+							this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append("InterruptedException").append(ex).toString());
 						}
 					}
 				}
 			}
-			if (this.provider.zf.miscDebugTraceEnabled())
+			if (this.provider.traceModule.miscDebugTraceEnabled())
 			{
-				this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" finished shutting down").toString());
+				this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" finished shutting down").toString());
 			}
 		}
 
@@ -87,9 +87,9 @@ namespace com.calranex.cti.client.implementation
 
 		public sealed override void run()
 		{
-			if (this.provider.zf.miscDebugTraceEnabled())
+			if (this.provider.traceModule.miscDebugTraceEnabled())
 			{
-				this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" starting up").toString());
+				this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" starting up").toString());
 			}
 			try
 			{
@@ -97,15 +97,15 @@ namespace com.calranex.cti.client.implementation
 				{
 					// Nothing in this loop resets zg after a send, so once it is above 1 the
 					// thread sends back to back until an IOException or another party lowers zg.
-					if (this.provider.zg > 1)
+					if (this.provider.idleHeartbeatCount > 1)
 					{
 						try
 						{
-							this.provider.I((Message)this.heartbeat);
+							this.provider.SendMessage((Message)this.heartbeat);
 						}
 						catch (IOException ex)
 						{
-							this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" Exception in sending HeartBeats").append(ex).toString());
+							this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" Exception in sending HeartBeats").append(ex).toString());
 							// A send failure ends the thread for good, and no restart happens
 							// here.
 							this.running = false;
@@ -113,16 +113,16 @@ namespace com.calranex.cti.client.implementation
 					}
 					else
 					{
-						this.provider.zg++;
+						this.provider.idleHeartbeatCount++;
 						this.wakeCondition.waitTrue(this.interval);
 					}
 				}
 			}
 			finally
 			{
-				if (this.provider.zf.miscDebugTraceEnabled())
+				if (this.provider.traceModule.miscDebugTraceEnabled())
 				{
-					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" exiting").toString());
+					this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" exiting").toString());
 				}
 			}
 		}

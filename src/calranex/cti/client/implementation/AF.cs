@@ -25,14 +25,19 @@ namespace com.calranex.cti.client.implementation
 
 		private readonly Provider provider;
 
+		/// <summary>Class-initialisation hook that the provider calls before it builds the thread.</summary>
+		internal static void xu()
+		{
+		}
+
 		public void startRetrying()
 		{
 			// A random start delay in the range [0, retryInterval) ms, so clients do not all
 			// reconnect at once. With 10 seconds, the delay is 0 to 9999 ms.
 			int delay = (int)(Math.random() * this.retryInterval);
-			if (this.provider.zf.miscDebugTraceEnabled())
+			if (this.provider.traceModule.miscDebugTraceEnabled())
 			{
-				this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append("waiting for ").append(delay).append(" msecs").toString());
+				this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append("waiting for ").append(delay).append(" msecs").toString());
 			}
 			try
 			{
@@ -40,18 +45,18 @@ namespace com.calranex.cti.client.implementation
 			}
 			catch (InterruptedException ex)
 			{
-				if (this.provider.zf.miscDebugTraceEnabled())
+				if (this.provider.traceModule.miscDebugTraceEnabled())
 				{
-					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" Interrupted exception").append(ex).toString());
+					this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" Interrupted exception").append(ex).toString());
 				}
 			}
 			this.paused = false;
 			// Clear paused before signalling, so the woken loop takes the retry branch instead of
 			// waiting again.
 			this.condition.set();
-			if (this.provider.zf.miscDebugTraceEnabled())
+			if (this.provider.traceModule.miscDebugTraceEnabled())
 			{
-				this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" starting retries").toString());
+				this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" starting retries").toString());
 			}
 		}
 
@@ -61,16 +66,16 @@ namespace com.calranex.cti.client.implementation
 			// this thread.
 			if (this.shutdownToken.take() && this.running)
 			{
-				if (this.provider.zf.miscDebugTraceEnabled())
+				if (this.provider.traceModule.miscDebugTraceEnabled())
 				{
-					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" shutting down").toString());
+					this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" shutting down").toString());
 				}
 				this.running = false;
 				this.condition.set();
 			}
-			if (this.provider.zf.miscDebugTraceEnabled())
+			if (this.provider.traceModule.miscDebugTraceEnabled())
 			{
-				this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" finished shutting down").toString());
+				this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" finished shutting down").toString());
 			}
 		}
 
@@ -93,9 +98,9 @@ namespace com.calranex.cti.client.implementation
 			// Replacing the condition drops any pending signal, so the next paused wait blocks
 			// until startRetrying runs.
 			this.condition = new Condition();
-			if (this.provider.zf.miscDebugTraceEnabled())
+			if (this.provider.traceModule.miscDebugTraceEnabled())
 			{
-				this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" stopping retries").toString());
+				this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" stopping retries").toString());
 			}
 		}
 
@@ -134,16 +139,16 @@ namespace com.calranex.cti.client.implementation
 			{
 				reason = 106;
 			}
-			Provider.L(this.provider).ProviderClosed(reason);
+			this.provider.providerEvents.ProviderClosed(reason);
 		}
 
 		public sealed override void run()
 		{
 			try
 			{
-				if (this.provider.zf.miscDebugTraceEnabled())
+				if (this.provider.traceModule.miscDebugTraceEnabled())
 				{
-					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" starting up").toString());
+					this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" starting up").toString());
 				}
 				while (this.running)
 				{
@@ -152,9 +157,9 @@ namespace com.calranex.cti.client.implementation
 						// A new condition for each pause, so signals raised before this point
 						// cannot wake the wait.
 						this.condition = new Condition();
-						if (this.provider.zf.miscDebugTraceEnabled())
+						if (this.provider.traceModule.miscDebugTraceEnabled())
 						{
-							this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" waiting until notified").toString());
+							this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" waiting until notified").toString());
 						}
 						this.condition.waitTrue();
 					}
@@ -163,11 +168,11 @@ namespace com.calranex.cti.client.implementation
 						try
 						{
 							// A maxRetries of 0 means retry without limit.
-							if (Provider.E(this.provider) <= this.maxRetries || 0 == this.maxRetries)
+							if (this.provider.retryCount <= this.maxRetries || 0 == this.maxRetries)
 							{
-								Provider.I(this.provider, true);
+								this.provider.configuredPorts = true;
 								this.provider.tryOpen();
-								if (Provider.G(this.provider))
+								if (this.provider.isOpen)
 								{
 									// Stop retrying once the provider reports open. Otherwise the
 									// loop calls tryOpen again at once.
@@ -176,9 +181,9 @@ namespace com.calranex.cti.client.implementation
 							}
 							else
 							{
-								if (this.provider.zf.miscDebugTraceEnabled())
+								if (this.provider.traceModule.miscDebugTraceEnabled())
 								{
-									this.provider.zf.miscDebugTrace("Provider Reconnect Attempts Exceeded maximum limit");
+									this.provider.traceModule.miscDebugTrace("Provider Reconnect Attempts Exceeded maximum limit");
 								}
 								this.stopRetrying();
 								this.reportFailure(106);
@@ -194,59 +199,59 @@ namespace com.calranex.cti.client.implementation
 							{
 								this.stopRetrying();
 								this.reportFailure(num);
-								this.provider.zf.sendInfoAlarm(Provider.H(this.provider), Provider.F(this.provider), new StringBuffer().append(Provider.K(this.provider)).append(" invalid credentials or incompatible Calranex JTAPI version").toString());
+								this.provider.traceModule.sendInfoAlarm(this.provider.calledPartyPi, this.provider.callingParty, new StringBuffer().append(this.provider.ProviderOpenCompleted).append(" invalid credentials or incompatible Calranex JTAPI version").toString());
 								this.shutdown();
 							}
 							else if (num == -1932787495 || num == -1932787496)
 							{
 								this.stopRetrying();
 								this.reportFailure(num);
-								this.provider.zf.sendInfoAlarm(Provider.H(this.provider), Provider.F(this.provider), new StringBuffer().append(Provider.K(this.provider)).append(" User certificate compromised or invalid certificate used").toString());
+								this.provider.traceModule.sendInfoAlarm(this.provider.calledPartyPi, this.provider.callingParty, new StringBuffer().append(this.provider.ProviderOpenCompleted).append(" User certificate compromised or invalid certificate used").toString());
 								this.shutdown();
 							}
 							else if (num == -1932787497)
 							{
-								if (this.provider.zf.miscDebugTraceEnabled())
+								if (this.provider.traceModule.miscDebugTraceEnabled())
 								{
-									this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" retry-opening at same server, got exception with error CTIERR_DUPLICATE_CERTIFICATE_USED ").append("CCNException = ").append(ex).toString());
+									this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" retry-opening at same server, got exception with error CTIERR_DUPLICATE_CERTIFICATE_USED ").append("CCNException = ").append(ex).toString());
 								}
 								// A duplicate-certificate error is not fatal. The flag is set and
 								// the loop retries straight away without waiting.
-								Provider.Z(this.provider, true);
+								this.provider.deviceEMLoginStatusChangeNotify = true;
 							}
 							else if (num == -1932787432 || num == -1932787431 || num == -1932787403)
 							{
 								this.stopRetrying();
 								this.reportFailure(num);
-								this.provider.zf.sendInfoAlarm(Provider.H(this.provider), Provider.F(this.provider), new StringBuffer().append(Provider.K(this.provider)).append(" sso feature not enabled, or expired sso ticket used, or invalid sso ticket size").toString());
+								this.provider.traceModule.sendInfoAlarm(this.provider.calledPartyPi, this.provider.callingParty, new StringBuffer().append(this.provider.ProviderOpenCompleted).append(" sso feature not enabled, or expired sso ticket used, or invalid sso ticket size").toString());
 								this.shutdown();
 							}
 							else if (num == -1932787427)
 							{
 								this.stopRetrying();
 								this.reportFailure(num);
-								this.provider.zf.sendInfoAlarm(Provider.H(this.provider), Provider.F(this.provider), new StringBuffer().append(Provider.K(this.provider)).append(" User password is expired, unable to log in. User can reset their password.").toString());
+								this.provider.traceModule.sendInfoAlarm(this.provider.calledPartyPi, this.provider.callingParty, new StringBuffer().append(this.provider.ProviderOpenCompleted).append(" User password is expired, unable to log in. User can reset their password.").toString());
 								this.shutdown();
 							}
 							else if (num == -1932787426)
 							{
 								this.stopRetrying();
 								this.reportFailure(num);
-								this.provider.zf.sendInfoAlarm(Provider.H(this.provider), Provider.F(this.provider), new StringBuffer().append(Provider.K(this.provider)).append(" User password is expired, unable to log in. An administrator needs to reset the user's password.").toString());
+								this.provider.traceModule.sendInfoAlarm(this.provider.calledPartyPi, this.provider.callingParty, new StringBuffer().append(this.provider.ProviderOpenCompleted).append(" User password is expired, unable to log in. An administrator needs to reset the user's password.").toString());
 								this.shutdown();
 							}
 							else if (num == -1932787425)
 							{
 								this.stopRetrying();
 								this.reportFailure(num);
-								this.provider.zf.sendInfoAlarm(Provider.H(this.provider), Provider.F(this.provider), new StringBuffer().append(Provider.K(this.provider)).append(" Unable to login. User account is locked.").toString());
+								this.provider.traceModule.sendInfoAlarm(this.provider.calledPartyPi, this.provider.callingParty, new StringBuffer().append(this.provider.ProviderOpenCompleted).append(" Unable to login. User account is locked.").toString());
 								this.shutdown();
 							}
 							else
 							{
-								if (this.provider.zf.miscDebugTraceEnabled())
+								if (this.provider.traceModule.miscDebugTraceEnabled())
 								{
-									this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" waiting for ").append(this.retryInterval).append(" msecs").append("CCNException = ").append(ex).toString());
+									this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" waiting for ").append(this.retryInterval).append(" msecs").append("CCNException = ").append(ex).toString());
 								}
 								// Any other error waits one full retry interval before the next
 								// attempt. Shutdown signals the current condition, which ends the
@@ -260,9 +265,9 @@ namespace com.calranex.cti.client.implementation
 			}
 			finally
 			{
-				if (this.provider.zf.miscDebugTraceEnabled())
+				if (this.provider.traceModule.miscDebugTraceEnabled())
 				{
-					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" exiting").toString());
+					this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" exiting").toString());
 				}
 			}
 		}

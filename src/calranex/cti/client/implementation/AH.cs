@@ -28,18 +28,18 @@ namespace com.calranex.cti.client.implementation
 		{
 			if (this.shutdownToken.take() && this.running)
 			{
-				if (this.provider.zf.miscDebugTraceEnabled())
+				if (this.provider.traceModule.miscDebugTraceEnabled())
 				{
-					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" shutting down").toString());
+					this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" shutting down").toString());
 				}
 				this.running = false;
 				this.condition.set();
 				// Skip join when called from this thread, which would otherwise wait on itself.
 				if (!base.equals(Thread.currentThread()))
 				{
-					if (this.provider.zf.miscDebugTraceEnabled())
+					if (this.provider.traceModule.miscDebugTraceEnabled())
 					{
-						this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" waiting for exit").toString());
+						this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" waiting for exit").toString());
 					}
 					try
 					{
@@ -47,16 +47,16 @@ namespace com.calranex.cti.client.implementation
 					}
 					catch (InterruptedException ex)
 					{
-						if (this.provider.zf.miscDebugTraceEnabled())
+						if (this.provider.traceModule.miscDebugTraceEnabled())
 						{
-							this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append("Interrupted Exception").append(ex).toString());
+							this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append("Interrupted Exception").append(ex).toString());
 						}
 					}
 				}
 			}
-			if (this.provider.zf.miscDebugTraceEnabled())
+			if (this.provider.traceModule.miscDebugTraceEnabled())
 			{
-				this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" finished shutting down").toString());
+				this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" finished shutting down").toString());
 			}
 		}
 
@@ -74,9 +74,9 @@ namespace com.calranex.cti.client.implementation
 
 		public void startRetryingFetch()
 		{
-			if (this.provider.zf.protocolDebugTraceEnabled())
+			if (this.provider.traceModule.protocolDebugTraceEnabled())
 			{
-				this.provider.zf.protocolDebugTrace(new StringBuffer().append(this).append(" starting fetch retry").toString());
+				this.provider.traceModule.protocolDebugTrace(new StringBuffer().append(this).append(" starting fetch retry").toString());
 			}
 			this.paused = false;
 			this.condition.set();
@@ -84,9 +84,9 @@ namespace com.calranex.cti.client.implementation
 
 		public void stopRetryingFetch()
 		{
-			if (this.provider.zf.protocolDebugTraceEnabled())
+			if (this.provider.traceModule.protocolDebugTraceEnabled())
 			{
-				this.provider.zf.protocolDebugTrace(new StringBuffer().append(this).append(" stopping fetch retry").toString());
+				this.provider.traceModule.protocolDebugTrace(new StringBuffer().append(this).append(" stopping fetch retry").toString());
 			}
 			this.paused = true;
 			// A new condition clears any pending signal, so the next paused wait blocks until
@@ -96,55 +96,55 @@ namespace com.calranex.cti.client.implementation
 
 		public sealed override string toString()
 		{
-			return new StringBuffer().append(this.provider).append(" ").append(Provider.O(this.provider)).toString();
+			return new StringBuffer().append(this.provider).append(" ").append(this.threadName).toString();
 		}
 
 		public sealed override void run()
 		{
 			try
 			{
-				if (this.provider.zf.miscDebugTraceEnabled())
+				if (this.provider.traceModule.miscDebugTraceEnabled())
 				{
-					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" starting up").toString());
+					this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" starting up").toString());
 				}
 				while (this.running)
 				{
 					if (this.paused)
 					{
 						this.condition = new Condition();
-						if (this.provider.zf.miscDebugTraceEnabled())
+						if (this.provider.traceModule.miscDebugTraceEnabled())
 						{
-							this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" waiting until notified").toString());
+							this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" waiting until notified").toString());
 						}
 						this.condition.waitTrue();
 					}
-					else if (Provider.P(this.provider).contains(this.deviceName))
+					else if (this.provider.ctiDebugTraceEnabled.contains(this.deviceName))
 					{
-						if (this.provider.zf.miscDebugTraceEnabled())
+						if (this.provider.traceModule.miscDebugTraceEnabled())
 						{
-							this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" Already retried once to get the device and line info for this device : ").append(this.deviceName).toString());
+							this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" Already retried once to get the device and line info for this device : ").append(this.deviceName).toString());
 						}
 						this.stopRetryingFetch();
 					}
 					else
 					{
-						Provider.P(this.provider).addElement(this.deviceName);
+						this.provider.ctiDebugTraceEnabled.addElement(this.deviceName);
 						try
 						{
 							try
 							{
-								int requestId = this.provider.I(new ProviderGetSingleDeviceAndLinesRequest(this.provider.I(), this.deviceName));
+								int requestId = this.provider.sendRequest(new ProviderGetSingleDeviceAndLinesRequest(this.provider.getRequestID(), this.deviceName));
 								Class responseClass;
 								// The response Class is looked up once and cached in the static
-								// Provider.zh field.
-								if (Provider.zh == null)
+								// Provider.deviceID field.
+								if (Provider.deviceID == null)
 								{
-									responseClass = Provider.I("com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesResponse");
-									Provider.zh = responseClass;
+									responseClass = Provider.classForName("com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesResponse");
+									Provider.deviceID = responseClass;
 								}
 								else
 								{
-									responseClass = Provider.zh;
+									responseClass = Provider.deviceID;
 								}
 								// The response itself is not used. The request is sent only for
 								// its effect, and a cast failure would surface as an exception.
@@ -153,9 +153,9 @@ namespace com.calranex.cti.client.implementation
 							catch (CCNException ex)
 							{
 								int num = ex.getHResult();
-								if (this.provider.zf.protocolDebugTraceEnabled())
+								if (this.provider.traceModule.protocolDebugTraceEnabled())
 								{
-									this.provider.zf.protocolDebugTrace(new StringBuffer().append(this).append("Error in retrying fetch for device: ").append(this.deviceName).append(" with error: ").append(num).toString());
+									this.provider.traceModule.protocolDebugTrace(new StringBuffer().append(this).append("Error in retrying fetch for device: ").append(this.deviceName).append(" with error: ").append(num).toString());
 								}
 							}
 						}
@@ -172,9 +172,9 @@ namespace com.calranex.cti.client.implementation
 			}
 			finally
 			{
-				if (this.provider.zf.miscDebugTraceEnabled())
+				if (this.provider.traceModule.miscDebugTraceEnabled())
 				{
-					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" exiting").toString());
+					this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" exiting").toString());
 				}
 			}
 		}

@@ -31,11 +31,11 @@ namespace com.calranex.cti.client.implementation
 			return false;
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal global::com.calranex.cti.client.implementation.CCNCallID toCallID()
+		internal global::com.calranex.cti.client.CCNCallID toCallID()
 		{
 			// Only managerId and callId are carried over. Handles differing in thirdId or fourthId
 			// map to the same call identifier.
-			return new global::com.calranex.cti.client.implementation.CCNCallID(managerId, callId);
+			return new global::com.calranex.cti.client.CCNCallID(managerId, callId);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal CallHandle()

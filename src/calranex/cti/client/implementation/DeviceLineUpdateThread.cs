@@ -9,12 +9,18 @@ namespace com.calranex.cti.client.implementation
 	internal sealed class DeviceLineUpdateThread:MessageThread
 	{
 		private readonly Provider enclosing_instance;
+
+		internal DeviceLineUpdateThread(Provider provider)
+			: base(new System.Text.StringBuilder().Append(provider).Append(" DeviceLineUpdateThread").ToString(), provider.traceModule.error, provider.traceModule.miscDebug)
+		{
+			enclosing_instance = provider;
+		}
 		
 		protected internal sealed override void  messageReceived(object message)
 		{
-			if (message is DeviceLineUpdateInfo)
+			if (message is DeviceObserverRegistration)
 			{
-				DeviceLineUpdateInfo info = (DeviceLineUpdateInfo) message;
+				DeviceObserverRegistration info = (DeviceObserverRegistration) message;
 				Device device = info.dev;
 				ICCNProviderEvents obs = info.obs;
 				if (info.regUnRegEv != null)
@@ -25,7 +31,7 @@ namespace com.calranex.cti.client.implementation
 						
 						try
 						{
-							if (!Provider.isShuttingDown(enclosing_instance))
+							if (!enclosing_instance.isShutDown)
 							{
 								//update the device object with the appropriate line info..
 								device.getLines();
@@ -40,16 +46,16 @@ namespace com.calranex.cti.client.implementation
 							
 							if (ccnEx is TimeoutException)
 							{
-								if (enclosing_instance.tracer.ctiImplDebugTraceEnabled())
+								if (enclosing_instance.traceModule.ctiImplDebugTraceEnabled())
 								{
-									enclosing_instance.tracer.ctiImplDebugTrace((("" + this) + " Timeout exception while device line update: ") + ccnEx);
+									enclosing_instance.traceModule.ctiImplDebugTrace((("" + this) + " Timeout exception while device line update: ") + ccnEx);
 								}
 							}
 							else
 							{
-								if (enclosing_instance.tracer.ctiImplDebugTraceEnabled())
+								if (enclosing_instance.traceModule.ctiImplDebugTraceEnabled())
 								{
-									enclosing_instance.tracer.ctiImplDebugTrace((("" + this) + " Caught exception while device line update: ") + ccnEx);
+									enclosing_instance.traceModule.ctiImplDebugTrace((("" + this) + " Caught exception while device line update: ") + ccnEx);
 								}
 							}
 						}
@@ -67,7 +73,7 @@ namespace com.calranex.cti.client.implementation
 				{
 					try
 					{
-						if (!Provider.isShuttingDown(enclosing_instance))
+						if (!enclosing_instance.isShutDown)
 						{
 							//update the device object with the appropriate line info..
 							device.getLines();
@@ -78,16 +84,16 @@ namespace com.calranex.cti.client.implementation
 						//just trace
 						if (ccnEx is TimeoutException)
 						{
-							if (enclosing_instance.tracer.ctiImplDebugTraceEnabled())
+							if (enclosing_instance.traceModule.ctiImplDebugTraceEnabled())
 							{
-								enclosing_instance.tracer.ctiImplDebugTrace((("" + this) + " Timeout exception while device line update: ") + ccnEx);
+								enclosing_instance.traceModule.ctiImplDebugTrace((("" + this) + " Timeout exception while device line update: ") + ccnEx);
 							}
 						}
 						else
 						{
-							if (enclosing_instance.tracer.ctiImplDebugTraceEnabled())
+							if (enclosing_instance.traceModule.ctiImplDebugTraceEnabled())
 							{
-								enclosing_instance.tracer.ctiImplDebugTrace((("" + this) + " Caught exception while device line update: ") + ccnEx);
+								enclosing_instance.traceModule.ctiImplDebugTrace((("" + this) + " Caught exception while device line update: ") + ccnEx);
 							}
 						}
 					}
@@ -95,7 +101,7 @@ namespace com.calranex.cti.client.implementation
 					{
 						// The pending entry for this device name is removed whether the refresh
 						// succeeds, fails or is skipped for shutdown.
-						Provider.getPendingDeviceUpdates(enclosing_instance).remove(device.getName());
+						enclosing_instance.check.remove(device.getName());
 					}
 				}
 			}
@@ -103,9 +109,9 @@ namespace com.calranex.cti.client.implementation
 			{
 				// A message of any other type is dropped, and it is traced only when debug tracing
 				// is on.
-				if (enclosing_instance.tracer.ctiImplDebugTraceEnabled())
+				if (enclosing_instance.traceModule.ctiImplDebugTraceEnabled())
 				{
-					enclosing_instance.tracer.ctiImplDebugTrace((("" + this) + " Object passed to DeviceLineUpdateThread is not valid; ERROR!"));
+					enclosing_instance.traceModule.ctiImplDebugTrace((("" + this) + " Object passed to DeviceLineUpdateThread is not valid; ERROR!"));
 				}
 			}
 		}

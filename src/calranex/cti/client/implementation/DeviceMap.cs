@@ -75,9 +75,9 @@ namespace com.calranex.cti.client.implementation
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
         internal void openDevice(Device device, DeviceHandle deviceHandle)
         {
-            if (provider.zf.ctiDebugTraceEnabled())
+            if (provider.traceModule.ctiDebugTraceEnabled())
             {
-                provider.zf.ctiDebugTrace(new StringBuffer().append("(").append(providerId).append(") DeviceMap: opening device \"").append(device.getName()).append("\"").toString());
+                provider.traceModule.ctiDebugTrace(new StringBuffer().append("(").append(providerId).append(") DeviceMap: opening device \"").append(device.getName()).append("\"").toString());
             }
             // Removing before putting means reopening a device replaces its old handle instead of
             // leaving a stale pairing.
@@ -88,9 +88,9 @@ namespace com.calranex.cti.client.implementation
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
         internal void closeDevice(Device device)
         {
-            if (provider.zf.ctiDebugTraceEnabled())
+            if (provider.traceModule.ctiDebugTraceEnabled())
             {
-                provider.zf.ctiDebugTrace(new StringBuffer().append("(").append(providerId).append(") DeviceMap: closing device \"").append(device.getName()).append("\"").toString());
+                provider.traceModule.ctiDebugTrace(new StringBuffer().append("(").append(providerId).append(") DeviceMap: closing device \"").append(device.getName()).append("\"").toString());
             }
             // Closing a device that is not open only writes the trace line.
             openDevices.removeByKey((object)device);

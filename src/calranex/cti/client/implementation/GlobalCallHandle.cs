@@ -30,7 +30,7 @@ namespace com.calranex.cti.client.implementation
         {
             // The sn and so fields of the global call ID become managerId and callId, the reverse
             // of toGlobalCallID.
-            return new GlobalCallHandle(globalCallID.sn, globalCallID.so);
+            return new GlobalCallHandle(globalCallID.callManagerID, globalCallID.callID);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace com.calranex.cti.client.implementation
 	using ICCNLine = com.calranex.cti.client.ICCNLine;
 	using ICCNLineInfo = com.calranex.cti.client.ICCNLineInfo;
 	
-	[Implements(new System.String[] { "com.calranex.cti.client.ICCNLineInfo" })]
+	[Implements(new string[] { "com.calranex.cti.client.ICCNLineInfo" })]
 	[SourceFile("CTQF")]
 	public sealed class LineGetInfo:java.lang.Object, com.calranex.cti.client.ICCNLineInfo
 	{
@@ -47,15 +47,15 @@ namespace com.calranex.cti.client.implementation
 					// Keys are positions in calls, so a handle the provider cannot resolve leaves
 					// a gap, e.g. keys 0 and 2 when the second call is not found.
 					java.lang.Integer callNumber = new java.lang.Integer(i);
-					Call c = p.findCall(calls[i].callManagerID, calls[i].callLegID, ((Line) iccnl).getOwner().ProviderID__ForNativeCodeOnly, ((Line) iccnl).getOwner().IDInProvider__ForNativeCodeOnly);
+					Call c = p.I(calls[i].callManagerID, calls[i].callLegID, ((Line) iccnl).handle.lineId, ((Line) iccnl).handle.session);
 					if (c != null)
-						hashCalls.put((System.Object) callNumber, (System.Object) c);
+						hashCalls.put((object) callNumber, (object) c);
 				}
 			}
 		}
 		public com.calranex.cti.client.ICCNLine line;
-		public System.String deviceName;
-		public System.String lineDir;
+		public string deviceName;
+		public string lineDir;
 		public int numActiveCalls;
 		public int maxActiveCalls;
 		public int numCallsOnHold;
@@ -73,7 +73,7 @@ namespace com.calranex.cti.client.implementation
 		public int messageWaitingLampMode;
 		public com.calranex.cti.protocol.CtiForwardInfo[] fwdInfo;
 		public Provider provider;
-		public System.String linePartition;
+		public string linePartition;
 		public java.util.Hashtable hashCalls;
 		public int numParkedCalls;
 		
@@ -152,7 +152,7 @@ namespace com.calranex.cti.client.implementation
 				{
 					com.calranex.cti.client.ICCNCall call = (com.calranex.cti.client.ICCNCall) callEnum.nextElement();
 					java.lang.Integer i = new java.lang.Integer(count++);
-					hashCallIDs.put((System.Object) i, (System.Object) call.getGlobalCallID());
+					hashCallIDs.put((object) i, (object) call.getGlobalCallID());
 				}
 			}
 			return hashCallIDs.elements();
@@ -161,7 +161,7 @@ namespace com.calranex.cti.client.implementation
 		{
 			return messageWaitingLampMode;
 		}
-		public System.String getLinePartition()
+		public string getLinePartition()
 		{
 			return linePartition;
 		}
@@ -174,7 +174,7 @@ namespace com.calranex.cti.client.implementation
 			{
 				int tmpInt = fwdInfo[i].fwdType;
 				java.lang.Integer ct = new java.lang.Integer(tmpInt);
-				fwds.put((System.Object) ct, (System.Object) fwdInfo[i].fwdDestination);
+				fwds.put((object) ct, (object) fwdInfo[i].fwdDestination);
 			}
 			return fwds;
 		}

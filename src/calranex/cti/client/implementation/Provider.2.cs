@@ -66,161 +66,161 @@ namespace com.calranex.cti.client.implementation
 
 				try
 				{
-					mpControl = new Token();
-					openCompleted = new Condition();
+					openToken = new Token();
+					addHandshakeCompletedListener = new Condition();
 
-					shuttingDown = false;
+					isShutDown = false;
 
 					currentServerAddress = CloseForProtocolSwitchover();
 					InetAddress thisAddress = InetAddress.getByName(currentServerAddress);
-					if (usingSSL)
+					if (callingPartyName)
 					{
-						if (ctiImpl.ctiImplDebugTraceEnabled())
+						if (traceModule.ctiImplDebugTraceEnabled())
 						{
-							ctiImpl.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Trying to create TLS/SSL socket connection to ").Append(currentServerAddress).ToString());
+							traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Trying to create TLS/SSL socket connection to ").Append(currentServerAddress).ToString());
 						}
-						mpSocket = createSSLSocket(currentServerAddress);
+						socket = createSSLSocket(currentServerAddress);
 					}
 					else
 					{
-						if (ctiImpl.ctiImplDebugTraceEnabled())
+						if (traceModule.ctiImplDebugTraceEnabled())
 						{
-							ctiImpl.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Trying to create normal socket connection to ").Append(currentServerAddress).ToString());
+							traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Trying to create normal socket connection to ").Append(currentServerAddress).ToString());
 						}
-						if (connectTimeout == 0)
+						if (deviceConfigChangeNotify == 0)
 						{
-							mpSocket = new Socket(thisAddress, WELL_KNOWN_SERVER_PORT);
+							socket = new Socket(thisAddress, WELL_KNOWN_SERVER_PORT);
 						}
 						else
 						{
-							mpSocket = new Socket();
+							socket = new Socket();
 							InetSocketAddress thisSockAddress = new InetSocketAddress(thisAddress, WELL_KNOWN_SERVER_PORT);
-							mpSocket.connect(thisSockAddress, connectTimeout * 1000);
+							socket.connect(thisSockAddress, deviceConfigChangeNotify * 1000);
 						}
 					}
 
-					mpSocket.setTcpNoDelay(true);
-					activeHost = currentServerAddress + "(" + getAppInfo() + ")";
+					socket.setTcpNoDelay(true);
+					ProviderInService = currentServerAddress + "(" + getAppInfo() + ")";
 
 					// mark provider connected
 					mbInService = 1;
-					if (ctiImpl.ctiImplDebugTraceEnabled())
+					if (traceModule.ctiImplDebugTraceEnabled())
 					{
-						ctiImpl.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" connected").ToString());
+						traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" connected").ToString());
 					}
 
 					threadName = threadNamePrefix + currentServerAddress;
 
-					keepAliveThread = new Provider_KeepAlive(this);
-					keepAliveThread.start();
+					dispatchWorker = new ProviderEventThread(this);
+					dispatchWorker.start();
 
 					// Create response table
-					responseTable = new ResponseTable(this, ctiImpl.tracer);
+					responseTable = new ResponseTable(this, traceModule.error);
 
 					// Create ReceiveThread
-					receiveThread = new ReceiveThread(new MessageInputStream(mpSocket.getInputStream()), this, this);
+					receiveThread = new ReceiveThread(new MessageInputStream(socket.getInputStream()), this, this);
 
 					// Create MessageOutputStream
-					socketOutputStream = new MessageOutputStream(mpSocket.getOutputStream());
-					socketOutputStream.flush();
+					outputStream = new MessageOutputStream(socket.getOutputStream());
+					outputStream.flush();
 
 					// Start ReceiveThread
 					receiveThread.start();
 
-					socketConnected = true;
+					activeIpAddrMode = true;
 					Version supportVersion = new Version();
 					version = supportVersion.getVersionName() + supportVersion.ToString();
-					if (authenticationToken != null)
+					if (deviceConfigInfo_V2 != null)
 					{
-						requestID = sendRequest(new ProviderOpenRequest(getRequestID(), currentServerAddress, version, "", (byte[])null, getProviderEventFilter(), appInfo, ReOpen, 0, ProviderOutOfService, "CalranexJTAPI", clientInfo, authenticationToken, 1, openOptions));
-						providerOpenResponse = (ProviderOpenResponse)waitForResponse(requestID, classForName("com.calranex.cti.protocol.ProviderOpenResponse"), providerOpenTimeout);
+						requestID = sendRequest(new ProviderOpenRequest(getRequestID(), currentServerAddress, version, "", (byte[])null, getProviderEventFilter(), ProviderOpenCompleted, ReOpen, 0, ProviderOutOfService, "CalranexJTAPI", clientInfo, deviceConfigInfo_V2, 1, openOptions));
+						providerOpenResponse = (ProviderOpenResponse)ReceiveResponse(requestID, classForName("com.calranex.cti.protocol.ProviderOpenResponse"), ProviderDeviceConfigurationChanged_V2);
 					}
 					else
 					{
-						requestID = sendRequest(new ProviderOpenRequest(getRequestID(), currentServerAddress, version, userName, password, getProviderEventFilter(), appInfo, ReOpen, 0, ProviderOutOfService, "CalranexJTAPI", clientInfo, (string)null, 0, openOptions));
-						providerOpenResponse = (ProviderOpenResponse)waitForResponse(requestID, classForName("com.calranex.cti.protocol.ProviderOpenResponse"), providerOpenTimeout);
+						requestID = sendRequest(new ProviderOpenRequest(getRequestID(), currentServerAddress, version, userName, securityData, getProviderEventFilter(), ProviderOpenCompleted, ReOpen, 0, ProviderOutOfService, "CalranexJTAPI", clientInfo, (string)null, 0, openOptions));
+						providerOpenResponse = (ProviderOpenResponse)ReceiveResponse(requestID, classForName("com.calranex.cti.protocol.ProviderOpenResponse"), ProviderDeviceConfigurationChanged_V2);
 					}
 
-					lock (openLock)
+					lock (allowCallRecording)
 					{
-						if (!openCompleted.test() || (openCompleted.test() && openCompletedEvent.reason == 0))
+						if (!addHandshakeCompletedListener.test() || (addHandshakeCompletedListener.test() && allowCallMonitoring.reason == 0))
 						{
 							serverHeartbeatInterval = providerOpenResponse.serverHeartbeat;
-							if (ctiImpl.ctiImplDebugTraceEnabled())
+							if (traceModule.ctiImplDebugTraceEnabled())
 							{
-								ctiImpl.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Server response: will send server heartbeat every ").Append(serverHeartbeatInterval).Append(" seconds").ToString());
+								traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Server response: will send server heartbeat every ").Append(serverHeartbeatInterval).Append(" seconds").ToString());
 							}
 							clientHeartbeatInterval = providerOpenResponse.clientHeartbeat;
-							if (ctiImpl.ctiImplDebugTraceEnabled())
+							if (traceModule.ctiImplDebugTraceEnabled())
 							{
-								ctiImpl.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Server response: expecting client heartbeat every ").Append(clientHeartbeatInterval).Append(" seconds").ToString());
+								traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Server response: expecting client heartbeat every ").Append(clientHeartbeatInterval).Append(" seconds").ToString());
 							}
 
-							providerId = providerOpenResponse.providerId;
-							fipsCompliant = providerOpenResponse.fipsCompliant;
+							callManagerID = providerOpenResponse.providerId;
+							calledParty = providerOpenResponse.fipsCompliant;
 
 							// start client heartbeat thread
-							clientHeartbeatThread = new Provider_ClientHeartbeat(this, clientHeartbeatInterval);
-							clientHeartbeatThread.start();
+							heartbeatWorker = new ae(this, clientHeartbeatInterval);
+							heartbeatWorker.start();
 
 							// start server heartbeat thread
-							serverHeartbeatThread = new Provider_ServerHeartbeat(this, serverHeartbeatInterval);
-							serverHeartbeatThread.start();
+							timerWorker = new HeartbeatReceiveThread(this, serverHeartbeatInterval);
+							timerWorker.start();
 
-							recoverThread = new Provider_RecoverThread(this);
-							recoverThread.start();
+							eventWorker = new DeviceLineUpdateThread(this);
+							eventWorker.start();
 						}
 					}
 
-					if (openCompleted.waitTrue(providerOpenTimeout))
+					if (addHandshakeCompletedListener.waitTrue(ProviderDeviceConfigurationChanged_V2))
 					{
-						if (openCompletedEvent.reason != 0)
+						if (allowCallMonitoring.reason != 0)
 						{
-							throw new CCNException(openCompletedEvent.reason, openCompletedEvent.failureDescription);
+							throw new CCNException(allowCallMonitoring.reason, allowCallMonitoring.failureDescription);
 						}
 
 						// connected to CTIManager
-						providerInfo = openCompletedEvent.providerInfoString;
+						calledPartyLocale = allowCallMonitoring.providerInfoString;
 
-						if (openCompletedEvent.loginUserName != null && openCompletedEvent.loginUserName.unicodedisplayName != null && openCompletedEvent.loginUserName.unicodedisplayName.Length > 0)
+						if (allowCallMonitoring.loginUserName != null && allowCallMonitoring.loginUserName.unicodedisplayName != null && allowCallMonitoring.loginUserName.unicodedisplayName.Length > 0)
 						{
-							userName = openCompletedEvent.loginUserName.unicodedisplayName;
+							userName = allowCallMonitoring.loginUserName.unicodedisplayName;
 						}
 
-						ctiImpl.sendInfoAlarm(userId, hostName, appInfo);
-						if (ctiImpl.ctiImplDebugTraceEnabled())
+						traceModule.sendInfoAlarm(calledPartyPi, callingParty, ProviderOpenCompleted);
+						if (traceModule.ctiImplDebugTraceEnabled())
 						{
-							ctiImpl.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" connected to CTIManager version ").Append(openCompletedEvent.providerInfoString).ToString());
+							traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" connected to CTIManager version ").Append(allowCallMonitoring.providerInfoString).ToString());
 						}
 
 						requestID = sendRequest(new ProviderGetCapabilitiesRequest(getRequestID()));
-						providerGetCapabilitiesResponse = (ProviderGetCapabilitiesResponse)waitForResponse(requestID, classForName("com.calranex.cti.protocol.ProviderGetCapabilitiesResponse"), requestTimeout);
+						providerGetCapabilitiesResponse = (ProviderGetCapabilitiesResponse)ReceiveResponse(requestID, classForName("com.calranex.cti.protocol.ProviderGetCapabilitiesResponse"), ProviderDeviceConfigurationChanged);
 
-						capabilitiesInfo = providerGetCapabilitiesResponse.providerCapabilitiesInfo;
+						altScript = providerGetCapabilitiesResponse.providerCapabilitiesInfo;
 
 						filterFlags = 0;
 						if (activeIPAddrMode)
 						{
-							controlAnyDeviceAllowed = capabilitiesInfo.controlAnyDevice;
-							monitorParkDNsAllowed = openCompletedEvent.bMonitorCallParkDNs;
-							modifyCallingPartyAllowed = capabilitiesInfo.modifyCallingParty;
-							recordingAllowed = capabilitiesInfo.allowCallRecording;
-							monitoringAllowed = capabilitiesInfo.allowCallMonitoring;
-							ipv6Supported = capabilitiesInfo.canSupportIPv6;
-							autoPickupAllowed = capabilitiesInfo.canAutoPickup;
+							append = altScript.controlAnyDevice;
+							calledPartyInfo = allowCallMonitoring.bMonitorCallParkDNs;
+							devTypeName = altScript.modifyCallingParty;
+							deviceConfigChangeBitMap = altScript.allowCallRecording;
+							deviceConfigChange = altScript.allowCallMonitoring;
+							callingPartyUnicodeDisplayName = altScript.canSupportIPv6;
+							clear = altScript.canAutoPickup;
 
-							providerCapabilityMask = capabilitiesInfo.providerCapabilityMask;
-							if (ctiImpl.ctiImplDebugTraceEnabled())
+							providerCapabilityMask = altScript.providerCapabilityMask;
+							if (traceModule.ctiImplDebugTraceEnabled())
 							{
-								ctiImpl.ctiImplDebugTrace(this + " CanControlAnyDevice: can control any device = " + controlAnyDeviceAllowed);
-								ctiImpl.ctiImplDebugTrace(this + " MonitorParkDN:  can Park = " + monitorParkDNsAllowed);
-								ctiImpl.ctiImplDebugTrace(this + " CallingPartyModification: can Modify CgPn = " + modifyCallingPartyAllowed);
-								ctiImpl.ctiImplDebugTrace(this + " CanRecord = " + recordingAllowed);
-								ctiImpl.ctiImplDebugTrace(this + " CanMonitor= " + monitoringAllowed);
-								ctiImpl.ctiImplDebugTrace(this + " CanSupportIPv6 = " + ipv6Supported);
-								ctiImpl.ctiImplDebugTrace(this + " CanSupportConnectedTransferConference = " + canSupportConnectedTransferConference());
-								ctiImpl.ctiImplDebugTrace(this + " CanObserveTerminalsWithRollOverMode = " + canObserveTerminalsWithRollOverMode());
-								ctiImpl.ctiImplDebugTrace(this + " CanAutoPickup = " + autoPickupAllowed);
+								traceModule.ctiImplDebugTrace(this + " CanControlAnyDevice: can control any device = " + append);
+								traceModule.ctiImplDebugTrace(this + " MonitorParkDN:  can Park = " + calledPartyInfo);
+								traceModule.ctiImplDebugTrace(this + " CallingPartyModification: can Modify CgPn = " + devTypeName);
+								traceModule.ctiImplDebugTrace(this + " CanRecord = " + deviceConfigChangeBitMap);
+								traceModule.ctiImplDebugTrace(this + " CanMonitor= " + deviceConfigChange);
+								traceModule.ctiImplDebugTrace(this + " CanSupportIPv6 = " + callingPartyUnicodeDisplayName);
+								traceModule.ctiImplDebugTrace(this + " CanSupportConnectedTransferConference = " + canSupportConnectedTransferConference());
+								traceModule.ctiImplDebugTrace(this + " CanObserveTerminalsWithRollOverMode = " + canObserveTerminalsWithRollOverMode());
+								traceModule.ctiImplDebugTrace(this + " CanAutoPickup = " + clear);
 							}
 						}
 						else
@@ -228,20 +228,20 @@ namespace com.calranex.cti.client.implementation
 							filterFlags = ConfiguredIpAddrMode();
 						}
 
-						if (monitorParkDNsAllowed && (filterFlags & 64) == 0)
+						if (calledPartyInfo && (filterFlags & 64) == 0)
 						{
 							CtiControllable();
 						}
 
-						if (parkDNs != null)
+						if (lineEvents != null)
 						{
-							OpenParkDns(parkDNs);
+							OpenParkDns(lineEvents);
 						}
 
 						// Start monitoring the pickup groups
-						if (pickupGroups != null && !pickupGroups.isEmpty())
+						if (pendingRequests != null && !pendingRequests.isEmpty())
 						{
-							Iterator iter = pickupGroups.elements();
+							Iterator iter = pendingRequests.elements();
 							while (true)
 							{
 								if (!iter.hasMoreElements())
@@ -255,7 +255,7 @@ namespace com.calranex.cti.client.implementation
 						}
 
 						// Handle the stored registered and unregistered events
-						Iterator eventIter = pendingProviderEvents.elements();
+						Iterator eventIter = clientHeartbeat.elements();
 						while (true)
 						{
 							if (!eventIter.hasMoreElements())
@@ -263,99 +263,99 @@ namespace com.calranex.cti.client.implementation
 								break;
 							}
 							ProviderEvent storedEvent = (ProviderEvent)eventIter.nextElement();
-							ctiImpl.ctiImplDebugTrace(this + "handling stored Reg and UnReg event ");
-							handleProviderEvent(storedEvent);
+							traceModule.ctiImplDebugTrace(this + "handling stored Reg and UnReg event ");
+							HandleEvent(storedEvent);
 						}
 
-						pendingProviderEvents.removeAllElements();
+						clientHeartbeat.removeAllElements();
 
-						if (deviceMapRefreshNeeded)
+						if (configuredPorts)
 						{
-							refreshedDevices = new ArrayList();
+							copyInto = new ArrayList();
 						}
 
-						allDevicesAndLinesCompleted = new Condition();
+						controlAnyDevice = new Condition();
 						try
 						{
 							allDevicesRequestId = getRequestID();
 							requestID = sendRequest(new ProviderGetAllDevicesAndLinesRequest(allDevicesRequestId));
-							_ = (ProviderGetAllDevicesAndLinesResponse)waitForResponse(requestID, classForName("com.calranex.cti.protocol.ProviderGetAllDevicesAndLinesResponse"));
+							_ = (ProviderGetAllDevicesAndLinesResponse)I(requestID, classForName("com.calranex.cti.protocol.ProviderGetAllDevicesAndLinesResponse"));
 						}
 						catch (CCNException cce)
 						{
-							if (ctiImpl.ctiImplDebugTraceEnabled())
+							if (traceModule.ctiImplDebugTraceEnabled())
 							{
-								ctiImpl.ctiImplDebugTrace(this + "Error encountered: " + cce.getHResult());
+								traceModule.ctiImplDebugTrace(this + "Error encountered: " + cce.getHResult());
 							}
 						}
 
-						if (allDevicesAndLinesCompleted != null)
+						if (controlAnyDevice != null)
 						{
-							allDevicesAndLinesCompleted.waitTrue(providerOpenTimeout);
+							controlAnyDevice.waitTrue(ProviderDeviceConfigurationChanged_V2);
 						}
-						if (!allDevicesAndLinesCompleted.test()) //if timeout
+						if (!controlAnyDevice.test()) //if timeout
 						{
-							ctiImpl.ctiImplDebugTrace("Timeout waiting for ProviderGetAllDevicesAndLinesCompletedEvent!");
+							traceModule.ctiImplDebugTrace("Timeout waiting for ProviderGetAllDevicesAndLinesCompletedEvent!");
 							throw new CCNException(-1932787711, "Timed Out while waiting for ProviderGetAllDevicesAndLinesCompletedEvent");
 						}
-						if (allDevicesAndLinesCompletedEvent.result != 0)
+						if (createSocket.result != 0)
 						{
-							ctiImpl.ctiImplDebugTrace("ProviderGetAllDevicesAndLinesCompletedEvent received with error! : " + allDevicesAndLinesCompletedEvent.result);
-							throw new CCNException(allDevicesAndLinesCompletedEvent.result, "ProviderGetAllDevicesAndLinesCompletedEvent received with error!");
+							traceModule.ctiImplDebugTrace("ProviderGetAllDevicesAndLinesCompletedEvent received with error! : " + createSocket.result);
+							throw new CCNException(createSocket.result, "ProviderGetAllDevicesAndLinesCompletedEvent received with error!");
 						}
 
-						if (ctiImpl.ctiImplDebugTraceEnabled())
+						if (traceModule.ctiImplDebugTraceEnabled())
 						{
-							ctiImpl.ctiImplDebugTrace(this + "Handling " + failedDevices.size() + " failed devices ... ");
+							traceModule.ctiImplDebugTrace(this + "Handling " + controlModeBitMap.size() + " failed devices ... ");
 						}
 
 						// For each failed device, retrieve device and lines
-						while (failedDevices.size() > 0 && failedDeviceRetryCount <= maxFailedDeviceRetries)
+						while (controlModeBitMap.size() > 0 && ctiImplDebugTrace <= ctiImplDebugTraceEnabled)
 						{
-							string deviceName = (string)failedDevices.firstElement();
-							failedDeviceRetryCount++;
+							string deviceName = (string)controlModeBitMap.firstElement();
+							ctiImplDebugTrace++;
 
 							try
 							{
 								requestID = sendRequest(new ProviderGetSingleDeviceAndLinesRequest(getRequestID(), deviceName));
-								_ = (ProviderGetSingleDeviceAndLinesResponse)waitForResponse(requestID, classForName("com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesResponse"));
+								_ = (ProviderGetSingleDeviceAndLinesResponse)I(requestID, classForName("com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesResponse"));
 							}
 							catch (CCNException cce)
 							{
 								int hresult = cce.getHResult();
 
-								if (ctiImpl.ctiImplDebugTraceEnabled())
+								if (traceModule.ctiImplDebugTraceEnabled())
 								{
-									ctiImpl.ctiImplDebugTrace(this + "Error with device: " + deviceName + " with error: " + hresult);
+									traceModule.ctiImplDebugTrace(this + "Error with device: " + deviceName + " with error: " + hresult);
 								}
 							}
 						}
 
-						if (allDevicesAndLinesCompleted.test() && allDevicesAndLinesCompletedEvent.result == 0 && allDevicesAndLinesCompletedEvent.requestId == allDevicesRequestId && !openCancelled)
+						if (controlAnyDevice.test() && createSocket.result == 0 && createSocket.requestId == allDevicesRequestId && !openCancelled)
 						{
-							outOfService = false;
-							if (deviceMapRefreshNeeded && refreshedDevices.size() > 0)
+							contains = false;
+							if (configuredPorts && copyInto.size() > 0)
 							{
 								refreshDeviceMap();
-								refreshedDevices.removeAllElements();
-								refreshedDevices = null;
+								copyInto.removeAllElements();
+								copyInto = null;
 							}
-							deviceMapRefreshNeeded = false;
-							failedDeviceRetryCount = 1;
-							providerOpened = true;
-							providerObserver.ProviderInService();
-							if (failedDevices.size() > 0)
+							configuredPorts = false;
+							ctiImplDebugTrace = 1;
+							isOpen = true;
+							providerEvents.ProviderInService();
+							if (controlModeBitMap.size() > 0)
 							{
-								failedDevices.removeAllElements();
-								failedDevices = null;
+								controlModeBitMap.removeAllElements();
+								controlModeBitMap = null;
 							}
 						}
 						else
 						{
-							if (failedDevices.size() > 0)
+							if (controlModeBitMap.size() > 0)
 							{
-								failedDevices.removeAllElements();
-								failedDevices = null;
+								controlModeBitMap.removeAllElements();
+								controlModeBitMap = null;
 							}
 
 							throw new CCNException(-1932787711, "Error in retrieving device and line info");
@@ -363,7 +363,7 @@ namespace com.calranex.cti.client.implementation
 
 						if (!activeIPAddrMode)
 						{
-							if (!controlAnyDeviceAllowed && (filterFlags & 16) != 0)
+							if (!append && (filterFlags & 16) != 0)
 							{
 								handleSuperProviderRemoval();
 							}
@@ -377,14 +377,14 @@ namespace com.calranex.cti.client.implementation
 				}
 				catch (Exception ex)
 				{
-					ThrowableHandler.check(ToString(), ex, ctiImpl.tracer);
+					ThrowableHandler.check(ToString(), ex, traceModule.error);
 					if (ex is CCNException)
 					{
 						if (((CCNException)ex).getHResult() == -1932787515)
 						{
-							if (ctiImpl.ctiImplDebugTraceEnabled())
+							if (traceModule.ctiImplDebugTraceEnabled())
 							{
-								ctiImpl.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Provider.tryOpen () Failure ").Append(java.lang.Throwable.instancehelper_toString(ex)).ToString());
+								traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Provider.tryOpen () Failure ").Append(java.lang.Throwable.instancehelper_toString(ex)).ToString());
 							}
 							throw new CCNException(-1932787515);
 						}
@@ -403,14 +403,14 @@ namespace com.calranex.cti.client.implementation
 
 		public void logApplicationException(Exception t)
 		{
-			ThrowableHandler.check(ToString(), t, ctiImpl.tracer);
-			if (ctiImpl.ctiImplDebugTraceEnabled())
+			ThrowableHandler.check(ToString(), t, traceModule.error);
+			if (traceModule.ctiImplDebugTraceEnabled())
 			{
 				ByteArrayOutputStream baos = new ByteArrayOutputStream();
 				PrintWriter pw = new PrintWriter(baos);
 				java.lang.Throwable.instancehelper_printStackTrace(t, pw);
 				pw.close();
-				ctiImpl.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" caught ").Append(t).Append("\n").Append(System.Text.Encoding.Default.GetString(baos.toByteArray())).ToString());
+				traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" caught ").Append(t).Append("\n").Append(System.Text.Encoding.Default.GetString(baos.toByteArray())).ToString());
 			}
 		}
 
@@ -424,22 +424,22 @@ namespace com.calranex.cti.client.implementation
 				return null;
 			}
 
-			if (regressOneStep)
+			if (deviceEMLoginStatusChangeNotify)
 			{
-				if (serverAddressIndex == 0)
+				if (serverIndex == 0)
 				{
-					serverAddressIndex = serverAddresses.Length - 1;
+					serverIndex = serverAddresses.Length - 1;
 				}
 				else
 				{
-					serverAddressIndex--;
+					serverIndex--;
 				}
-				regressOneStep = false;
+				deviceEMLoginStatusChangeNotify = false;
 			}
-			string ipAddr = serverAddresses[serverAddressIndex];
+			string ipAddr = serverAddresses[serverIndex];
 			if (serverAddresses.Length > 1)
 			{
-				serverAddressIndex = (serverAddressIndex + 1) % serverAddresses.Length;
+				serverIndex = (serverIndex + 1) % serverAddresses.Length;
 			}
 			return ipAddr;
 		}
@@ -454,17 +454,17 @@ namespace com.calranex.cti.client.implementation
 		/// <returns> - the SSLSocket, or null if it could not be created </returns>
 		public Socket createSSLSocket(string str)
 		{
-			if (ctiImpl.ctiImplDebugTraceEnabled())
+			if (traceModule.ctiImplDebugTraceEnabled())
 			{
-				ctiImpl.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append("Provider.createSSLSocket: creating SSLSocket with UserName=").Append(userName).Append(" InstanceID=").Append(instanceId).Append(" CAPFServer=").Append(capfServer).Append(" certificatePath=").Append(certificatePath).ToString());
+				traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append("Provider.createSSLSocket: creating SSLSocket with UserName=").Append(userName).Append(" InstanceID=").Append(callingPartyNamePi).Append(" CAPFServer=").Append(callingPartyDNInfo).Append(" callingPartyLocale=").Append(callingPartyLocale).ToString());
 			}
 
 			SSLSocket socket = null;
 			java.lang.StringBuffer traceBuff = new java.lang.StringBuffer();
-			SSLSocketFactory factory = JTAPISSLSocketFactory.getFactoryInstance(certificatePath, certificatePassword, capfServer, userName, instanceId, traceBuff, useFipsMode);
-			if (ctiImpl.ctiImplDebugTraceEnabled())
+			SSLSocketFactory factory = JTAPISSLSocketFactory.getFactoryInstance(callingPartyLocale, callingPartyPi, callingPartyDNInfo, userName, callingPartyNamePi, traceBuff, clone);
+			if (traceModule.ctiImplDebugTraceEnabled())
 			{
-				ctiImpl.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(traceBuff.toString()).ToString());
+				traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(traceBuff.toString()).ToString());
 			}
 
 			try
@@ -474,16 +474,16 @@ namespace com.calranex.cti.client.implementation
 				socket = (SSLSocket)factory.createSocket();
 
 				InetSocketAddress sockAddress = new InetSocketAddress(str, WELL_KNONW_TLS_SERVER_PORT);
-				if (connectTimeout == 0)
+				if (deviceConfigChangeNotify == 0)
 				{
 					socket.connect(sockAddress);
 				}
 				else
 				{
-					socket.connect(sockAddress, connectTimeout * 1000);
+					socket.connect(sockAddress, deviceConfigChangeNotify * 1000);
 				}
 
-				JTAPITLSHandshakeCompletedListener hsListener = new JTAPITLSHandshakeCompletedListener(ctiImpl);
+				JTAPITLSHandshakeCompletedListener hsListener = new JTAPITLSHandshakeCompletedListener(traceModule);
 				socket.addHandshakeCompletedListener(hsListener);
 				socket.setEnabledProtocols(enabledProtocols);
 				socket.setEnabledCipherSuites(enabledCipherSuites);
@@ -497,7 +497,7 @@ namespace com.calranex.cti.client.implementation
 			catch (java.lang.Exception t)
 			{
 				// No need to promote the exception here. Promotion of the exception is handled in the calling layer
-				ctiImpl.errorTrace(new System.Text.StringBuilder().Append(this).Append("provider.createSSLSocket: Caught exception while creating  socket").Append(t).ToString());
+				traceModule.errorTrace(new System.Text.StringBuilder().Append(this).Append("provider.createSSLSocket: Caught exception while creating  socket").Append(t).ToString());
 				logApplicationException(t);
 			}
 			return socket;
@@ -506,14 +506,14 @@ namespace com.calranex.cti.client.implementation
 		/// <returns> a string which contains the application information </returns>
 		public virtual string getAppInfo()
 		{
-			return (appInfo);
+			return (ProviderOpenCompleted);
 		}
 
 		/// <summary>
 		/// Return the next request sequence number. </summary>
 		internal int getRequestID()
 		{
-			return (requestCounter.getSequenceNumber());
+			return (ProviderClosed.getSequenceNumber());
 		}
 
 		/// <summary>
@@ -524,7 +524,7 @@ namespace com.calranex.cti.client.implementation
 		{
 			ProviderEventFilter providerEventFilter = new ProviderEventFilter();
 			providerEventFilter.deviceRegistered = true;
-			providerEventFilter.deviceUnregistered = providerObserver.getDeviceRegisteredEnabled();
+			providerEventFilter.deviceUnregistered = providerEvents.getDeviceRegisteredEnabled();
 			providerEventFilter.directoryChangeNotify = true;
 			providerEventFilter.deviceConfigChangeNotify = true;
 			providerEventFilter.deviceEMLoginStatusChangeNotify = true;
@@ -544,20 +544,20 @@ namespace com.calranex.cti.client.implementation
 		///            If any problems occur. </exception>
 		internal int sendRequest(Request request)
 		{
-			if (shuttingDown || !socketConnected)
+			if (isShutDown || !activeIpAddrMode)
 			{
 				throw new OutOfServiceException();
 			}
 			try
 			{
-				responseTable.addRequest(request.sequenceNumber);
-				sendMessage(request);
+				responseTable.expectResponse(request.sequenceNumber);
+				SendMessage(request);
 
 				return (request.sequenceNumber);
 			}
 			catch (Exception ex)
 			{
-				ThrowableHandler.check(ToString(), ex, ctiImpl.tracer);
+				ThrowableHandler.check(ToString(), ex, traceModule.error);
 				throw new OutOfServiceException(java.lang.Throwable.instancehelper_toString(ex));
 			}
 		}

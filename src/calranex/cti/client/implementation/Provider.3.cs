@@ -9,7 +9,7 @@ namespace com.calranex.cti.client.implementation {
                 // Attempt to create ParkDNs
                 java.util.Enumeration _iccnlEnum = null;
                 // The observer is kept before enumeration starts, even when no park number opens.
-                yr = iccnle;
+                lineEvents = iccnle;
 
                 // An enumeration failure is only traced; the method then opens nothing and reports
                 // zero.
@@ -17,8 +17,8 @@ namespace com.calranex.cti.client.implementation {
                     _iccnlEnum = EnumerateParkDns();
                 }
                 catch (Exception except1) {
-                    if (zf.miscDebugTraceEnabled())
-                        zf.miscDebugTrace(this + "Exception to enumerateParkDns in OpenParkDns" + except1);
+                    if (traceModule.miscDebugTraceEnabled())
+                        traceModule.miscDebugTrace(this + "Exception to enumerateParkDns in OpenParkDns" + except1);
                 }
 
                 int opened = 0;
@@ -37,38 +37,38 @@ namespace com.calranex.cti.client.implementation {
                                 iccnl.Open(iccnle);
                             }
                             catch (Exception except) {
-                                if (zf.miscDebugTraceEnabled())
-                                    zf.miscDebugTrace(this + " Exception when opening ParkDN " + iccnl.getName() + ":" + iccnl.getPartition() + " " + except);
+                                if (traceModule.miscDebugTraceEnabled())
+                                    traceModule.miscDebugTrace(this + " Exception when opening ParkDN " + iccnl.getName() + ":" + iccnl.getPartition() + " " + except);
                             }
                             // This trace is written even when Open threw just above.
-                            if (zf.miscDebugTraceEnabled())
-                                zf.miscDebugTrace(this + "Opened Park DN " + iccnl.getName() + ":" + iccnl.getPartition());
+                            if (traceModule.miscDebugTraceEnabled())
+                                traceModule.miscDebugTrace(this + "Opened Park DN " + iccnl.getName() + ":" + iccnl.getPartition());
                         }
                     }
                 }
-                if (zf.miscDebugTraceEnabled())
-                    zf.miscDebugTrace(this + " Park Dn Opened = " + opened);
+                if (traceModule.miscDebugTraceEnabled())
+                    traceModule.miscDebugTrace(this + " Park Dn Opened = " + opened);
             }
             else {
                 // Without an observer, no park number is opened and the observer is not stored.
-                if (zf.miscDebugTraceEnabled())
-                    zf.miscDebugTrace(this + " Ignoring OpenParkDns because of null observer");
+                if (traceModule.miscDebugTraceEnabled())
+                    traceModule.miscDebugTrace(this + " Ignoring OpenParkDns because of null observer");
             }
         }
         virtual public void registerPickupAlert(String str1, String str2) {
-            ProviderPickupNotificationRegisterRequest providerpickupnotificationregisterrequest = new ProviderPickupNotificationRegisterRequest(invokeID(), str1, str2);
+            ProviderPickupNotificationRegisterRequest providerpickupnotificationregisterrequest = new ProviderPickupNotificationRegisterRequest(getRequestID(), str1, str2);
             // Registration waits for the server's response before the group is recorded locally,
             // so a failed request leaves the local list unchanged.
-            int messageRef = invokeID(providerpickupnotificationregisterrequest);
+            int messageRef = sendRequest(providerpickupnotificationregisterrequest);
             // The response type is looked up once and kept for later calls.
             if (deviceUnregistered == null)
                 deviceUnregistered = java.lang.Class.forName("com.calranex.cti.protocol.ProviderPickupNotificationRegisterResponse");
-            invokeResponse(messageRef, deviceUnregistered);
+            I(messageRef, deviceUnregistered);
 
             CCNPickupGroup ccnpg = new CCNPickupGroup(str1, str2);
             // The group is added only once; a repeated registration with equal arguments sends the
             // request again but adds no duplicate entry.
-            if (!this.zb.contains((Object)ccnpg)) this.zb.addElement(ccnpg);
+            if (!this.pendingRequests.contains((Object)ccnpg)) this.pendingRequests.addElement(ccnpg);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -89,7 +89,7 @@ namespace com.calranex.cti.client.implementation {
             deviceAppPolicy |= (altScript.canAutoPickup == clear ? 0 : 1024);
             // XOR gives the capability bits that changed since the last call; 0 means the mask is
             // the same as the stored one.
-            canOpen = altScript.providerCapabilityMask ^ za;
+            canOpen = altScript.providerCapabilityMask ^ providerCapabilityMask;
 
             // The stored fields are overwritten only inside this branch, so a later call compares
             // against the values last reported to the application.
@@ -101,36 +101,36 @@ namespace com.calranex.cti.client.implementation {
                 deviceConfigChange = altScript.allowCallMonitoring;
                 callingPartyUnicodeDisplayName = altScript.canSupportIPv6;
                 clear = altScript.canAutoPickup;
-                za = altScript.providerCapabilityMask;
+                providerCapabilityMask = altScript.providerCapabilityMask;
                 ProviderCapability providerCapability = new ProviderCapability(
                     deviceAppPolicy,
-                    append, calledPartyInfo, devTypeName, deviceConfigChangeBitMap, deviceConfigChange, callingPartyUnicodeDisplayName, canOpen, za, clear);
+                    append, calledPartyInfo, devTypeName, deviceConfigChangeBitMap, deviceConfigChange, callingPartyUnicodeDisplayName, canOpen, providerCapabilityMask, clear);
 
                 //Updates the to app space
                 fireProviderCapabilityChangedToApp(providerCapability);
             }
-            if (zf.protocolDebugTraceEnabled()) {
-                zf.protocolDebugTrace(this + " SuperproviderPriviledge: can control any device = " + java.lang.String.valueOf(append));
-                zf.protocolDebugTrace(this + " MonitorParkDN:  can Park = " + java.lang.String.valueOf(calledPartyInfo));
-                zf.protocolDebugTrace(this + " CallingPartyModification: can Modify CgPn = " + java.lang.String.valueOf(devTypeName));
-                zf.protocolDebugTrace(this + " CanRecord = " + java.lang.String.valueOf(deviceConfigChangeBitMap));
-                zf.protocolDebugTrace(this + " CanMonitor= " + java.lang.String.valueOf(deviceConfigChange));
-                zf.protocolDebugTrace(this + " CanSupportIPv6= " + java.lang.String.valueOf(callingPartyUnicodeDisplayName));
-                zf.protocolDebugTrace(this + " CanSupportConnectedTransferConference= " + java.lang.String.valueOf(canSupportConnectedTransferConference()));
-                zf.protocolDebugTrace(this + " CanObserveTerminalsWithRollOverMode= " + java.lang.String.valueOf(canObserveTerminalsWithRollOverMode()));
-                zf.protocolDebugTrace(this + " CanAutoPickup= " + java.lang.String.valueOf(clear));
+            if (traceModule.protocolDebugTraceEnabled()) {
+                traceModule.protocolDebugTrace(this + " SuperproviderPriviledge: can control any device = " + java.lang.String.valueOf(append));
+                traceModule.protocolDebugTrace(this + " MonitorParkDN:  can Park = " + java.lang.String.valueOf(calledPartyInfo));
+                traceModule.protocolDebugTrace(this + " CallingPartyModification: can Modify CgPn = " + java.lang.String.valueOf(devTypeName));
+                traceModule.protocolDebugTrace(this + " CanRecord = " + java.lang.String.valueOf(deviceConfigChangeBitMap));
+                traceModule.protocolDebugTrace(this + " CanMonitor= " + java.lang.String.valueOf(deviceConfigChange));
+                traceModule.protocolDebugTrace(this + " CanSupportIPv6= " + java.lang.String.valueOf(callingPartyUnicodeDisplayName));
+                traceModule.protocolDebugTrace(this + " CanSupportConnectedTransferConference= " + java.lang.String.valueOf(canSupportConnectedTransferConference()));
+                traceModule.protocolDebugTrace(this + " CanObserveTerminalsWithRollOverMode= " + java.lang.String.valueOf(canObserveTerminalsWithRollOverMode()));
+                traceModule.protocolDebugTrace(this + " CanAutoPickup= " + java.lang.String.valueOf(clear));
             }
             if ((deviceAppPolicy & 16) != 0) {
-                if (zf.protocolDebugTraceEnabled())
-                    zf.protocolDebugTrace(this + "  : Can control any device privilege Changed");
+                if (traceModule.protocolDebugTraceEnabled())
+                    traceModule.protocolDebugTrace(this + "  : Can control any device privilege Changed");
             }
             if ((deviceAppPolicy & 32) != 0) {
-                if (zf.protocolDebugTraceEnabled())
-                    zf.protocolDebugTrace(this + " Calling Party Modification priviledge Changed");
+                if (traceModule.protocolDebugTraceEnabled())
+                    traceModule.protocolDebugTrace(this + " Calling Party Modification priviledge Changed");
             }
             if ((deviceAppPolicy & 64) != 0) {
-                if (zf.protocolDebugTraceEnabled())
-                    zf.protocolDebugTrace(this + " Monitor Park DN priviledge Changed");
+                if (traceModule.protocolDebugTraceEnabled())
+                    traceModule.protocolDebugTrace(this + " Monitor Park DN priviledge Changed");
                 // Losing park monitoring closes the park numbers; gaining it rebuilds the park
                 // list from the server.
                 if (!calledPartyInfo) {
@@ -144,22 +144,22 @@ namespace com.calranex.cti.client.implementation {
                     /** generic catch block added to handle Runtime excptions also,
                          like NullPointerException, might get hatched due to network issues */
                     catch (Exception except) {
-                        if (zf.protocolDebugTraceEnabled())
-                            zf.protocolDebugTrace(this + " Received ProviderUserChangeNotifyEvent :  caught Exception while creating parkDN" + except);
+                        if (traceModule.protocolDebugTraceEnabled())
+                            traceModule.protocolDebugTrace(this + " Received ProviderUserChangeNotifyEvent :  caught Exception while creating parkDN" + except);
                     }
                 }
             }
             if ((deviceAppPolicy & 128) != 0) {
-                if (zf.protocolDebugTraceEnabled())
-                    zf.protocolDebugTrace(this + " Recording priviledge Changed");
+                if (traceModule.protocolDebugTraceEnabled())
+                    traceModule.protocolDebugTrace(this + " Recording priviledge Changed");
             }
             if ((deviceAppPolicy & 256) != 0) {
-                if (zf.protocolDebugTraceEnabled())
-                    zf.protocolDebugTrace(this + " Monitoring priviledge Changed");
+                if (traceModule.protocolDebugTraceEnabled())
+                    traceModule.protocolDebugTrace(this + " Monitoring priviledge Changed");
             }
             if ((deviceAppPolicy & 512) != 0) {
-                if (zf.protocolDebugTraceEnabled())
-                    zf.protocolDebugTrace(this + " IPv6 Support priviledge Changed");
+                if (traceModule.protocolDebugTraceEnabled())
+                    traceModule.protocolDebugTrace(this + " IPv6 Support priviledge Changed");
             }
             // The returned mask holds only the changed-privilege bits; capability mask changes are
             // kept in canOpen.
@@ -172,31 +172,31 @@ namespace com.calranex.cti.client.implementation {
             java.util.Hashtable h = new java.util.Hashtable();
 
             // Empty Park DN list before enumerating
-            ys.clear();
+            callTable.clear();
 
-            ProviderGetMonitorDNInfoRequest providergetmonitordninforequest = new ProviderGetMonitorDNInfoRequest(invokeID(), 0);
-            int infoRef = invokeID(providergetmonitordninforequest);
+            ProviderGetMonitorDNInfoRequest providergetmonitordninforequest = new ProviderGetMonitorDNInfoRequest(getRequestID(), 0);
+            int infoRef = sendRequest(providergetmonitordninforequest);
             if (deviceInfoDynamic == null)
                 deviceInfoDynamic = java.lang.Class.forName("com.calranex.cti.protocol.ProviderGetMonitorDNInfoResponse");
-            ProviderGetMonitorDNInfoResponse pinfor = (ProviderGetMonitorDNInfoResponse)invokeResponse(infoRef, deviceInfoDynamic);
+            ProviderGetMonitorDNInfoResponse pinfor = (ProviderGetMonitorDNInfoResponse)I(infoRef, deviceInfoDynamic);
 
             try {
                 GetMonitorDNFetchResponse response;
                 // Fetching is done in pages of at most 100 entries and repeats while the server
                 // reports more.
                 do {
-                    GetMonitorDNFetchRequest getmonitordnfetchrequest = new GetMonitorDNFetchRequest(invokeID(), pinfor.monitorDNenumerationHandle, 100);
+                    GetMonitorDNFetchRequest getmonitordnfetchrequest = new GetMonitorDNFetchRequest(getRequestID(), pinfor.monitorDNenumerationHandle, 100);
 
-                    int fetchRef = invokeID(getmonitordnfetchrequest);
+                    int fetchRef = sendRequest(getmonitordnfetchrequest);
                     if (deviceInfoStatic == null)
                         deviceInfoStatic = java.lang.Class.forName("com.calranex.cti.protocol.GetMonitorDNFetchResponse");
-                    response = (GetMonitorDNFetchResponse)invokeResponse(fetchRef, deviceInfoStatic);
+                    response = (GetMonitorDNFetchResponse)I(fetchRef, deviceInfoStatic);
 
                     if (response.dninfo != null) {
-                        if (zf.miscDebugTraceEnabled()) {
-                            zf.miscDebugTrace(this + " creating Park DNs =" + response.dninfo.Length);
+                        if (traceModule.miscDebugTraceEnabled()) {
+                            traceModule.miscDebugTrace(this + " creating Park DNs =" + response.dninfo.Length);
                             for (int _i = 0; _i < response.dninfo.Length; _i++) {
-                                zf.miscDebugTrace(this + "ParkDn =" + response.dninfo[_i].name);
+                                traceModule.miscDebugTrace(this + "ParkDn =" + response.dninfo[_i].name);
                             }
                         }
                         for (int _idx = 0; _idx < response.dninfo.Length; _idx++) {
@@ -210,8 +210,8 @@ namespace com.calranex.cti.client.implementation {
                         }
                     }
                     else {
-                        if (zf.miscDebugTraceEnabled())
-                            zf.miscDebugTrace(this + " No Park DNs Created");
+                        if (traceModule.miscDebugTraceEnabled())
+                            traceModule.miscDebugTrace(this + " No Park DNs Created");
                     }
                 }
                 while (response.more);
@@ -220,11 +220,11 @@ namespace com.calranex.cti.client.implementation {
             finally {
                 // Close the enumeration so CallManager
                 // does not leak this resource
-                GetMonitorDNCloseRequest getmonitordnclose = new GetMonitorDNCloseRequest(invokeID(), pinfor.monitorDNenumerationHandle);
-                int closeRef = invokeID(getmonitordnclose);
+                GetMonitorDNCloseRequest getmonitordnclose = new GetMonitorDNCloseRequest(getRequestID(), pinfor.monitorDNenumerationHandle);
+                int closeRef = sendRequest(getmonitordnclose);
                 if (deviceName == null)
                     deviceName = java.lang.Class.forName("com.calranex.cti.protocol.GetMonitorDNCloseResponse");
-                invokeResponse(closeRef, deviceName);
+                I(closeRef, deviceName);
             }
             // Seek ParkDNs which need to be created
             java.util.Enumeration _enum = h.keys();
@@ -252,7 +252,7 @@ namespace com.calranex.cti.client.implementation {
                 );
 
                 // Each park line maps back to the partition and number it was built from.
-                ys.put(_newParkDN, origPDN);
+                callTable.put(_newParkDN, origPDN);
             }
         }
     }

@@ -20,17 +20,17 @@ namespace com.calranex.cti.client.implementation
 					{
 						// Failing to apply the precedence value as traffic class is only traced.
 						// The open sequence goes on without QoS.
-						yf.setTrafficClass(allowCallMonitoring.precedenceValue);
-						if (zf.protocolDebugTraceEnabled())
+						socket.setTrafficClass(allowCallMonitoring.precedenceValue);
+						if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append("QoS parameter Set To").append(allowCallMonitoring.precedenceValue).toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append("QoS parameter Set To").append(allowCallMonitoring.precedenceValue).toString());
 						}
 					}
 					catch (java.net.SocketException socketException)
 					{
-						if (zf.protocolDebugTraceEnabled())
+						if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append("Unable to Set QoS parameter").append(java.lang.Throwable.instancehelper_getMessage(socketException)).toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append("Unable to Set QoS parameter").append(java.lang.Throwable.instancehelper_getMessage(socketException)).toString());
 						}
 					}
 				}
@@ -39,34 +39,34 @@ namespace com.calranex.cti.client.implementation
 				// totalControllableDevices.
 				if (!configuredPorts && allowCallMonitoring.reason == 0)
 				{
-					yp = new DeviceMap(this, allowCallMonitoring.totalControllableDevices);
-					yq = new LineMap(allowCallMonitoring.totalControllableDevices);
-					yo.ProviderOpenCompleted(allowCallMonitoring.providerId, allowCallMonitoring.loginUserName, allowCallMonitoring.totalControllableDevices);
+					deviceMap = new DeviceMap(this, allowCallMonitoring.totalControllableDevices);
+					lineMap = new LineMap(allowCallMonitoring.totalControllableDevices);
+					providerEvents.ProviderOpenCompleted(allowCallMonitoring.providerId, allowCallMonitoring.loginUserName, allowCallMonitoring.totalControllableDevices);
 				}
 				int daysUntilPasswordExpiry = allowCallMonitoring.daysUntilPasswordExpiry;
 				// -1 means no expiry information. In that case only the two listed reason codes
 				// produce an authentication event, carrying -1.
 				if (daysUntilPasswordExpiry != -1)
 				{
-					yo.ProviderAuthenticationInfoEvent(daysUntilPasswordExpiry);
+					providerEvents.ProviderAuthenticationInfoEvent(daysUntilPasswordExpiry);
 				}
-				else if (yo != null)
+				else if (providerEvents != null)
 				{
 					if (allowCallMonitoring.reason == -1932787427 || allowCallMonitoring.reason == -1932787426)
 					{
-						yo.ProviderAuthenticationInfoEvent(-1);
+						providerEvents.ProviderAuthenticationInfoEvent(-1);
 					}
 				}
 			}
 			else if (providerEvent is com.calranex.cti.protocol.DeviceUnregisteredEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceUnregisteredEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceUnregisteredEvent").toString());
 				}
 				com.calranex.cti.protocol.DeviceUnregisteredEvent unregisteredEvent = (com.calranex.cti.protocol.DeviceUnregisteredEvent)providerEvent;
 				com.calranex.cti.protocol.DeviceInfo deviceInfo = unregisteredEvent.deviceInfo;
-				Device device = yp.I(deviceInfo.name);
+				Device device = deviceMap.getDevice(deviceInfo.name);
 				int reason = unregisteredEvent.reason;
 				// check holds a pending change code per device name, stored from user-changed
 				// notifications. It is read here to decide whether this unregister should trigger
@@ -83,14 +83,14 @@ namespace com.calranex.cti.client.implementation
 				{
 					try
 					{
-						this.Z((com.calranex.cti.protocol.Request)new com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesRequest(this.I(), deviceInfo.name));
+						this.Z((com.calranex.cti.protocol.Request)new com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesRequest(getRequestID(), deviceInfo.name));
 					}
 					catch (CCNException requestException)
 					{
 						int hResult = requestException.getHResult();
-						if (zf.protocolDebugTraceEnabled())
+						if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with device: ").append(deviceInfo.name).append(" with error: ").append(hResult).toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with device: ").append(deviceInfo.name).append(" with error: ").append(hResult).toString());
 						}
 					}
 				}
@@ -99,9 +99,9 @@ namespace com.calranex.cti.client.implementation
 				// per device or by event.
 				if (reason == 3 && device != null && device.getDeviceControlFlag() == 0)
 				{
-					if (zf.protocolDebugTraceEnabled())
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Removing hoteled device \"").append(deviceInfo.name).append("\"").toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Removing hoteled device \"").append(deviceInfo.name).append("\"").toString());
 					}
 					DeviceActivated(deviceInfo, true, device.getDeviceControlFlag(), 2);
 				}
@@ -116,17 +116,17 @@ namespace com.calranex.cti.client.implementation
 			}
 			else if (providerEvent is com.calranex.cti.protocol.DeviceRegisteredEventWithLineInfo)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceRegisteredEventWithLineInfo").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceRegisteredEventWithLineInfo").toString());
 				}
 				com.calranex.cti.protocol.DeviceRegisteredEventWithLineInfo registeredEvent = (com.calranex.cti.protocol.DeviceRegisteredEventWithLineInfo)providerEvent;
-				Device device = yp.I(registeredEvent.deviceName);
+				Device device = deviceMap.getDevice(registeredEvent.deviceName);
 				// A registration for a device that is not yet known is dropped. The device is
 				// created later from its DeviceLineInfoEvent.
 				if (device == null)
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceRegisteredEventWithLineInfo for: ").append(registeredEvent.deviceName).append(" but will ignore this event until we get the DeviceLineInfoEvent.").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceRegisteredEventWithLineInfo for: ").append(registeredEvent.deviceName).append(" but will ignore this event until we get the DeviceLineInfoEvent.").toString());
 					return;
 				}
 				int eventContent = registeredEvent.eventContent;
@@ -136,19 +136,19 @@ namespace com.calranex.cti.client.implementation
 				// info.
 				if (eventContent == 0)
 				{
-					zf.errorTrace("ERROR: DeviceRegisteredEventWithLineInfo received contains neither device or line info!!!");
+					traceModule.errorTrace("ERROR: DeviceRegisteredEventWithLineInfo received contains neither device or line info!!!");
 				}
 				else if (eventContent == 8)
 				{
 					com.calranex.cti.protocol.LineInfo[] lineInfoOnly = registeredEvent.lineInfo;
-					device = yp.I(registeredEvent.deviceName);
+					device = deviceMap.getDevice(registeredEvent.deviceName);
 					if (device != null)
 					{
 						device.I(lineInfoOnly, moreLines);
 					}
 					else
 					{
-						zf.errorTrace("ERROR: DeviceRegisteredEventWithLineInfo with line info only received without corresponding device info!!!");
+						traceModule.errorTrace("ERROR: DeviceRegisteredEventWithLineInfo with line info only received without corresponding device info!!!");
 					}
 				}
 				else
@@ -163,16 +163,16 @@ namespace com.calranex.cti.client.implementation
 					int oldProtocol = device.getProtocol();
 					int newProtocol = registeredEvent.protocol;
 					com.calranex.cti.protocol.LineInfo[] lineInfo = registeredEvent.lineInfo;
-					if (zf.protocolDebugTraceEnabled())
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device Type=").append(device.getType()).append(",TypeName=").append(device.getTypeName()).append(",Protocol=").append(device.getProtocol()).append(",DeviceHandle=").append(device.I()).append(",isRegistered=").append(device.isRegistered()).append(",isRegisteredExtendByThisApp=").append(device.isRegisteredExtendByThisApp()).append(",RegistrationType=").append(device.getRegistrationType()).append(",isOpen=").append(device.isOpen()).append(",isControlled=").append(device.isControlled()).append(",isRestricted=").append(device.isRestricted()).append(",AllowsRegistration=").append(device.getAllowsRegistration()).append(")").toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device Type=").append(device.getType()).append(",TypeName=").append(device.getTypeName()).append(",Protocol=").append(device.getProtocol()).append(",DeviceHandle=").append(device.I()).append(",isRegistered=").append(device.isRegistered()).append(",isRegisteredExtendByThisApp=").append(device.isRegisteredExtendByThisApp()).append(",RegistrationType=").append(device.getRegistrationType()).append(",isOpen=").append(device.isOpen()).append(",isControlled=").append(device.isControlled()).append(",isRestricted=").append(device.isRestricted()).append(",AllowsRegistration=").append(device.getAllowsRegistration()).append(")").toString());
 					}
 					device.setProtocol(newProtocol);
-					zc = registeredEvent.controlModeBitMap;
-					device.setDeviceControlFlag(zc);
-					if (zf.protocolDebugTraceEnabled())
+					deviceControlFlagBitMask = registeredEvent.controlModeBitMap;
+					device.setDeviceControlFlag(deviceControlFlagBitMask);
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event:").append(" NewInfo IsRestricted=").append(newInfo.isRestricted).append(" RoleOverMode=").append(newInfo.roleOverMode).append(" Protocol=").append(device.getProtocol()).append(", OldInfo IsRestricted=").append(device.isRestricted()).append(" RoleOverMode=").append(device.getRoleOverMode()).append(" Protocol=").append(oldProtocol).toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event:").append(" NewInfo IsRestricted=").append(newInfo.isRestricted).append(" RoleOverMode=").append(newInfo.roleOverMode).append(" Protocol=").append(device.getProtocol()).append(", OldInfo IsRestricted=").append(device.isRestricted()).append(" RoleOverMode=").append(device.getRoleOverMode()).append(" Protocol=").append(oldProtocol).toString());
 					}
 					device.setRegistrationType(registrationType);
 					device.setIPAddressingMode(newInfo.ipAddressingMode);
@@ -209,15 +209,15 @@ namespace com.calranex.cti.client.implementation
 						// is set and the completed event's result is 0. Changes that arrive during
 						// the initial fetch are stored but not reported.
 						bool notifyApplication = controlAnyDevice != null && controlAnyDevice.test() && createSocket != null && createSocket.result == 0;
-						if (zf.protocolDebugTraceEnabled())
+						if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device (type:").append(device.getType()).append(") support RD").toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device (type:").append(device.getType()).append(") support RD").toString());
 						}
 						if (16 == (eventContent & 16))
 						{
-							if (zf.protocolDebugTraceEnabled())
+							if (traceModule.protocolDebugTraceEnabled())
 							{
-								zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: eventContent contains REMOTE_DESTINATION_INFO. Setting device with RDs.").toString());
+								traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: eventContent contains REMOTE_DESTINATION_INFO. Setting device with RDs.").toString());
 							}
 							CCNRemoteDestinationInfo[] oldDestinations = device.getAllRemoteDestinations();
 							CCNRemoteDestinationInfo[] newDestinations = Open(registeredEvent.remoteDestinationsInfo);
@@ -226,9 +226,9 @@ namespace com.calranex.cti.client.implementation
 							// even when no notification is sent.
 							device.setDeviceRemoteDestinations(newDestinations);
 							device.notifyProviderDeviceConfigurationChangedEvent_V2_Semaphore();
-							if (zf.protocolDebugTraceEnabled())
+							if (traceModule.protocolDebugTraceEnabled())
 							{
-								zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" DeviceRegisteredEventWithLineInfo event. Notify ProviderDeviceConfigurationChangedEvent_V2_Semaphore.").toString());
+								traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" DeviceRegisteredEventWithLineInfo event. Notify ProviderDeviceConfigurationChangedEvent_V2_Semaphore.").toString());
 							}
 							// A null-to-null or null-to-list change is only traced and never
 							// notified. The application is notified only when an existing list
@@ -237,36 +237,36 @@ namespace com.calranex.cti.client.implementation
 							{
 								if (newDestinations == null)
 								{
-									if (zf.protocolDebugTraceEnabled())
+									if (traceModule.protocolDebugTraceEnabled())
 									{
-										zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device remains having no RD.").toString());
+										traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device remains having no RD.").toString());
 									}
 								}
-								else if (zf.protocolDebugTraceEnabled())
+								else if (traceModule.protocolDebugTraceEnabled())
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device originally has no RD, now it has ").append(newDestinations.Length).append(" RDs").toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device originally has no RD, now it has ").append(newDestinations.Length).append(" RDs").toString());
 								}
 							}
 							else if (newDestinations == null)
 							{
-								if (zf.protocolDebugTraceEnabled())
+								if (traceModule.protocolDebugTraceEnabled())
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device originally has ").append(oldDestinations.Length).append(" RDs, now it has no RD.").toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device originally has ").append(oldDestinations.Length).append(" RDs, now it has no RD.").toString());
 								}
 								if (notifyApplication)
 								{
-									yo.ProviderDeviceConfigurationChanged_V2(device, null);
+									providerEvents.ProviderDeviceConfigurationChanged_V2(device, null);
 								}
 							}
 							else if (oldDestinations.Length != newDestinations.Length)
 							{
-								if (zf.protocolDebugTraceEnabled())
+								if (traceModule.protocolDebugTraceEnabled())
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device's RD(s) has changed.").toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device's RD(s) has changed.").toString());
 								}
 								if (notifyApplication)
 								{
-									yo.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
+									providerEvents.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
 								}
 							}
 							else
@@ -295,31 +295,31 @@ namespace com.calranex.cti.client.implementation
 								}
 								if (destinationsChanged)
 								{
-									if (zf.protocolDebugTraceEnabled())
+									if (traceModule.protocolDebugTraceEnabled())
 									{
-										zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device's RD(s) has changed..").toString());
+										traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device's RD(s) has changed..").toString());
 									}
 									if (notifyApplication)
 									{
-										yo.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
+										providerEvents.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
 									}
 								}
-								else if (zf.protocolDebugTraceEnabled())
+								else if (traceModule.protocolDebugTraceEnabled())
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device's RD(s) has no changes, no need to notify application.").toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device's RD(s) has no changes, no need to notify application.").toString());
 								}
 							}
 						}
-						else if (zf.protocolDebugTraceEnabled())
+						else if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: eventContent (").append(eventContent).append(") does not contain REMOTE_DESTINATION_INFO").toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: eventContent (").append(eventContent).append(") does not contain REMOTE_DESTINATION_INFO").toString());
 						}
 					}
 					else
 					{
-						if (zf.protocolDebugTraceEnabled())
+						if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device (type:").append(device.getType()).append(") does not support RD").toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device (type:").append(device.getType()).append(") does not support RD").toString());
 						}
 						device.setDeviceRemoteDestinations(null);
 					}
@@ -357,7 +357,7 @@ namespace com.calranex.cti.client.implementation
 							device.disableReOpen();
 							if (!wasClosed)
 							{
-								yo.DeviceRestricted(device, restrictionReason);
+								providerEvents.DeviceRestricted(device, restrictionReason);
 								// Only lines not already restricted are flagged and reported. A
 								// second restriction of the device never re-notifies lines already
 								// marked.
@@ -369,14 +369,14 @@ namespace com.calranex.cti.client.implementation
 									{
 										line.setIsRestricted(true);
 										line.disableReOpen();
-										yo.LineRestricted(device, line, restrictionReason);
+										providerEvents.LineRestricted(device, line, restrictionReason);
 									}
 								}
 							}
 						}
 						else if (wasClosed)
 						{
-							yo.DeviceActivated(device);
+							providerEvents.DeviceActivated(device);
 						}
 					}
 					// Lines are updated and the device is marked registered before the protocol
@@ -386,37 +386,37 @@ namespace com.calranex.cti.client.implementation
 					if (device.getType() == 503)
 					{
 						bool switchTerminal = newProtocol != oldProtocol;
-						if (zf.protocolDebugTraceEnabled())
+						if (traceModule.protocolDebugTraceEnabled())
 						{
 							if (!switchTerminal)
 							{
-								zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device registered in the same mode with protocol ").append(newProtocol).append(", no need to switch its terminal type.").toString());
+								traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device registered in the same mode with protocol ").append(newProtocol).append(", no need to switch its terminal type.").toString());
 							}
 							else if (newProtocol == 3)
 							{
-								zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device registered in Extend mode, update device protocol from ").append(oldProtocol).append(" to ").append(newProtocol).append(", and switch its terminal type from CalranexTerminal to CalranexRemoteTerminal.").toString());
+								traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device registered in Extend mode, update device protocol from ").append(oldProtocol).append(" to ").append(newProtocol).append(", and switch its terminal type from CalranexTerminal to CalranexRemoteTerminal.").toString());
 							}
 							else
 							{
-								zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device registered in Softphone/Deskphone mode, update device protocol from ").append(oldProtocol).append(" to ").append(newProtocol).append(", and switch its terminal type from CalranexRemoteTerminal to CalranexTerminal.").toString());
+								traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device registered in Softphone/Deskphone mode, update device protocol from ").append(oldProtocol).append(" to ").append(newProtocol).append(", and switch its terminal type from CalranexRemoteTerminal to CalranexTerminal.").toString());
 							}
 						}
 						if (switchTerminal)
 						{
 							try
 							{
-								if (zf.protocolDebugTraceEnabled())
+								if (traceModule.protocolDebugTraceEnabled())
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Recreating CUCSF terminal with new protocol and terminal type.").toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Recreating CUCSF terminal with new protocol and terminal type.").toString());
 								}
 								// A device opened by another application's registration is closed
 								// before its terminal is replaced. Exceptions from the close are
 								// swallowed so the switch continues.
 								if (device.isOpen() && !device.isRegisteredExtendByThisApp())
 								{
-									if (zf.protocolDebugTraceEnabled())
+									if (traceModule.protocolDebugTraceEnabled())
 									{
-										zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Registration not initiated by this app, first close device and lines if opened ...").toString());
+										traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Registration not initiated by this app, first close device and lines if opened ...").toString());
 									}
 									try
 									{
@@ -426,13 +426,13 @@ namespace com.calranex.cti.client.implementation
 									{
 										if (!(closeException is OutOfServiceException))
 										{
-											zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Caught OutOfServiceException while closing device for protocol switchover, exception: ").append(closeException).toString());
+											traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Caught OutOfServiceException while closing device for protocol switchover, exception: ").append(closeException).toString());
 										}
 									}
 								}
-								if (zf.protocolDebugTraceEnabled())
+								if (traceModule.protocolDebugTraceEnabled())
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Remove existing terminal from device, then add new terminal based on new protocol (").append(newProtocol).append(")").toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Remove existing terminal from device, then add new terminal based on new protocol (").append(newProtocol).append(")").toString());
 								}
 								// The terminal is removed, the new protocol is set, and a terminal
 								// is added in that order. This lets the added terminal take its
@@ -451,62 +451,62 @@ namespace com.calranex.cti.client.implementation
 								// The device is looked up again because the map entry may have
 								// been replaced while the terminal was recreated. If it is gone,
 								// the event ends without the DeviceRegistered notification.
-								device = yp.I(registeredEvent.deviceName);
+								device = deviceMap.getDevice(registeredEvent.deviceName);
 								if (device == null)
 								{
-									if (zf.protocolDebugTraceEnabled())
+									if (traceModule.protocolDebugTraceEnabled())
 									{
-										zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" DeviceRegisteredEventWithLineInfo event: ERROR!! Device not found in device map!! Device (").append(registeredEvent.deviceName).append(") failed to recreate terminal type!!!").toString());
+										traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" DeviceRegisteredEventWithLineInfo event: ERROR!! Device not found in device map!! Device (").append(registeredEvent.deviceName).append(") failed to recreate terminal type!!!").toString());
 									}
 									return;
 								}
 							}
 							catch (System.Exception recreateException)
 							{
-								if (zf.protocolDebugTraceEnabled())
+								if (traceModule.protocolDebugTraceEnabled())
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Exception error in recreating terminal for CUCSF registration (Device: ").append(device.getName()).append("): ").append(recreateException).toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Exception error in recreating terminal for CUCSF registration (Device: ").append(device.getName()).append("): ").append(recreateException).toString());
 								}
 							}
 						}
-						else if (zf.protocolDebugTraceEnabled())
+						else if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: No switching.").toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: No switching.").toString());
 						}
 						// Only registrations made by this application in Extend mode reopen the
 						// device and its lines after the switch.
 						if (device.isRegisteredExtendByThisApp())
 						{
-							if (zf.protocolDebugTraceEnabled())
+							if (traceModule.protocolDebugTraceEnabled())
 							{
-								zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Re-open device terminal and lines, if previously closed ...").toString());
+								traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Re-open device terminal and lines, if previously closed ...").toString());
 							}
 							EnumerateDevices(device, 0);
 						}
 					}
-					if (zf.protocolDebugTraceEnabled())
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device Type=").append(device.getType()).append(",TypeName=").append(device.getTypeName()).append(",Protocol=").append(device.getProtocol()).append(",DeviceHandle=").append(device.I()).append(",isRegistered=").append(device.isRegistered()).append(",isRegisteredExtendByThisApp=").append(device.isRegisteredExtendByThisApp()).append(",RegistrationType=").append(device.getRegistrationType()).append(",isOpen=").append(device.isOpen()).append(",isControlled=").append(device.isControlled()).append(",isRestricted=").append(device.isRestricted()).append(",AllowsRegistration=").append(device.getAllowsRegistration()).append(")").toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceRegisteredEventWithLineInfo event: Device Type=").append(device.getType()).append(",TypeName=").append(device.getTypeName()).append(",Protocol=").append(device.getProtocol()).append(",DeviceHandle=").append(device.I()).append(",isRegistered=").append(device.isRegistered()).append(",isRegisteredExtendByThisApp=").append(device.isRegisteredExtendByThisApp()).append(",RegistrationType=").append(device.getRegistrationType()).append(",isOpen=").append(device.isOpen()).append(",isControlled=").append(device.isControlled()).append(",isRestricted=").append(device.isRestricted()).append(",AllowsRegistration=").append(device.getAllowsRegistration()).append(")").toString());
 					}
-					yo.DeviceRegistered((ICCNDevice)device, registerReason, loginUserId, registrationType, registeredEvent.deviceRegistrationInfo.encodingType, newInfo.locale, ctiControllable);
+					providerEvents.DeviceRegistered((ICCNDevice)device, registerReason, loginUserId, registrationType, registeredEvent.deviceRegistrationInfo.encodingType, newInfo.locale, ctiControllable);
 				}
 			}
 			else if (providerEvent is com.calranex.cti.protocol.DeviceLineInfoEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceLineInfoEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceLineInfoEvent").toString());
 				}
 				com.calranex.cti.protocol.DeviceLineInfoEvent lineInfoEvent = (com.calranex.cti.protocol.DeviceLineInfoEvent)providerEvent;
 				int statusCode = lineInfoEvent.eventStatusCode;
-				// On a failed fetch, a device that fails a second time sets ze when contains is
+				// On a failed fetch, a device that fails a second time sets openCancelled when contains is
 				// set. Otherwise a single retry thread is started once, and later failures only
 				// restart its fetching.
 				if (statusCode != 0)
 				{
-					if (zf.protocolDebugTraceEnabled())
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with DeviceLineInfoEvent received for device: ").append(lineInfoEvent.deviceName).append(" with error: ").append(statusCode).toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with DeviceLineInfoEvent received for device: ").append(lineInfoEvent.deviceName).append(" with error: ").append(statusCode).toString());
 					}
 					if (contains)
 					{
@@ -516,18 +516,18 @@ namespace com.calranex.cti.client.implementation
 						}
 						else
 						{
-							if (zf.protocolDebugTraceEnabled())
+							if (traceModule.protocolDebugTraceEnabled())
 							{
-								zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("There are still failed devices, throwing error.").toString());
+								traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("There are still failed devices, throwing error.").toString());
 							}
-							ze = true;
+							openCancelled = true;
 						}
 					}
 					else
 					{
-						if (zf.protocolDebugTraceEnabled())
+						if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with DeviceLineInfoEvent, retry fetch for device: ").append(lineInfoEvent.deviceName).toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with DeviceLineInfoEvent, retry fetch for device: ").append(lineInfoEvent.deviceName).toString());
 						}
 						if (!ctiImplDebug)
 						{
@@ -548,49 +548,49 @@ namespace com.calranex.cti.client.implementation
 					bool moreLines = lineInfoEvent.moreLines;
 					if (eventContent == 0)
 					{
-						zf.errorTrace("ERROR: DeviceLineInfoEvent received contains neither device or line info!!!");
+						traceModule.errorTrace("ERROR: DeviceLineInfoEvent received contains neither device or line info!!!");
 					}
 					else if (eventContent == 8)
 					{
-						if (zf.protocolDebugTraceEnabled())
+						if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceLineInfoEvent with Line Info only").toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceLineInfoEvent with Line Info only").toString());
 						}
 						com.calranex.cti.protocol.LineInfo[] lineInfoOnly = lineInfoEvent.lineInfo;
-						zc = lineInfoEvent.controlModeBitMap;
-						Device lineDevice = yp.I(lineInfoEvent.deviceName);
+						deviceControlFlagBitMask = lineInfoEvent.controlModeBitMap;
+						Device lineDevice = deviceMap.getDevice(lineInfoEvent.deviceName);
 						if (lineDevice != null)
 						{
 							lineDevice.I(lineInfoOnly, moreLines);
 							// connect is signalled once the last line chunk arrives (moreLines
 							// false), and only when control flag bit 2 is set and any-device
 							// control is allowed.
-							if ((zc & 2) == 2 && canControlAnyDevice() && connect != null && !moreLines)
+							if ((deviceControlFlagBitMask & 2) == 2 && canControlAnyDevice() && connect != null && !moreLines)
 							{
 								connect.set();
 							}
 						}
 						else
 						{
-							zf.errorTrace("ERROR: DeviceLineInfoEvent with line info only received without corresponding device info!!!");
+							traceModule.errorTrace("ERROR: DeviceLineInfoEvent with line info only received without corresponding device info!!!");
 						}
 					}
 					else
 					{
-						if (zf.protocolDebugTraceEnabled())
+						if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceLineInfoEvent with device only info or both device/line info").toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DeviceLineInfoEvent with device only info or both device/line info").toString());
 						}
 						com.calranex.cti.protocol.DeviceInfo deviceInfo = createDeviceInfo(lineInfoEvent);
 						int registrationStatus = lineInfoEvent.deviceRegistrationStatus;
 						com.calranex.cti.protocol.LineInfo[] lineInfo = lineInfoEvent.lineInfo;
-						zc = lineInfoEvent.controlModeBitMap;
+						deviceControlFlagBitMask = lineInfoEvent.controlModeBitMap;
 						try
 						{
 							java.lang.Integer pendingChange = (java.lang.Integer)check.get(deviceInfo.name);
 							// The pending change code, or 0, is passed along. The entry is then
 							// cleared so later events are not affected by a stale code.
-							updateDevicesAndLines(deviceInfo, lineInfo, true, zc, pendingChange != null ? pendingChange.intValue() : 0, moreLines);
+							updateDevicesAndLines(deviceInfo, lineInfo, true, deviceControlFlagBitMask, pendingChange != null ? pendingChange.intValue() : 0, moreLines);
 							check.remove(deviceInfo.name);
 							if (ctiDebugTraceEnabled.contains(deviceInfo.name))
 							{
@@ -599,14 +599,14 @@ namespace com.calranex.cti.client.implementation
 						}
 						catch (System.Exception updateException)
 						{
-							if (zf.protocolDebugTraceEnabled())
+							if (traceModule.protocolDebugTraceEnabled())
 							{
-								zf.protocolDebugTrace(new java.lang.StringBuffer().append("ERROR in updateDevicesAndLines: ").append(java.lang.Throwable.instancehelper_toString(updateException)).toString());
+								traceModule.protocolDebugTrace(new java.lang.StringBuffer().append("ERROR in updateDevicesAndLines: ").append(java.lang.Throwable.instancehelper_toString(updateException)).toString());
 							}
 						}
 						// The device is fetched again after updateDevicesAndLines, which may have
 						// created it. A missing device here means creation failed.
-						Device device = yp.I(lineInfoEvent.deviceName);
+						Device device = deviceMap.getDevice(lineInfoEvent.deviceName);
 						if (device != null)
 						{
 							device.setIPAddressingMode(deviceInfo.ipAddressingMode);
@@ -632,31 +632,31 @@ namespace com.calranex.cti.client.implementation
 								if (!device.canAppControlDevice(getProviderCapabilityBitmask(), device.getSupportsFeature(), device.getRoleOverMode(), device.isRestricted()))
 								{
 									device.disableReOpen();
-									yo.DeviceRestricted(device, restrictionReason);
+									providerEvents.DeviceRestricted(device, restrictionReason);
 								}
 								else
 								{
-									yo.DeviceActivated(device);
+									providerEvents.DeviceActivated(device);
 								}
 							}
 							device.I(deviceInfo.roleOverMode);
 							device.setSupportsFeature(deviceInfo.supportsFeature);
 							device.setBuiltInBridgeEnabled(deviceInfo.isBIBEnabled);
 							device.C(deviceInfo.isRestricted);
-							device.setDeviceControlFlag(zc);
+							device.setDeviceControlFlag(deviceControlFlagBitMask);
 							device.setTypeName(deviceInfo.devTypeName);
 							if (device.getType() == 635 || device.getProtocol() == 3)
 							{
 								bool notifyApplication = controlAnyDevice != null && controlAnyDevice.test() && createSocket != null && createSocket.result == 0;
-								if (zf.protocolDebugTraceEnabled())
+								if (traceModule.protocolDebugTraceEnabled())
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device (type:").append(device.getType()).append(") support RD").toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device (type:").append(device.getType()).append(") support RD").toString());
 								}
 								if (16 == (eventContent & 16))
 								{
-									if (zf.protocolDebugTraceEnabled())
+									if (traceModule.protocolDebugTraceEnabled())
 									{
-										zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: eventContent contains REMOTE_DESTINATION_INFO. Setting device with RDs.").toString());
+										traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: eventContent contains REMOTE_DESTINATION_INFO. Setting device with RDs.").toString());
 									}
 									// The active destinations are read before
 									// setDeviceRemoteDestinations replaces the list. The retry
@@ -666,46 +666,46 @@ namespace com.calranex.cti.client.implementation
 									CCNRemoteDestinationInfo[] newDestinations = Open(lineInfoEvent.remoteDestinationsInfo);
 									device.setDeviceRemoteDestinations(newDestinations);
 									device.notifyProviderDeviceConfigurationChangedEvent_V2_Semaphore();
-									if (zf.protocolDebugTraceEnabled())
+									if (traceModule.protocolDebugTraceEnabled())
 									{
-										zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" DeviceLineInfoEvent event. Notify ProviderDeviceConfigurationChangedEvent_V2_Semaphore.").toString());
+										traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" DeviceLineInfoEvent event. Notify ProviderDeviceConfigurationChangedEvent_V2_Semaphore.").toString());
 									}
 									if (oldDestinations == null)
 									{
 										if (newDestinations == null)
 										{
-											if (zf.protocolDebugTraceEnabled())
+											if (traceModule.protocolDebugTraceEnabled())
 											{
-												zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device remains having no RD.").toString());
+												traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device remains having no RD.").toString());
 											}
 										}
-										else if (zf.protocolDebugTraceEnabled())
+										else if (traceModule.protocolDebugTraceEnabled())
 										{
-											zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device originally has no RD, now it has ").append(newDestinations.Length).append(" RDs").toString());
+											traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device originally has no RD, now it has ").append(newDestinations.Length).append(" RDs").toString());
 										}
 									}
 									else
 									{
 										if (newDestinations == null)
 										{
-											if (zf.protocolDebugTraceEnabled())
+											if (traceModule.protocolDebugTraceEnabled())
 											{
-												zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device originally has ").append(oldDestinations.Length).append(" RDs, now it has no RD.").toString());
+												traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device originally has ").append(oldDestinations.Length).append(" RDs, now it has no RD.").toString());
 											}
 											if (notifyApplication)
 											{
-												yo.ProviderDeviceConfigurationChanged_V2(device, null);
+												providerEvents.ProviderDeviceConfigurationChanged_V2(device, null);
 											}
 										}
 										else if (oldDestinations.Length != newDestinations.Length)
 										{
-											if (zf.protocolDebugTraceEnabled())
+											if (traceModule.protocolDebugTraceEnabled())
 											{
-												zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device's RD(s) has changed.").toString());
+												traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device's RD(s) has changed.").toString());
 											}
 											if (notifyApplication)
 											{
-												yo.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
+												providerEvents.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
 											}
 										}
 										else
@@ -732,18 +732,18 @@ namespace com.calranex.cti.client.implementation
 											}
 											if (destinationsChanged)
 											{
-												if (zf.protocolDebugTraceEnabled())
+												if (traceModule.protocolDebugTraceEnabled())
 												{
-													zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device's RD(s) has changed..").toString());
+													traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device's RD(s) has changed..").toString());
 												}
 												if (notifyApplication)
 												{
-													yo.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
+													providerEvents.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
 												}
 											}
-											else if (zf.protocolDebugTraceEnabled())
+											else if (traceModule.protocolDebugTraceEnabled())
 											{
-												zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device's RD(s) has no changes, no need to notify application.").toString());
+												traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device's RD(s) has no changes, no need to notify application.").toString());
 											}
 										}
 										// When configuredPorts is set, the provider treats this as
@@ -755,41 +755,41 @@ namespace com.calranex.cti.client.implementation
 										{
 											if (device.isMyAppLastToSetActiveRD() && activeDestinations != null && activeDestinations.Length > 0)
 											{
-												if (zf.protocolDebugTraceEnabled())
+												if (traceModule.protocolDebugTraceEnabled())
 												{
-													zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Provider in retry, it is the last app to set an active RD (Number: ").append(activeDestinations[0].getRemoteDestinationNumber()).append(") for this device, so need to reset it again.").toString());
+													traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Provider in retry, it is the last app to set an active RD (Number: ").append(activeDestinations[0].getRemoteDestinationNumber()).append(") for this device, so need to reset it again.").toString());
 												}
 												ag resetActiveDestination = new ag(this, device, activeDestinations[0].getRemoteDestinationNumber());
 												resetActiveDestination.start();
 											}
-											else if (zf.protocolDebugTraceEnabled())
+											else if (traceModule.protocolDebugTraceEnabled())
 											{
 												if (!device.isMyAppLastToSetActiveRD())
 												{
-													zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Provider in retry, this app is not the last one to set an active RD, so no need to reset it.").toString());
+													traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Provider in retry, this app is not the last one to set an active RD, so no need to reset it.").toString());
 												}
 												else if (activeDestinations == null || activeDestinations.Length == 0)
 												{
-													zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Provider in retry, no active RD previously set, so no need to reset it.").toString());
+													traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Provider in retry, no active RD previously set, so no need to reset it.").toString());
 												}
 											}
 										}
 										else
 										{
-											zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Provider not in retry.").toString());
+											traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Provider not in retry.").toString());
 										}
 									}
 								}
-								else if (zf.protocolDebugTraceEnabled())
+								else if (traceModule.protocolDebugTraceEnabled())
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: eventContent (").append(eventContent).append(") does not contain REMOTE_DESTINATION_INFO").toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: eventContent (").append(eventContent).append(") does not contain REMOTE_DESTINATION_INFO").toString());
 								}
 							}
 							else
 							{
-								if (zf.protocolDebugTraceEnabled())
+								if (traceModule.protocolDebugTraceEnabled())
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device (type:").append(device.getType()).append(") does not support RD").toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Device (type:").append(device.getType()).append(") does not support RD").toString());
 								}
 								device.setDeviceRemoteDestinations(null);
 							}
@@ -818,54 +818,54 @@ namespace com.calranex.cti.client.implementation
 								}
 								else
 								{
-									zf.protocolDebugTrace(new java.lang.StringBuffer().append("Invalid (or not used by JTAPI)! IP Addressing Mode is: ").append(lineInfoEvent.deviceRegistrationInfo.activeIpAddrMode).toString());
+									traceModule.protocolDebugTrace(new java.lang.StringBuffer().append("Invalid (or not used by JTAPI)! IP Addressing Mode is: ").append(lineInfoEvent.deviceRegistrationInfo.activeIpAddrMode).toString());
 								}
 								device.setRegistrationType(lineInfoEvent.deviceRegistrationInfo.mediaTermination);
 								device.setDeviceUserPolicy(lineInfoEvent.deviceRegistrationInfo.deviceUserPolicy);
 								device.setDeviceAppPolicy(lineInfoEvent.deviceRegistrationInfo.deviceAppPolicy);
 								device.setCtiControl(lineInfoEvent.deviceRegistrationInfo.CtiControllable);
 								device.B(true);
-								yo.DeviceRegistered((ICCNDevice)device, 0, lineInfoEvent.deviceRegistrationInfo.unicodeLoginUserID.unicodedisplayName, lineInfoEvent.deviceRegistrationInfo.mediaTermination, lineInfoEvent.deviceRegistrationInfo.encodingType, deviceInfo.locale, lineInfoEvent.deviceRegistrationInfo.CtiControllable);
+								providerEvents.DeviceRegistered((ICCNDevice)device, 0, lineInfoEvent.deviceRegistrationInfo.unicodeLoginUserID.unicodedisplayName, lineInfoEvent.deviceRegistrationInfo.mediaTermination, lineInfoEvent.deviceRegistrationInfo.encodingType, deviceInfo.locale, lineInfoEvent.deviceRegistrationInfo.CtiControllable);
 							}
 							else if (registrationStatus == 2)
 							{
 								device.B(false);
 							}
-							else if (zf.protocolDebugTraceEnabled())
+							else if (traceModule.protocolDebugTraceEnabled())
 							{
-								zf.protocolDebugTrace("Registration status of device is unknown.");
+								traceModule.protocolDebugTrace("Registration status of device is unknown.");
 							}
-							if ((zc & 2) == 2 && canControlAnyDevice() && connect != null && !moreLines)
+							if ((deviceControlFlagBitMask & 2) == 2 && canControlAnyDevice() && connect != null && !moreLines)
 							{
 								connect.set();
 							}
 						}
 						else
 						{
-							zf.protocolDebugTrace("Error: Device never created successfully!");
+							traceModule.protocolDebugTrace("Error: Device never created successfully!");
 						}
 					}
 				}
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderGetAllDevicesAndLinesCompletedEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderGetAllDevicesAndLinesCompletedEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderGetAllDevicesAndLinesCompletedEvent").toString());
 				}
 				createSocket = (com.calranex.cti.protocol.ProviderGetAllDevicesAndLinesCompletedEvent)providerEvent;
-				// The completion signal is raised only for the request id stored in zd.
+				// The completion signal is raised only for the request id stored in allDevicesRequestId.
 				// Completions of other requests are stored but do not release waiters.
-				if (createSocket.requestId == zd)
+				if (createSocket.requestId == allDevicesRequestId)
 				{
 					controlAnyDevice.set();
 				}
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesCompletedEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderGetSingleDeviceAndLinesCompletedEvent ").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderGetSingleDeviceAndLinesCompletedEvent ").toString());
 				}
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderOutOfServiceEvent)
@@ -874,17 +874,17 @@ namespace com.calranex.cti.client.implementation
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderUserChangedEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DirDeviceChangeNotifyEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received DirDeviceChangeNotifyEvent").toString());
 				}
 				com.calranex.cti.protocol.ProviderUserChangedEvent userChangedEvent = (com.calranex.cti.protocol.ProviderUserChangedEvent)providerEvent;
 				com.calranex.cti.protocol.DeviceInfo deviceInfo = userChangedEvent.deviceInfo;
-				zc = userChangedEvent.deviceControlFlagBitMask;
+				deviceControlFlagBitMask = userChangedEvent.deviceControlFlagBitMask;
 				int notificationType = userChangedEvent.typeOfNotification;
 				// The change code is recorded unless control bit 1 is set and the type is 259 or
 				// 260. Those cases are not kept as pending.
-				if ((zc & 1) == 0 || notificationType != 259 && notificationType != 260)
+				if ((deviceControlFlagBitMask & 1) == 0 || notificationType != 259 && notificationType != 260)
 				{
 					check.put(deviceInfo.name, new java.lang.Integer(OpenParkDns(notificationType)));
 				}
@@ -895,44 +895,44 @@ namespace com.calranex.cti.client.implementation
 				Device device;
 				if (notificationType == 1 || notificationType == 257 || notificationType == 259)
 				{
-					if (zf.protocolDebugTraceEnabled())
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("In PUC DEVICEADD/DEVICEADDBYEMNOTIFICATION/DEVICEADDBYPROFILEADDNOTIFICATION: ").append(notificationType).append(" and control flag is: ").append(zc).toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("In PUC DEVICEADD/DEVICEADDBYEMNOTIFICATION/DEVICEADDBYPROFILEADDNOTIFICATION: ").append(notificationType).append(" and control flag is: ").append(deviceControlFlagBitMask).toString());
 					}
-					device = yp.I(deviceInfo.name);
+					device = deviceMap.getDevice(deviceInfo.name);
 					if (device == null)
 					{
 						try
 						{
-							this.Z((com.calranex.cti.protocol.Request)new com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesRequest(this.I(), deviceInfo.name));
+							this.Z((com.calranex.cti.protocol.Request)new com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesRequest(getRequestID(), deviceInfo.name));
 						}
 						catch (CCNException requestException)
 						{
 							int hResult = requestException.getHResult();
-							if (zf.protocolDebugTraceEnabled())
+							if (traceModule.protocolDebugTraceEnabled())
 							{
-								zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with device: ").append(deviceInfo.name).append(" with error: ").append(hResult).toString());
+								traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with device: ").append(deviceInfo.name).append(" with error: ").append(hResult).toString());
 							}
 						}
 					}
 					else
 					{
-						device.setDeviceControlFlag(zc);
+						device.setDeviceControlFlag(deviceControlFlagBitMask);
 					}
 				}
 				else if (notificationType == 2)
 				{
-					if (zf.protocolDebugTraceEnabled())
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("In PUC DEVICEREMOVE: ").append(notificationType).append(" and control flag is: ").append(zc).toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("In PUC DEVICEREMOVE: ").append(notificationType).append(" and control flag is: ").append(deviceControlFlagBitMask).toString());
 					}
-					device = yp.I(deviceInfo.name);
+					device = deviceMap.getDevice(deviceInfo.name);
 					if (device != null)
 					{
 						device.Z(false);
-						device.setDeviceControlFlag(zc);
+						device.setDeviceControlFlag(deviceControlFlagBitMask);
 					}
-					DeviceActivated(deviceInfo, true, zc, 0);
+					DeviceActivated(deviceInfo, true, deviceControlFlagBitMask, 0);
 				}
 				else if (notificationType == 9)
 				{
@@ -940,51 +940,51 @@ namespace com.calranex.cti.client.implementation
 				}
 				else if (notificationType == 262)
 				{
-					if (zf.protocolDebugTraceEnabled())
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("In PUC DEVICEACQUIRENOTIFICATION: ").append(notificationType).append(" and control flag is: ").append(zc).toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("In PUC DEVICEACQUIRENOTIFICATION: ").append(notificationType).append(" and control flag is: ").append(deviceControlFlagBitMask).toString());
 					}
-					device = yp.I(deviceInfo.name);
+					device = deviceMap.getDevice(deviceInfo.name);
 					if (device != null)
 					{
-						device.setDeviceControlFlag(zc);
+						device.setDeviceControlFlag(deviceControlFlagBitMask);
 						device.I(true);
 					}
 				}
 				else if (notificationType == 263)
 				{
-					if (zf.protocolDebugTraceEnabled())
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("In PUC DEVICEDEACQUIRENOTIFICATION: ").append(notificationType).append(" and control flag is: ").append(zc).toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("In PUC DEVICEDEACQUIRENOTIFICATION: ").append(notificationType).append(" and control flag is: ").append(deviceControlFlagBitMask).toString());
 					}
-					device = yp.I(deviceInfo.name);
+					device = deviceMap.getDevice(deviceInfo.name);
 					if (device != null)
 					{
-						device.setDeviceControlFlag(zc);
+						device.setDeviceControlFlag(deviceControlFlagBitMask);
 						device.I(false);
-						DeviceActivated(deviceInfo, true, zc, 0);
+						DeviceActivated(deviceInfo, true, deviceControlFlagBitMask, 0);
 					}
 				}
 				else if (notificationType != 4 && (notificationType == 258 || !isUserLoggedIn() && notificationType == 260))
 				{
-					device = yp.I(deviceInfo.name);
-					device.setDeviceControlFlag(zc);
+					device = deviceMap.getDevice(deviceInfo.name);
+					device.setDeviceControlFlag(deviceControlFlagBitMask);
 					if (userChangedEvent.deviceControlFlagBitMask == 0)
 					{
-						DeviceActivated(deviceInfo, true, zc, OpenParkDns(notificationType));
+						DeviceActivated(deviceInfo, true, deviceControlFlagBitMask, OpenParkDns(notificationType));
 					}
 					else if (!device.isRegistered() && notificationType == 258)
 					{
 						try
 						{
-							this.Z((com.calranex.cti.protocol.Request)new com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesRequest(this.I(), deviceInfo.name));
+							this.Z((com.calranex.cti.protocol.Request)new com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesRequest(getRequestID(), deviceInfo.name));
 						}
 						catch (CCNException requestException)
 						{
 							int hResult = requestException.getHResult();
-							if (zf.protocolDebugTraceEnabled())
+							if (traceModule.protocolDebugTraceEnabled())
 							{
-								zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with device: ").append(deviceInfo.name).append(" with error: ").append(hResult).toString());
+								traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with device: ").append(deviceInfo.name).append(" with error: ").append(hResult).toString());
 							}
 						}
 					}
@@ -998,26 +998,26 @@ namespace com.calranex.cti.client.implementation
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderDeviceEMLoginStatusChangedEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceEMLoginStatusChangedEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceEMLoginStatusChangedEvent").toString());
 				}
 				com.calranex.cti.protocol.ProviderDeviceEMLoginStatusChangedEvent loginStatusEvent = (com.calranex.cti.protocol.ProviderDeviceEMLoginStatusChangedEvent)providerEvent;
-				Device device = yp.I(loginStatusEvent.deviceName);
+				Device device = deviceMap.getDevice(loginStatusEvent.deviceName);
 				// A refetch happens only for a known, unregistered device whose status is not 1
 				// and whose control flag has neither bit 4 nor bit 8 set.
 				if (device != null && !device.isRegistered() && loginStatusEvent.EMStatus != 1 && (device.getDeviceControlFlag() & 4) == 0 && (device.getDeviceControlFlag() & 8) == 0)
 				{
 					try
 					{
-						this.Z((com.calranex.cti.protocol.Request)new com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesRequest(this.I(), loginStatusEvent.deviceName));
+						this.Z((com.calranex.cti.protocol.Request)new com.calranex.cti.protocol.ProviderGetSingleDeviceAndLinesRequest(getRequestID(), loginStatusEvent.deviceName));
 					}
 					catch (CCNException requestException)
 					{
 						int hResult = requestException.getHResult();
-						if (zf.protocolDebugTraceEnabled())
+						if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with device: ").append(loginStatusEvent.deviceName).append(" with error: ").append(hResult).toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append("Error with device: ").append(loginStatusEvent.deviceName).append(" with error: ").append(hResult).toString());
 						}
 					}
 				}
@@ -1025,7 +1025,7 @@ namespace com.calranex.cti.client.implementation
 			else if (providerEvent is com.calranex.cti.protocol.ProviderFeatureActivationUnRegisteredEvent)
 			{
 				com.calranex.cti.protocol.ProviderFeatureActivationUnRegisteredEvent unRegisteredEvent = (com.calranex.cti.protocol.ProviderFeatureActivationUnRegisteredEvent)providerEvent;
-				yo.FeatureActivationUnRegistered(unRegisteredEvent.featureID, unRegisteredEvent.reason);
+				providerEvents.FeatureActivationUnRegistered(unRegisteredEvent.featureID, unRegisteredEvent.reason);
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderFeatureActivatedEvent)
 			{
@@ -1034,9 +1034,9 @@ namespace com.calranex.cti.client.implementation
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderClosedEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderClosedEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderClosedEvent").toString());
 				}
 				com.calranex.cti.protocol.ProviderClosedEvent closedEvent = (com.calranex.cti.protocol.ProviderClosedEvent)providerEvent;
 				if (closedEvent.reason == 6)
@@ -1044,35 +1044,35 @@ namespace com.calranex.cti.client.implementation
 					handleSuperProviderRemoval();
 				}
 				// For reasons 9, 8 and 11 the application is told and CTQF runs. Reason 7 ends the
-				// session and interrupts yl. Every other reason only ends the session, after
+				// session and interrupts monitorWorker. Every other reason only ends the session, after
 				// reason 6 has first handled removal.
 				if (closedEvent.reason == 9 || closedEvent.reason == 8 || closedEvent.reason == 11)
 				{
-					if (zf.protocolDebugTraceEnabled())
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderClosedEvent with reason CERTCOMPROMISED or CAPFINFOUNAVAILABLE or UNAUTHORIZEDFORTLS, reason=").append(closedEvent.reason).toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderClosedEvent with reason CERTCOMPROMISED or CAPFINFOUNAVAILABLE or UNAUTHORIZEDFORTLS, reason=").append(closedEvent.reason).toString());
 					}
-					yo.ProviderClosed(closedEvent.reason);
-					CTQF();
+					providerEvents.ProviderClosed(closedEvent.reason);
+					PerformShutdown();
 				}
 				else if (closedEvent.reason == 7)
 				{
-					if (zf.protocolDebugTraceEnabled())
+					if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderClosedEvent with reason DUPLICATECERTUSED").toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderClosedEvent with reason DUPLICATECERTUSED").toString());
 					}
 					sessionEnded(this);
-					if (yl != null)
+					if (monitorWorker != null)
 					{
 						try
 						{
-							yl.interrupt();
+							monitorWorker.interrupt();
 						}
 						catch (System.Exception interruptException)
 						{
-							if (zf.miscDebugTraceEnabled())
+							if (traceModule.miscDebugTraceEnabled())
 							{
-								zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append("Provider closed ").append(interruptException).toString());
+								traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append("Provider closed ").append(interruptException).toString());
 							}
 						}
 					}
@@ -1094,9 +1094,9 @@ namespace com.calranex.cti.client.implementation
 					}
 					catch (System.Exception removeException)
 					{
-						if (zf.miscDebugTraceEnabled())
+						if (traceModule.miscDebugTraceEnabled())
 						{
-							zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" Error in Deacquiring Device = ").append(deviceName).append(removeException).toString());
+							traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" Error in Deacquiring Device = ").append(deviceName).append(removeException).toString());
 						}
 					}
 				}
@@ -1110,9 +1110,9 @@ namespace com.calranex.cti.client.implementation
 				}
 				catch (System.Exception enumerateException)
 				{
-					if (zf.miscDebugTraceEnabled())
+					if (traceModule.miscDebugTraceEnabled())
 					{
-						zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append("Exception to enumerateParkDns in ProviderCallParkDNChangedEvent ").append(enumerateException).toString());
+						traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append("Exception to enumerateParkDns in ProviderCallParkDNChangedEvent ").append(enumerateException).toString());
 					}
 				}
 				if (parkDns != null)
@@ -1128,14 +1128,14 @@ namespace com.calranex.cti.client.implementation
 						}
 						catch (System.Exception closeException)
 						{
-							if (zf.miscDebugTraceEnabled())
+							if (traceModule.miscDebugTraceEnabled())
 							{
-								zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" Exception in closing Park DN = ").append(parkDn.getName()).append(":").append(parkDn.getPartition()).append(closeException).toString());
+								traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" Exception in closing Park DN = ").append(parkDn.getName()).append(":").append(parkDn.getPartition()).append(closeException).toString());
 							}
 						}
-						if (zf.miscDebugTraceEnabled())
+						if (traceModule.miscDebugTraceEnabled())
 						{
-							zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" Park Dn Closed = ").append(parkDn.getName()).append(":").append(parkDn.getPartition()).toString());
+							traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" Park Dn Closed = ").append(parkDn.getName()).append(":").append(parkDn.getPartition()).toString());
 						}
 					}
 				}
@@ -1145,22 +1145,22 @@ namespace com.calranex.cti.client.implementation
 				}
 				catch (System.Exception createException)
 				{
-					if (zf.miscDebugTraceEnabled())
+					if (traceModule.miscDebugTraceEnabled())
 					{
-						zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" Exception in createParkDns  = ").append(createException).toString());
+						traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" Exception in createParkDns  = ").append(createException).toString());
 					}
 				}
-				// The rebuilt park numbers are opened only when yr is not null.
-				if (yr != null)
+				// The rebuilt park numbers are opened only when lineEvents is not null.
+				if (lineEvents != null)
 				{
-					OpenParkDns(yr);
+					OpenParkDns(lineEvents);
 				}
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderDeviceConfigurationChangedEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceConfigurationChangedEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceConfigurationChangedEvent").toString());
 				}
 				com.calranex.cti.protocol.ProviderDeviceConfigurationChangedEvent configurationEvent = (com.calranex.cti.protocol.ProviderDeviceConfigurationChangedEvent)providerEvent;
 				com.calranex.cti.util.ArrayList changedDevices = new com.calranex.cti.util.ArrayList();
@@ -1168,65 +1168,65 @@ namespace com.calranex.cti.client.implementation
 				// the known devices, or nothing when none are known.
 				for (int index = 0; index < configurationEvent.deviceConfigChange.Length; index++)
 				{
-					Device changedDevice = yp.I(configurationEvent.deviceConfigChange[index].deviceName);
+					Device changedDevice = deviceMap.getDevice(configurationEvent.deviceConfigChange[index].deviceName);
 					if (changedDevice != null)
 					{
 						changedDevice.setIPAddressingMode(configurationEvent.deviceConfigChange[index].deviceConfigInfo.ipAddressingMode);
 						changedDevices.addElement(changedDevice);
-						if (zf.protocolDebugTraceEnabled())
+						if (traceModule.protocolDebugTraceEnabled())
 						{
-							zf.protocolDebugTrace(new java.lang.StringBuffer().append("ProviderDeviceConfigurationChangedEvent contain's valid device: ").append(configurationEvent.deviceConfigChange[index].deviceName).toString());
+							traceModule.protocolDebugTrace(new java.lang.StringBuffer().append("ProviderDeviceConfigurationChangedEvent contain's valid device: ").append(configurationEvent.deviceConfigChange[index].deviceName).toString());
 						}
 					}
-					else if (zf.protocolDebugTraceEnabled())
+					else if (traceModule.protocolDebugTraceEnabled())
 					{
-						zf.protocolDebugTrace(new java.lang.StringBuffer().append("ProviderDeviceConfigurationChangedEvent contain's invalid device: ").append(configurationEvent.deviceConfigChange[index].deviceName).toString());
+						traceModule.protocolDebugTrace(new java.lang.StringBuffer().append("ProviderDeviceConfigurationChangedEvent contain's invalid device: ").append(configurationEvent.deviceConfigChange[index].deviceName).toString());
 					}
 				}
 				if (!changedDevices.isEmpty())
 				{
 					Device[] devices = new Device[changedDevices.size()];
 					changedDevices.copyInto(devices);
-					yo.ProviderDeviceConfigurationChanged(devices);
+					providerEvents.ProviderDeviceConfigurationChanged(devices);
 				}
-				else if (zf.protocolDebugTraceEnabled())
+				else if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace("ProviderDeviceConfigurationChangedEvent doesnt contain any valid device");
+					traceModule.protocolDebugTrace("ProviderDeviceConfigurationChangedEvent doesnt contain any valid device");
 				}
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderCallPickupAlertEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderCallPickupAlertEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderCallPickupAlertEvent").toString());
 				}
 				com.calranex.cti.protocol.ProviderCallPickupAlertEvent pickupAlert = (com.calranex.cti.protocol.ProviderCallPickupAlertEvent)providerEvent;
-				yo.ProviderCallPickupAlert(pickupAlert.pickupGroupNumber, pickupAlert.pickupGroupPartition, new CCNGlobalCallID(pickupAlert.globalCallManagerID, pickupAlert.globalCallID), pickupAlert.callingParty, pickupAlert.unmodifiedCallingParty, pickupAlert.callingPartyName, pickupAlert.callingPartyUnicodeDisplayName, pickupAlert.callingPartyPi, pickupAlert.callingPartyNamePi, pickupAlert.callingPartyLocale, new CCNPartyDnInfo(pickupAlert.callingPartyDNInfo), pickupAlert.calledParty, pickupAlert.unmodifiedCalledParty, pickupAlert.calledPartyName, pickupAlert.calledPartyUnicodeDisplayName, pickupAlert.calledPartyPi, pickupAlert.calledPartyNamePi, pickupAlert.calledPartyLocale, new CCNPartyDnInfo(pickupAlert.calledPartyDNInfo), pickupAlert.farEndpointType);
+				providerEvents.ProviderCallPickupAlert(pickupAlert.pickupGroupNumber, pickupAlert.pickupGroupPartition, new CCNGlobalCallID(pickupAlert.globalCallManagerID, pickupAlert.globalCallID), pickupAlert.callingParty, pickupAlert.unmodifiedCallingParty, pickupAlert.callingPartyName, pickupAlert.callingPartyUnicodeDisplayName, pickupAlert.callingPartyPi, pickupAlert.callingPartyNamePi, pickupAlert.callingPartyLocale, new CCNPartyDnInfo(pickupAlert.callingPartyDNInfo), pickupAlert.calledParty, pickupAlert.unmodifiedCalledParty, pickupAlert.calledPartyName, pickupAlert.calledPartyUnicodeDisplayName, pickupAlert.calledPartyPi, pickupAlert.calledPartyNamePi, pickupAlert.calledPartyLocale, new CCNPartyDnInfo(pickupAlert.calledPartyDNInfo), pickupAlert.farEndpointType);
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderPickupNotificationRegistrationClosedEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderPickupNotificationRegistrationClosedEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderPickupNotificationRegistrationClosedEvent").toString());
 				}
 				com.calranex.cti.protocol.ProviderPickupNotificationRegistrationClosedEvent registrationClosedEvent = (com.calranex.cti.protocol.ProviderPickupNotificationRegistrationClosedEvent)providerEvent;
 				CCNPickupGroup pickupGroup = new CCNPickupGroup(registrationClosedEvent.pickupGroupNumber, registrationClosedEvent.pickupGroupPartition);
-				// The group is dropped from zb before the application is told, so the local list
+				// The group is dropped from pendingRequests before the application is told, so the local list
 				// no longer holds a registration the server has closed.
-				if (zb.contains(pickupGroup))
+				if (pendingRequests.contains(pickupGroup))
 				{
-					zb.removeElement(pickupGroup);
+					pendingRequests.removeElement(pickupGroup);
 				}
-				yo.ProviderPickupNotificationRegistrationClosedEvent(registrationClosedEvent.reason, registrationClosedEvent.pickupGroupNumber, registrationClosedEvent.pickupGroupPartition);
+				providerEvents.ProviderPickupNotificationRegistrationClosedEvent(registrationClosedEvent.reason, registrationClosedEvent.pickupGroupNumber, registrationClosedEvent.pickupGroupPartition);
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderDeviceLineAssociatedInfoEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceLineAssociatedInfoEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceLineAssociatedInfoEvent").toString());
 				}
 				com.calranex.cti.protocol.ProviderDeviceLineAssociatedInfoEvent associatedInfoEvent = (com.calranex.cti.protocol.ProviderDeviceLineAssociatedInfoEvent)providerEvent;
-				Device device = yp.I(associatedInfoEvent.deviceName);
+				Device device = deviceMap.getDevice(associatedInfoEvent.deviceName);
 				if (device != null)
 				{
 					Line line = (Line)device.GetLine(associatedInfoEvent.lineDn, associatedInfoEvent.lineDPartition);
@@ -1238,9 +1238,9 @@ namespace com.calranex.cti.client.implementation
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderDeviceIPAddressChangedEvent)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceIPAddressChangedEvent").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceIPAddressChangedEvent").toString());
 				}
 				string deviceName = null;
 				com.calranex.cti.protocol.ProviderDeviceIPAddressChangedEvent addressChangedEvent = (com.calranex.cti.protocol.ProviderDeviceIPAddressChangedEvent)providerEvent;
@@ -1248,7 +1248,7 @@ namespace com.calranex.cti.client.implementation
 				{
 					deviceName = addressChangedEvent.deviceName;
 				}
-				Device device = yp.I(deviceName);
+				Device device = deviceMap.getDevice(deviceName);
 				if (device != null)
 				{
 					if (addressChangedEvent.activeIPAddrMode == 2)
@@ -1269,14 +1269,14 @@ namespace com.calranex.cti.client.implementation
 						device.setIPV6Address(addressChangedEvent.ipV6Addr);
 						device.setIPV4Address(0);
 					}
-					yo.ProviderDeviceIPAddressChanged(device);
+					providerEvents.ProviderDeviceIPAddressChanged(device);
 				}
 			}
 			else if (providerEvent is com.calranex.cti.protocol.ProviderDeviceConfigurationChangedEvent_V2)
 			{
-				if (zf.protocolDebugTraceEnabled())
+				if (traceModule.protocolDebugTraceEnabled())
 				{
-					zf.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceConfigurationChangedEvent_V2").toString());
+					traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" Received ProviderDeviceConfigurationChangedEvent_V2").toString());
 				}
 				com.calranex.cti.protocol.ProviderDeviceConfigurationChangedEvent_V2 configurationEventV2 = (com.calranex.cti.protocol.ProviderDeviceConfigurationChangedEvent_V2)providerEvent;
 				LineRestricted(configurationEventV2);

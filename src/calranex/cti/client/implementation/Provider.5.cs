@@ -12,7 +12,7 @@ namespace com.calranex.cti.client.implementation {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new[] { "com.calranex.cti.client.CCNException" })]
 		internal object I(int sequenceNumber, Class responseClass) {
-			return I(sequenceNumber, responseClass, ProviderDeviceConfigurationChanged);
+			return ReceiveResponse(sequenceNumber, responseClass, ProviderDeviceConfigurationChanged);
 		}
 
 		/// <summary>
@@ -22,11 +22,11 @@ namespace com.calranex.cti.client.implementation {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void refreshDeviceMap() {
 			com.calranex.cti.util.ArrayList removedDevices = new com.calranex.cti.util.ArrayList();
-			int previousCount = yp.C();
+			int previousCount = deviceMap.size();
 			int currentCount = copyInto.size();
 			// The loop below works on a copy of the enumeration, draining it from the front, so
 			// removals from the map do not disturb it.
-			com.calranex.cti.util.ArrayList devices = new com.calranex.cti.util.ArrayList(yp.Z());
+			com.calranex.cti.util.ArrayList devices = new com.calranex.cti.util.ArrayList(deviceMap.elements());
 			while (true) {
 				if (devices.size() > 0) {
 					Device device = (Device)devices.firstElement();
@@ -57,8 +57,8 @@ namespace com.calranex.cti.client.implementation {
 					// fires DeviceRemoved with cause 0.
 					DeviceAdded(removed.getName(), true, removed.getDeviceControlFlag(), 0);
 				}
-				if (zf.ctiDebugTraceEnabled()) {
-					zf.ctiDebugTrace(((object)this).ToString() + " updating device map:" + " previous=" + previousCount + " current=" + currentCount + " removed=" + removedCount);
+				if (traceModule.ctiDebugTraceEnabled()) {
+					traceModule.ctiDebugTrace(((object)this).ToString() + " updating device map:" + " previous=" + previousCount + " current=" + currentCount + " removed=" + removedCount);
 				}
 				return;
 			}
@@ -66,9 +66,9 @@ namespace com.calranex.cti.client.implementation {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void handleSuperProviderRemoval() {
-			Enumeration devices = yp.Z();
-			if (zf.protocolDebugTraceEnabled()) {
-				zf.protocolDebugTrace(((object)this).ToString() + " HandleSuperProviderRemoval");
+			Enumeration devices = deviceMap.elements();
+			if (traceModule.protocolDebugTraceEnabled()) {
+				traceModule.protocolDebugTrace(((object)this).ToString() + " HandleSuperProviderRemoval");
 			}
 			while (true) {
 				if (!devices.hasMoreElements()) {
@@ -78,8 +78,8 @@ namespace com.calranex.cti.client.implementation {
 				if (device != null) {
 					try {
 						if (device.isCreatedDynamically()) {
-							if (zf.protocolDebugTraceEnabled()) {
-								zf.protocolDebugTrace(((object)this).ToString() + " Removing CanControlAnyDevice " + " Device :" + ((object)device).ToString());
+							if (traceModule.protocolDebugTraceEnabled()) {
+								traceModule.protocolDebugTrace(((object)this).ToString() + " Removing CanControlAnyDevice " + " Device :" + ((object)device).ToString());
 							}
 							SuperProvRemoveDevice(device.getName());
 						}
@@ -92,8 +92,8 @@ namespace com.calranex.cti.client.implementation {
 						if (ex == null) {
 							throw;
 						}
-						if (zf.miscDebugTraceEnabled()) {
-							zf.miscDebugTrace(((object)this).ToString() + " Exception in Removinfg Device = " + ex + device.getName());
+						if (traceModule.miscDebugTraceEnabled()) {
+							traceModule.miscDebugTrace(((object)this).ToString() + " Exception in Removinfg Device = " + ex + device.getName());
 						}
 					}
 				}
@@ -105,8 +105,8 @@ namespace com.calranex.cti.client.implementation {
 		private void FeatureActivationUnRegistered() {
 			// The shared-line lock is held for the whole reopen pass.
 			lock (getSharedlineLock()) {
-				if (yp.I() && zf.ctiImplDebugTraceEnabled()) {
-					zf.ctiDebugTrace(((object)this).ToString() + " no devices in map to reopen");
+				if (deviceMap.isEmpty() && traceModule.ctiImplDebugTraceEnabled()) {
+					traceModule.ctiDebugTrace(((object)this).ToString() + " no devices in map to reopen");
 				}
 				Enumeration devices = null;
 				try {
@@ -114,8 +114,8 @@ namespace com.calranex.cti.client.implementation {
 				}
 				catch (CCNException e) {
 					CCNException ex = ByteCodeHelper.MapException<CCNException>(e, ByteCodeHelper.MapFlags.NoRemapping);
-					if (zf.ctiImplDebugTraceEnabled()) {
-						zf.ctiDebugTrace(((object)this).ToString() + " Exception trying to enumerate devices " + ex);
+					if (traceModule.ctiImplDebugTraceEnabled()) {
+						traceModule.ctiDebugTrace(((object)this).ToString() + " Exception trying to enumerate devices " + ex);
 					}
 				}
 				// If the devices cannot be enumerated, nothing is reopened.
@@ -127,16 +127,16 @@ namespace com.calranex.cti.client.implementation {
 						break;
 					}
 					Device device = (Device)devices.nextElement();
-					if (zf.ctiImplDebugTraceEnabled()) {
-						zf.ctiDebugTrace(((object)this).ToString() + " reopening device " + device);
+					if (traceModule.ctiImplDebugTraceEnabled()) {
+						traceModule.ctiDebugTrace(((object)this).ToString() + " reopening device " + device);
 					}
 					try {
 						// A dynamically created device is acquired again on the server before it
 						// is reopened. A failure in either step is logged and the remaining
 						// devices are still reopened.
 						if (device.isCreatedDynamically()) {
-							if (zf.ctiImplDebugTraceEnabled()) {
-								zf.ctiDebugTrace(((object)this).ToString() + " re-Acquiring the device " + device);
+							if (traceModule.ctiImplDebugTraceEnabled()) {
+								traceModule.ctiDebugTrace(((object)this).ToString() + " re-Acquiring the device " + device);
 							}
 							DeviceRegistered(device.getName());
 						}
@@ -144,8 +144,8 @@ namespace com.calranex.cti.client.implementation {
 					}
 					catch (CCNException e) {
 						CCNException ex = ByteCodeHelper.MapException<CCNException>(e, ByteCodeHelper.MapFlags.NoRemapping);
-						if (zf.ctiImplDebugTraceEnabled()) {
-							zf.ctiDebugTrace(((object)this).ToString() + " failure while reopening device " + device);
+						if (traceModule.ctiImplDebugTraceEnabled()) {
+							traceModule.ctiDebugTrace(((object)this).ToString() + " failure while reopening device " + device);
 						}
 						logApplicationException(ex);
 					}
@@ -154,8 +154,8 @@ namespace com.calranex.cti.client.implementation {
 						if (ex == null) {
 							throw;
 						}
-						if (zf.ctiImplDebugTraceEnabled()) {
-							zf.ctiDebugTrace(((object)this).ToString() + " caught exception " + ex + "while reopening device " + device);
+						if (traceModule.ctiImplDebugTraceEnabled()) {
+							traceModule.ctiDebugTrace(((object)this).ToString() + " caught exception " + ex + "while reopening device " + device);
 						}
 						logApplicationException(ex);
 					}
@@ -170,27 +170,27 @@ namespace com.calranex.cti.client.implementation {
 			// This also clears the unregister events queued by GetLines, so none of them outlive
 			// the session.
 			clientHeartbeat.removeAllElements();
-			// The out-of-service steps run only when xy.take() returns true.
-			if (xy.take()) {
-				if (ym != null) {
-					ym.I();
+			// The out-of-service steps run only when openToken.take() returns true.
+			if (openToken.take()) {
+				if (responseTable != null) {
+					responseTable.streamTerminated();
 				}
-				BIBEnabled();
-				zf.sendErrorAlarm(calledPartyNamePi, callingParty, ProviderOpenCompleted);
-				if (yl != null) {
-					yl.startRetrying();
+				ReleaseConnection();
+				traceModule.sendErrorAlarm(calledPartyNamePi, callingParty, ProviderOpenCompleted);
+				if (monitorWorker != null) {
+					monitorWorker.startRetrying();
 				}
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void fireProviderCapabilityChangedToApp(ProviderCapability pc) {
-			yo.providerCapabilityChanged(pc);
+			providerEvents.providerCapabilityChanged(pc);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void CloseParkDns() {
-			yr = null;
+			lineEvents = null;
 			Enumeration parkDns = null;
 			try {
 				parkDns = EnumerateParkDns();
@@ -200,8 +200,8 @@ namespace com.calranex.cti.client.implementation {
 				if (ex == null) {
 					throw;
 				}
-				if (zf.miscDebugTraceEnabled()) {
-					zf.miscDebugTrace(((object)this).ToString() + "Exception to enumerateParkDns in CloseParkDns " + ex);
+				if (traceModule.miscDebugTraceEnabled()) {
+					traceModule.miscDebugTrace(((object)this).ToString() + "Exception to enumerateParkDns in CloseParkDns " + ex);
 				}
 			}
 			if (parkDns != null) {
@@ -219,12 +219,12 @@ namespace com.calranex.cti.client.implementation {
 								if (ex == null) {
 									throw;
 								}
-								if (zf.miscDebugTraceEnabled()) {
-									zf.miscDebugTrace(((object)this).ToString() + " Exception when closing ParkDN " + ex + parkDn.getName() + ":" + parkDn.getPartition());
+								if (traceModule.miscDebugTraceEnabled()) {
+									traceModule.miscDebugTrace(((object)this).ToString() + " Exception when closing ParkDN " + ex + parkDn.getName() + ":" + parkDn.getPartition());
 								}
 							}
-							if (zf.miscDebugTraceEnabled()) {
-								zf.miscDebugTrace(((object)this).ToString() + " Park Dn Closed = " + parkDn.getName() + ":" + parkDn.getPartition());
+							if (traceModule.miscDebugTraceEnabled()) {
+								traceModule.miscDebugTrace(((object)this).ToString() + " Park Dn Closed = " + parkDn.getName() + ":" + parkDn.getPartition());
 							}
 						}
 						continue;
@@ -238,21 +238,21 @@ namespace com.calranex.cti.client.implementation {
 		[Throws(new[] { "com.calranex.cti.client.CCNException" })]
 		public virtual Enumeration EnumerateParkDns() {
 			// A null park DN map means the provider is out of service.
-			if (ys == null) {
+			if (callTable == null) {
 				throw new OutOfServiceException();
 			}
-			Enumeration parkDns = ys.keys();
+			Enumeration parkDns = callTable.keys();
 			return parkDns;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private ICCNDevice DeviceAdded(string deviceName, bool registered, int controlFlag, int cause) {
-			Device device = yp.I(deviceName);
+			Device device = deviceMap.getDevice(deviceName);
 			// DeviceAdded removes the device only when its control flag is already 0. Callers that
 			// want a device dropped must clear the flag first; otherwise the device stays in the
 			// map and no DeviceRemoved event is sent.
 			if (device != null && device.getDeviceControlFlag() == 0) {
-				yp.Z(device);
+				deviceMap.removeDevice(device);
 				// The loop works on a clone, so the device's own line table is not modified while
 				// it is walked.
 				Hashtable lines = (Hashtable)device.GetLines().clone();
@@ -260,11 +260,11 @@ namespace com.calranex.cti.client.implementation {
 				while (true) {
 					if (lineEnum.hasMoreElements()) {
 						Line line = (Line)lineEnum.nextElement();
-						yq.I(line);
+						lineMap.removeLine(line);
 						continue;
 					}
 					lines.clear();
-					yo.DeviceRemoved(device, cause);
+					providerEvents.DeviceRemoved(device, cause);
 					break;
 				}
 			}
@@ -272,13 +272,13 @@ namespace com.calranex.cti.client.implementation {
 		}
 
 		public int getProviderCapabilityBitmask() {
-			return za;
+			return providerCapabilityMask;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new[] { "java.lang.Exception" })]
 		private Device DNDOption(com.calranex.cti.protocol.DeviceInfo deviceInfo, com.calranex.cti.protocol.LineInfo[] lineInfos, bool registered, int controlFlag, int cause, bool lineUpdate) {
-			Device device = yp.I(deviceInfo.name);
+			Device device = deviceMap.getDevice(deviceInfo.name);
 			if (device == null) {
 				try {
 					bool specialType = false;
@@ -297,12 +297,12 @@ namespace com.calranex.cti.client.implementation {
 					if (ex == null) {
 						throw;
 					}
-					if (zf.ctiDebugTraceEnabled()) {
-						zf.ctiDebugTrace(((object)this).ToString() + " couldn't create device \"" + deviceInfo.name + "\", will omit it from Provider: " + ex.getMessage());
+					if (traceModule.ctiDebugTraceEnabled()) {
+						traceModule.ctiDebugTrace(((object)this).ToString() + " couldn't create device \"" + deviceInfo.name + "\", will omit it from Provider: " + ex.getMessage());
 					}
 				}
-				yp.I(device);
-				yo.DeviceAdded(device, cause);
+				deviceMap.addDevice(device);
+				providerEvents.DeviceAdded(device, cause);
 			}
 			else {
 				device.I(lineInfos, lineUpdate);
@@ -314,12 +314,12 @@ namespace com.calranex.cti.client.implementation {
 		[Throws(new[] { "com.calranex.cti.client.CCNException" })]
 		private void DeviceOpenedTerminal(string deviceName) {
 			com.calranex.cti.protocol.ProviderDeviceDeAcquireRequest.byu();
-			int sequenceNumber = I(new com.calranex.cti.protocol.ProviderDeviceDeAcquireRequest(I(), deviceName));
+			int sequenceNumber = sendRequest(new com.calranex.cti.protocol.ProviderDeviceDeAcquireRequest(getRequestID(), deviceName));
 			Class responseClass;
 			if (deviceRestricted == null) {
 				// The response class is resolved by name once and cached in a field. Later calls
 				// reuse it.
-				responseClass = I("com.calranex.cti.protocol.ProviderDeviceDeAcquireResponse");
+				responseClass = classForName("com.calranex.cti.protocol.ProviderDeviceDeAcquireResponse");
 				deviceRestricted = responseClass;
 			}
 			else {
@@ -336,11 +336,11 @@ namespace com.calranex.cti.client.implementation {
 		[Throws(new[] { "com.calranex.cti.client.CCNException" })]
 		private void DeviceRegistered(string deviceName) {
 			com.calranex.cti.protocol.ProviderDeviceAcquireRequest.bxq();
-			int sequenceNumber = I(new com.calranex.cti.protocol.ProviderDeviceAcquireRequest(I(), deviceName));
+			int sequenceNumber = sendRequest(new com.calranex.cti.protocol.ProviderDeviceAcquireRequest(getRequestID(), deviceName));
 			Class responseClass;
 			if (deviceType == null) {
 				// Same caching as the de-acquire request, held in a separate field.
-				responseClass = I("com.calranex.cti.protocol.ProviderDeviceAcquireResponse");
+				responseClass = classForName("com.calranex.cti.protocol.ProviderDeviceAcquireResponse");
 				deviceType = responseClass;
 			}
 			else {
@@ -352,7 +352,7 @@ namespace com.calranex.cti.client.implementation {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new[] { "com.calranex.cti.client.CCNException" })]
 		public virtual Enumeration EnumerateDevices() {
-			return yp.Z();
+			return deviceMap.elements();
 		}
 
 		public virtual object getSharedlineLock() {
@@ -377,18 +377,18 @@ namespace com.calranex.cti.client.implementation {
 		internal void Z(com.calranex.cti.protocol.Request request) {
 			// sessionEnded clears activeIpAddrMode, so every request sent after the session ends
 			// fails here with OutOfServiceException.
-			if (xz || !activeIpAddrMode) {
+			if (isShutDown || !activeIpAddrMode) {
 				throw new OutOfServiceException();
 			}
 			try {
-				ym.I(request.sequenceNumber);
-				I((com.calranex.cti.protocol.Message)request);
+				responseTable.ignoreResponse(request.sequenceNumber);
+				SendMessage((com.calranex.cti.protocol.Message)request);
 			}
 			catch (System.Exception e) {
 				// Every failure, of any kind, goes through ThrowableHandler.check and is then
 				// rethrown as OutOfServiceException carrying the original's text.
 				System.Exception ex = ByteCodeHelper.MapException<System.Exception>(e, ByteCodeHelper.MapFlags.None);
-				com.calranex.cti.util.ThrowableHandler.check(toString(), ex, zf.zt);
+				com.calranex.cti.util.ThrowableHandler.check(toString(), ex, traceModule.error);
 				string message = java.lang.Throwable.instancehelper_toString(ex);
 				throw new OutOfServiceException(message);
 			}
@@ -406,8 +406,8 @@ namespace com.calranex.cti.client.implementation {
 			if (device != null) {
 				device.B(false);
 			}
-			ab message = new ab(this, device, yo, unregisteredEvent);
-			yk.sendMessage(message);
+			DeviceObserverRegistration message = new DeviceObserverRegistration(this, device, providerEvents, unregisteredEvent);
+			eventWorker.sendMessage(message);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -460,19 +460,19 @@ namespace com.calranex.cti.client.implementation {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ModifiersAttribute(Modifiers.Private | Modifiers.Final)]
 		private void DeviceRestricted(Device device, int cause) {
-			yo.DeviceRemoved(device, cause);
+			providerEvents.DeviceRemoved(device, cause);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ModifiersAttribute(Modifiers.Private | Modifiers.Final)]
 		private void EMStatus(Device device, int cause) {
-			yo.DeviceAdded(device, cause);
+			providerEvents.DeviceAdded(device, cause);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ModifiersAttribute(Modifiers.Private | Modifiers.Final)]
 		private void EnumerateDevices(Device device, int cause) {
-			yo.DeviceOpenedTerminal(device, cause);
+			providerEvents.DeviceOpenedTerminal(device, cause);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -485,7 +485,7 @@ namespace com.calranex.cti.client.implementation {
 				if (!copyInto.contains(di.name)) {
 					copyInto.addElement(di.name);
 				}
-				device = yp.I(di.name);
+				device = deviceMap.getDevice(di.name);
 				if (device != null) {
 					// A change of IP addressing mode is reported only for types 72 and 73. It is
 					// collected and sent in one ProviderDeviceConfigurationChanged call at the
@@ -512,10 +512,10 @@ namespace com.calranex.cti.client.implementation {
 						}
 						if (!device.canAppControlDevice(getProviderCapabilityBitmask(), device.getSupportsFeature(), device.getRoleOverMode(), device.isRestricted())) {
 							device.disableReOpen();
-							yo.DeviceRestricted(device, cause);
+							providerEvents.DeviceRestricted(device, cause);
 						}
 						else {
-							yo.DeviceActivated(device);
+							providerEvents.DeviceActivated(device);
 						}
 					}
 					device.C(di.isRestricted);
@@ -538,15 +538,15 @@ namespace com.calranex.cti.client.implementation {
 						if (ex == null) {
 							throw;
 						}
-						if (zf.ctiDebugTraceEnabled()) {
-							zf.ctiDebugTrace(((object)this).ToString() + " Exception in updateDevicesAndLines" + ex);
+						if (traceModule.ctiDebugTraceEnabled()) {
+							traceModule.ctiDebugTrace(((object)this).ToString() + " Exception in updateDevicesAndLines" + ex);
 						}
 					}
 				}
 				if (!changedDevices.isEmpty()) {
 					Device[] changed = new Device[changedDevices.size()];
 					changedDevices.copyInto(changed);
-					yo.ProviderDeviceConfigurationChanged(changed);
+					providerEvents.ProviderDeviceConfigurationChanged(changed);
 				}
 			}
 			else {
@@ -561,8 +561,8 @@ namespace com.calranex.cti.client.implementation {
 					if (ex == null) {
 						throw;
 					}
-					if (zf.ctiDebugTraceEnabled()) {
-						zf.ctiDebugTrace(((object)this).ToString() + " Exception in updateDevicesAndLines" + ex);
+					if (traceModule.ctiDebugTraceEnabled()) {
+						traceModule.ctiDebugTrace(((object)this).ToString() + " Exception in updateDevicesAndLines" + ex);
 					}
 				}
 			}
@@ -588,26 +588,26 @@ namespace com.calranex.cti.client.implementation {
 			}
 			catch (CCNException e) {
 				CCNException ex = ByteCodeHelper.MapException<CCNException>(e, ByteCodeHelper.MapFlags.NoRemapping);
-				if (zf.ctiImplDebugTraceEnabled()) {
-					zf.ctiImplDebugTrace(((object)this).ToString() + " Exception in handle provider out of service " + ex);
+				if (traceModule.ctiImplDebugTraceEnabled()) {
+					traceModule.ctiImplDebugTrace(((object)this).ToString() + " Exception in handle provider out of service " + ex);
 				}
 			}
-			if (zf.ctiImplDebugTraceEnabled()) {
-				zf.ctiImplDebugTrace(((object)this).ToString() + " deviceMap is empty? -" + java.lang.String.valueOf(yp.I()));
+			if (traceModule.ctiImplDebugTraceEnabled()) {
+				traceModule.ctiImplDebugTrace(((object)this).ToString() + " deviceMap is empty? -" + java.lang.String.valueOf(deviceMap.isEmpty()));
 			}
-			if (zf.ctiImplDebugTraceEnabled()) {
-				zf.ctiImplDebugTrace(((object)this).ToString() + " lineMap is empty? -" + java.lang.String.valueOf(yq.I()));
+			if (traceModule.ctiImplDebugTraceEnabled()) {
+				traceModule.ctiImplDebugTrace(((object)this).ToString() + " lineMap is empty? -" + java.lang.String.valueOf(lineMap.isEmpty()));
 			}
-			if (zf.ctiImplDebugTraceEnabled()) {
-				zf.ctiImplDebugTrace(((object)this).ToString() + " callMap is empty? -" + java.lang.String.valueOf(yt.I()));
+			if (traceModule.ctiImplDebugTraceEnabled()) {
+				traceModule.ctiImplDebugTrace(((object)this).ToString() + " callMap is empty? -" + java.lang.String.valueOf(callMap.isEmpty()));
 			}
-			if (zf.ctiImplDebugTraceEnabled()) {
-				zf.ctiImplDebugTrace(((object)this).ToString() + " clearing park DN map");
+			if (traceModule.ctiImplDebugTraceEnabled()) {
+				traceModule.ctiImplDebugTrace(((object)this).ToString() + " clearing park DN map");
 			}
 			// After this, EnumerateParkDns returns an empty enumeration instead of throwing.
-			ys.clear();
+			callTable.clear();
 			clientHeartbeat.removeAllElements();
-			yo.ProviderOutOfService();
+			providerEvents.ProviderOutOfService();
 		}
 
 		/// <summary>
@@ -630,7 +630,7 @@ namespace com.calranex.cti.client.implementation {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void handleDeviceDeletedFromDb(com.calranex.cti.protocol.DeviceInfo di) {
-			Device device = yp.I(di.name);
+			Device device = deviceMap.getDevice(di.name);
 			if (device != null) {
 				// The flag is cleared first so that DeviceAdded below removes the device. An
 				// unknown name is only traced.
@@ -643,14 +643,14 @@ namespace com.calranex.cti.client.implementation {
 				}
 				DeviceAdded(di.name, true, device.getDeviceControlFlag(), 0);
 			}
-			else if (zf.ctiImplDebugTraceEnabled()) {
-				zf.ctiImplDebugTrace(((object)this).ToString() + " handleDeviceDeletedFromDb device is null ");
+			else if (traceModule.ctiImplDebugTraceEnabled()) {
+				traceModule.ctiImplDebugTrace(((object)this).ToString() + " handleDeviceDeletedFromDb device is null ");
 			}
 		}
 
 		public bool isUserLoggedIn() {
-			// Tests the value-4 bit of zc. For example, zc = 6 gives true and zc = 3 gives false.
-			return ((zc & 4) == 0 ? 0 : 1) != 0;
+			// Tests the value-4 bit of deviceControlFlagBitMask. For example, deviceControlFlagBitMask = 6 gives true and deviceControlFlagBitMask = 3 gives false.
+			return ((deviceControlFlagBitMask & 4) == 0 ? 0 : 1) != 0;
 		}
 	}
 }

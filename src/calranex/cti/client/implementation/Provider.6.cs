@@ -20,7 +20,7 @@ namespace com.calranex.cti.client.implementation
             {
                 // If the devices cannot be enumerated, nothing is restricted or activated. The
                 // failure is only traced.
-                this.zf.miscDebugTrace((new StringBuffer()).append("Caught exception enumerating devices").append((object)ex).toString());
+                this.traceModule.miscDebugTrace((new StringBuffer()).append("Caught exception enumerating devices").append((object)ex).toString());
                 return;
             }
             while (enumeration.hasMoreElements())
@@ -40,9 +40,9 @@ namespace com.calranex.cti.client.implementation
                     if (!device.canOpen())
                     {
                         device.disableReOpen();
-                        if (zf.ctiImplDebugTraceEnabled())
-                            this.zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append("refreshDeviceRestriction: deviceRestricted").toString());
-                        this.yo.DeviceRestricted(device, reason);
+                        if (traceModule.ctiImplDebugTraceEnabled())
+                            this.traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append("refreshDeviceRestriction: deviceRestricted").toString());
+                        this.providerEvents.DeviceRestricted(device, reason);
                         Enumeration lineEnumeration = device.EnumerateLines();
                         while (lineEnumeration.hasMoreElements())
                         {
@@ -53,15 +53,15 @@ namespace com.calranex.cti.client.implementation
                             {
                                 line.setIsRestricted(true);
                                 line.disableReOpen();
-                                this.yo.LineRestricted(device, line, reason);
+                                this.providerEvents.LineRestricted(device, line, reason);
                             }
                         }
                     }
                     else
                     {
-                        if (zf.ctiImplDebugTraceEnabled())
-                            this.zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append("refreshDevicRestriction deviceActivated").toString());
-                        this.yo.DeviceActivated(device);
+                        if (traceModule.ctiImplDebugTraceEnabled())
+                            this.traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append("refreshDevicRestriction deviceActivated").toString());
+                        this.providerEvents.DeviceActivated(device);
                         Enumeration lineEnumeration = device.EnumerateLines();
                         while (lineEnumeration.hasMoreElements())
                         {
@@ -72,7 +72,7 @@ namespace com.calranex.cti.client.implementation
                             if (line != null && line.isRestricted() && !line.isLineRestricted())
                             {
                                 line.setIsRestricted(false);
-                                this.yo.LineActivated(device, line);
+                                this.providerEvents.LineActivated(device, line);
                             }
                         }
                     }
@@ -110,13 +110,13 @@ namespace com.calranex.cti.client.implementation
                 lastRedirectingPartition = providerFeatureActivatedEvent.redirectPartyInfo.lastRedirectingPartition;
                 originalPartition = providerFeatureActivatedEvent.redirectPartyInfo.originalPartition;
             }
-            this.yo.FeatureActivated(providerFeatureActivatedEvent.featureID, providerFeatureActivatedEvent.deviceName, providerFeatureActivatedEvent.dialedDigits, calledDN, callingDN, lastRedirectingDN, originalPartition, calledPartition, callingPartition, lastRedirectingPartition, null, globalizedCallingParty);
+            this.providerEvents.FeatureActivated(providerFeatureActivatedEvent.featureID, providerFeatureActivatedEvent.deviceName, providerFeatureActivatedEvent.dialedDigits, calledDN, callingDN, lastRedirectingDN, originalPartition, calledPartition, callingPartition, lastRedirectingPartition, null, globalizedCallingParty);
         }
         [Throws(new string[] {
             "com.calranex.cti.client.CCNException"})]
         public virtual void RemoveDevice(string str)
         {
-            Device device = this.yp.I(str);
+            Device device = this.deviceMap.getDevice(str);
             // Only devices that exist and were created dynamically can be removed. Any other name
             // throws with the same error code.
             if (device == null || !device.isCreatedDynamically())
@@ -137,7 +137,7 @@ namespace com.calranex.cti.client.implementation
                 DeviceConfigInfo_V2 info = providerDeviceConfigurationChangedEvent_V2.deviceConfigInfo_V2;
                 if (name != null)
                 {
-                    Device device = yp.I(name);
+                    Device device = deviceMap.getDevice(name);
                     if (device != null)
                     {
                         if (info != null)
@@ -154,8 +154,8 @@ namespace com.calranex.cti.client.implementation
                             {
                                 CCNRemoteDestinationInfo[] oldDestinations = device.getAllRemoteDestinations();
                                 CCNRemoteDestinationInfo[] newDestinations = this.Open(remoteDestinations);
-                                if (zf.protocolDebugTraceEnabled())
-                                    zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Set device's RDs list (isMyAppLastToSetActiveRD=").append(lastToSetActive != 0).append(",isResetActiveRDThreadRunning=").append(currentThread).append(",isProviderRetry=").append(configuredPorts).append("), notify ProviderDeviceConfigurationChangedEvent_V2_Semaphore.").toString());
+                                if (traceModule.protocolDebugTraceEnabled())
+                                    traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Set device's RDs list (isMyAppLastToSetActiveRD=").append(lastToSetActive != 0).append(",isResetActiveRDThreadRunning=").append(currentThread).append(",isProviderRetry=").append(configuredPorts).append("), notify ProviderDeviceConfigurationChangedEvent_V2_Semaphore.").toString());
                                 // The new list and flag are stored, and the semaphore is notified,
                                 // before any application callback. A thread waiting on the
                                 // semaphore therefore sees the updated device even when the
@@ -167,35 +167,35 @@ namespace com.calranex.cti.client.implementation
                                 // the application, even if the destination list is identical.
                                 if (lastToSetActive != wasLastToSetActive)
                                 {
-                                    if (zf.protocolDebugTraceEnabled())
-                                        zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device's isMyAppLastToSetActiveRD flag has changed.").toString());
-                                    yo.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
+                                    if (traceModule.protocolDebugTraceEnabled())
+                                        traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device's isMyAppLastToSetActiveRD flag has changed.").toString());
+                                    providerEvents.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
                                 }
                                 else if (oldDestinations == null)
                                 {
                                     if (newDestinations == null)
                                     {
-                                        if (zf.protocolDebugTraceEnabled())
-                                            zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device remains having no RD.").toString());
+                                        if (traceModule.protocolDebugTraceEnabled())
+                                            traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device remains having no RD.").toString());
                                     }
                                     else
                                     {
-                                        if (zf.protocolDebugTraceEnabled())
-                                            zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device originally has no RD, now it has ").append(newDestinations.Length).append(" RDs").toString());
-                                        yo.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
+                                        if (traceModule.protocolDebugTraceEnabled())
+                                            traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device originally has no RD, now it has ").append(newDestinations.Length).append(" RDs").toString());
+                                        providerEvents.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
                                     }
                                 }
                                 else if (newDestinations == null)
                                 {
-                                    if (zf.protocolDebugTraceEnabled())
-                                        zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device originally has ").append(oldDestinations.Length).append(" RDs, now it has no RD.").toString());
-                                    this.yo.ProviderDeviceConfigurationChanged_V2(device, null);
+                                    if (traceModule.protocolDebugTraceEnabled())
+                                        traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device originally has ").append(oldDestinations.Length).append(" RDs, now it has no RD.").toString());
+                                    this.providerEvents.ProviderDeviceConfigurationChanged_V2(device, null);
                                 }
                                 else if (oldDestinations.Length != newDestinations.Length)
                                 {
-                                    if (zf.protocolDebugTraceEnabled())
-                                        zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device's RD(s) has changed.").toString());
-                                    yo.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
+                                    if (traceModule.protocolDebugTraceEnabled())
+                                        traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device's RD(s) has changed.").toString());
+                                    providerEvents.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
                                 }
                                 else
                                 {
@@ -232,41 +232,41 @@ namespace com.calranex.cti.client.implementation
                                         // to set the active destination.
                                         if (currentThread && (lastToSetActive != 0))
                                         {
-                                            if (zf.protocolDebugTraceEnabled())
-                                                zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device's RD(s) has changed..this is result from reset active RD, no need to notify application.").toString());
+                                            if (traceModule.protocolDebugTraceEnabled())
+                                                traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device's RD(s) has changed..this is result from reset active RD, no need to notify application.").toString());
                                         }
                                         else
                                         {
-                                            if (zf.protocolDebugTraceEnabled())
-                                                zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device's RD(s) has changed..need to notify application.").toString());
-                                            yo.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
+                                            if (traceModule.protocolDebugTraceEnabled())
+                                                traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device's RD(s) has changed..need to notify application.").toString());
+                                            providerEvents.ProviderDeviceConfigurationChanged_V2(device, newDestinations);
                                         }
                                     }
-                                    else if (zf.protocolDebugTraceEnabled())
-                                        zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device's RD(s) has no changes, no need to notify application.").toString());
+                                    else if (traceModule.protocolDebugTraceEnabled())
+                                        traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ").append((object)device).append(" Received ProviderDeviceConfigurationChangedEvent_V2. Device's RD(s) has no changes, no need to notify application.").toString());
                                 }
                             }
-                            else if (zf.protocolDebugTraceEnabled())
-                                zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" Received ProviderDeviceConfigurationChangedEvent_V2. DeviceConfigInfo_V2.deviceConfigChangeBitMap is not REMOTE_DESTINATION_INFO (Device:").append(name).append(")").toString());
+                            else if (traceModule.protocolDebugTraceEnabled())
+                                traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" Received ProviderDeviceConfigurationChangedEvent_V2. DeviceConfigInfo_V2.deviceConfigChangeBitMap is not REMOTE_DESTINATION_INFO (Device:").append(name).append(")").toString());
                         }
-                        else if (zf.protocolDebugTraceEnabled())
-                            zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ERROR: Received ProviderDeviceConfigurationChangedEvent_V2 with DeviceConfigInfo_V2 as null! (Device:").append(name).append(")").toString());
+                        else if (traceModule.protocolDebugTraceEnabled())
+                            traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ERROR: Received ProviderDeviceConfigurationChangedEvent_V2 with DeviceConfigInfo_V2 as null! (Device:").append(name).append(")").toString());
                     }
-                    else if (zf.protocolDebugTraceEnabled())
-                        zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ERROR: Received ProviderDeviceConfigurationChangedEvent_V2. Device ").append(name).append(" is not in device map!").toString());
+                    else if (traceModule.protocolDebugTraceEnabled())
+                        traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ERROR: Received ProviderDeviceConfigurationChangedEvent_V2. Device ").append(name).append(" is not in device map!").toString());
                 }
-                else if (zf.protocolDebugTraceEnabled())
-                    zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ERROR: Received ProviderDeviceConfigurationChangedEvent_V2 with deviceName as null!").toString());
+                else if (traceModule.protocolDebugTraceEnabled())
+                    traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ERROR: Received ProviderDeviceConfigurationChangedEvent_V2 with deviceName as null!").toString());
             }
-            else if (zf.protocolDebugTraceEnabled())
-                zf.protocolDebugTrace(new StringBuffer().append((object)this).append(" ERROR: Received a null ProviderDeviceConfigurationChangedEvent_V2 event!").toString());
+            else if (traceModule.protocolDebugTraceEnabled())
+                traceModule.protocolDebugTrace(new StringBuffer().append((object)this).append(" ERROR: Received a null ProviderDeviceConfigurationChangedEvent_V2 event!").toString());
         }
         [Throws(new string[] {
             "com.calranex.cti.client.CCNException"})]
         public void SuperProvRemoveDevice(string str)
         {
             // Same precondition as RemoveDevice, but without the DeviceOpenedTerminal step.
-            Device device = this.yp.I(str);
+            Device device = this.deviceMap.getDevice(str);
             if (device == null || !device.isCreatedDynamically())
                 throw new CCNException(-1914896382, "Device is not created dynamically");
             device.I(false);
@@ -335,30 +335,30 @@ namespace com.calranex.cti.client.implementation
         }
         public CTITraceModule getTraceModule()
         {
-            return this.zf;
+            return this.traceModule;
         }
         /// <summary>
         /// Fatal messages go to the error trace whether or not debug tracing is enabled.
         /// </summary>
         public void fatal(string str)
         {
-            this.zf.errorTrace((new StringBuffer()).append((object)this).append(" Provider.fatal(").append(str).append(")").toString());
+            this.traceModule.errorTrace((new StringBuffer()).append((object)this).append(" Provider.fatal(").append(str).append(")").toString());
         }
         public void info(string str)
         {
-            if (zf.ctiDebugTraceEnabled())
-                zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" Provider.info(").append(str).append(")").toString());
+            if (traceModule.ctiDebugTraceEnabled())
+                traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" Provider.info(").append(str).append(")").toString());
         }
         public void debug(string str)
         {
-            if (zf.ctiImplDebugTraceEnabled())
-                zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" Provider.debug(").append(str).append(")").toString());
+            if (traceModule.ctiImplDebugTraceEnabled())
+                traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" Provider.debug(").append(str).append(")").toString());
         }
         [Throws(new string[] {
             "com.calranex.cti.client.CCNException"})]
         public Provider(CTITraceModule ctitm)
         {
-            xy = new Token();
+            openToken = new Token();
             ProviderClosed = new SequenceFactory();
             ProviderOpenCompleted = null;
             activeIPAddrMode = true;
@@ -368,16 +368,16 @@ namespace com.calranex.cti.client.implementation
             allowCallRecording = new Object();
             calledPartyLocale = "";
             callingPartyPi = null;
-            yz = 1;
+            lineCount = 1;
             canOpen = 0;
-            zb = new ArrayList();
+            pendingRequests = new ArrayList();
             clientHeartbeat = new ArrayList();
             close = false;
             configuredPorts = false;
             contains = true;
             controlAnyDevice = null;
             controlModeBitMap = new ArrayList();
-            ze = false;
+            openCancelled = false;
             createSocket = null;
             ctiDebugTraceEnabled = new ArrayList();
             ctiImplDebug = false;
@@ -400,27 +400,27 @@ namespace com.calranex.cti.client.implementation
             // getSequenceNumber.
             if (ctitm == null)
                 throw new CCNException(-1879048192);
-            // zf is assigned only when it is still null, so a module already set is kept and the
+            // traceModule is assigned only when it is still null, so a module already set is kept and the
             // one passed in is ignored.
-            if (zf == null)
+            if (traceModule == null)
             {
-                zf = ctitm;
-                zf.setTraceSettings(zf.getCtiClientProperties());
+                traceModule = ctitm;
+                traceModule.setTraceSettings(traceModule.getCtiClientProperties());
             }
-            CtiClientProperties ccp = zf.getCtiClientProperties();
+            CtiClientProperties ccp = traceModule.getCtiClientProperties();
             calledPartyNamePi = ccp.getLinkDownAlarmMnemonic();
             calledPartyPi = ccp.getLinkUpAlarmMnemonic();
             calledPartyUnicodeDisplayName = ccp.getQueueSizeAlarmMnemonic();
             callingParty = ccp.getAlarmParamName();
-            zf.miscDebugTrace((new StringBuffer()).append((object)this).append(" started preloading classes").toString());
+            traceModule.miscDebugTrace((new StringBuffer()).append((object)this).append(" started preloading classes").toString());
             // EnumerateLines is called here only to preload classes, as the surrounding traces
             // show. Its result is discarded.
-            EnumerateLines();
-            zf.miscDebugTrace((new StringBuffer()).append((object)this).append(" finished preloading classes").toString());
+            PreloadClasses();
+            traceModule.miscDebugTrace((new StringBuffer()).append((object)this).append(" finished preloading classes").toString());
             ProviderInService = "UNCONNECTED";
-            yu = ccp.getPeriodicWakeupEnabled();
-            yv = ccp.getPeriodicWakeupInterval();
-            yw = ccp.getQueueStatsEnabled();
+            periodicWakeupEnabled = ccp.getPeriodicWakeupEnabled();
+            periodicWakeupInterval = ccp.getPeriodicWakeupInterval();
+            queueStatsEnabled = ccp.getQueueStatsEnabled();
             ProviderAuthenticationInfoEvent = ccp.getQueueSizeThreshold();
             ProviderPickupNotificationRegistrationClosedEvent = ccp.getProviderRetryInterval();
             ReOpen = ccp.getDesiredServerHeartbeatInterval();
@@ -434,105 +434,105 @@ namespace com.calranex.cti.client.implementation
             canAppControlDevice = ccp.getProviderOpenRetryAttempts();
             deviceConfigChangeNotify = ccp.getJavaSocketConnectTimeout();
             deviceConfigInfo = ccp.getHuntListEnabled();
-            if (zf.ctiDebugTraceEnabled())
+            if (traceModule.ctiDebugTraceEnabled())
             {
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" JVM Field Order is ").append(JVMDiagnosticClass.getSignature()).toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" EventThread wakeups are ").append(!yu ? "disabled" : (new StringBuffer()).append("enabled and set to ").append(yv).append(" milliseconds").toString()).toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" EventThread queue statistics are ").append(!yw ? "disabled" : "enabled").toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" EventThread queue size threshold is ").append(ProviderAuthenticationInfoEvent).toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider retry interval is set to ").append(ProviderPickupNotificationRegistrationClosedEvent).append(" seconds").toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Client desired server heartbeat time is set to ").append(ReOpen).append(" seconds").toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" CTI request timeout is set to ").append(ccp.getCtiRequestTimeout()).append(" seconds").toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider open request timeout is set to ").append(ccp.getProviderOpenRequestTimeout()).append(" seconds").toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider priority is set to ").append(ccp.getApplicationPriority()).toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider Reconnect attempts is set to ").append(canAppControlDevice).toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" JAVA Socket Connect Timeout is set to ").append(deviceConfigChangeNotify).append(" seconds").toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Hunt List is ").append(!deviceConfigInfo ? "disabled" : "enabled").toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Call Redirect Response Timeout is set to ").append(ccp.getCallRedirectResponseTimeout()).append(" seconds").toString());
-                zf.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Java vendor ").append(java.lang.System.getProperty("java.vendor")).toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" JVM Field Order is ").append(JVMDiagnosticClass.getSignature()).toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" EventThread wakeups are ").append(!periodicWakeupEnabled ? "disabled" : (new StringBuffer()).append("enabled and set to ").append(periodicWakeupInterval).append(" milliseconds").toString()).toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" EventThread queue statistics are ").append(!queueStatsEnabled ? "disabled" : "enabled").toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" EventThread queue size threshold is ").append(ProviderAuthenticationInfoEvent).toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider retry interval is set to ").append(ProviderPickupNotificationRegistrationClosedEvent).append(" seconds").toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Client desired server heartbeat time is set to ").append(ReOpen).append(" seconds").toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" CTI request timeout is set to ").append(ccp.getCtiRequestTimeout()).append(" seconds").toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider open request timeout is set to ").append(ccp.getProviderOpenRequestTimeout()).append(" seconds").toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider priority is set to ").append(ccp.getApplicationPriority()).toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider Reconnect attempts is set to ").append(canAppControlDevice).toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" JAVA Socket Connect Timeout is set to ").append(deviceConfigChangeNotify).append(" seconds").toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Hunt List is ").append(!deviceConfigInfo ? "disabled" : "enabled").toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Call Redirect Response Timeout is set to ").append(ccp.getCallRedirectResponseTimeout()).append(" seconds").toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Java vendor ").append(java.lang.System.getProperty("java.vendor")).toString());
             }
         }
         public virtual void sessionStarted(object obj)
         {
             // Each started session gets a fresh Token, and the previous one is dropped.
-            this.xy = new Token();
+            this.openToken = new Token();
         }
         internal Call I(int callId, int field2, int connId, int field4)
         {
-            return this.yt.I(new CallHandle(callId, field2, connId, field4));
+            return this.callMap.getCall(new CallHandle(callId, field2, connId, field4));
         }
         public virtual void handleMessage(object obj, Message message)
         {
             // Every incoming message is counted, including responses, heartbeats and unknown
-            // messages, but only when yj exists.
-            if (this.yj != null)
-                this.yj.incrementEventCount();
+            // messages, but only when timerWorker exists.
+            if (this.timerWorker != null)
+                this.timerWorker.incrementEventCount();
             if (message is Response)
             {
-                if (this.zf.protocolDebugTraceEnabled())
-                    this.zf.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received Response: ").append((object)message).toString());
-                // Responses go to ym and events to yh. If the target is null, the message is
+                if (this.traceModule.protocolDebugTraceEnabled())
+                    this.traceModule.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received Response: ").append((object)message).toString());
+                // Responses go to the response table and events to dispatchWorker. If the target is null, the message is
                 // dropped and only traced.
-                if (this.ym != null)
-                    this.ym.I((Response)message);
+                if (this.responseTable != null)
+                    this.responseTable.handleResponse((Response)message);
                 else
                 {
-                    if (zf.protocolDebugTraceEnabled())
-                        zf.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received Response: Error ! can't handle  resoponse as responseTable is null ").toString());
+                    if (traceModule.protocolDebugTraceEnabled())
+                        traceModule.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received Response: Error ! can't handle  resoponse as responseTable is null ").toString());
                 }
             }
             else
             {
                 if (message is Event)
                 {
-                    if (zf.protocolDebugTraceEnabled())
-                        zf.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received Event: ").append((object)message).toString());
-                    if (this.yh != null)
+                    if (traceModule.protocolDebugTraceEnabled())
+                        traceModule.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received Event: ").append((object)message).toString());
+                    if (this.dispatchWorker != null)
                     {
-                        this.yh.sendMessage(message);
+                        this.dispatchWorker.sendMessage(message);
                     } else
                     {
-                        if (zf.protocolDebugTraceEnabled())
-                            zf.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received Event: Error ! can't handle event because eventThread in null").toString());
+                        if (traceModule.protocolDebugTraceEnabled())
+                            traceModule.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received Event: Error ! can't handle event because eventThread in null").toString());
                     }
                     return;
                 }
                 // Heartbeats and unknown messages are traced and otherwise ignored.
                 if (message is Heartbeat)
                 {
-                    if (zf.protocolDebugTraceEnabled())
-                        zf.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received server Heartbeat: ").append((object)message).toString());
+                    if (traceModule.protocolDebugTraceEnabled())
+                        traceModule.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received server Heartbeat: ").append((object)message).toString());
                 }
                 else
                 {
-                    if (zf.protocolDebugTraceEnabled())
-                        zf.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received unknown message: ").append((object)message).toString());
+                    if (traceModule.protocolDebugTraceEnabled())
+                        traceModule.protocolDebugTrace((new StringBuffer()).append((object)this).append(" received unknown message: ").append((object)message).toString());
                 }
             }
         }
         public virtual string getCurrentServerName()
         {
-            return this.yc;
+            return this.currentServerAddress;
         }
         public virtual string getServerName()
         {
-            return this.yb;
+            return this.serverName;
         }
         public virtual void setServerName(string str)
         {
             // Setting the server name resets the status string to "<name>:UNCONNECTED". It also
-            // rebuilds ya, the node list that Open walks.
-            this.yb = str;
+            // rebuilds serverAddresses, the node list that Open walks.
+            this.serverName = str;
             this.ProviderInService = (new StringBuffer()).append(str).append(":UNCONNECTED").toString();
-            this.ya = Close(str);
+            this.serverAddresses = SplitCommaList(str);
         }
         public virtual string getLogin()
         {
-            return this.yd;
+            return this.userName;
         }
         public virtual void setLogin(string str)
         {
-            this.yd = str;
+            this.userName = str;
             // The login is appended to associatedInfoChanged, not to the current value. Calling
             // setLogin twice does not stack logins.
             this.bMonitorCallParkDNs = (new StringBuffer()).append(associatedInfoChanged).append(str).toString();
@@ -541,7 +541,7 @@ namespace com.calranex.cti.client.implementation
         {
             // This returns the string form of the value produced by encryptPassword, not the text
             // passed to setPassword.
-            return java.lang.Object.instancehelper_toString(this.ye);
+            return java.lang.Object.instancehelper_toString(this.securityData);
         }
         public virtual void setPassword(string str)
         {
@@ -552,12 +552,12 @@ namespace com.calranex.cti.client.implementation
                 try
                 {
                     CCMEncryption ccmencryption = new CCMEncryption((IEncLogger)this);
-                    this.ye = ccmencryption.encryptPassword(str);
+                    this.securityData = ccmencryption.encryptPassword(str);
                 }
                 catch (Exception exception)
                 {
-                    if (zf.ctiImplDebugTraceEnabled())
-                        zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" Exception in setPassword ").append((object)exception).toString());
+                    if (traceModule.ctiImplDebugTraceEnabled())
+                        traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" Exception in setPassword ").append((object)exception).toString());
                 }
             }
         }
@@ -567,11 +567,11 @@ namespace com.calranex.cti.client.implementation
             // value, including null, always replaces the old one.
             if (ProviderOpenCompleted == null)
             {
-                if (zf.ctiImplDebugTraceEnabled())
-                    zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" application did not set appinfo, creating default").toString());
+                if (traceModule.ctiImplDebugTraceEnabled())
+                    traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" application did not set appinfo, creating default").toString());
             }
-            else if (zf.ctiImplDebugTraceEnabled())
-                zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" application supplied appinfo is ").append(str).toString());
+            else if (traceModule.ctiImplDebugTraceEnabled())
+                traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" application supplied appinfo is ").append(str).toString());
             ProviderOpenCompleted = str;
         }
         public virtual void setSSOTicket(string str)
@@ -579,21 +579,21 @@ namespace com.calranex.cti.client.implementation
             // A null ticket leaves any earlier ticket in place.
             if (str == null)
             {
-                if (zf.ctiImplDebugTraceEnabled())
-                    zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" application did not set SSO ticket").toString());
+                if (traceModule.ctiImplDebugTraceEnabled())
+                    traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" application did not set SSO ticket").toString());
                 return;
             }
             try
             {
                 deviceConfigInfo_V2 = str;
                 // Only the ticket length is traced, never its content.
-                if (zf.ctiImplDebugTraceEnabled())
-                    zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" application set SSO ticket (").append(str.Length).append(" bytes)").toString());
+                if (traceModule.ctiImplDebugTraceEnabled())
+                    traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" application set SSO ticket (").append(str.Length).append(" bytes)").toString());
             }
             catch (Exception exception)
             {
-                if (zf.ctiImplDebugTraceEnabled())
-                    zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" Exception in setPassword ").append((object)exception).toString());
+                if (traceModule.ctiImplDebugTraceEnabled())
+                    traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" Exception in setPassword ").append((object)exception).toString());
             }
         }
         [Throws(new string[] {
@@ -604,20 +604,20 @@ namespace com.calranex.cti.client.implementation
             // callID takes the "P<seq>-<login>" string built by setLogin. With sequence 7 and
             // login "app", that is "P7-app".
             this.callID = this.bMonitorCallParkDNs;
-            if (zf.ctiImplDebugTraceEnabled())
+            if (traceModule.ctiImplDebugTraceEnabled())
             {
-                zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" Opening server \"").append(yb).append("\"").append(" login \"").append(yd).append("\"").toString());
-                zf.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" ProviderID = ").append(getProviderID()).toString());
+                traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" Opening server \"").append(serverName).append("\"").append(" login \"").append(userName).append("\"").toString());
+                traceModule.ctiImplDebugTrace((new StringBuffer()).append((object)this).append(" ProviderID = ").append(getProviderID()).toString());
             }
             // The event sink and the call, device and lookup tables are replaced on every Open.
             // State from an earlier open is not carried over.
-            this.yo = iccnpe;
-            this.yt = new CallMap();
-            this.ys = new Hashtable();
+            this.providerEvents = iccnpe;
+            this.callMap = new CallMap();
+            this.callTable = new Hashtable();
             this.check = new Hashtable();
-            // Nodes in ya are tried in order, and i advances only inside the catch. If ya is
+            // Nodes in serverAddresses are tried in order, and i advances only inside the catch. If serverAddresses is
             // empty, no open is attempted and the code after the loop still runs.
-            for (int i = 0; i < ya.Length; )
+            for (int i = 0; i < serverAddresses.Length; )
             {
                 try
                 {
@@ -647,12 +647,12 @@ namespace com.calranex.cti.client.implementation
                             throw ex;
                         case -1932787496:
                         case -1932787495:
-                            if (zf.miscDebugTraceEnabled())
-                                zf.miscDebugTrace((new StringBuffer()).append((object)this).append(" got exception with error CTIERR_CERTIFICATE_COMPROMISED or CTIERR_INVALID_CERTIFICATE_USED ").append("CCNException = ").append((object)ex).toString());
+                            if (traceModule.miscDebugTraceEnabled())
+                                traceModule.miscDebugTrace((new StringBuffer()).append((object)this).append(" got exception with error CTIERR_CERTIFICATE_COMPROMISED or CTIERR_INVALID_CERTIFICATE_USED ").append("CCNException = ").append((object)ex).toString());
                             throw ex;
                         case -1932787497:
-                            if (zf.miscDebugTraceEnabled())
-                                zf.miscDebugTrace((new StringBuffer()).append((object)this).append(" retry-opening at same node, got exception with error CTIERR_DUPLICATE_CERTIFICATE_USED ").append("CCNException = ").append((object)ex).toString());
+                            if (traceModule.miscDebugTraceEnabled())
+                                traceModule.miscDebugTrace((new StringBuffer()).append((object)this).append(" retry-opening at same node, got exception with error CTIERR_DUPLICATE_CERTIFICATE_USED ").append("CCNException = ").append((object)ex).toString());
                             // While this flag is set, i is not advanced, so the same node is tried
                             // again.
                             this.deviceEMLoginStatusChangeNotify = true;
@@ -662,7 +662,7 @@ namespace com.calranex.cti.client.implementation
                     // is not the last one, or if the retry flag is set. Otherwise it is rethrown.
                     // When the last node fails with -1932787515, i passes the end, the loop exits
                     // without an exception, and the code below still runs.
-                    if (-1932787515 == hresult || i != ya.Length - 1 || deviceEMLoginStatusChangeNotify)
+                    if (-1932787515 == hresult || i != serverAddresses.Length - 1 || deviceEMLoginStatusChangeNotify)
                     {
                         if (!deviceEMLoginStatusChangeNotify)
                             i++;
@@ -679,8 +679,8 @@ namespace com.calranex.cti.client.implementation
             af.xu();
             // The new af gets the provider retry interval and the reconnect attempt count read in
             // the constructor. af.xu() is called on the type just before it is built.
-            provider.yl = new af(this, ProviderPickupNotificationRegistrationClosedEvent, canAppControlDevice);
-            yl.start();
+            provider.monitorWorker = new af(this, ProviderPickupNotificationRegistrationClosedEvent, canAppControlDevice);
+            monitorWorker.start();
         }
         public virtual bool canMonitorParkDNs()
         {

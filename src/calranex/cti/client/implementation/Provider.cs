@@ -11,7 +11,7 @@ namespace com.calranex.cti.client.implementation
 
         private bool autoReconnect;
 
-        private int ProviderAuthenticationInfoEvent;
+        internal int ProviderAuthenticationInfoEvent;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PreloadClasses()
@@ -55,13 +55,13 @@ namespace com.calranex.cti.client.implementation
             {
                 if ((object)this.receiveThread != null)
                 {
-                    this.receiveThread.Z();
+                    this.receiveThread.shutdown();
                 }
             }
             catch (global::System.Exception ex)
             {
                 global::System.Exception failure = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.zt);
+                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.error);
             }
             finally
             {
@@ -78,7 +78,7 @@ namespace com.calranex.cti.client.implementation
             catch (global::System.Exception ex)
             {
                 global::System.Exception failure = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.zt);
+                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.error);
             }
             finally
             {
@@ -89,13 +89,13 @@ namespace com.calranex.cti.client.implementation
             {
                 if ((object)this.heartbeatWorker != null)
                 {
-                    this.heartbeatWorker.I();
+                    this.heartbeatWorker.shutdown();
                 }
             }
             catch (global::System.Exception ex)
             {
                 global::System.Exception failure = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.zt);
+                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.error);
             }
             finally
             {
@@ -112,7 +112,7 @@ namespace com.calranex.cti.client.implementation
             catch (global::System.Exception ex)
             {
                 global::System.Exception failure = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.zt);
+                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.error);
             }
             finally
             {
@@ -129,7 +129,7 @@ namespace com.calranex.cti.client.implementation
             catch (global::System.Exception ex)
             {
                 global::System.Exception failure = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.zt);
+                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.error);
             }
             finally
             {
@@ -140,13 +140,13 @@ namespace com.calranex.cti.client.implementation
             {
                 if ((object)this.ctiDebugTrace != null)
                 {
-                    this.ctiDebugTrace.I();
+                    this.ctiDebugTrace.shutdown();
                 }
             }
             catch (global::System.Exception ex)
             {
                 global::System.Exception failure = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.zt);
+                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.error);
             }
             finally
             {
@@ -163,7 +163,7 @@ namespace com.calranex.cti.client.implementation
             catch (global::System.Exception ex)
             {
                 global::System.Exception failure = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.zt);
+                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.error);
             }
             finally
             {
@@ -180,7 +180,7 @@ namespace com.calranex.cti.client.implementation
             catch (global::System.Exception ex)
             {
                 global::System.Exception failure = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.zt);
+                com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.error);
             }
             finally
             {
@@ -228,7 +228,7 @@ namespace com.calranex.cti.client.implementation
         {
             // A null result means no response with this sequence number arrived within timeout, in
             // milliseconds.
-            com.calranex.cti.protocol.Response response = this.responseTable.I(sequenceNumber, timeout);
+            com.calranex.cti.protocol.Response response = this.responseTable.waitResponse(sequenceNumber, timeout);
             if ((object)response == null)
             {
                 if (traceModule.ctiImplDebugTraceEnabled())
@@ -307,13 +307,13 @@ namespace com.calranex.cti.client.implementation
                 {
                     if ((object)this.monitorWorker != null)
                     {
-                        this.monitorWorker.I();
+                        this.monitorWorker.shutdown();
                     }
                 }
                 catch (global::System.Exception ex)
                 {
                     global::System.Exception failure = global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-                    com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.zt);
+                    com.calranex.cti.util.ThrowableHandler.check(toString(), failure, traceModule.error);
                 }
                 finally
                 {
@@ -350,6 +350,150 @@ namespace com.calranex.cti.client.implementation
             }
 
             return array;
+        }
+
+        /// <summary>The class initialiser: the sequence that numbers providers ("P7-").</summary>
+        internal static void zj()
+        {
+            calledPartyDNInfo = new com.calranex.cti.util.SequenceFactory();
+        }
+
+        /// <summary>Sends a request and waits, up to the request timeout, for its response of the named class.</summary>
+        internal object invoke(com.calranex.cti.protocol.Request request, string responseClassName)
+        {
+            return this.I(this.sendRequest(request), classForName("com.calranex.cti.protocol." + responseClassName));
+        }
+
+        /// <summary>
+        /// Closes the provider at the application's request: the session's token is taken first, so
+        /// its end is not taken for a failure, then the connection and workers are shut down.
+        /// </summary>
+        public virtual void Close()
+        {
+            if (traceModule.ctiImplDebugTraceEnabled())
+            {
+                traceModule.ctiImplDebugTrace(new StringBuffer().append(this).append(" closing").toString());
+            }
+            this.openToken.take();
+            this.PerformShutdown();
+            if (this.providerEvents != null)
+            {
+                this.providerEvents.ProviderClosed(PROVIDERCLOSEREASON.APPLICATIONREQUEST);
+            }
+        }
+
+        public virtual ICCNDevice GetDevice(string str)
+        {
+            if (this.deviceMap == null)
+            {
+                throw new OutOfServiceException();
+            }
+            return this.deviceMap.getDevice(str);
+        }
+
+        /// <summary>
+        /// Acquires a device that is not in the user's control list. The CTI manager then sends its
+        /// lines with control bit 2 set, which sets connect.
+        /// </summary>
+        public virtual ICCNDevice CreateDevice(string str)
+        {
+            this.connect = new com.calranex.cti.util.Condition();
+            this.DeviceRegistered(str);
+            this.connect.waitTrue(this.ProviderDeviceConfigurationChanged);
+            Device device = this.deviceMap.getDevice(str);
+            if (device == null)
+            {
+                throw new CCNException(-1932787711, "Device was not created");
+            }
+            device.I(true);
+            return device;
+        }
+
+        public virtual bool isOnlyCreatedDynamically(string str)
+        {
+            Device device = this.deviceMap.getDevice(str);
+            return device != null && device.isCreatedDynamically() && !device.isControlled();
+        }
+
+        /// <summary>A global call ID for a new call: this provider's CTI ID and the next request number.</summary>
+        public virtual CCNGlobalCallID CreateGlobalCallID()
+        {
+            return new CCNGlobalCallID(this.callManagerID, this.getRequestID());
+        }
+
+        public virtual void setCallbackGuardEnabled(bool flag)
+        {
+            this.callbackGuardEnabled = flag;
+        }
+
+        public virtual bool getCallbackGuardEnabled()
+        {
+            return this.callbackGuardEnabled;
+        }
+
+        public virtual void RegisterFeature(int i)
+        {
+            this.invoke(new com.calranex.cti.protocol.ProviderFeatureRegisterRequest(this.getRequestID(), i), "ProviderFeatureRegisterResponse");
+        }
+
+        public virtual MediaDeviceConfigInfo GetDeviceConfigInfo(string str)
+        {
+            Device device = this.deviceMap.getDevice(str);
+            if (device == null)
+            {
+                throw new CCNException(-1914896382, "Device is not in the provider");
+            }
+            return new MediaDeviceConfigInfo(device.getType(), device.GetLines().size());
+        }
+
+        /// <summary>The DSCP value the CTI manager gave for this application's traffic.</summary>
+        public virtual int getAppDSCPValue()
+        {
+            return this.allowCallMonitoring == null ? 0 : this.allowCallMonitoring.precedenceValue;
+        }
+
+        public virtual bool canAutoPickup()
+        {
+            return this.clear;
+        }
+
+        public virtual java.util.Enumeration EnumerateCalls()
+        {
+            if (this.callMap == null)
+            {
+                throw new OutOfServiceException();
+            }
+            return this.callMap.getCalls();
+        }
+
+        public virtual void unregisterPickupAlert(string str1, string str2)
+        {
+            this.invoke(new com.calranex.cti.protocol.ProviderPickupNotificationUnregisterRequest(this.getRequestID(), str1, str2), "ProviderPickupNotificationUnregisterResponse");
+            this.pendingRequests.removeElement(new CCNPickupGroup(str1, str2));
+        }
+
+        public virtual CCNPickupGroup[] getRegisteredPickupGroups()
+        {
+            CCNPickupGroup[] groups = new CCNPickupGroup[this.pendingRequests.size()];
+            this.pendingRequests.copyInto(groups);
+            return groups;
+        }
+
+        public virtual void callClosed(Call c)
+        {
+            if (traceModule.ctiImplDebugTraceEnabled())
+            {
+                traceModule.ctiImplDebugTrace(new StringBuffer().append(this).append(" call closed ").append(c).toString());
+            }
+        }
+
+        /// <summary>Applies a device's registration, reported after its lines were fetched again.</summary>
+        internal void addDeviceLines(Device device, com.calranex.cti.protocol.DeviceRegisteredEvent e)
+        {
+            device.setRegistrationType(e.registrationType);
+            device.setCtiControl(e.ctiControl);
+            device.C(e.deviceInfo.isRestricted);
+            device.B(true);
         }
 
         /// <summary>
@@ -398,7 +542,7 @@ namespace com.calranex.cti.client.implementation
 
         private com.calranex.cti.util.Token openToken;
 
-        private bool isShutDown;
+        internal bool isShutDown;
 
         private string[] serverAddresses;
 
@@ -414,13 +558,13 @@ namespace com.calranex.cti.client.implementation
 
         private ReceiveThread receiveThread;
 
-        private ac dispatchWorker;
+        private ProviderEventThread dispatchWorker;
 
         private ae heartbeatWorker;
 
-        private ad timerWorker;
+        private HeartbeatReceiveThread timerWorker;
 
-        private aa eventWorker;
+        private DeviceLineUpdateThread eventWorker;
 
         private af monitorWorker;
 
@@ -428,19 +572,19 @@ namespace com.calranex.cti.client.implementation
 
         private com.calranex.cti.protocol.MessageOutputStream outputStream;
 
-        private ICCNProviderEvents providerEvents;
+        internal ICCNProviderEvents providerEvents;
 
-        private DeviceMap deviceMap;
+        internal DeviceMap deviceMap;
 
-        private LineMap lineMap;
+        internal LineMap lineMap;
 
         private ICCNLineEvents lineEvents;
 
         private java.util.Hashtable callTable;
 
-        private CallMap callMap;
+        internal CallMap callMap;
 
-        private int retryCount;
+        internal int retryCount;
 
         private int serverIndex;
 
@@ -480,11 +624,11 @@ namespace com.calranex.cti.client.implementation
 
         private string calledPartyNamePi;
 
-        private string calledPartyPi;
+        internal string calledPartyPi;
 
-        private string calledPartyUnicodeDisplayName;
+        internal string calledPartyUnicodeDisplayName;
 
-        private string callingParty;
+        internal string callingParty;
 
         private string callingPartyDNInfo;
 
@@ -512,7 +656,7 @@ namespace com.calranex.cti.client.implementation
 
         private int requestCount;
 
-        private java.util.Hashtable check;
+        internal java.util.Hashtable check;
 
         private bool clear;
 
@@ -522,7 +666,7 @@ namespace com.calranex.cti.client.implementation
 
         private bool close;
 
-        private bool configuredPorts;
+        internal bool configuredPorts;
 
         private com.calranex.cti.util.Condition connect;
 
@@ -536,13 +680,13 @@ namespace com.calranex.cti.client.implementation
 
         private int heartbeatCount;
 
-        private bool isOpen;
+        internal bool isOpen;
 
         private com.calranex.cti.protocol.ProviderGetAllDevicesAndLinesCompletedEvent createSocket;
 
         private ah ctiDebugTrace;
 
-        private com.calranex.cti.util.ArrayList ctiDebugTraceEnabled;
+        internal com.calranex.cti.util.ArrayList ctiDebugTraceEnabled;
 
         private bool ctiImplDebug;
 
@@ -550,7 +694,7 @@ namespace com.calranex.cti.client.implementation
 
         private int ctiImplDebugTraceEnabled;
 
-        private bool currentThread;
+        internal bool currentThread;
 
         private bool daysUntilPasswordExpiry;
 
@@ -576,13 +720,13 @@ namespace com.calranex.cti.client.implementation
 
         private int deviceControlFlagBitMask;
 
-        private bool deviceEMLoginStatusChangeNotify;
+        internal bool deviceEMLoginStatusChangeNotify;
 
         private bool ProviderCallPickupAlert;
 
         private com.calranex.cti.util.SequenceFactory ProviderClosed;
 
-        private long ProviderDeviceConfigurationChanged;
+        internal long ProviderDeviceConfigurationChanged;
 
         private long ProviderDeviceConfigurationChanged_V2;
 
@@ -590,12 +734,44 @@ namespace com.calranex.cti.client.implementation
 
         private string ProviderInService;
 
-        private string ProviderOpenCompleted;
+        internal string ProviderOpenCompleted;
 
         private int ProviderOutOfService;
 
         private int ProviderPickupNotificationRegistrationClosedEvent;
 
         private int ReOpen;
+
+        private string serverName;
+
+        private string currentServerAddress;
+
+        private int mbInService;
+
+        private string threadNamePrefix;
+
+        private string threadName;
+
+        private string clientInfo;
+
+        private int openOptions;
+
+        private int serverHeartbeatInterval;
+
+        private int clientHeartbeatInterval;
+
+        private int providerCapabilityMask;
+
+        private int allDevicesRequestId;
+
+        private bool openCancelled;
+
+        internal bool periodicWakeupEnabled;
+
+        internal long periodicWakeupInterval;
+
+        internal bool queueStatsEnabled;
+
+        internal bool callbackGuardEnabled;
     }
 }

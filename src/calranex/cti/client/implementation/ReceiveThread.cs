@@ -33,7 +33,7 @@ namespace com.calranex.cti.client.implementation
 			// The token lets only the first caller run shutdown; later calls return at once.
 			if (shutdownToken.take())
 			{
-				provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(": shutting down").toString());
+				provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(": shutting down").toString());
 				running = false;
 				try
 				{
@@ -47,7 +47,7 @@ namespace com.calranex.cti.client.implementation
 						// Exceptions with no Java mapping are rethrown, not traced.
 						throw;
 					}
-					provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(":").append(x).toString());
+					provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(":").append(x).toString());
 				}
 				finally
 				{
@@ -57,21 +57,21 @@ namespace com.calranex.cti.client.implementation
 				// the end directly instead.
 				if (!equals(java.lang.Thread.currentThread()))
 				{
-					provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(": waiting for exit").toString());
+					provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(": waiting for exit").toString());
 					try
 					{
 						join();
 					}
 					catch (java.lang.InterruptedException x2)
 					{
-						provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(":").append(x2).toString());
+						provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(":").append(x2).toString());
 					}
 				}
 				else
 				{
 					notifyDemise();
 				}
-				provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(": finished shutting down").toString());
+				provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(": finished shutting down").toString());
 			}
 		}
 		
@@ -107,7 +107,7 @@ namespace com.calranex.cti.client.implementation
 			// Both run and shutdown may reach here; the token keeps sessionEnded to a single call.
 			if (demiseToken.take())
 			{
-				provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(": notifying handler of demise").toString());
+				provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(": notifying handler of demise").toString());
 				handler.sessionEnded(this);
 			}
 		}
@@ -115,7 +115,7 @@ namespace com.calranex.cti.client.implementation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void run()
 		{
-			provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(getName()).append(" starting up...").toString());
+			provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(getName()).append(" starting up...").toString());
 			handler.sessionStarted(this);
 			try
 			{
@@ -129,7 +129,7 @@ namespace com.calranex.cti.client.implementation
 					{
 						// An unknown message ID is skipped and reading goes on; any other
 						// exception ends the loop.
-						provider.zf.ctiDebugTrace(new java.lang.StringBuffer().append(this).append(": ignoring unknown message ID ").append(x.getMessageID()).toString());
+						provider.traceModule.ctiDebugTrace(new java.lang.StringBuffer().append(this).append(": ignoring unknown message ID ").append(x.getMessageID()).toString());
 					}
 				}
 			}
@@ -137,14 +137,14 @@ namespace com.calranex.cti.client.implementation
 			{
 				System.Exception x = ByteCodeHelper.MapException<System.Exception>(e, ByteCodeHelper.MapFlags.None);
 				// Checked before tracing; what check does with x is defined elsewhere.
-				ThrowableHandler.check(toString(), x, provider.zf.zt);
+				ThrowableHandler.check(toString(), x, provider.traceModule.error);
 				if (closing)
 				{
-					provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(getName()).append(": stream closed").toString());
+					provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(getName()).append(": stream closed").toString());
 				}
 				else
 				{
-					provider.zf.ctiImplDebugTrace(new java.lang.StringBuffer().append(getName()).append(": caught ").append(x).toString());
+					provider.traceModule.ctiImplDebugTrace(new java.lang.StringBuffer().append(getName()).append(": caught ").append(x).toString());
 				}
 			}
 			finally
@@ -152,7 +152,7 @@ namespace com.calranex.cti.client.implementation
 				inputStream = null;
 				running = false;
 			}
-			provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(getName()).append(": exiting").toString());
+			provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(getName()).append(": exiting").toString());
 			notifyDemise();
 		}
 	}

@@ -24,7 +24,7 @@ namespace com.calranex.cti.client.implementation
 
 			// A reply with no entry, either never registered or already removed after a wait, is
 			// only traced and dropped.
-			FilterableResponseTable_PendingResponse pendingResponse = (FilterableResponseTable_PendingResponse)rspTable.get(key);
+			PendingResponse pendingResponse = (PendingResponse)rspTable.get(key);
 			if (pendingResponse == null)
 			{
 				if (trace.isEnabled())
@@ -32,12 +32,12 @@ namespace com.calranex.cti.client.implementation
 					trace.println($"ResponseTable: received unexpected response sequenceNumber #{response.sequenceNumber}");
 				}
 			}
-			else if (pendingResponse.waiting)
+			else if (pendingResponse.debug)
 			{
 				// The response is stored before the signal is set so a woken waiter reads it, not
 				// null.
 				pendingResponse.response = response;
-				pendingResponse.signal.@set();
+				pendingResponse.condition.@set();
 			}
 			else
 			{
@@ -75,7 +75,7 @@ namespace com.calranex.cti.client.implementation
 						Integer integer = (Integer)enumeration.nextElement();
 
 
-						FilterableResponseTable_PendingResponse pendingResponse = (FilterableResponseTable_PendingResponse)this.rspTable.get(integer);
+						PendingResponse pendingResponse = (PendingResponse)this.rspTable.get(integer);
 						// Entries that already hold a reply are left so their waiter reads the
 						// real response.
 						if (pendingResponse.response == null)
@@ -97,14 +97,14 @@ namespace com.calranex.cti.client.implementation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void expectResponse(int seqnum)
 		{
-			rspTable.put(new Integer(seqnum), new FilterableResponseTable_PendingResponse(this, true, trace));
+			rspTable.put(new Integer(seqnum), new PendingResponse(this, true, trace));
 		}
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void ignoreResponse(int seqnum)
 		{
-			rspTable.put(new Integer(seqnum), new FilterableResponseTable_PendingResponse(this, false, trace));
+			rspTable.put(new Integer(seqnum), new PendingResponse(this, false, trace));
 		}
 
 
@@ -114,17 +114,17 @@ namespace com.calranex.cti.client.implementation
 			Integer key = new Integer(seqnum);
 			try
 			{
-				FilterableResponseTable_PendingResponse pendingResponse = (FilterableResponseTable_PendingResponse)this.rspTable.get(key);
+				PendingResponse pendingResponse = (PendingResponse)this.rspTable.get(key);
 
 				// A timeout of -1 waits with no limit; otherwise a timed-out wait returns the
 				// response as it stands, which may be null.
 				if (timeout == -1)
 				{
-					pendingResponse.signal.waitTrue();
+					pendingResponse.condition.waitTrue();
 				}
 				else
 				{
-					pendingResponse.signal.waitTrue(timeout);
+					pendingResponse.condition.waitTrue(timeout);
 				}
 				return pendingResponse.response;
 			}

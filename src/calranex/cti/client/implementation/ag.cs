@@ -28,7 +28,7 @@ namespace com.calranex.cti.client.implementation
 
 		public sealed override string toString()
 		{
-			return new StringBuffer().append(this.provider).append(" ").append(Provider.O(this.provider)).toString();
+			return new StringBuffer().append(this.provider).append(" ").append(this.threadName).toString();
 		}
 
 		public sealed override void run()
@@ -37,13 +37,13 @@ namespace com.calranex.cti.client.implementation
 			{
 				if (this.device != null)
 				{
-					if (this.provider.zf.miscDebugTraceEnabled())
+					if (this.provider.traceModule.miscDebugTraceEnabled())
 					{
-						this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" ").append(this.device.getName()).append(": ResetActiveRDThread starting up").toString());
+						this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" ").append(this.device.getName()).append(": ResetActiveRDThread starting up").toString());
 					}
 					// The flag stays set for the whole attempt and is cleared in finally, even on
 					// failure or a null device.
-					Provider.C(this.provider, true);
+					this.provider.currentThread = true;
 					try
 					{
 						this.device.setActiveRemoteDestination(this.destination, true);
@@ -51,27 +51,27 @@ namespace com.calranex.cti.client.implementation
 					catch (CCNException ex)
 					{
 						int i = ex.getHResult();
-						if (this.provider.zf.protocolDebugTraceEnabled())
+						if (this.provider.traceModule.protocolDebugTraceEnabled())
 						{
-							this.provider.zf.protocolDebugTrace(new StringBuffer().append(this).append(" ").append(this.device.getName()).append(": ResetActiveRDThread: Error in resetting active RD (").append(this.destination).append("):").append(i).toString());
+							this.provider.traceModule.protocolDebugTrace(new StringBuffer().append(this).append(" ").append(this.device.getName()).append(": ResetActiveRDThread: Error in resetting active RD (").append(this.destination).append("):").append(i).toString());
 						}
 					}
 				}
 				else
 				{
-					if (this.provider.zf.protocolDebugTraceEnabled())
+					if (this.provider.traceModule.protocolDebugTraceEnabled())
 					{
-						this.provider.zf.protocolDebugTrace(new StringBuffer().append(this).append(": ResetActiveRDThread: ERROR!! dev is NULL?!").toString());
+						this.provider.traceModule.protocolDebugTrace(new StringBuffer().append(this).append(": ResetActiveRDThread: ERROR!! dev is NULL?!").toString());
 					}
 				}
 			}
 			finally
 			{
-				if (this.device != null && this.provider.zf.miscDebugTraceEnabled())
+				if (this.device != null && this.provider.traceModule.miscDebugTraceEnabled())
 				{
-					this.provider.zf.miscDebugTrace(new StringBuffer().append(this).append(" ").append(this.device.getName()).append(": ResetActiveRDThread exiting").toString());
+					this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" ").append(this.device.getName()).append(": ResetActiveRDThread exiting").toString());
 				}
-				Provider.C(this.provider, false);
+				this.provider.currentThread = false;
 			}
 		}
 	}

@@ -34,12 +34,16 @@ namespace com.calranex.cti.client.implementation {
         
         private readonly Provider provider;
         
+        internal ProviderEventThread(Provider provider) :
+                base(new java.lang.StringBuffer().append(provider).append(" EventThread").toString(), provider.traceModule.error, provider.traceModule.miscDebug) {
+            this.provider = provider;
+        }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected internal override sealed bool initialize() {
-            this.setPeriodicWakeupEnabled(Provider.I(provider));
-            this.setPeriodicWakeupInterval(Provider.Z(provider));
-            this.setCollectStatistics(Provider.C(provider));
+            this.setPeriodicWakeupEnabled(provider.periodicWakeupEnabled);
+            this.setPeriodicWakeupInterval(provider.periodicWakeupInterval);
+            this.setCollectStatistics(provider.queueStatsEnabled);
             // Queue statistics are reported every 100 units of the message thread's interval.
             this.setStatisticsReportingInterval(100);
             this.setBatchMessages(true);
@@ -48,21 +52,21 @@ namespace com.calranex.cti.client.implementation {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected internal override sealed void statisticsGathered(int a) {
-            if (this.provider.zf.ctiImplDebugTraceEnabled()) {
-                this.provider.zf.ctiImplDebugTrace(new java.lang.StringBuffer().append(this).append(" event queue statistics:").append(" max queue depth: ").append(a).toString());
+            if (this.provider.traceModule.ctiImplDebugTraceEnabled()) {
+                this.provider.traceModule.ctiImplDebugTrace(new java.lang.StringBuffer().append(this).append(" event queue statistics:").append(" max queue depth: ").append(a).toString());
             }
             // A warning alarm is raised when the peak depth reaches the threshold, not only when
             // it exceeds it.
-            if (a >= Provider.B(this.provider)) {
-                this.provider.zf.sendWarningAlarm(Provider.D(this.provider), Provider.F(this.provider), new java.lang.StringBuffer().append("max queue depth: ").append(a).toString());
+            if (a >= this.provider.ProviderAuthenticationInfoEvent) {
+                this.provider.traceModule.sendWarningAlarm(this.provider.calledPartyUnicodeDisplayName, this.provider.callingParty, new java.lang.StringBuffer().append("max queue depth: ").append(a).toString());
             }
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected internal override sealed void messageReceived(object a) {
             if (a is com.calranex.cti.protocol.Event) {
-                if (this.provider.zf.ctiImplDebugTraceEnabled()) {
-                    this.provider.zf.ctiImplDebugTrace(new java.lang.StringBuffer().append(this).append(" handling event ").append(((com.calranex.cti.protocol.Event)a).toShortString()).toString());
+                if (this.provider.traceModule.ctiImplDebugTraceEnabled()) {
+                    this.provider.traceModule.ctiImplDebugTrace(new java.lang.StringBuffer().append(this).append(" handling event ").append(((com.calranex.cti.protocol.Event)a).toShortString()).toString());
                 }
             }
             // Call events are matched before line events, so a type that is both goes to its call.
@@ -73,7 +77,7 @@ namespace com.calranex.cti.client.implementation {
                 if (c != null) {
                     // When Provider.J is set, handler exceptions are logged and swallowed so the
                     // queue keeps running. Otherwise they propagate to the message thread.
-                    if (Provider.J(this.provider)) {
+                    if (this.provider.callbackGuardEnabled) {
                         try {
                             c.I(b);
                         }catch (System.Exception e) {
@@ -85,8 +89,8 @@ namespace com.calranex.cti.client.implementation {
                     }
                 }
                 else {
-                    if (this.provider.zf.ctiImplDebugTraceEnabled()) {
-                        this.provider.zf.ctiImplDebugTrace(new java.lang.StringBuffer().append(this).append(" invalid call handle : (").append(b.callCallManagerID).append("/").append(b.callLegID).append(")").toString());
+                    if (this.provider.traceModule.ctiImplDebugTraceEnabled()) {
+                        this.provider.traceModule.ctiImplDebugTrace(new java.lang.StringBuffer().append(this).append(" invalid call handle : (").append(b.callCallManagerID).append("/").append(b.callLegID).append(")").toString());
                     }
                 }
             }
@@ -99,24 +103,24 @@ namespace com.calranex.cti.client.implementation {
                     if (d.lineCallManagerID == 0 && d.lineID == 0) {
                         if (a is com.calranex.cti.protocol.NewCallEvent) {
                             com.calranex.cti.protocol.NewCallEvent e = (com.calranex.cti.protocol.NewCallEvent)a;
-                            if (this.provider.zf.ctiDebugTraceEnabled()) {
-                                this.provider.zf.ctiDebugTrace(new java.lang.StringBuffer().append(this).append(" closing unused call-tag call leg [").append(e.callCallManagerID).append("/").append(e.callLegID).append("]").toString());
+                            if (this.provider.traceModule.ctiDebugTraceEnabled()) {
+                                this.provider.traceModule.ctiDebugTrace(new java.lang.StringBuffer().append(this).append(" closing unused call-tag call leg [").append(e.callCallManagerID).append("/").append(e.callLegID).append("]").toString());
                             }
                             try {
-                                this.provider.Z(new com.calranex.cti.protocol.CallCloseRequest(this.provider.I(), 0, 0, e.callCallManagerID, e.callLegID));
+                                this.provider.Z(new com.calranex.cti.protocol.CallCloseRequest(this.provider.getRequestID(), 0, 0, e.callCallManagerID, e.callLegID));
                             }catch (System.Exception f) {
-                                com.calranex.cti.util.ThrowableHandler.check(this.toString(), f, this.provider.zf.zt);
-                                if (this.provider.zf.ctiDebugTraceEnabled()) {
-                                    this.provider.zf.ctiDebugTrace(new java.lang.StringBuffer().append(this).append(" caught exception closing unused call-tag call leg [").append(e.callCallManagerID).append("/").append(e.callLegID).append("]: ").append(f).toString());
+                                com.calranex.cti.util.ThrowableHandler.check(this.toString(), f, this.provider.traceModule.error);
+                                if (this.provider.traceModule.ctiDebugTraceEnabled()) {
+                                    this.provider.traceModule.ctiDebugTrace(new java.lang.StringBuffer().append(this).append(" caught exception closing unused call-tag call leg [").append(e.callCallManagerID).append("/").append(e.callLegID).append("]: ").append(f).toString());
                                 }
                             }
                         }
                     }
                     else {
                         // Events for unknown line handles are dropped and only traced.
-                        Line g = Provider.S(this.provider).I(new LineHandle(d.lineCallManagerID, d.lineID));
+                        Line g = this.provider.lineMap.getLine(new LineHandle(d.lineCallManagerID, d.lineID));
                         if (g != null) {
-                            if (Provider.J(this.provider)) {
+                            if (this.provider.callbackGuardEnabled) {
                                 try {
                                     g.I(d);
                                 }catch (System.Exception h) {
@@ -128,8 +132,8 @@ namespace com.calranex.cti.client.implementation {
                             }
                         }
                         else {
-                            if (this.provider.zf.ctiDebugTraceEnabled()) {
-                                this.provider.zf.ctiDebugTrace(new java.lang.StringBuffer().append(this).append(" invalid line handle: (").append(d.lineCallManagerID).append("/").append(d.lineID).append(")").toString());
+                            if (this.provider.traceModule.ctiDebugTraceEnabled()) {
+                                this.provider.traceModule.ctiDebugTrace(new java.lang.StringBuffer().append(this).append(" invalid line handle: (").append(d.lineCallManagerID).append("/").append(d.lineID).append(")").toString());
                             }
                         }
                     }
@@ -138,9 +142,9 @@ namespace com.calranex.cti.client.implementation {
                     if (a is com.calranex.cti.protocol.DeviceEvent) {
                         com.calranex.cti.protocol.DeviceEvent i = (com.calranex.cti.protocol.DeviceEvent)a;
                         // Events for unknown device handles are dropped and only traced.
-                        Device j = Provider.A(this.provider).I(new DeviceHandle(i.deviceCallManagerID, i.deviceID));
+                        Device j = this.provider.deviceMap.getDevice(new DeviceHandle(i.deviceCallManagerID, i.deviceID));
                         if (j != null) {
-                            if (Provider.J(this.provider)) {
+                            if (this.provider.callbackGuardEnabled) {
                                 try {
                                     j.I(i);
                                 }catch (System.Exception k) {
@@ -152,8 +156,8 @@ namespace com.calranex.cti.client.implementation {
                             }
                         }
                         else {
-                            if (this.provider.zf.ctiDebugTraceEnabled()) {
-                                this.provider.zf.ctiDebugTrace(new java.lang.StringBuffer().append(this).append(" invalid device handle: (").append(i.deviceCallManagerID).append("/").append(i.deviceID).append(")").toString());
+                            if (this.provider.traceModule.ctiDebugTraceEnabled()) {
+                                this.provider.traceModule.ctiDebugTrace(new java.lang.StringBuffer().append(this).append(" invalid device handle: (").append(i.deviceCallManagerID).append("/").append(i.deviceID).append(")").toString());
                             }
                         }
                     }
@@ -161,15 +165,15 @@ namespace com.calranex.cti.client.implementation {
                         // Event types matching none of these branches are ignored.
                         if (a is com.calranex.cti.protocol.ProviderEvent) {
                             com.calranex.cti.protocol.ProviderEvent l = (com.calranex.cti.protocol.ProviderEvent)a;
-                            if (Provider.J(this.provider)) {
+                            if (this.provider.callbackGuardEnabled) {
                                 try {
-                                    this.provider.I(l);
+                                    this.provider.HandleEvent(l);
                                 }catch (System.Exception m) {
                                     this.provider.logApplicationException(m);
                                 }
                             }
                             else {
-                                this.provider.I(l);
+                                this.provider.HandleEvent(l);
                             }
                         }
                     }
@@ -216,8 +220,8 @@ namespace com.calranex.cti.client.implementation {
             // through to the final trace.
             if (this.shutdownToken.take()) {
                 if (this.running) {
-                    if (this.provider.zf.miscDebugTraceEnabled()) {
-                        this.provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" shutting down").toString());
+                    if (this.provider.traceModule.miscDebugTraceEnabled()) {
+                        this.provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" shutting down").toString());
                     }
                     this.running = false;
                     // Wakes the waiting run loop so it sees running == false without waiting out
@@ -226,21 +230,21 @@ namespace com.calranex.cti.client.implementation {
                     // A thread that joins itself never returns, so shutdown from the heartbeat
                     // thread skips the join.
                     if (!this.equals(java.lang.Thread.currentThread())) {
-                        if (this.provider.zf.miscDebugTraceEnabled()) {
-                            this.provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" waiting for exit").toString());
+                        if (this.provider.traceModule.miscDebugTraceEnabled()) {
+                            this.provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" waiting for exit").toString());
                         }
                         try {
                             this.join();
                         }catch (java.lang.InterruptedException b) {
-                            if (this.provider.zf.miscDebugTraceEnabled()) {
-                                this.provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append("Interrupted Exception").append((object)b).toString());
+                            if (this.provider.traceModule.miscDebugTraceEnabled()) {
+                                this.provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append("Interrupted Exception").append((object)b).toString());
                             }
                         }
                     }
                 }
             }
-            if (this.provider.zf.miscDebugTraceEnabled()) {
-                this.provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" finished shutting down").toString());
+            if (this.provider.traceModule.miscDebugTraceEnabled()) {
+                this.provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" finished shutting down").toString());
             }
         }
         
@@ -270,8 +274,8 @@ namespace com.calranex.cti.client.implementation {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void resetWakeupTimer() {
             this.wakeupCondition.@set();
-            if (this.provider.zf.miscDebugTraceEnabled()) {
-                this.provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" wait condition reset").toString());
+            if (this.provider.traceModule.miscDebugTraceEnabled()) {
+                this.provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" wait condition reset").toString());
             }
         }
         
@@ -290,8 +294,8 @@ namespace com.calranex.cti.client.implementation {
                     b = 500000;
                 }
             }
-            if (this.provider.zf.miscDebugTraceEnabled()) {
-                this.provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" starting up").toString());
+            if (this.provider.traceModule.miscDebugTraceEnabled()) {
+                this.provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" starting up").toString());
             }
             bool c = false;
             try {
@@ -311,8 +315,8 @@ namespace com.calranex.cti.client.implementation {
                         }
                     }
                 }
-                if (this.provider.zf.miscDebugTraceEnabled()) {
-                    this.provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" server heartbeat or message not received for ").append(b).append(" mili-second").toString());
+                if (this.provider.traceModule.miscDebugTraceEnabled()) {
+                    this.provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" server heartbeat or message not received for ").append(b).append(" mili-second").toString());
                 }
                 // This is reached on both loop exits, whether from shutdown or from a silent
                 // interval.
@@ -322,13 +326,13 @@ namespace com.calranex.cti.client.implementation {
                 // The "exiting" trace appears here only when sessionEnded threw. Otherwise it is
                 // written after the try block, so it is logged once either way.
                 if (!c) {
-                    if (this.provider.zf.miscDebugTraceEnabled()) {
-                        this.provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" exiting").toString());
+                    if (this.provider.traceModule.miscDebugTraceEnabled()) {
+                        this.provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" exiting").toString());
                     }
                 }
             }
-            if (this.provider.zf.miscDebugTraceEnabled()) {
-                this.provider.zf.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" exiting").toString());
+            if (this.provider.traceModule.miscDebugTraceEnabled()) {
+                this.provider.traceModule.miscDebugTrace(new java.lang.StringBuffer().append(this).append(" exiting").toString());
             }
         }
     }
