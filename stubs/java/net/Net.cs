@@ -183,13 +183,14 @@ namespace java.net
 		public io.InputStream getInputStream()
 		{
 			if (socket == null) throw new SocketException("Socket is not connected");
-			return input ?? (input = new io.NativeInputStream(new NetworkStream(socket, false)));
+			// As in Java, closing either stream of a socket closes the socket.
+			return input ?? (input = new io.NativeInputStream(new NetworkStream(socket, true)));
 		}
 
 		public io.OutputStream getOutputStream()
 		{
 			if (socket == null) throw new SocketException("Socket is not connected");
-			return output ?? (output = new io.NativeOutputStream(new NetworkStream(socket, false)));
+			return output ?? (output = new io.NativeOutputStream(new NetworkStream(socket, true)));
 		}
 
 		public void setTcpNoDelay(bool on) { if (socket != null) socket.NoDelay = on; }

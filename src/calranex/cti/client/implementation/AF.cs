@@ -171,11 +171,13 @@ namespace com.calranex.cti.client.implementation
 							if (this.provider.retryCount <= this.maxRetries || 0 == this.maxRetries)
 							{
 								this.provider.configuredPorts = true;
+								this.provider.retryCount++;
 								this.provider.tryOpen();
 								if (this.provider.isOpen)
 								{
 									// Stop retrying once the provider reports open. Otherwise the
 									// loop calls tryOpen again at once.
+									this.provider.retryCount = 0;
 									this.stopRetrying();
 								}
 							}

@@ -358,6 +358,7 @@ namespace com.calranex.cti.client.implementation
             "com.calranex.cti.client.CCNException"})]
         public Provider(CTITraceModule ctitm)
         {
+            shutdownToken = new Token();
             openToken = new Token();
             ProviderClosed = new SequenceFactory();
             ProviderOpenCompleted = null;
