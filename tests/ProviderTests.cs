@@ -31,7 +31,7 @@ namespace Calranex.Tests
 			}
 			lock (calls)
 			{
-				calls.Add(invocation.Method.Name + "(" + string.Join(", ", invocation.Arguments.Select(a => a is UnicodeString u ? u.unicodedisplayName : a?.ToString() ?? "null")) + ")");
+				calls.Add(invocation.Method.Name + "(" + string.Join(", ", invocation.Arguments.Select(a => a is UnicodeString u ? u.unicodedisplayName : a is ICCNCallInfo ? "info" : a?.ToString() ?? "null")) + ")");
 				Monitor.PulseAll(calls);
 			}
 		}
@@ -41,18 +41,20 @@ namespace Calranex.Tests
 			get { lock (calls) return calls.ToArray(); }
 		}
 
-		/// <summary>The first callback named name, waiting up to 10 s for it.</summary>
-		internal string WaitFor(string name)
+		/// <summary>The first callback named name (or starting with name, when it has a parenthesis), waiting up to 10 s for it.</summary>
+		internal string WaitFor(string name) => WaitFor(c => c.StartsWith(name.Contains("(") ? name : name + "("), name);
+
+		internal string WaitFor(Func<string, bool> match, string what)
 		{
 			DateTime end = DateTime.Now.AddSeconds(10);
 			lock (calls)
 			{
 				while (true)
 				{
-					string found = calls.FirstOrDefault(c => c.StartsWith(name.Contains("(") ? name : name + "("));
+					string found = calls.FirstOrDefault(match);
 					if (found != null) return found;
 					TimeSpan left = end - DateTime.Now;
-					if (left <= TimeSpan.Zero) throw new Xunit.Sdk.XunitException("no " + name + " in: " + string.Join("; ", calls));
+					if (left <= TimeSpan.Zero) throw new Xunit.Sdk.XunitException("no " + what + " in: " + string.Join("; ", calls));
 					Monitor.Wait(calls, left);
 				}
 			}
@@ -92,22 +94,22 @@ namespace Calranex.Tests
 
 	/// <summary>A provider on the stand-in CTI manager, which listens on the provider's port 2748.</summary>
 	[Collection("CTI manager")]
-	public class ProviderTests : IDisposable
+	public abstract class CtiManagerTest : IDisposable
 	{
-		private readonly string folder = Path.Combine(Path.GetTempPath(), "cti-" + Guid.NewGuid().ToString("N"));
-		private readonly CtiManagerServer server;
-		private CCNProvider provider;
+		protected readonly string folder = Path.Combine(Path.GetTempPath(), "cti-" + Guid.NewGuid().ToString("N"));
+		protected readonly CtiManagerServer server;
+		protected CCNProvider provider;
 
-		public ProviderTests()
+		protected CtiManagerTest(string devices)
 		{
 			Directory.CreateDirectory(folder);
 			File.WriteAllText(Path.Combine(folder, "users.txt"), "# login password\nalice secret\n");
-			File.WriteAllText(Path.Combine(folder, "devices.txt"), "# name type lines\nSEP000000000001 7 1001:Internal 1002\nSEP000000000002 7 2001:Internal\n");
+			File.WriteAllText(Path.Combine(folder, "devices.txt"), devices);
 			server = NewServer();
 			server.start();
 		}
 
-		private CtiManagerServer NewServer() => new CtiManagerServer(Path.Combine(folder, "users.txt"), Path.Combine(folder, "devices.txt"), 2748);
+		protected CtiManagerServer NewServer() => new CtiManagerServer(Path.Combine(folder, "users.txt"), Path.Combine(folder, "devices.txt"), 2748);
 
 		public void Dispose()
 		{
@@ -116,7 +118,7 @@ namespace Calranex.Tests
 			Directory.Delete(folder, true);
 		}
 
-		private CCNProvider NewProvider(string servers, string password, int retryAttempts = 0)
+		protected CCNProvider NewProvider(string servers, string password, int retryAttempts = 0)
 		{
 			provider = new CCNProvider(new CTITraceModule("TEST", null, null, new TestProperties { retryAttempts = retryAttempts }));
 			provider.setServerName(servers);
@@ -125,12 +127,19 @@ namespace Calranex.Tests
 			return provider;
 		}
 
-		private static string[] Names(java.util.Enumeration enumeration)
+		protected static string[] Names(java.util.Enumeration enumeration)
 		{
 			var names = new List<string>();
 			while (enumeration.hasMoreElements()) names.Add(enumeration.nextElement().ToString());
 			names.Sort();
 			return names.ToArray();
+		}
+	}
+
+	public class ProviderTests : CtiManagerTest
+	{
+		public ProviderTests() : base("# name type lines\nSEP000000000001 7 1001:Internal 1002\nSEP000000000002 7 2001:Internal\n")
+		{
 		}
 
 		[Fact]
@@ -185,7 +194,7 @@ namespace Calranex.Tests
 			first.Close();
 			second.Close();
 			Assert.False(first.isOpen() || line1.isOpen());
-			Assert.Equal(-1932787613, Assert.ThrowsAny<CCNException>(() => line1.Close()).getHResult());
+			Assert.Equal(-1932787599, Assert.ThrowsAny<CCNException>(() => line1.Close()).getHResult());
 
 			provider.Close();
 			Assert.Equal("ProviderClosed(3)", events.WaitFor("ProviderClosed"));

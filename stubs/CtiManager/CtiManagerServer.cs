@@ -1,12 +1,14 @@
 // Stand-in for the CTI manager, the server that the provider (src/calranex/cti/client/implementation)
 // connects to on port 2748. It speaks the framing and messages of com.calranex.cti.protocol,
 // checks each login against a users file, serves the devices and lines of a devices file, answers
-// the provider's open sequence and the opening and closing of devices and lines, and sends
-// heartbeats. Start it with `mono bin/CtiManager.exe USERS DEVICES [PORT]`; tests start it
-// in-process. README.md gives the two file formats.
+// the provider's open sequence and the opening and closing of devices and lines, sends
+// heartbeats, and keeps the calls between the lines (Calls.cs). Start it with
+// `mono bin/CtiManager.exe USERS DEVICES [PORT]`; tests start it in-process. README.md gives the
+// two file formats.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -20,16 +22,26 @@ namespace CtiManager
 		internal string name;
 		internal int type;
 		internal int id;
+		internal bool dnd;
 		internal readonly List<LineEntry> lines = new List<LineEntry>();
+		internal readonly List<Session> openedBy = new List<Session>();
 	}
 
-	/// <summary>A line of the devices file; id is its handle when a provider opens it.</summary>
+	/// <summary>
+	/// A line of the devices file; id is its handle when a provider opens it. It keeps its forward-all
+	/// destination and message waiting lamp as the provider sets them.
+	/// </summary>
 	internal sealed class LineEntry
 	{
 		internal DeviceEntry device;
 		internal string dn;
 		internal string partition;
+		internal string pickupGroup;
+		internal int instance;
 		internal int id;
+		internal string forwardAll;
+		internal int messageWaitingLamp = 1;
+		internal readonly List<Session> openedBy = new List<Session>();
 	}
 
 	public sealed class CtiManagerServer
@@ -39,13 +51,17 @@ namespace CtiManager
 
 		// Failure results: the first is the one the provider maps to a failed login.
 		internal const int LOGIN_FAILED = -1932787616;
-		internal const int NOT_LOGGED_IN = -1932787617;
-		internal const int UNKNOWN_DEVICE = -1932787614;
-		internal const int UNKNOWN_LINE = -1932787613;
-		internal const int UNSUPPORTED = -1932787609;
+		internal const int PROVIDER_NOT_OPEN = -1932787615;
+		internal const int CANNOT_OPEN_DEVICE = -1932787647;
+		internal const int DEVICE_NOT_OPEN = -1932787686;
+		internal const int UNDEFINED_LINE = -1932787707;
+		internal const int INVALID_LINE_HANDLE = -1932787599;
+		internal const int UNRECOGNIZABLE_PDU = -1932787631;
 
 		private readonly Dictionary<string, string> users = new Dictionary<string, string>();
 		internal readonly List<DeviceEntry> devices = new List<DeviceEntry>();
+		internal readonly List<string> parkDNs = new List<string>();
+		internal readonly CallTable calls;
 		private readonly int port;
 		private readonly List<Session> sessions = new List<Session>();
 		private TcpListener listener;
@@ -54,6 +70,7 @@ namespace CtiManager
 		public CtiManagerServer(string usersFile, string devicesFile, int port)
 		{
 			this.port = port;
+			calls = new CallTable(this);
 			foreach (string[] fields in records(usersFile))
 			{
 				users[fields[0]] = fields.Length > 1 ? fields[1] : "";
@@ -61,15 +78,24 @@ namespace CtiManager
 			int lineId = 0;
 			foreach (string[] fields in records(devicesFile))
 			{
+				if (fields[0] == "park")
+				{
+					parkDNs.AddRange(fields.Skip(1));
+					continue;
+				}
 				var device = new DeviceEntry { name = fields[0], type = int.Parse(fields[1]), id = devices.Count + 1 };
 				for (int i = 2; i < fields.Length; i++)
 				{
-					int colon = fields[i].IndexOf(':');
+					// DN[:PARTITION][/PICKUPGROUP]
+					string[] dnAndGroup = fields[i].Split('/');
+					string[] dnAndPartition = dnAndGroup[0].Split(':');
 					device.lines.Add(new LineEntry
 					{
 						device = device,
-						dn = colon < 0 ? fields[i] : fields[i].Substring(0, colon),
-						partition = colon < 0 ? "" : fields[i].Substring(colon + 1),
+						dn = dnAndPartition[0],
+						partition = dnAndPartition.Length > 1 ? dnAndPartition[1] : "",
+						pickupGroup = dnAndGroup.Length > 1 ? dnAndGroup[1] : null,
+						instance = i - 1,
 						id = ++lineId
 					});
 				}
@@ -162,6 +188,45 @@ namespace CtiManager
 			return devices.Find(d => string.Equals(d.name, name, StringComparison.OrdinalIgnoreCase));
 		}
 
+		internal LineEntry line(int id)
+		{
+			return devices.SelectMany(d => d.lines).FirstOrDefault(l => l.id == id);
+		}
+
+		/// <summary>The line a number reaches: the first line with that directory number.</summary>
+		internal LineEntry lineByDN(string dn)
+		{
+			return devices.SelectMany(d => d.lines).FirstOrDefault(l => l.dn == dn);
+		}
+
+		/// <summary>Sends an event to every provider that has the line open.</summary>
+		internal void toLine(LineEntry line, Event e)
+		{
+			Session[] sessions;
+			lock (line.openedBy)
+			{
+				sessions = line.openedBy.ToArray();
+			}
+			foreach (Session session in sessions)
+			{
+				session.sendEvent(e);
+			}
+		}
+
+		/// <summary>Sends an event to every provider that has the device open.</summary>
+		internal void toDevice(DeviceEntry device, Event e)
+		{
+			Session[] sessions;
+			lock (device.openedBy)
+			{
+				sessions = device.openedBy.ToArray();
+			}
+			foreach (Session session in sessions)
+			{
+				session.sendEvent(e);
+			}
+		}
+
 		public static int Main(string[] args)
 		{
 			if (args.Length < 2)
@@ -184,8 +249,8 @@ namespace CtiManager
 		private readonly TcpClient client;
 		private readonly MessageInputStream input;
 		private readonly MessageOutputStream output;
-		private readonly HashSet<int> openDevices = new HashSet<int>();
-		private readonly HashSet<int> openLines = new HashSet<int>();
+		private readonly List<DeviceEntry> openDevices = new List<DeviceEntry>();
+		private readonly List<LineEntry> openLines = new List<LineEntry>();
 		private string login;
 		private Timer heartbeat;
 		private int ending;
@@ -227,6 +292,7 @@ namespace CtiManager
 			end();
 		}
 
+		/// <summary>Ends the session: its devices and lines close, the connection closes.</summary>
 		internal void end()
 		{
 			if (Interlocked.Exchange(ref ending, 1) == 1)
@@ -234,11 +300,25 @@ namespace CtiManager
 				return;
 			}
 			heartbeat?.Dispose();
+			lock (openDevices)
+			{
+				foreach (DeviceEntry device in openDevices.ToArray())
+				{
+					close(device);
+				}
+			}
+			lock (openLines)
+			{
+				foreach (LineEntry line in openLines.ToArray())
+				{
+					close(line);
+				}
+			}
 			client.Close();
 			server.ended(this);
 		}
 
-		private void send(Message message)
+		internal void send(Message message)
 		{
 			lock (output)
 			{
@@ -247,14 +327,67 @@ namespace CtiManager
 			}
 		}
 
-		private void fail(Request request, int result, string description)
+		/// <summary>Sends an event; a provider that went away just misses it.</summary>
+		internal void sendEvent(Event e)
+		{
+			try
+			{
+				send(e);
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		internal void fail(Request request, int result, string description)
 		{
 			send(new FailureResponse(request.sequenceNumber, result, description));
 		}
 
-		private static T answer<T>(Request request) where T : Response, new()
+		internal static T answer<T>(Request request) where T : Response, new()
 		{
 			return new T { sequenceNumber = request.sequenceNumber };
+		}
+
+		/// <summary>The line this provider opened under the handle id, or null.</summary>
+		internal LineEntry openLine(int id)
+		{
+			lock (openLines)
+			{
+				return openLines.Find(l => l.id == id);
+			}
+		}
+
+		private DeviceEntry openDevice(int id)
+		{
+			lock (openDevices)
+			{
+				return openDevices.Find(d => d.id == id);
+			}
+		}
+
+		private void close(DeviceEntry device)
+		{
+			lock (openDevices)
+			{
+				openDevices.Remove(device);
+			}
+			lock (device.openedBy)
+			{
+				device.openedBy.Remove(this);
+			}
+		}
+
+		private void close(LineEntry line)
+		{
+			lock (openLines)
+			{
+				openLines.Remove(line);
+			}
+			lock (line.openedBy)
+			{
+				line.openedBy.Remove(this);
+			}
 		}
 
 		private void handle(Request request)
@@ -265,7 +398,7 @@ namespace CtiManager
 			}
 			else if (login == null)
 			{
-				fail(request, CtiManagerServer.NOT_LOGGED_IN, "The provider is not open");
+				fail(request, CtiManagerServer.PROVIDER_NOT_OPEN, "The provider is not open");
 			}
 			else if (request is ProviderGetCapabilitiesRequest)
 			{
@@ -293,7 +426,7 @@ namespace CtiManager
 				DeviceEntry device = server.device(single.deviceName);
 				if (device == null)
 				{
-					fail(request, CtiManagerServer.UNKNOWN_DEVICE, "No device " + single.deviceName);
+					fail(request, CtiManagerServer.CANNOT_OPEN_DEVICE, "No device " + single.deviceName);
 					return;
 				}
 				send(answer<ProviderGetSingleDeviceAndLinesResponse>(request));
@@ -305,33 +438,44 @@ namespace CtiManager
 				DeviceEntry device = server.device(deviceOpen.deviceName);
 				if (device == null)
 				{
-					fail(request, CtiManagerServer.UNKNOWN_DEVICE, "No device " + deviceOpen.deviceName);
+					fail(request, CtiManagerServer.CANNOT_OPEN_DEVICE, "No device " + deviceOpen.deviceName);
 					return;
 				}
 				lock (openDevices)
 				{
-					openDevices.Add(device.id);
+					openDevices.Add(device);
+				}
+				lock (device.openedBy)
+				{
+					device.openedBy.Add(this);
 				}
 				var response = answer<DeviceOpenResponse>(request);
 				response.deviceCallManagerID = CtiManagerServer.NODE;
 				response.deviceID = device.id;
 				send(response);
-				send(new DeviceInServiceEvent { deviceCallManagerID = CtiManagerServer.NODE, deviceID = device.id, locale = 1 });
+				send(new DeviceInServiceEvent { deviceCallManagerID = CtiManagerServer.NODE, deviceID = device.id, locale = 1, dndStatus = device.dnd });
 			}
-			else if (request is DeviceCloseRequest deviceClose)
+			else if (request is DeviceRequest deviceRequest)
 			{
-				bool wasOpen;
-				lock (openDevices)
+				DeviceEntry device = openDevice(deviceRequest.deviceID);
+				if (device == null)
 				{
-					wasOpen = openDevices.Remove(deviceClose.deviceID);
+					fail(request, CtiManagerServer.DEVICE_NOT_OPEN, "Device " + deviceRequest.deviceID + " is not open");
 				}
-				if (wasOpen)
+				else if (request is DeviceCloseRequest)
 				{
+					close(device);
 					send(answer<DeviceCloseResponse>(request));
+				}
+				else if (request is DeviceSetDNDRequest dnd)
+				{
+					device.dnd = dnd.dndStatus;
+					send(answer<DeviceSetDNDResponse>(request));
+					server.toDevice(device, new DeviceDNDChangedEvent { deviceCallManagerID = CtiManagerServer.NODE, deviceID = device.id, dndStatus = device.dnd });
 				}
 				else
 				{
-					fail(request, CtiManagerServer.UNKNOWN_DEVICE, "Device " + deviceClose.deviceID + " is not open");
+					unsupported(request);
 				}
 			}
 			else if (request is LineOpenRequest lineOpen)
@@ -340,12 +484,16 @@ namespace CtiManager
 				LineEntry line = device?.lines.Find(l => l.dn == lineOpen.lineName && l.partition == (lineOpen.partition ?? ""));
 				if (line == null)
 				{
-					fail(request, CtiManagerServer.UNKNOWN_LINE, "No line " + lineOpen.lineName + ":" + lineOpen.partition + " on " + lineOpen.deviceName);
+					fail(request, CtiManagerServer.UNDEFINED_LINE, "No line " + lineOpen.lineName + ":" + lineOpen.partition + " on " + lineOpen.deviceName);
 					return;
 				}
 				lock (openLines)
 				{
-					openLines.Add(line.id);
+					openLines.Add(line);
+				}
+				lock (line.openedBy)
+				{
+					line.openedBy.Add(this);
 				}
 				var response = answer<LineOpenResponse>(request);
 				response.lineCallManagerID = CtiManagerServer.NODE;
@@ -355,24 +503,24 @@ namespace CtiManager
 			}
 			else if (request is LineCloseRequest lineClose)
 			{
-				bool wasOpen;
-				lock (openLines)
+				LineEntry line = openLine(lineClose.lineID);
+				if (line == null)
 				{
-					wasOpen = openLines.Remove(lineClose.lineID);
+					fail(request, CtiManagerServer.INVALID_LINE_HANDLE, "Line " + lineClose.lineID + " is not open");
+					return;
 				}
-				if (wasOpen)
-				{
-					send(answer<LineCloseResponse>(request));
-				}
-				else
-				{
-					fail(request, CtiManagerServer.UNKNOWN_LINE, "Line " + lineClose.lineID + " is not open");
-				}
+				close(line);
+				send(answer<LineCloseResponse>(request));
 			}
-			else
+			else if (!server.calls.handle(this, request))
 			{
-				fail(request, CtiManagerServer.UNSUPPORTED, "The CTI manager stand-in does not handle " + request.GetType().Name);
+				unsupported(request);
 			}
+		}
+
+		private void unsupported(Request request)
+		{
+			fail(request, CtiManagerServer.UNRECOGNIZABLE_PDU, "The CTI manager stand-in does not handle " + request.GetType().Name);
 		}
 
 		/// <summary>
@@ -422,7 +570,7 @@ namespace CtiManager
 			for (int i = 0; i < lines.Length; i++)
 			{
 				LineEntry line = device.lines[i];
-				lines[i] = new LineInfo { name = line.dn, partition = line.partition, instance = i + 1, displayName = line.dn, asciiLabel = line.dn, maxCalls = 4, busyTrigger = 2 };
+				lines[i] = new LineInfo { name = line.dn, partition = line.partition, instance = line.instance, displayName = line.dn, asciiLabel = line.dn, maxCalls = 4, busyTrigger = 2, pickupGroupNumber = line.pickupGroup };
 			}
 			return new DeviceLineInfoEvent
 			{

@@ -469,4 +469,23 @@ namespace com.calranex.cti.protocol
 
 	[global::IKVM.Attributes.SourceFile("CTQF")]
 	public class CallCloseResponse : Response { }
+
+	/// <summary>The call is ringing at its line.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallRingEvent : CallEvent { }
+
+	/// <summary>A DTMF digit came from the far end of the call.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallDTMFEvent : CallEvent
+	{
+		public int digit;
+	}
+
+	/// <summary>The digits that PlayDTMF asked for have been sent.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallPlayDTMFCompleteEvent : CallEvent
+	{
+		public int result;
+		public int digitCount;
+	}
 }

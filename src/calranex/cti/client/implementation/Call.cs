@@ -147,6 +147,28 @@ namespace com.calranex.cti.client.implementation
 					events.CallPresentEvent(this);
 				}
 			}
+			else if (callEvent is CallRingEvent)
+			{
+				if (events != null && events.getRingEnabled())
+				{
+					events.Ring(this);
+				}
+			}
+			else if (callEvent is CallDTMFEvent)
+			{
+				if (events != null && events.getDTMFEnabled())
+				{
+					events.DTMF(this, ((CallDTMFEvent)callEvent).digit);
+				}
+			}
+			else if (callEvent is CallPlayDTMFCompleteEvent)
+			{
+				CallPlayDTMFCompleteEvent e = (CallPlayDTMFCompleteEvent)callEvent;
+				if (events != null)
+				{
+					events.PlayDTMFComplete(this, e.result, e.digitCount);
+				}
+			}
 			else if (callEvent is GlobalCallHandleChangedEvent)
 			{
 				GlobalCallHandleChangedEvent e = (GlobalCallHandleChangedEvent)callEvent;

@@ -103,7 +103,7 @@ namespace com.calranex.cti.client.implementation
 			DeviceHandle current = handle;
 			if (current == null)
 			{
-				throw new CCNException(-1932787614, "Device is not open");
+				throw new CCNException(-1932787686, "Device is not open");
 			}
 			return current;
 		}

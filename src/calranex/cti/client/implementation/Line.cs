@@ -64,7 +64,7 @@ namespace com.calranex.cti.client.implementation
 			LineHandle current = handle;
 			if (current == null)
 			{
-				throw new CCNException(-1932787613, "Line is not open");
+				throw new CCNException(-1932787599, "Line is not open");
 			}
 			return current;
 		}
