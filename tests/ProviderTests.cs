@@ -127,11 +127,11 @@ namespace Calranex.Tests
 			return provider;
 		}
 
-		protected static string[] Names(java.util.Enumeration enumeration)
+		internal static string[] Names(java.util.Enumeration enumeration)
 		{
 			var names = new List<string>();
 			while (enumeration.hasMoreElements()) names.Add(enumeration.nextElement().ToString());
-			names.Sort();
+			names.Sort(StringComparer.Ordinal);
 			return names.ToArray();
 		}
 	}

@@ -10,6 +10,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
 using System.Net.Sockets;
 using System.Threading;
 using com.calranex.cti.protocol;
@@ -65,6 +68,9 @@ namespace CtiManager
 		private readonly int port;
 		private readonly List<Session> sessions = new List<Session>();
 		private TcpListener listener;
+		private TcpListener tlsListener;
+		private X509Certificate2 tlsCertificate;
+		private Org.BouncyCastle.X509.X509Certificate tlsIssuer;
 		private int providerCount;
 
 		public CtiManagerServer(string usersFile, string devicesFile, int port)
@@ -120,13 +126,52 @@ namespace CtiManager
 		{
 			listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();
-			new Thread(accept) { IsBackground = true, Name = "CtiManager accept" }.Start();
+			new Thread(() => accept(listener, null)) { IsBackground = true, Name = "CtiManager accept" }.Start();
+		}
+
+		/// <summary>
+		/// Also listens for TLS on tlsPort, with the certificate and key of a PKCS#12 file whose
+		/// chain holds its issuer; a provider must show a certificate of that issuer.
+		/// </summary>
+		public void startTls(string pkcs12File, string password, int tlsPort)
+		{
+			var store = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
+			using (FileStream file = File.OpenRead(pkcs12File))
+			{
+				store.Load(file, password.ToCharArray());
+			}
+			Org.BouncyCastle.Pkcs.X509CertificateEntry[] chain = store.GetCertificateChain(store.Aliases.First(a => store.IsKeyEntry(a)));
+			tlsIssuer = chain[chain.Length - 1].Certificate;
+			tlsCertificate = new X509Certificate2(File.ReadAllBytes(pkcs12File), password, X509KeyStorageFlags.Exportable);
+			tlsListener = new TcpListener(IPAddress.Loopback, tlsPort);
+			tlsListener.Start();
+			new Thread(() => accept(tlsListener, tlsCertificate)) { IsBackground = true, Name = "CtiManager accept TLS" }.Start();
+		}
+
+		/// <summary>Whether the provider's certificate was issued by the issuer of the stand-in's own.</summary>
+		private bool issuedByOurIssuer(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
+		{
+			if (certificate == null)
+			{
+				return false;
+			}
+			var parser = new Org.BouncyCastle.X509.X509CertificateParser();
+			try
+			{
+				parser.ReadCertificate(certificate.GetRawCertData()).Verify(tlsIssuer.GetPublicKey());
+				return true;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
 		}
 
 		/// <summary>Stops listening and ends every session, as a CTI manager that goes down does.</summary>
 		public void stop()
 		{
 			listener.Stop();
+			tlsListener?.Stop();
 			lock (sessions)
 			{
 				foreach (Session session in sessions.ToArray())
@@ -136,18 +181,37 @@ namespace CtiManager
 			}
 		}
 
-		private void accept()
+		private void accept(TcpListener from, X509Certificate2 certificate)
 		{
 			try
 			{
 				while (true)
 				{
-					var session = new Session(this, listener.AcceptTcpClient());
-					lock (sessions)
+					TcpClient client = from.AcceptTcpClient();
+					new Thread(() =>
 					{
-						sessions.Add(session);
-					}
-					new Thread(session.run) { IsBackground = true, Name = "CtiManager session" }.Start();
+						Stream stream = client.GetStream();
+						if (certificate != null)
+						{
+							var ssl = new SslStream(stream, false, issuedByOurIssuer);
+							try
+							{
+								ssl.AuthenticateAsServer(certificate, true, SslProtocols.Tls12 | SslProtocols.Tls11 | SslProtocols.Tls, false);
+							}
+							catch (Exception)
+							{
+								client.Close();
+								return;
+							}
+							stream = ssl;
+						}
+						var session = new Session(this, client, stream);
+						lock (sessions)
+						{
+							sessions.Add(session);
+						}
+						session.run();
+					}) { IsBackground = true, Name = "CtiManager session" }.Start();
 				}
 			}
 			catch (SocketException)
@@ -231,12 +295,18 @@ namespace CtiManager
 		{
 			if (args.Length < 2)
 			{
-				Console.WriteLine("usage: CtiManager USERS DEVICES [PORT]");
+				Console.WriteLine("usage: CtiManager USERS DEVICES [PORT [PKCS12 PASSWORD]]");
 				return 1;
 			}
 			int port = args.Length > 2 ? int.Parse(args[2]) : 2748;
-			new CtiManagerServer(args[0], args[1], port).start();
+			var server = new CtiManagerServer(args[0], args[1], port);
+			server.start();
 			Console.WriteLine("CTI manager stand-in listening on 127.0.0.1:" + port);
+			if (args.Length > 4)
+			{
+				server.startTls(args[3], args[4], port + 1);
+				Console.WriteLine("and for TLS on 127.0.0.1:" + (port + 1) + " with the certificate of " + args[3]);
+			}
 			Thread.Sleep(Timeout.Infinite);
 			return 0;
 		}
@@ -255,13 +325,13 @@ namespace CtiManager
 		private Timer heartbeat;
 		private int ending;
 
-		internal Session(CtiManagerServer server, TcpClient client)
+		internal Session(CtiManagerServer server, TcpClient client, Stream stream)
 		{
 			this.server = server;
 			this.client = client;
 			client.NoDelay = true;
-			input = new MessageInputStream(new java.io.NativeInputStream(client.GetStream()));
-			output = new MessageOutputStream(new java.io.NativeOutputStream(client.GetStream()));
+			input = new MessageInputStream(new java.io.NativeInputStream(stream));
+			output = new MessageOutputStream(new java.io.NativeOutputStream(stream));
 		}
 
 		internal void run()

@@ -101,17 +101,34 @@ namespace java.net
 	public class DatagramPacket : lang.Object
 	{
 		internal readonly byte[] buf;
-		internal readonly int length;
-		internal readonly InetAddress address;
-		internal readonly int port;
+		internal int length;
+		// What a receive may fill, as Java's bufLength: length shrinks to each datagram's size,
+		// this stays, so the packet can be received into again.
+		internal readonly int bufLength;
+		internal InetAddress address;
+		internal int port;
 
 		public DatagramPacket(byte[] buf, int length, InetAddress address, int port)
 		{
 			this.buf = buf;
 			this.length = length;
+			this.bufLength = length;
 			this.address = address;
 			this.port = port;
 		}
+
+		/// <summary>A packet to receive into: up to length bytes of buf.</summary>
+		public DatagramPacket(byte[] buf, int length)
+			: this(buf, length, null, -1)
+		{
+			if (buf == null) throw new lang.NullPointerException("null buffer");
+			if (length < 0 || length > buf.Length) throw new lang.IllegalArgumentException("illegal length");
+		}
+
+		public byte[] getData() => buf;
+		public int getLength() => length;
+		public InetAddress getAddress() => address;
+		public int getPort() => port;
 	}
 
 	public class DatagramSocket : lang.Object
@@ -136,12 +153,44 @@ namespace java.net
 			catch (global::System.ObjectDisposedException) { throw new SocketException("Socket is closed"); }
 		}
 
+		/// <summary>
+		/// Waits for one datagram and puts it in p, setting its length, address and port. A datagram
+		/// longer than the packet's buffer is cut short, as in Java; when the timeout set by
+		/// setSoTimeout passes first, SocketTimeoutException.
+		/// </summary>
+		public void receive(DatagramPacket p)
+		{
+			byte[] data = new byte[65536];
+			EndPoint from = new IPEndPoint(IPAddress.Any, 0);
+			int n;
+			try { n = socket.ReceiveFrom(data, 0, data.Length, SocketFlags.None, ref from); }
+			catch (global::System.Net.Sockets.SocketException e) when (e.SocketErrorCode == SocketError.TimedOut || e.SocketErrorCode == SocketError.WouldBlock)
+			{
+				throw new SocketTimeoutException("Receive timed out");
+			}
+			catch (global::System.Net.Sockets.SocketException e) { throw new SocketException(e.Message, e); }
+			catch (global::System.ObjectDisposedException) { throw new SocketException("Socket closed"); }
+			int length = global::System.Math.Min(n, p.bufLength);
+			global::System.Array.Copy(data, 0, p.buf, 0, length);
+			p.length = length;
+			p.address = new InetAddress(((IPEndPoint)from).Address, null);
+			p.port = ((IPEndPoint)from).Port;
+		}
+
+		/// <summary>How long receive waits, in milliseconds; 0 waits for ever.</summary>
+		public void setSoTimeout(int timeout)
+		{
+			if (timeout < 0) throw new lang.IllegalArgumentException("timeout < 0");
+			try { socket.ReceiveTimeout = timeout; }
+			catch (global::System.ObjectDisposedException) { throw new SocketException("Socket is closed"); }
+		}
+
 		public void close() => socket.Close();
 	}
 
 	public class Socket : lang.Object
 	{
-		private global::System.Net.Sockets.Socket socket;
+		internal global::System.Net.Sockets.Socket socket;
 		private io.InputStream input;
 		private io.OutputStream output;
 
@@ -151,7 +200,7 @@ namespace java.net
 
 		internal Socket(global::System.Net.Sockets.Socket accepted) { socket = accepted; }
 
-		public void connect(InetSocketAddress endpoint, int timeout)
+		public virtual void connect(InetSocketAddress endpoint, int timeout)
 		{
 			InetAddress address = endpoint.Resolve();
 			var s = new global::System.Net.Sockets.Socket(address.address.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
@@ -180,14 +229,14 @@ namespace java.net
 			socket = s;
 		}
 
-		public io.InputStream getInputStream()
+		public virtual io.InputStream getInputStream()
 		{
 			if (socket == null) throw new SocketException("Socket is not connected");
 			// As in Java, closing either stream of a socket closes the socket.
 			return input ?? (input = new io.NativeInputStream(new NetworkStream(socket, true)));
 		}
 
-		public io.OutputStream getOutputStream()
+		public virtual io.OutputStream getOutputStream()
 		{
 			if (socket == null) throw new SocketException("Socket is not connected");
 			return output ?? (output = new io.NativeOutputStream(new NetworkStream(socket, true)));

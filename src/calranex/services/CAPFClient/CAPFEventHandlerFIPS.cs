@@ -116,10 +116,6 @@ namespace com.calranex.services.CAPFClient
 				CAPFClientMgr.OUT.errorTrace(new java.lang.StringBuffer().append(this).append(".keyGenerationEv:  caught exception ").append(ex3).toString());
 				CAPFClientMgr.OUT.logException(ex3);
 			}
-			finally
-			{
-				throw new java.lang.NoClassDefFoundError("com.rsa.jsafe.provider.SensitiveData");
-			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void encryptionEv(object obj, int i, byte[] barr)
@@ -130,20 +126,19 @@ namespace com.calranex.services.CAPFClient
 			}
 			this.capfServer = (CAPFServerIntFIPS)obj;
 			SecureRandom secureRandom = null;
-			byte[] array = new byte[barr.Length];
 
 			try
 			{
 				string text = "FIPS186PRNG";
 				string text2 = "JsafeJCE";
 				int num = 1024;
-				string text3 = "SHA22WithRSA";
+				string text3 = "SHA224withRSA";
 				secureRandom = SecureRandom.getInstance(text, text2);
 				byte[] seed = secureRandom.generateSeed(num);
 				secureRandom.setSeed(seed);
 				Signature instance = Signature.getInstance(text3, text2);
 				instance.initSign(this.keyPair.getPrivate());
-				instance.update(array, 0, array.Length);
+				instance.update(barr, 0, barr.Length);
 				byte[] array2 = instance.sign();
 				if (CAPFClientMgr.OUT.capfDebugTraceEnabled())
 				{
@@ -164,10 +159,6 @@ namespace com.calranex.services.CAPFClient
 				CAPFClientMgr.OUT.errorTrace(new java.lang.StringBuffer().append(this).append(".encryptionEv  caught exception ").append(ex3).toString());
 				CAPFClientMgr.OUT.logException(ex3);
 			}
-			finally
-			{
-				throw new java.lang.NoClassDefFoundError("com.rsa.jsafe.provider.SensitiveData");
-			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void decryptionEv(object obj, int i, byte[] barr)
@@ -182,7 +173,7 @@ namespace com.calranex.services.CAPFClient
 			try
 			{
 				string text = "JsafeJCE";
-				string text2 = "SHA22WithRSA";
+				string text2 = "RSA/ECB/PKCS1Padding";
 				bytes = barr;
 				Cipher instance = Cipher.getInstance(text2, text);
 				// Mode 2 is Cipher.DECRYPT_MODE, and it uses the private key from the last key
@@ -212,10 +203,6 @@ namespace com.calranex.services.CAPFClient
 				Exception ex3 = ex2;
 				CAPFClientMgr.OUT.errorTrace(new java.lang.StringBuffer().append(this).append(".decryptionEv  caught exception ").append(ex3).toString());
 				CAPFClientMgr.OUT.logException(ex3);
-			}
-			finally
-			{
-				throw new java.lang.NoClassDefFoundError("com.rsa.jsafe.provider.SensitiveData");
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -273,10 +260,6 @@ namespace com.calranex.services.CAPFClient
 				Exception ex3 = ex2;
 				CAPFClientMgr.OUT.errorTrace(new java.lang.StringBuffer().append(this).append(".storeCertEv  caught exception ").append(ex3).toString());
 				CAPFClientMgr.OUT.logException(ex3);
-			}
-			finally
-			{
-				throw new java.lang.NoClassDefFoundError("com.rsa.jsafe.provider.SensitiveData");
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -10,7 +10,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 	/// a CAPF application needs to invoke to install/upgrade/delete/query
 	/// certificates on the client.
 	/// </summary>
-	public sealed class CAPFClientMgrImpl : MessageHandler, CAPFClientMgr, CAPFServerInt
+	public sealed class CAPFClientMgrImpl : java.lang.Object, MessageHandler, CAPFClientMgr, CAPFClient, CAPFServerInt
 	{
 		/// <summary> Creates the manager that reports server events to the given listener.</summary>
 		public CAPFClientMgrImpl(CAPFServerEv capfse)
@@ -209,7 +209,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 				ssl.setEnabledCipherSuites(sArry);
 				
 				CAPFCondition capfHandShake = new CAPFCondition();
-				HandShakeThread hsThread = new HandShakeThread(this, ssl, capfHandShake);
+				TLSHandshakeThread hsThread = new TLSHandshakeThread(this, ssl, capfHandShake);
 				hsThread.start();
 				
 				CAPFClientMgr.OUT.capfDebugTrace((System.Object) this + ".connect : going to wait for handShake completion");
@@ -220,7 +220,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 				}
 				else
 				{
-					hsThread.shutdownHandShakeThread();
+					hsThread.shutdown();
 					//I18N:ImplementationLogAndTrace
 					CAPFClientMgr.OUT.errorTrace((System.Object) this + ".connect : CAPF Server not responding handShake Timeout  occurred ");
 					throw new java.lang.RuntimeException(" CAPF Server not responding, handShake Timeout occurred");
@@ -228,7 +228,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 				
 				if (CAPFClientMgr.OUT.capfDebugTraceEnabled())
 					CAPFClientMgr.OUT.capfDebugTrace((System.Object) this + ".connect : successfully connected to CAPF");
-				inboundThread = new CAPFInboundQueueThread(this, inboundQueue);
+				inboundThread = new CAPFEventHandlerThread(this, inboundQueue);
 				receiveThread = new CAPFReceiveThread(new CAPFMessageInputStream(ssl.getInputStream()), this);
 				
 				capfMessage = new CAPFMessageOutputStream(ssl.getOutputStream());
@@ -308,7 +308,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 					
 					CAPFClientMgr.OUT.errorTrace((System.Object) this + ".sesssionEnded :  caught exception " + s);
 					CAPFClientMgr.OUT.logException(s);
-					ThrowableHandler.check(this.ToString(), s, CAPFClientMgr.OUT.capfTrace);
+					com.calranex.cti.util.ThrowableHandler.check(this.ToString(), s, CAPFClientMgr.OUT.capfDebug);
 					receiveThread = null;
 				}
 				finally
@@ -331,7 +331,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 					
 					CAPFClientMgr.OUT.errorTrace((System.Object) this + ".sesssionEnded :  caught exception " + e);
 					CAPFClientMgr.OUT.logException(e);
-					ThrowableHandler.check(this.ToString(), e, CAPFClientMgr.OUT.capfTrace);
+					com.calranex.cti.util.ThrowableHandler.check(this.ToString(), e, CAPFClientMgr.OUT.capfDebug);
 				}
 				finally
 				{
@@ -886,7 +886,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 		private javax.net.ssl.SSLSocket ssl = null;
 		private CAPFReceiveThread receiveThread;
 		
-		private CAPFInboundQueueThread inboundThread;
+		private CAPFEventHandlerThread inboundThread;
 		private CAPFMessageOutputStream capfMessage;
 		private CAPFCondition capfEvent;
 		/// <summary> Queue to handle events from the Inbound Responses and Events</summary>

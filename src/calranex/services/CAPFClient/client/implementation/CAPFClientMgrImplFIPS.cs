@@ -176,7 +176,7 @@ namespace com.calranex.services.CAPFClient.client.implementation {
                         CAPFClientMgr.OUT.capfDebugTrace(new java.lang.StringBuffer().append(this).append(".connect : successfully completed handShake ").toString());
                     }
                 } else {
-                    handShaker.I();
+                    handShaker.shutdown();
                     CAPFClientMgr.OUT.errorTrace(new java.lang.StringBuffer().append(this).append(".connect : CAPF Server not responding handShake Timeout  occurred ").toString());
                     throw new global::java.lang.RuntimeException(" CAPF Server not responding, handShake Timeout occurred");
                 }
@@ -215,7 +215,7 @@ namespace com.calranex.services.CAPFClient.client.implementation {
             }
             if (sessionToken.take()) {
                 if (receiveThread != null) {
-                    receiveThread.I();
+                    receiveThread.interruptMe();
                 }
                 try {
                     messageOutputStream.close();
@@ -234,24 +234,24 @@ namespace com.calranex.services.CAPFClient.client.implementation {
                 try {
                     CAPFClientMgr.OUT.capfDebugTrace(new java.lang.StringBuffer().append(this).append(".sessionEnded : ").append(java.lang.Thread.currentThread().getName()).append(" shuting down receive thread ").toString());
                     if (receiveThread != null)
-                        receiveThread.Z();
+                        receiveThread.shutdown();
                 } catch (global::System.Exception __e) {
                     global::System.Exception e = ByteCodeHelper.MapException<global::System.Exception>(__e, ByteCodeHelper.MapFlags.None);
                     CAPFClientMgr.OUT.errorTrace(new java.lang.StringBuffer().append(this).append(".sesssionEnded :  caught exception ").append(e).toString());
                     CAPFClientMgr.OUT.logException(e);
-                    com.calranex.services.CAPFClient.util.ThrowableHandler.check(base.toString(), e, CAPFClientMgr.OUT.dbp);
+                    com.calranex.cti.util.ThrowableHandler.check(base.toString(), e, CAPFClientMgr.OUT.capfDebug);
                 } finally {
                     receiveThread = null;
                 }
 
                 try {
                     if (queueThread != null)
-                        queueThread.I();
+                        queueThread.shutdown();
                 } catch (global::System.Exception __e) {
                     global::System.Exception e = ByteCodeHelper.MapException<global::System.Exception>(__e, ByteCodeHelper.MapFlags.None);
                     CAPFClientMgr.OUT.errorTrace(new java.lang.StringBuffer().append(this).append(".sesssionEnded :  caught exception ").append(e).toString());
                     CAPFClientMgr.OUT.logException(e);
-                    com.calranex.services.CAPFClient.util.ThrowableHandler.check(base.toString(), e, CAPFClientMgr.OUT.dbp);
+                    com.calranex.cti.util.ThrowableHandler.check(base.toString(), e, CAPFClientMgr.OUT.capfDebug);
                 } finally {
                     queueThread = null;
                 }

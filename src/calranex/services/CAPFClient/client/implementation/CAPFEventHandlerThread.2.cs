@@ -13,7 +13,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
     /// clears the running flag.
     /// </summary>
     [SourceFile("CTQF")]
-    sealed class CAPFEventHandlerThread : java.lang.Thread
+    sealed class bq : java.lang.Thread
     {
         #region Fields
         
@@ -34,7 +34,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
         #region Constructors
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal CAPFEventHandlerThread(CAPFClientMgrImplFIPS manager, CAPFMessageQueue queue)
+        internal bq(CAPFClientMgrImplFIPS manager, CAPFMessageQueue queue)
         {
             this.clientManager = manager;
             this.shutdownToken = new CAPFToken();

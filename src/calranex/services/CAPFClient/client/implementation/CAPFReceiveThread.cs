@@ -37,6 +37,13 @@ namespace com.calranex.services.CAPFClient.client.implementation
 		{
 			streamClosed = true;
 		}
+
+		/// <summary>Marks the read failure that closing the stream brings as expected, and interrupts the thread.</summary>
+		internal void interruptMe()
+		{
+			setStreamClosed();
+			interrupt();
+		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void  shutdown()
@@ -162,7 +169,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 			catch (System.Exception ex)
 			{
 				System.Exception t = IKVM.Runtime.ByteCodeHelper.MapException<System.Exception>(ex, IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-				com.calranex.services.CAPFClient.util.ThrowableHandler.check(this.toString(), t, CAPFClientMgr.OUT.capfDebug);
+				com.calranex.cti.util.ThrowableHandler.check(this.toString(), t, CAPFClientMgr.OUT.capfDebug);
 				// After setStreamClosed a failing read is expected, so only a short line is
 				// logged, without the stack trace.
 				if (streamClosed)

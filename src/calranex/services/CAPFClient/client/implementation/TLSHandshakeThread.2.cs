@@ -13,7 +13,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
     /// condition, whether the handshake succeeded or failed.
     /// </summary>
     [SourceFile("CTQF")]
-    sealed class TLSHandshakeThread : java.lang.Thread
+    sealed class br : java.lang.Thread
     {
         #region Fields
         
@@ -34,7 +34,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
         #region Constructors
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal TLSHandshakeThread(CAPFClientMgrImplFIPS manager, SSLSocket socket, CAPFCondition condition)
+        internal br(CAPFClientMgrImplFIPS manager, SSLSocket socket, CAPFCondition condition)
         {
             this.clientManager = manager;
             running = true;

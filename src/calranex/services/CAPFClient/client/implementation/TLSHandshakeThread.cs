@@ -68,7 +68,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 					// handshakeDone is never set.
 					if ((object)mapped == null)
 						throw;
-					CAPFClientMgr.OUT.errorTrace(new java.lang.StringBuffer().append((Object)this).append(".run : Caught Exception : ").append((Object)mapped).toString());
+					CAPFClientMgr.OUT.errorTrace(new java.lang.StringBuffer().append((Object)this).append(".run : Caught Exception : ").append((object)mapped).toString());
 					running = false;
 				}
 			}

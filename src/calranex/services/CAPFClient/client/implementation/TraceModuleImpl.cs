@@ -162,7 +162,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void  logException(System.Exception t)
 		{
-			ThrowableHandler.check(java.lang.Object.instancehelper_toString(this), t, errorChannel);
+			com.calranex.cti.util.ThrowableHandler.check(java.lang.Object.instancehelper_toString(this), t, errorChannel);
 			java.io.ByteArrayOutputStream bytes = new java.io.ByteArrayOutputStream();
 			java.io.PrintWriter writer = new java.io.PrintWriter((java.io.OutputStream) bytes);
 			// The stack trace is printed into memory so it can go out through the error channel as

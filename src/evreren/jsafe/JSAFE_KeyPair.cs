@@ -1,0 +1,108 @@
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Math;
+
+namespace com.evreren.jsafe
+{
+	/// <summary>
+	/// An "RSA" key-pair generator (BouncyCastle's RsaKeyPairGenerator): generateInit takes
+	/// { modulus bits, public exponent }, generate makes the pair.
+	/// </summary>
+	public class JSAFE_KeyPair : global::java.lang.Object
+	{
+		// Miller-Rabin certainty of the primes, BouncyCastle's default for RSA.
+		private const int PRIME_CERTAINTY = 100;
+
+		private RsaKeyPairGenerator generator;
+
+		private JSAFE_PublicKey publicKey;
+
+		private JSAFE_PrivateKey privateKey;
+
+		private JSAFE_KeyPair()
+		{
+		}
+
+		/// <summary>A generator of the named algorithm on the named device: only "RSA" on "Java".</summary>
+		[IKVM.Attributes.Throws("com.evreren.jsafe.JSAFE_Exception")]
+		public static JSAFE_KeyPair getInstance(string algorithm, string device)
+		{
+			if (string.CompareOrdinal(algorithm, "RSA") != 0)
+			{
+				throw new global::com.evreren.jsafe.JSAFE_Exception("No such key pair algorithm: " + algorithm);
+			}
+			if (string.CompareOrdinal(device, "Java") != 0)
+			{
+				throw new global::com.evreren.jsafe.JSAFE_Exception("No such device: " + device);
+			}
+			return new JSAFE_KeyPair();
+		}
+
+		/// <summary>
+		/// Sets up generation: keyGenParams is { modulus size in bits, public exponent } (an odd
+		/// exponent of at least 3, kept exactly); parameters is unused (RSA takes none).
+		/// </summary>
+		[IKVM.Attributes.Throws("com.evreren.jsafe.JSAFE_InvalidParameterException")]
+		public void generateInit(JSAFE_Parameters parameters, int[] keyGenParams, JSAFE_SecureRandom random)
+		{
+			if (keyGenParams == null || keyGenParams.Length != 2)
+			{
+				throw new global::com.evreren.jsafe.JSAFE_InvalidParameterException("Expected two parameters: modulus size and public exponent.");
+			}
+			int modulusBits = keyGenParams[0];
+			int exponent = keyGenParams[1];
+			if (modulusBits < 512)
+			{
+				throw new global::com.evreren.jsafe.JSAFE_InvalidParameterException("Modulus size too small: " + modulusBits);
+			}
+			if (exponent < 3 || (exponent & 1) == 0)
+			{
+				throw new global::com.evreren.jsafe.JSAFE_InvalidParameterException("Public exponent must be odd and at least 3: " + exponent);
+			}
+			if (random == null)
+			{
+				throw new global::com.evreren.jsafe.JSAFE_InvalidParameterException("A random object is required.");
+			}
+			generator = new RsaKeyPairGenerator();
+			generator.Init(new RsaKeyGenerationParameters(BigInteger.ValueOf(exponent), random.getSecureRandom(), modulusBits, PRIME_CERTAINTY));
+		}
+
+		/// <summary>Generates the pair that getPublicKey and getPrivateKey then return.</summary>
+		[IKVM.Attributes.Throws("com.evreren.jsafe.JSAFE_InvalidUseException")]
+		public void generate()
+		{
+			if (generator == null)
+			{
+				throw new global::com.evreren.jsafe.JSAFE_InvalidUseException("generateInit was not called.");
+			}
+			AsymmetricCipherKeyPair pair = generator.GenerateKeyPair();
+			publicKey = new JSAFE_PublicKey((RsaKeyParameters)pair.Public);
+			privateKey = new JSAFE_PrivateKey((RsaPrivateCrtKeyParameters)pair.Private);
+		}
+
+		/// <summary>The generated public key, or null before generate.</summary>
+		public JSAFE_PublicKey getPublicKey()
+		{
+			return publicKey;
+		}
+
+		/// <summary>The generated private key, or null before generate.</summary>
+		public JSAFE_PrivateKey getPrivateKey()
+		{
+			return privateKey;
+		}
+
+		/// <summary>Clears the private key's data and drops the pair and the generator.</summary>
+		public void clearSensitiveData()
+		{
+			if (privateKey != null)
+			{
+				privateKey.clearSensitiveData();
+			}
+			privateKey = null;
+			publicKey = null;
+			generator = null;
+		}
+	}
+}
