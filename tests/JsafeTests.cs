@@ -50,10 +50,12 @@ namespace Calranex.Tests
 		[Fact]
 		public void UnknownNamesRaiseJsafeException()
 		{
+			// The parsers take this name, but a digest before the signature isn't run here.
 			Assert.Throws<JSAFE_Exception>(() => JSAFE_Signature.getInstance("SHA1/RSA/PKCS1Block01Pad", "Java"));
 			Assert.Throws<JSAFE_Exception>(() => JSAFE_AsymmetricCipher.getInstance("RSA/OAEP", "Java"));
-			Assert.Throws<JSAFE_Exception>(() => JSAFE_KeyPair.getInstance("DSA", "Java"));
-			Assert.Throws<JSAFE_Exception>(() => JSAFE_SecureRandom.getInstance("MD5Random", "Java"));
+			Assert.Throws<JSAFE_Exception>(() => JSAFE_KeyPair.getInstance("EVREREN", "Java"));
+			Assert.Throws<JSAFE_Exception>(() => JSAFE_SecureRandom.getInstance("SHA256Random", "Java"));
+			Assert.Throws<JSAFE_Exception>(() => JSAFE_SecureRandom.getInstance("SHA1Random", "Native"));
 		}
 	}
 }

@@ -50,8 +50,8 @@ namespace com.evreren.jsafe
 		public const int DEFAULT_HMAC_KEY_BITS = 128;
 		public const int MIN_PRIME_BITS = 101;
 		public const int MAX_PRIME_BITS = 2048;
-		public const int MIN_EVREREN_KEY_BITS = 256;
-		public const int MAX_EVREREN_KEY_BITS = 4096;
+		public const int MIN_RSA_KEY_BITS = 256;
+		public const int MAX_RSA_KEY_BITS = 4096;
 		public const int MIN_DH_KEY_BITS = 256;
 		public const int MAX_DH_KEY_BITS = 2048;
 		public const int MIN_DH_EXPONENT_BITS = 160;

@@ -1,6 +1,5 @@
 using System;
 using ikvm.@internal;
-using ikvm.runtime;
 using IKVM.Attributes;
 using System.Runtime.CompilerServices;
 using java.lang;
@@ -34,11 +33,15 @@ namespace com.evreren.jsafe
 			{
 				case 0:
 				case 1:
-					// Position 1 shares the padding checks with position 0, but the EVREREN check
+					// Position 1 shares the padding checks with position 0, but the RSA check
 					// applies only at position 0.
-					if (num == 0 && array[num].StartsWith("EVREREN", StringComparison.Ordinal) == num2)
+					if (num == 0 && array[num].StartsWith("RSA", StringComparison.Ordinal) == num2)
 					{
-						return new JA_EVREREN();
+						return new JA_RSA();
+					}
+					if (array[num].StartsWith("PKCS1Block01Pad", StringComparison.Ordinal) == num2)
+					{
+						return new JA_PKCS1Block01Pad();
 					}
 					if (array[num].StartsWith("PKCS1Block02Pad", StringComparison.Ordinal) == num2)
 					{

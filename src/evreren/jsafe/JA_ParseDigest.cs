@@ -1,6 +1,5 @@
 using System;
 using ikvm.@internal;
-using ikvm.runtime;
 using IKVM.Attributes;
 using System.Runtime.CompilerServices;
 using java.lang;

@@ -1,6 +1,5 @@
 using System;
 using ikvm.@internal;
-using ikvm.runtime;
 using IKVM.Attributes;
 using System.Runtime.CompilerServices;
 using java.lang;
@@ -27,9 +26,9 @@ namespace com.evreren.jsafe
 		public object getJavaObject(string[] array, int num, string str, string[] array2)
 		{
 			bool num2 = true;
-			if (array[num].StartsWith("EVREREN", StringComparison.Ordinal) == num2)
+			if (array[num].StartsWith("RSA", StringComparison.Ordinal) == num2)
 			{
-				return new JA_EVRERENKeyPair();
+				return new JA_RSAKeyPair();
 			}
 			if (array[num].StartsWith("DSA", StringComparison.Ordinal) == num2)
 			{

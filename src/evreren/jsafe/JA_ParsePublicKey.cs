@@ -1,6 +1,5 @@
 using System;
 using ikvm.@internal;
-using ikvm.runtime;
 using IKVM.Attributes;
 using System.Runtime.CompilerServices;
 using java.lang;
@@ -19,7 +18,7 @@ namespace com.evreren.jsafe
 		{
 		}
 
-		// The first matching prefix among EVREREN, DSA and DH picks the public key type; no match
+		// The first matching prefix among RSA, DSA and DH picks the public key type; no match
 		// gives null.
 		[LineNumberTable(new byte[] {
 			159, 184, 113, 104, 113, 104, 113, 104
@@ -28,9 +27,9 @@ namespace com.evreren.jsafe
 		public object getJavaObject(string[] array, int num, string str, string[] array2)
 		{
 			bool num2 = true;
-			if (array[num].StartsWith("EVREREN", StringComparison.Ordinal) == num2)
+			if (array[num].StartsWith("RSA", StringComparison.Ordinal) == num2)
 			{
-				return new JA_EVRERENPublicKey();
+				return new JA_RSAPublicKey();
 			}
 			if (array[num].StartsWith("DSA", StringComparison.Ordinal) == num2)
 			{

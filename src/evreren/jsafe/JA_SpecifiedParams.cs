@@ -5,7 +5,7 @@ namespace com.evreren.jsafe {
         "com.evreren.jsafe.JA_OAEPParameterSource",
         "java.lang.Cloneable",
         "java.io.Serializable"})]
-internal sealed class JA_SpecifiedParams : global::java.lang.Object, global::com.evreren.jsafe.JA_OAEPParameterSource, java.lang.Cloneable.__Interface, java.io.Serializable.__Interface, global::System.Runtime.Serialization.ISerializable {
+internal sealed class JA_SpecifiedParams : global::java.lang.Object, global::com.evreren.jsafe.JA_OAEPParameterSource, java.lang.Cloneable.__Interface, java.io.Serializable.__Interface {
     
     private byte[] @params;
     
@@ -72,7 +72,7 @@ internal sealed class JA_SpecifiedParams : global::java.lang.Object, global::com
             "java.lang.CloneNotSupportedException"})]
     [IKVM.Attributes.LineNumberTableAttribute(new byte[] {
             72, 166, 104, 150})]
-    public override object clone() {
+    public object clone() {
         global::com.evreren.jsafe.JA_SpecifiedParams copy = new global::com.evreren.jsafe.JA_SpecifiedParams();
         if ((@params != null)) {
             // The clone gets its own label array, so changing one object's bytes cannot affect the
@@ -80,22 +80,6 @@ internal sealed class JA_SpecifiedParams : global::java.lang.Object, global::com
             copy.@params = ((byte[])(@params.Clone()));
         }
         return copy;
-    }
-    
-    [global::System.Security.SecurityCritical()]
-    [IKVM.Attributes.HideFromJavaAttribute()]
-    protected void GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) {
-        global::ikvm.@internal.Serialization.writeObject(this, info);
-    }
-    
-    void global::System.Runtime.Serialization.ISerializable.GetObjectData(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) {
-        this.GetObjectData(p0, p1);
-    }
-    
-    [IKVM.Attributes.HideFromJavaAttribute()]
-    protected JA_SpecifiedParams(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) {
-        // Restores fields through the IKVM serialization helper, pairing with GetObjectData.
-        global::ikvm.@internal.Serialization.readObject(this, info);
     }
 }
 }

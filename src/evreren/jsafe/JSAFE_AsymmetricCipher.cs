@@ -1,44 +1,46 @@
 using System.IO;
 using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Engines;
 
 namespace com.evreren.jsafe
 {
 	/// <summary>
-	/// "RSA/PKCS1Block01Pad" decryption: the RSA private-key operation (BouncyCastle's blinded
-	/// RsaBlindedEngine) on the buffered input, then the PKCS #1 v1.5 padding removed, of block
-	/// type 01 (FF bytes) or 02 (nonzero random bytes), whichever the block carries.
+	/// "RSA/PKCS1Block01Pad" decryption: the RSA private-key operation (JA_RSA's blinded
+	/// BouncyCastle RsaBlindedEngine) on the buffered input, then the PKCS #1 v1.5 padding
+	/// removed, of block type 01 (FF bytes) or 02 (nonzero random bytes), whichever the block
+	/// carries.
 	/// </summary>
 	public class JSAFE_AsymmetricCipher : global::java.lang.Object
 	{
-		private const string TRANSFORMATION = "RSA/PKCS1Block01Pad";
-
 		// PKCS #1 v1.5: 00, the block type, at least eight padding bytes, 00.
 		private const int MIN_PADDING = 8;
 
-		private RsaBlindedEngine engine;
+		private readonly JA_RSA algorithm;
+
+		private IAsymmetricBlockCipher engine;
 
 		private int modulusBytes;
 
 		private MemoryStream input;
 
-		private JSAFE_AsymmetricCipher()
+		private JSAFE_AsymmetricCipher(JA_RSA algorithm)
 		{
+			this.algorithm = algorithm;
 		}
 
-		/// <summary>A cipher of the named transformation on the named device: only "RSA/PKCS1Block01Pad" on "Java".</summary>
+		/// <summary>
+		/// A cipher of the named transformation on the named device, as the device's parsers read
+		/// the name (JA_ParseAsym: algorithm, padding): "RSA/PKCS1Block01Pad" on "Java". A name
+		/// they don't take, or another of theirs, raises JSAFE_Exception.
+		/// </summary>
 		[IKVM.Attributes.Throws("com.evreren.jsafe.JSAFE_Exception")]
 		public static JSAFE_AsymmetricCipher getInstance(string transformation, string device)
 		{
-			if (string.CompareOrdinal(transformation, TRANSFORMATION) != 0)
+			object[] objects = JA_ParseDevice.getDeviceObject(device).buildObjects(JA_ParseTransformation.ASYMMETRIC_CIPHER, transformation);
+			if (objects.Length != 2 || !(objects[0] is JA_RSA) || !(objects[1] is JA_PKCS1Block01Pad))
 			{
-				throw new global::com.evreren.jsafe.JSAFE_Exception("No such cipher transformation: " + transformation);
+				throw new global::com.evreren.jsafe.JSAFE_Exception("Cipher transformation not available: " + transformation);
 			}
-			if (string.CompareOrdinal(device, "Java") != 0)
-			{
-				throw new global::com.evreren.jsafe.JSAFE_Exception("No such device: " + device);
-			}
-			return new JSAFE_AsymmetricCipher();
+			return new JSAFE_AsymmetricCipher((JA_RSA)objects[0]);
 		}
 
 		/// <summary>Starts a decryption with key.</summary>
@@ -49,7 +51,7 @@ namespace com.evreren.jsafe
 			{
 				throw new global::com.evreren.jsafe.JSAFE_InvalidUseException("No private key.");
 			}
-			engine = new RsaBlindedEngine();
+			engine = algorithm.getEngine();
 			engine.Init(false, key.getKeyParameters());
 			modulusBytes = (key.getKeyParameters().Modulus.BitLength + 7) / 8;
 			input = new MemoryStream();

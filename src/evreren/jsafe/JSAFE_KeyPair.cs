@@ -1,47 +1,51 @@
 using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Math;
 
 namespace com.evreren.jsafe
 {
 	/// <summary>
-	/// An "RSA" key-pair generator (BouncyCastle's RsaKeyPairGenerator): generateInit takes
-	/// { modulus bits, public exponent }, generate makes the pair.
+	/// An "RSA" key-pair generator (JA_RSAKeyPair's BouncyCastle RsaKeyPairGenerator):
+	/// generateInit takes { modulus bits, public exponent }, generate makes the pair.
 	/// </summary>
 	public class JSAFE_KeyPair : global::java.lang.Object
 	{
 		// Miller-Rabin certainty of the primes, BouncyCastle's default for RSA.
 		private const int PRIME_CERTAINTY = 100;
 
-		private RsaKeyPairGenerator generator;
+		private readonly JA_RSAKeyPair algorithm;
+
+		private IAsymmetricCipherKeyPairGenerator generator;
 
 		private JSAFE_PublicKey publicKey;
 
 		private JSAFE_PrivateKey privateKey;
 
-		private JSAFE_KeyPair()
+		private JSAFE_KeyPair(JA_RSAKeyPair algorithm)
 		{
-		}
-
-		/// <summary>A generator of the named algorithm on the named device: only "RSA" on "Java".</summary>
-		[IKVM.Attributes.Throws("com.evreren.jsafe.JSAFE_Exception")]
-		public static JSAFE_KeyPair getInstance(string algorithm, string device)
-		{
-			if (string.CompareOrdinal(algorithm, "RSA") != 0)
-			{
-				throw new global::com.evreren.jsafe.JSAFE_Exception("No such key pair algorithm: " + algorithm);
-			}
-			if (string.CompareOrdinal(device, "Java") != 0)
-			{
-				throw new global::com.evreren.jsafe.JSAFE_Exception("No such device: " + device);
-			}
-			return new JSAFE_KeyPair();
+			this.algorithm = algorithm;
 		}
 
 		/// <summary>
-		/// Sets up generation: keyGenParams is { modulus size in bits, public exponent } (an odd
-		/// exponent of at least 3, kept exactly); parameters is unused (RSA takes none).
+		/// A generator of the named algorithm on the named device, as the device's parsers read the
+		/// name (JA_ParseKeyPair): "RSA" on "Java". A name they don't take, or one of theirs other
+		/// than RSA, raises JSAFE_Exception.
+		/// </summary>
+		[IKVM.Attributes.Throws("com.evreren.jsafe.JSAFE_Exception")]
+		public static JSAFE_KeyPair getInstance(string algorithm, string device)
+		{
+			object[] objects = JA_ParseDevice.getDeviceObject(device).buildObjects(JA_ParseTransformation.KEY_PAIR, algorithm);
+			if (objects.Length != 1 || !(objects[0] is JA_RSAKeyPair))
+			{
+				throw new global::com.evreren.jsafe.JSAFE_Exception("Key pair algorithm not available: " + algorithm);
+			}
+			return new JSAFE_KeyPair((JA_RSAKeyPair)objects[0]);
+		}
+
+		/// <summary>
+		/// Sets up generation: keyGenParams is { modulus size in bits, within JA_KeySizes' RSA
+		/// bounds, public exponent } (an odd exponent of at least 3, kept exactly); parameters is
+		/// unused (RSA takes none).
 		/// </summary>
 		[IKVM.Attributes.Throws("com.evreren.jsafe.JSAFE_InvalidParameterException")]
 		public void generateInit(JSAFE_Parameters parameters, int[] keyGenParams, JSAFE_SecureRandom random)
@@ -52,9 +56,9 @@ namespace com.evreren.jsafe
 			}
 			int modulusBits = keyGenParams[0];
 			int exponent = keyGenParams[1];
-			if (modulusBits < 512)
+			if (modulusBits < JA_KeySizes.MIN_RSA_KEY_BITS || modulusBits > JA_KeySizes.MAX_RSA_KEY_BITS)
 			{
-				throw new global::com.evreren.jsafe.JSAFE_InvalidParameterException("Modulus size too small: " + modulusBits);
+				throw new global::com.evreren.jsafe.JSAFE_InvalidParameterException("Modulus size out of range: " + modulusBits);
 			}
 			if (exponent < 3 || (exponent & 1) == 0)
 			{
@@ -64,7 +68,7 @@ namespace com.evreren.jsafe
 			{
 				throw new global::com.evreren.jsafe.JSAFE_InvalidParameterException("A random object is required.");
 			}
-			generator = new RsaKeyPairGenerator();
+			generator = algorithm.getGenerator();
 			generator.Init(new RsaKeyGenerationParameters(BigInteger.ValueOf(exponent), random.getSecureRandom(), modulusBits, PRIME_CERTAINTY));
 		}
 

@@ -1,44 +1,47 @@
 using System.IO;
 using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Encodings;
-using Org.BouncyCastle.Crypto.Engines;
 using Org.BouncyCastle.Crypto.Parameters;
 
 namespace com.evreren.jsafe
 {
 	/// <summary>
 	/// "NoDigest/RSA/PKCS1Block01Pad": the RSA private-key operation on the input bytes as given
-	/// (no digest, no DigestInfo), padded as a PKCS #1 v1.5 block of type 01
-	/// (BouncyCastle's Pkcs1Encoding over a blinded RsaBlindedEngine).
+	/// (no digest, no DigestInfo), padded as a PKCS #1 v1.5 block of type 01 (JA_PKCS1Block01Pad's
+	/// BouncyCastle Pkcs1Encoding over JA_RSA's blinded RsaBlindedEngine).
 	/// </summary>
 	public class JSAFE_Signature : global::java.lang.Object
 	{
-		private const string TRANSFORMATION = "NoDigest/RSA/PKCS1Block01Pad";
+		private readonly JA_RSA algorithm;
 
-		private Pkcs1Encoding cipher;
+		private readonly JA_PKCS1Block01Pad padding;
+
+		private IAsymmetricBlockCipher cipher;
 
 		// The modulus size in bytes less the 11 bytes of the smallest padding.
 		private int maxInputBytes;
 
 		private MemoryStream input;
 
-		private JSAFE_Signature()
+		private JSAFE_Signature(JA_RSA algorithm, JA_PKCS1Block01Pad padding)
 		{
+			this.algorithm = algorithm;
+			this.padding = padding;
 		}
 
-		/// <summary>A signer of the named transformation on the named device: only "NoDigest/RSA/PKCS1Block01Pad" on "Java".</summary>
+		/// <summary>
+		/// A signer of the named transformation on the named device, as the device's parsers read
+		/// the name (JA_ParseSign: digest, algorithm, padding): "NoDigest/RSA/PKCS1Block01Pad" on
+		/// "Java". A name they don't take, or another of theirs, raises JSAFE_Exception.
+		/// </summary>
 		[IKVM.Attributes.Throws("com.evreren.jsafe.JSAFE_Exception")]
 		public static JSAFE_Signature getInstance(string transformation, string device)
 		{
-			if (string.CompareOrdinal(transformation, TRANSFORMATION) != 0)
+			object[] objects = JA_ParseDevice.getDeviceObject(device).buildObjects(JA_ParseTransformation.SIGNATURE, transformation);
+			if (objects.Length != 3 || !(objects[0] is JA_NoDigest) || !(objects[1] is JA_RSA) || !(objects[2] is JA_PKCS1Block01Pad))
 			{
-				throw new global::com.evreren.jsafe.JSAFE_Exception("No such signature transformation: " + transformation);
+				throw new global::com.evreren.jsafe.JSAFE_Exception("Signature transformation not available: " + transformation);
 			}
-			if (string.CompareOrdinal(device, "Java") != 0)
-			{
-				throw new global::com.evreren.jsafe.JSAFE_Exception("No such device: " + device);
-			}
-			return new JSAFE_Signature();
+			return new JSAFE_Signature((JA_RSA)objects[1], (JA_PKCS1Block01Pad)objects[2]);
 		}
 
 		/// <summary>Starts a signature with key; random blinds the RSA operation (null: a system random does).</summary>
@@ -55,7 +58,7 @@ namespace com.evreren.jsafe
 			{
 				parameters = new ParametersWithRandom(parameters, random.getSecureRandom());
 			}
-			cipher = new Pkcs1Encoding(new RsaBlindedEngine());
+			cipher = padding.getEncoding(algorithm.getEngine());
 			cipher.Init(true, parameters);
 			input = new MemoryStream();
 		}
