@@ -20,7 +20,7 @@ namespace com.calranex.jtapi
 		/// name is used.
 		/// </summary>
 		internal AddrEvImpl(string eventName, IntraProviderAddress address, int cause)
-			: base(!address.cki.jtapiDebugTraceEnabled()
+			: base(!address.provider.jtapiDebugTraceEnabled()
 				? eventName
 				: new global::java.lang.StringBuffer()
 					.append("(")
@@ -35,7 +35,7 @@ namespace com.calranex.jtapi
 		{
 			I = address;
 			// Runs after the field is set, so the printed event can reach its address.
-			printEvent(address.cki);
+			printEvent(address.provider);
 		}
 
 		public global::javax.telephony.Address getAddress()

@@ -30,7 +30,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		public CallManager getCallManager(ICCNCall call) {
-			return this.callFactory.I(call.getGlobalCallID());
+			return this.callFactory.getCallManager(call.getGlobalCallID());
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -69,10 +69,10 @@ namespace com.calranex.jtapi {
 			this.provider = (ProviderImpl)address.getProvider();
 			this.address = address;
 			this.lineObservers = new java.util.Hashtable();
-			this.callFactory = this.provider.Z();
-			this.transferFactory = this.provider.C();
-			this.conferenceFactory = this.provider.B();
-			this.bargeFactory = this.provider.F();
+			this.callFactory = this.provider.Get_callFactory();
+			this.transferFactory = this.provider.Get_transferFactory();
+			this.conferenceFactory = this.provider.Get_conferenceFactory();
+			this.bargeFactory = this.provider.Get_bargeFactory();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -94,25 +94,25 @@ namespace com.calranex.jtapi {
 				this.eventsEnabled = enableEvents;
 				LineObserverImpl lineObserver = new LineObserverImpl(this.provider, this, line, enableEvents);
 				// Putting the same line twice replaces its earlier observer in the table without
-				// calling I() on the replaced one.
+				// calling close() on the replaced one.
 				this.lineObservers.put(line, lineObserver);
-				this.address.I(line);
+				this.address.lineOpened(line);
 			} catch (System.Exception ex) {
 				java.lang.Exception mapped = ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.None);
 				if (mapped == null) {
 					throw;
 				}
-				this.provider.getExHandler().I(this, new LineOpenFailedException("caught " + mapped));
+				this.provider.getExHandler().handle(this, new LineOpenFailedException("caught " + mapped));
 			}
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void removeLine(ICCNLine line) {
-			// Removing an unknown line is a no-op. Otherwise the removed observer has I() called
+			// Removing an unknown line is a no-op. Otherwise the removed observer has close() called
 			// on it after it leaves the table.
 			LineObserverImpl lineObserverImpl = (LineObserverImpl)this.lineObservers.remove(line);
 			if (lineObserverImpl != null) {
-				lineObserverImpl.I();
+				lineObserverImpl.close();
 			}
 		}
 		
@@ -128,7 +128,7 @@ namespace com.calranex.jtapi {
 					java.util.Enumeration enumeration = this.lineObservers.elements();
 					while (enumeration.hasMoreElements()) {
 						LineObserverImpl lineObserverImpl = (LineObserverImpl)enumeration.nextElement();
-						lineObserverImpl.Z();
+						lineObserverImpl.enableEvents();
 					}
 				}
 			}
@@ -143,7 +143,7 @@ namespace com.calranex.jtapi {
 					java.util.Enumeration enumeration = this.lineObservers.elements();
 					while (enumeration.hasMoreElements()) {
 						LineObserverImpl lineObserverImpl = (LineObserverImpl)enumeration.nextElement();
-						lineObserverImpl.C();
+						lineObserverImpl.disableEvents();
 					}
 				}
 			}
@@ -186,11 +186,11 @@ namespace com.calranex.jtapi {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void callStateChanged(ICCNCall call, ICCNCallInfo callInfo, int state, int cause, string info, int reason) {
 			CCNGlobalCallID globalCallID = call.getGlobalCallID();
-			CallImpl callImpl = this.callFactory.C(globalCallID);
-			// A call with no CallImpl is not forwarded. The factory's F method is called with its
+			CallImpl callImpl = this.callFactory.findCall(globalCallID);
+			// A call with no CallImpl is not forwarded. The factory's removeAlias is called with its
 			// global call ID, and the event stops here.
 			if (callImpl == null) {
-				this.callFactory.F(globalCallID);
+				this.callFactory.removeAlias(globalCallID);
 				return;
 			}
 			// When the provider has a configured cause list and the incoming state is 17, any
@@ -228,9 +228,9 @@ namespace com.calranex.jtapi {
 				// manager. This happens before the manager handles the new call, so that handling
 				// sees them. The called party info is wrapped in a new CalranexPartyInfoImpl.
 				if (originalCall != null) {
-					callManager.cnc.Z(originalCall.getCalledAddress(), originalCall.O, originalCall.P);
+					callManager.cnc.setCalledAddress(originalCall.getCalledAddress(), originalCall.isCalledAddressPI, originalCall.isCalledDisplayNamePI);
 					callManager.cnc.setCalledPartyInfo(new CalranexPartyInfoImpl(originalCall.getCalledPartyInfo()));
-					callManager.cnc.I(originalCall.getCallingAddress(), originalCall.M, originalCall.N);
+					callManager.cnc.setCallingAddress(originalCall.getCallingAddress(), originalCall.isCallingAddressPI, originalCall.isCallingDisplayNamePI);
 				}
 				callManager.I(call, (AddressImpl)this.address, new JTAPICallInfo(callInfo, this.provider), type, data, state, origin, callInfo.getReason());
 			}
@@ -238,9 +238,9 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callSecurityStatusUpdateEvent(ICCNCall call, int status) {
-			// Most per-call events look the manager up through the factory's Z method rather than
+			// Most per-call events look the manager up through the factory's findCallManager rather than
 			// getCallManager. When it is absent they only trace and return.
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.SecurityStatusUpdateEvent(): CallManager not found");
 			} else {
@@ -270,7 +270,7 @@ namespace com.calranex.jtapi {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void callClosed(ICCNCall call, int cause) {
 			// A close for a call with no CallImpl is ignored silently, with no trace.
-			if (this.callFactory.C(call.getGlobalCallID()) != null) {
+			if (this.callFactory.findCall(call.getGlobalCallID()) != null) {
 				CallManager callManager = this.getCallManager(call);
 				if (callManager == null) {
 					this.provider.jtapiImplDebugTrace("AddressCallObserver.callClosed(): CallManager not found");
@@ -282,7 +282,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callHoldReversionEvent(ICCNCall call) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.holdReversionEvent(): CallManager not found");
 			} else {
@@ -294,7 +294,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callRecordingStartedEvent(ICCNCall call) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.callRecordingStartedEvent(): CallManager not found");
 			} else {
@@ -304,7 +304,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callRecordingEndedEvent(ICCNCall call, int value1, int value2) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.callRecordingEndedEvent(): CallManager not found");
 			} else {
@@ -314,7 +314,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callMonitoringStartedEvent(ICCNCall call, int value1, int value2) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.callMonitoringStartedEvent(): CallManager not found");
 			} else {
@@ -324,7 +324,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callMonitoringEndedEvent(ICCNCall call, int value1, int value2, int value3, int value4) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.callMonitoringEndedEvent(): CallManager not found");
 			} else {
@@ -334,7 +334,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callAttributeInfoEvent(ICCNCall call, CCNCallAttributeInfo attributeInfo) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.callAttributeInfoEvent(): CallManager not found");
 			} else {
@@ -344,7 +344,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void dtmfEvent(ICCNCall call, int digit) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.dtmfEvent(): CallManager not found");
 			} else {
@@ -354,7 +354,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void toneChanged(ICCNCall call, int tone, int value1, int value2) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.toneChanged(): CallManager not found");
 			} else {
@@ -364,21 +364,21 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void globalCallIDChanged(ICCNCall call, ICCNCallInfo callInfo, CCNGlobalCallID oldCallID, CCNGlobalCallID newCallID) {
-			// A change of global call ID is handed to the provider's D() component rather than to
+			// A change of global call ID is handed to the provider's global call change manager rather than to
 			// a call manager, since the lookup key itself is changing.
-			this.provider.D().I(call, callInfo, oldCallID, newCallID, (AddressImpl)this.address);
+			this.provider.Get_globalCallChangeMgr().I(call, callInfo, oldCallID, newCallID, (AddressImpl)this.address);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callPartyInfoChanged(ICCNCall call, ICCNCallInfo callInfo, bool flag1, bool flag2, int reason) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.existingCall(): CallManager not found");
 			} else {
 				// A barge manager registered for this global call ID takes party-info changes in
 				// place of the call manager. Even so, a call manager must exist first, or the
 				// event is only traced.
-				BargeManager bargeManager = this.bargeFactory.I(call.getGlobalCallID());
+				BargeManager bargeManager = this.bargeFactory.getBargeManager(call.getGlobalCallID());
 				if (bargeManager != null) {
 					bargeManager.callPartyInfoChanged(this.address, call, new JTAPICallInfo(callInfo, this.provider), flag1, flag2, reason);
 				} else {
@@ -389,7 +389,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callPrivacyChangedEvent(ICCNCall call, string info1, string info2, string info3, string info4, string info5, string info6, int value1, bool flag1, bool flag2, bool flag3, bool flag4, string info7, string info8, int value2, int value3, string info9, string info10, string info11) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.existingCall(): CallManager not found");
 			} else {
@@ -401,7 +401,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callSelectChangedEvent(ICCNCall call, string info1, string info2, string info3, string info4, string info5, string info6, int value1, bool flag1, bool flag2, bool flag3, bool flag4, string info7, string info8, int value2, int value3, string info9, string info10, string info11) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.existingCall(): CallManager not found");
 			} else {
@@ -413,7 +413,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void conferenceStateChanged(ICCNCall call, int transactionId, CCNGlobalCallID globalCallID, int state, CCNParticipantInfo controller, CCNParticipantInfo[] participants, CCNParticipantInfo participant, int type, ICCNCall[] calls, CCNParticipantInfo otherParticipant, string info1, string info2, string info3, bool flag, string info4) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.existingCall(): CallManager not found");
 			} else {
@@ -430,7 +430,7 @@ namespace com.calranex.jtapi {
 				// While a barge manager exists for this global call ID, it takes the whole
 				// conference event. The transfer manager and the call manager see nothing in that
 				// case.
-				BargeManager bargeManager = this.bargeFactory.I(call.getGlobalCallID());
+				BargeManager bargeManager = this.bargeFactory.getBargeManager(call.getGlobalCallID());
 				if (bargeManager != null) {
 					bargeManager.conferenceStateChanged(call, this.address, transactionId, globalCallID, state, controllerInfo, array, participantInfo, type);
 				} else {
@@ -446,15 +446,15 @@ namespace com.calranex.jtapi {
 								if (callManager.cnc.getHuntConnections() != null && callManager.cnc.getHuntConnections().Length > 0) {
 									this.provider.jtapiImplDebugTrace("Call :" + call + "HuntConnections - not creating TM");
 								} else {
-									transferManager = this.transferFactory.I(transactionId);
+									transferManager = this.transferFactory.obtainTransferManager(transactionId);
 								}
 							} else {
-								transferManager = this.transferFactory.I(transactionId);
+								transferManager = this.transferFactory.obtainTransferManager(transactionId);
 							}
 						}
 						if (transferManager != null) {
 							this.provider.jtapiImplDebugTrace("Call :" + call + "AddressCallObserver.conferenceStateChanged()");
-							transferManager.I(call, (AddressImpl)this.address, transactionId, globalCallID, state, controllerInfo, array, participantInfo, type);
+							transferManager.conferenceStateChanged(call, (AddressImpl)this.address, transactionId, globalCallID, state, controllerInfo, array, participantInfo, type);
 						}
 					}
 					callManager.I(call, (AddressImpl)this.address, transactionId, globalCallID, state, controllerInfo, array, participantInfo, type, otherParticipantInfo, info1, info2, info3, flag, info4);
@@ -474,13 +474,13 @@ namespace com.calranex.jtapi {
 				// For type 1, the transfer manager already attached to the other call's manager is
 				// preferred. The transaction-ID lookup is used only when that yields null.
 				if (type == 1) {
-					CallImpl callImpl = this.callFactory.C(otherCallID);
+					CallImpl callImpl = this.callFactory.findCall(otherCallID);
 					if (callImpl != null) {
-						transferManager = callImpl.clr.cnk;
+						transferManager = callImpl.m_callManager.cnk;
 					}
 				}
 				if (transferManager == null) {
-					transferManager = this.transferFactory.I(transactionId);
+					transferManager = this.transferFactory.obtainTransferManager(transactionId);
 				}
 				if (transferManager != null) {
 					transferManager.transferStartedEvent(this, line, transactionId, info1, info2, finalCallID, otherCallID, value, type, flag, info3, info4, callID1, callID2);
@@ -490,9 +490,9 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void transferEndedEvent(ICCNLine line, int transactionId, bool flag1, bool flag2, ICCNCall[] calls) {
-			// Transfer end uses the factory's C lookup by transaction ID, while transfer start
-			// uses I. A missing manager is only traced.
-			TransferManager transferManager = this.transferFactory.C(transactionId);
+			// Transfer end uses the factory's getTransferManager lookup by transaction ID, while transfer start
+			// uses obtainTransferManager. A missing manager is only traced.
+			TransferManager transferManager = this.transferFactory.getTransferManager(transactionId);
 			if (transferManager != null) {
 				transferManager.transferEndedEvent(this.address, line, transactionId, flag1, flag2, calls);
 			} else {
@@ -507,13 +507,13 @@ namespace com.calranex.jtapi {
 			// when hunt lists are enabled, and a null or empty callIDs array adds nothing to it.
 			bool huntConnection = false;
 			if (this.provider.getJTAPIProperties().getHuntListEnabled()) {
-				CallImpl controllerCall = this.callFactory.C(controllerCallID);
+				CallImpl controllerCall = this.callFactory.findCall(controllerCallID);
 				if (controllerCall != null && controllerCall.getHuntConnections() != null) {
 					huntConnection = true;
 				}
 				if (callIDs != null && callIDs.Length > 0) {
 					for (int i = 0; i < callIDs.Length; i++) {
-						CallImpl callImpl = this.callFactory.C(callIDs[i]);
+						CallImpl callImpl = this.callFactory.findCall(callIDs[i]);
 						if (callImpl != null && callImpl.getHuntConnections() != null) {
 							huntConnection = true;
 							break;
@@ -524,7 +524,7 @@ namespace com.calranex.jtapi {
 			if (!huntConnection) {
 				// A null conference manager for the transaction ID means the start event is
 				// dropped without a trace.
-				ConferenceManager conferenceManager = this.conferenceFactory.I(transactionId);
+				ConferenceManager conferenceManager = this.conferenceFactory.getOrCreateConferenceManager(transactionId);
 				if (conferenceManager != null) {
 					conferenceManager.conferenceStartedEvent(this, line, transactionId, info1, info2, controllerCallID, callIDs, flag, info3, info4, info5, value1, values, info6, value2, partyDnInfo, info7, info8);
 				}
@@ -535,14 +535,14 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void conferenceEndedEvent(ICCNLine line, int transactionId, bool flag1, bool flag2, ICCNCall[] calls, string info1, string info2, string info3, string info4) {
-			ConferenceManager conferenceManager = this.conferenceFactory.C(transactionId);
+			ConferenceManager conferenceManager = this.conferenceFactory.getConferenceManager(transactionId);
 			if (conferenceManager != null) {
 				this.provider.jtapiImplDebugTrace("Line :" + line + "AddressCallObserver.conferenceEndedEvent()");
 				// The conference manager is released from the factory only when
 				// conferenceEndedEvent returns true. A false result keeps it registered under the
 				// same transaction ID.
 				if (conferenceManager.conferenceEndedEvent(this.address, line, transactionId, flag1, flag2, calls)) {
-					this.conferenceFactory.Z(transactionId);
+					this.conferenceFactory.removeConferenceManager(transactionId);
 				}
 			} else {
 				this.provider.jtapiImplDebugTrace("Line :" + line + "AddressCallObserver.conferenceEndedEvent(): ConferenceManager Not found !!");
@@ -553,7 +553,7 @@ namespace com.calranex.jtapi {
 		public void bargeStartedEvent(ICCNLine line, int transactionId, string cgpn, string unmodifiedCgpn, CCNGlobalCallID prev, CCNGlobalCallID newcc, bool security, string calltype) {
 			// Barge start events look up a manager by transaction ID together with both global
 			// call IDs. End events below look it up by transaction ID alone.
-			BargeManager bargeManager = this.bargeFactory.I(transactionId, prev, newcc);
+			BargeManager bargeManager = this.bargeFactory.getBargeManager(transactionId, prev, newcc);
 			if (bargeManager != null) {
 				this.provider.jtapiImplDebugTrace("Line :" + line + "AddressCallObserver.bargeStartedEvent()");
 				bargeManager.bargeStartedEvent(this, line, transactionId, cgpn, unmodifiedCgpn, prev, newcc, security, calltype);
@@ -562,7 +562,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void bargeEndedEvent(ICCNLine line, int transactionId, bool flag1, bool flag2) {
-			BargeManager bargeManager = this.bargeFactory.I(transactionId);
+			BargeManager bargeManager = this.bargeFactory.getBargeManager(transactionId);
 			if (bargeManager != null) {
 				this.provider.jtapiImplDebugTrace("Line :" + line + "AddressCallObserver.bargeEndedEvent()");
 				bargeManager.bargeEndedEvent(line, transactionId, flag1, flag2);
@@ -573,7 +573,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void cBargeStartedEvent(ICCNLine line, int transactionId, string cgpn, string unmodifiedCgpn, CCNGlobalCallID prev, CCNGlobalCallID newcc, bool security, string fn, string swi, string mediaTransportType) {
-			BargeManager bargeManager = this.bargeFactory.I(transactionId, prev, newcc);
+			BargeManager bargeManager = this.bargeFactory.getBargeManager(transactionId, prev, newcc);
 			if (bargeManager != null) {
 				this.provider.jtapiImplDebugTrace("Line :" + line + "AddressCallObserver.cBargeStartedEvent()");
 				// Only the fn string is forwarded to the barge manager. swi and mediaTransportType
@@ -584,7 +584,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void cBargeEndedEvent(ICCNLine line, int transactionId, bool flag1, bool flag2) {
-			BargeManager bargeManager = this.bargeFactory.I(transactionId);
+			BargeManager bargeManager = this.bargeFactory.getBargeManager(transactionId);
 			if (bargeManager != null) {
 				this.provider.jtapiImplDebugTrace("Line :" + line + "AddressCallObserver.cBargeEndedEvent()");
 				bargeManager.cBargeEndedEvent(line, transactionId, flag1, flag2);
@@ -595,7 +595,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void playDTMFComplete(ICCNCall call, int value1, int value2) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.playDTMFComplete(): CallManager not found");
 			} else {
@@ -605,7 +605,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void callPresentEvent(ICCNCall call) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager == null) {
 				this.provider.jtapiImplDebugTrace("AddressCallObserver.callPresentEvent(): CallManager not found");
 			} else {
@@ -620,20 +620,20 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void lineClosed(ICCNLine line, int code) {
-			// Unlike removeLine, a closed line is dropped from the table without calling I() on
+			// Unlike removeLine, a closed line is dropped from the table without calling close() on
 			// its observer, before the address is told about the close.
 			this.lineObservers.remove(line);
-			this.address.I(line, code);
+			this.address.lineClosed(line, code);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void lineInService(ICCNLine line) {
-			this.address.Z(line);
+			this.address.lineInService(line);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void lineOutOfService(ICCNLine line, int code) {
-			this.address.Z(line, code);
+			this.address.lineOutOfService(line, code);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -643,12 +643,12 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void lineEvent(ICCNLine line, int code) {
-			this.address.C(line, code);
+			this.address.intercomInfoRestorationFailed(line, code);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void lineEvent(ICCNLine line) {
-			this.address.C(line);
+			this.address.intercomInfoChanged(line);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -663,7 +663,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CallFeatureCancelledEvent(ICCNCall call, ICCNCall otherCall) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager != null) {
 				callManager.I(call, otherCall);
 			} else {
@@ -678,7 +678,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CallOrphanStatusEvent(ICCNCall call, int status) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager != null) {
 				callManager.I(call, status);
 			} else {
@@ -688,7 +688,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CallSendMediaToBIBStartedEvent(ICCNCall call) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager != null) {
 				callManager.I(call, (Address)this.address);
 			} else {
@@ -698,7 +698,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CallSendMediaToBIBEndedEvent(ICCNCall call, int cause) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager != null) {
 				callManager.I(call, (Address)this.address, cause);
 			} else {
@@ -718,7 +718,7 @@ namespace com.calranex.jtapi {
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CallMonitorUpdatedEvent(ICCNCall call, int value1, int value2) {
-			CallManager callManager = this.callFactory.Z(call.getGlobalCallID());
+			CallManager callManager = this.callFactory.findCallManager(call.getGlobalCallID());
 			if (callManager != null) {
 				callManager.I(call, (Address)this.address, value1, value2);
 			} else {

@@ -249,7 +249,7 @@ namespace com.calranex.jtapi
 			    // This is reached only when the condition is false, so the reported text always
 			    // reads "condition=false". Failures are passed to the provider's exception handler
 			    // instead of being thrown.
-			    aprovider.getExHandler().I(obj, new PlatformExceptionImpl("Assertion failed: (condition=" + (i == 1 ? "true" : "false") + ", description=" + s1 + ")"));
+			    aprovider.getExHandler().handle(obj, new PlatformExceptionImpl("Assertion failed: (condition=" + (i == 1 ? "true" : "false") + ", description=" + s1 + ")"));
 			}
 		}
 
@@ -355,7 +355,7 @@ namespace com.calranex.jtapi
 			// The conference call is marked as a conference before any lookup, so the flag is set
 			// even when no party update follows.
 			conferenceCall.setConference(true);
-			CallManager callmanager = callFactory.Z(iccnc.getGlobalCallID());
+			CallManager callmanager = callFactory.findCallManager(iccnc.getGlobalCallID());
 			// The update runs only when the call manager's state differs from the incoming one; an
 			// unknown call or an unchanged state leaves all parties untouched.
 			if (callmanager != null && callmanager.D != i1)
@@ -422,7 +422,7 @@ namespace com.calranex.jtapi
 					{
 						addressarr[i4].partyType = 6;
 					}
-					ConnectionImpl connectionimpl = (ConnectionImpl) callmanager.cnc.C(addressarr[i4]);
+					ConnectionImpl connectionimpl = (ConnectionImpl) callmanager.cnc.getConnection(addressarr[i4]);
 					// Addresses that have no connection on this call are skipped without touching
 					// any party info.
 					if (connectionimpl == null)
@@ -436,7 +436,7 @@ namespace com.calranex.jtapi
 					if (!addressarr[i4].isPartyInfoUpdatable())
 					{
 						connectionimpl.clearPartyInfoWithNullCi();
-						if (!connectionimpl.ctw.containsValue(ajtapiccnparticipantinfo[i4].callId))
+						if (!connectionimpl.partyInfoTable.containsValue(ajtapiccnparticipantinfo[i4].callId))
 						{
 							connectionimpl.addPartyInfo(ciscopartyinfoimpl, ajtapiccnparticipantinfo[i4].callId);
 						}
@@ -454,8 +454,8 @@ namespace com.calranex.jtapi
 			int j = b?1:0;
 			// The second id names the barge call and the first names the conference call; both are
 			// resolved through the call factory.
-			bargeCall = callFactory.C(ccngcid2);
-			conferenceCall = callFactory.C(ccngcid1);
+			bargeCall = callFactory.findCall(ccngcid2);
+			conferenceCall = callFactory.findCall(ccngcid1);
 			bargeContext = str3;
 			// A barge start switches the endpoint type from the constructor's 100 to 509. A
 			// C-barge start leaves it unchanged.
@@ -482,8 +482,8 @@ namespace com.calranex.jtapi
 		public void  cBargeStartedEvent(AddressCallObserver aco, ICCNLine iccnl, int i, System.String str1, System.String str2, com.calranex.cti.client.CCNGlobalCallID ccngcid1, com.calranex.cti.client.CCNGlobalCallID ccngcid2, bool b, System.String str3)
 		{
 			int j = b?1:0;
-			bargeCall = callFactory.C(ccngcid2);
-			conferenceCall = callFactory.C(ccngcid1);
+			bargeCall = callFactory.findCall(ccngcid2);
+			conferenceCall = callFactory.findCall(ccngcid1);
 			bargeContext = str3;
 			bargeCount++;
 			provider.jtapiImplDebugTrace("BargeManager:CBargeStartedEvent(): bargeStartEndCount=" + bargeCount + " controllerName=" + str1 + " controllerNumber=" + str2 + " addressCallObserver=" + aco + " ccnLine=" + iccnl + " transactionID=" + i + " bRemoteInUse=" + (j == 1 ? "true" : "false"));
@@ -527,7 +527,7 @@ namespace com.calranex.jtapi
 			// The default endpoint type is 100 until a barge start event changes it.
 			endpointType = 100;
 			bargeFactory = bargefactory;
-			callFactory = aprovider.Z();
+			callFactory = aprovider.Get_callFactory();
 			transactionId = i;
 			this.callId = callID;
 			this.bridgeParticipantID = bridgeParticipantID;
@@ -548,12 +548,12 @@ namespace com.calranex.jtapi
 				// it alone.
 				if (ci2 != null)
 				{
-					ci1.clr.Z(iccnc, ai, jtapici.getReason(), jtapici, endpointType);
-					ci2.clr.Z(iccnc, jtapici.getReason(), endpointType);
+					ci1.m_callManager.Z(iccnc, ai, jtapici.getReason(), jtapici, endpointType);
+					ci2.m_callManager.Z(iccnc, jtapici.getReason(), endpointType);
 				}
 				else
 				{
-					ci1.clr.I(iccnc, ai, jtapici.getReason(), jtapici, endpointType);
+					ci1.m_callManager.I(iccnc, ai, jtapici.getReason(), jtapici, endpointType);
 				}
 			}
 		}

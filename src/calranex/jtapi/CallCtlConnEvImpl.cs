@@ -28,10 +28,10 @@ namespace com.calranex.jtapi
         {
             // Assigned after the base constructor returns, so these four values are not yet set
             // while ConnEvImpl's constructor runs.
-            this.Z = callingTerminalName;
-            this.C = callingTerminal;
-            this.B = calledAddress;
-            this.D = lastRedirectedAddress;
+            this.callingAddress = callingTerminalName;
+            this.callingTerminal = callingTerminal;
+            this.calledAddress = calledAddress;
+            this.lastRedirectedAddress = lastRedirectedAddress;
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace com.calranex.jtapi
         static CallCtlConnEvImpl()
         {
             // Chains the initialisation hook up to ConnEvImpl.
-            ConnEvImpl.ctc();
+            ConnEvImpl.ctx();
         }
     }
 }

@@ -27,10 +27,10 @@ namespace com.calranex.jtapi
         internal CallCtlTermConnEvImpl(string cstr, javax.telephony.TerminalConnection tc, int cause, int metaCode, javax.telephony.Address callingTerminalName, javax.telephony.Terminal callingTerminal, javax.telephony.Address calledAddress, javax.telephony.Address lastRedirectedAddress, int callType, int trunkUsed) : base(cstr, tc, cause, metaCode, trunkUsed, callType)
         {
             // Set only after TermConnEvImpl's constructor has finished running.
-            this.Z = callingTerminalName;
-            this.C = callingTerminal;
-            this.B = calledAddress;
-            this.D = lastRedirectedAddress;
+            this.callingAddress = callingTerminalName;
+            this.callingTerminal = callingTerminal;
+            this.calledAddress = calledAddress;
+            this.lastRedirectedAddress = lastRedirectedAddress;
         }
 
         [HideFromJava]

@@ -20,7 +20,7 @@ namespace com.calranex.jtapi {
         /// "(providerID) callID", so each traced event names its call.
         /// </summary>
         internal CallEvImpl(string description, CallObservable observable, int id, int calranexCause, int metaCode, int cause) : base(!((ProviderImpl) observable.getProvider()).jtapiDebugTraceEnabled() ? description : new java.lang.StringBuffer().append(!(observable is CallImpl) ? java.lang.Object.instancehelper_toString(observable) : new java.lang.StringBuffer().append("(").append(((ProviderImpl) ((CallImpl) observable).getProvider()).getProviderID()).append(") ").append(java.lang.Object.instancehelper_toString(((CallImpl) observable).getCallID())).toString()).append(" ").append(description).toString(), id, metaCode, cause, calranexCause) {
-            L = calranexCause;
+            this.calranexCause = calranexCause;
             provider = (ProviderImpl) observable.getProvider();
             // Observables that are not calls leave the call field null, so getCall returns null
             // for them.
@@ -36,11 +36,11 @@ namespace com.calranex.jtapi {
         }
 
         /// <summary>
-        /// Same as the first constructor but also passes a reason to the base and stores it in H.
+        /// Same as the first constructor but also passes a reason to the base and stores it in callControlCause.
         /// </summary>
         internal CallEvImpl(string description, CallObservable observable, int id, int calranexCause, int metaCode, int cause, int reason) : base(!((ProviderImpl) observable.getProvider()).jtapiDebugTraceEnabled() ? description : new java.lang.StringBuffer().append(!(observable is CallImpl) ? java.lang.Object.instancehelper_toString(observable) : new java.lang.StringBuffer().append("(").append(((ProviderImpl) ((CallImpl) observable).getProvider()).getProviderID()).append(") ").append(java.lang.Object.instancehelper_toString(((CallImpl) observable).getCallID())).toString()).append(" ").append(description).toString(), id, metaCode, cause, calranexCause, reason) {
-            L = calranexCause;
-            H = reason;
+            this.calranexCause = calranexCause;
+            this.callControlCause = reason;
             provider = (ProviderImpl) observable.getProvider();
             if (observable is CallImpl) {
                 call = (CallImpl) observable;
@@ -98,14 +98,14 @@ namespace com.calranex.jtapi {
         }
 
         /// <summary>
-        /// Returns the cause stored in L, the same value passed as calranexCause.
+        /// Returns the cause stored in calranexCause, the same value passed as calranexCause.
         /// </summary>
         public virtual int getCalranexCause() {
-            return this.L;
+            return this.calranexCause;
         }
 
         public virtual int getCalranexFeatureReason() {
-            return this.K;
+            return this.featureReason;
         }
     }
 }

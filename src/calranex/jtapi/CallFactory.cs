@@ -31,7 +31,20 @@ namespace com.calranex.jtapi {
                 this.provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append((object) this.provider).append(" getCallManager() Found existing CallManager").toString());
             }
 
-            return a.clr;
+            return a.m_callManager;
+        }
+
+        /// <summary>
+        /// Finds or creates, like getCallManager, but returns the call itself; a null ID returns
+        /// null.
+        /// </summary>
+        internal CallImpl getCall(CCNGlobalCallID p0) {
+            CallImpl a;
+            if ((a = this.findCall(p0)) == null) {
+                a = this.createCall(p0);
+            }
+
+            return a;
         }
 
         /// <summary>
@@ -55,7 +68,7 @@ namespace com.calranex.jtapi {
         internal CallManager findCallManager(CCNGlobalCallID p0) {
             CallImpl a;
             if ((a = this.findCall(p0)) != null) {
-                return a.clr;
+                return a.m_callManager;
             }
 
             return null;
@@ -119,7 +132,7 @@ namespace com.calranex.jtapi {
             } catch (System.Exception x) {
                 // Only Java exceptions are traced and swallowed, returning whatever was gathered
                 // so far; errors and others are rethrown.
-                java.lang.Throwable ex = ikvm.runtime.Util.mapException(x);
+                java.lang.Throwable ex = IKVM.Runtime.ByteCodeHelper.MapException<java.lang.Throwable>(x, IKVM.Runtime.ByteCodeHelper.MapFlags.None);
                 if (!(ex is java.lang.Exception)) {
                     throw;
                 }

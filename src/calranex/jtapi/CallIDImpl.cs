@@ -12,7 +12,7 @@ namespace com.calranex.jtapi {
         /// The base is built from the global call ID's so and sn fields, the same values returned
         /// by getGlobalCallID and getCallManagerID.
         /// </summary>
-        public CallIDImpl(CCNGlobalCallID ccngcid, CalranexCall cc) : base(ccngcid.so, ccngcid.sn) {
+        public CallIDImpl(CCNGlobalCallID ccngcid, CalranexCall cc) : base(ccngcid.callID, ccngcid.callManagerID) {
             this.globalCallID = ccngcid;
             this.call = cc;
         }
@@ -34,11 +34,11 @@ namespace com.calranex.jtapi {
         }
 
         public int getCallManagerID() {
-            return this.globalCallID.sn;
+            return this.globalCallID.callManagerID;
         }
 
         public int getGlobalCallID() {
-            return this.globalCallID.so;
+            return this.globalCallID.callID;
         }
     }
 }

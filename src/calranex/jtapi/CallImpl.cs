@@ -206,6 +206,16 @@ namespace com.calranex.jtapi
             return m_state;
         }
         /// <summary>
+        /// Moves the call to state (34, INVALID, when the provider loses it) and sends its
+        /// observers the call event of that state.
+        /// </summary>
+        internal void sendUnavailable(int state)
+        {
+            m_callManager.callStateChanged(this, state, 100, 0, 12);
+            m_callManager.getCCNCallInfo();
+        }
+
+        /// <summary>
         /// Moving to 34 (INVALID in stateToString) is the teardown point. It wakes any drop()
         /// waiting on the call-clear condition, releases this call's count on every external
         /// address added by insertExternalAddress(), and removes the call from the provider's call
@@ -235,8 +245,8 @@ namespace com.calranex.jtapi
                     }
                 }
                 // Both entries are keyed by the global call ID and are removed together.
-                m_provider.getCallIDDB().removeCallAndAddress(m_globalCallID);
-                m_provider.getCallIDDB().removeCall(m_globalCallID);
+                m_provider.Get_callFactory().removeAlias(m_globalCallID);
+                m_provider.Get_callFactory().removeCall(m_globalCallID);
                 clearConfManager();
             }
         }
@@ -258,7 +268,7 @@ namespace com.calranex.jtapi
             return false;
         }
         /// <summary>
-        /// True for any ACTIVE call with at least one connected, non-internal connection, whatever
+        /// True for any ACTIVE call with at least one connected, non-external connection, whatever
         /// the name suggests. drop() uses it as its precondition.
         /// </summary>
         internal bool IsConferenceActive()
@@ -270,7 +280,7 @@ namespace com.calranex.jtapi
                 while (i.hasMoreElements())
                 {
                     ConnectionImpl cimpl = (ConnectionImpl)i.nextElement();
-                    if (cimpl.isConnectionConnected() && (!cimpl.isInternal()))
+                    if (cimpl.isConnectionConnected() && (!cimpl.isExternal()))
                         return true;
                 }
             }
@@ -286,7 +296,7 @@ namespace com.calranex.jtapi
                 m_provider.traceRequest("[" + this + "]" + "Request: canSetConferenceEnable()");
             m_provider.assertValidState();
             if (m_state != 32)
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Unable to set conferenceEnable"));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Unable to set conferenceEnable"));
             return true;
         }
         /// <summary>
@@ -387,19 +397,19 @@ namespace com.calranex.jtapi
             ArrayList proxies = new ArrayList();
             if (observed is IntraProviderAddress)
             {
-                proxies.@add(((IntraProviderAddress)observed).getAddressImpl());
+                proxies.@add(((IntraProviderAddress)observed).getCallObserverProxies());
                 Terminal[] terminals = ((IntraProviderAddress)observed).getTerminals();
                 for (int i = 0; i < terminals.Length; i++)
                 {
                     if (proxies != null)
                     {
-                        proxies.@add(((TerminalImpl)terminals[i]).getProxies());
+                        proxies.@add(((TerminalImpl)terminals[i]).getCallObserverProxies());
                     }
                 }
             }
             else if (observed is Terminal)
             {
-                proxies = ((TerminalImpl)observed).getProxies();
+                proxies = ((TerminalImpl)observed).getCallObserverProxies();
             }
             if (proxies != null && !proxies.isEmpty())
             {
@@ -410,7 +420,7 @@ namespace com.calranex.jtapi
                     ObserverProxy op = m_observers.mapProxyToObserved(proxy, observed);
                     if (op != null)
                     {
-                        proxy.addCall(this);
+                        proxy.addObservedCall(this);
                     }
                     lock (m_connections)
                     {
@@ -438,10 +448,10 @@ namespace com.calranex.jtapi
         /// </summary>
         private JtapiEventSet createEventSet(int event_enum, int tk_enum, int av_enum, int event_val, int cause_val)
         {
-            LinkedList linkedlist = m_callManager.SetupConference(event_enum, tk_enum, av_enum, event_val, cause_val);
+            LinkedList linkedlist = m_callManager.I(event_enum, tk_enum, av_enum, event_val, cause_val);
             if (!linkedlist.isEmpty())
             {
-                ((EvImpl)linkedlist.firstElement()).setProviderAndAllocID();
+                ((EvImpl)linkedlist.firstElement()).markNewMetaEvent();
                 return new JtapiCallEventSet(linkedlist.head());
             }
             return null;
@@ -450,7 +460,7 @@ namespace com.calranex.jtapi
         {
             if (jes != null && op != null)
             {
-                op.sendEvent(jes);
+                op.queueEvents(jes);
             }
         }
         /// <summary>
@@ -466,7 +476,7 @@ namespace com.calranex.jtapi
                 {
                     for (int i = 0; i < hconns.Length; i++)
                     {
-                        hconns[i].removeCallInfo(conn);
+                        hconns[i].removeAgentConn(conn);
                         CalranexConnection[] acs = hconns[i].getAgentConnections();
                         if (acs != null)
                         {
@@ -517,7 +527,7 @@ namespace com.calranex.jtapi
                 while (i.hasMoreElements())
                 {
                     ObserverProxy op = (ObserverProxy)i.nextElement();
-                    m_provider.removeCallRef(op.getObserver(), this);
+                    m_provider.removeCallObserverProxy(op.getObserver(), this);
                 }
             }
         }
@@ -546,7 +556,7 @@ namespace com.calranex.jtapi
                         {
                             if (m_transferManager != null)
                             {
-                                ArrayList v2 = m_transferManager.previousObservers;
+                                ArrayList v2 = m_transferManager.eventObservers;
                                 if (m_transferManager.getConsultCall() != null && !java.lang.Object.instancehelper_equals((object)m_transferManager.getConsultCall(), (object)this) && v2 != null && !v2.isEmpty())
                                 {
                                     ArrayList similar = new ArrayList();
@@ -625,29 +635,29 @@ namespace com.calranex.jtapi
             if (destAddr == null || java.lang.String.instancehelper_length(destAddr) == 0)
             {
                 setState(34);
-                m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
+                m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
             }
             if (!isCallIdle())
             {
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE."));
             }
             if (!(t is TerminalImpl))
             {
                 setState(34);
-                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("Terminal " + t + " is not in the provider's domain."));
+                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("Terminal " + t + " is not in the provider's domain."));
             }
             if (!(a is IntraProviderAddress))
             {
                 setState(34);
-                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("Address " + a + " is not in the provider's domain."));
+                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("Address " + a + " is not in the provider's domain."));
             }
             IntraProviderAddress addr = (IntraProviderAddress)a;
-            addr.loadLines();
+            addr.assertInService();
             ICCNLine line = addr.getLine(t);
             if (line == null)
             {
                 setState(34);
-                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("Address " + a + " is not assigned to Terminal " + t + "."));
+                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("Address " + a + " is not assigned to Terminal " + t + "."));
             }
 
             try
@@ -672,26 +682,26 @@ namespace com.calranex.jtapi
                         {
                             case -1932787707:
                             case -1932787706:
-                                m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787705;
                             case -1932787705:
-                                m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787703;
                             case -1932787703:
                             case -1932787643:
                             case -1932787453:
                             case -1932787450:
-                                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto default;
                             case -1932787467:
                             default:
-                                m_provider.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 break;
                         }
                     }
                     else
                     {
-                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
+                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
                     }
                 }
 
@@ -707,9 +717,9 @@ namespace com.calranex.jtapi
                     // A cause of -1 is reported as a timeout. Any other cause was set through
                     // interrupt() by addFailedConnection() and is passed on with the exception.
                     if (m_conditionConnCreated.getCause() == -1)
-                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Timeout - Could not meet post conditions of connect()"));
+                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Timeout - Could not meet post conditions of connect()"));
                     else
-                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of connect()", m_conditionConnCreated.getCause()));
+                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of connect()", m_conditionConnCreated.getCause()));
                 }
                 Connection[] connections = getConnections();
                 return connections;
@@ -730,9 +740,9 @@ namespace com.calranex.jtapi
             return new CallCapabilitiesImpl(this, t, a);
         }
         /// <summary>
-        /// Counts non-internal connections whose terminal connection is not active or held, and
-        /// returns true when that count is zero. Example: three external connections, two of them
-        /// active or held, leave a count of 1 and return false. A call with only internal
+        /// Counts non-external connections with no terminal connection TALKING or HELD, and
+        /// returns true when that count is zero. Example: three internal connections, two of them
+        /// active or held, leave a count of 1 and return false. A call with only external
         /// connections returns true.
         /// </summary>
         private bool areExternalConnectionsActiveOrHeld()
@@ -743,7 +753,7 @@ namespace com.calranex.jtapi
             while (i.hasMoreElements())
             {
                 ConnectionImpl connimpl = (ConnectionImpl)i.nextElement();
-                if (!connimpl.isInternal())
+                if (!connimpl.isExternal())
                 {
                     counter++;
                     if (connimpl.isTermConnActiveOrHeld())
@@ -772,7 +782,7 @@ namespace com.calranex.jtapi
             if (tcimpl2 != null)
             {
                 TerminalImpl terminalimpl1 = (TerminalImpl)tcimpl2.getTerminal();
-                Enumeration enumeration1 = m_callManager.getTerminalConnections();
+                Enumeration enumeration1 = m_callManager.C();
                 while (enumeration1 != null && enumeration1.hasMoreElements())
                 {
                     tcimpl1 = (TerminalConnectionImpl)enumeration1.nextElement();
@@ -783,14 +793,14 @@ namespace com.calranex.jtapi
             }
             else
             {
-                Enumeration enumeration2 = m_callManager.getTerminalConnections();
+                Enumeration enumeration2 = m_callManager.C();
                 while (enumeration2 != null && enumeration2.hasMoreElements())
                 {
                     tcimpl1 = (TerminalConnectionImpl)enumeration2.nextElement();
                     if (tcimpl1.getState() == 67)
                     {
                         TerminalImpl terminalimpl3 = (TerminalImpl)tcimpl1.getTerminal();
-                        Enumeration enumeration3 = ((CallImpl)(call)).m_callManager.getTerminalConnections();
+                        Enumeration enumeration3 = ((CallImpl)(call)).m_callManager.C();
                         while (enumeration3 != null && enumeration3.hasMoreElements())
                         {
                             tcimpl2 = (TerminalConnectionImpl)enumeration3.nextElement();
@@ -821,7 +831,7 @@ namespace com.calranex.jtapi
             {
 
                 TerminalImpl terminalimpl1 = (TerminalImpl)tc.getTerminal();
-                Enumeration enumeration1 = ((CallImpl)(call)).m_callManager.getTerminalConnections();
+                Enumeration enumeration1 = ((CallImpl)(call)).m_callManager.C();
                 while (enumeration1 != null && enumeration1.hasMoreElements())
                 {
                     TerminalConnectionImpl tcimpl1 = (TerminalConnectionImpl)enumeration1.nextElement();
@@ -889,7 +899,7 @@ namespace com.calranex.jtapi
             {
 
                 TerminalImpl terminalimpl1 = (TerminalImpl)tcimpl2.getTerminal();
-                Enumeration enumeration1 = m_callManager.getTerminalConnections();
+                Enumeration enumeration1 = m_callManager.C();
                 while (enumeration1 != null && enumeration1.hasMoreElements())
                 {
                     tcimpl1 = (TerminalConnectionImpl)enumeration1.nextElement();
@@ -903,14 +913,14 @@ namespace com.calranex.jtapi
             {
                 if (m_provider.jtapiDebugTraceEnabled())
                     m_provider.traceRequest("Determine controller based on internal logic...");
-                Enumeration enumeration2 = m_callManager.getTerminalConnections();
+                Enumeration enumeration2 = m_callManager.C();
                 while (enumeration2 != null && enumeration2.hasMoreElements())
                 {
                     tcimpl1 = (TerminalConnectionImpl)enumeration2.nextElement();
                     if (tcimpl1.getState() == 67)
                     {
                         TerminalImpl terminalimpl3 = (TerminalImpl)tcimpl1.getTerminal();
-                        Enumeration enumeration3 = ((CallImpl)(call)).m_callManager.getTerminalConnections();
+                        Enumeration enumeration3 = ((CallImpl)(call)).m_callManager.C();
                         while (enumeration3 != null && enumeration3.hasMoreElements())
                         {
                             tcimpl2 = (TerminalConnectionImpl)enumeration3.nextElement();
@@ -940,7 +950,7 @@ namespace com.calranex.jtapi
             {
 
                 TerminalImpl terminalimpl1 = (TerminalImpl)tc.getTerminal();
-                Enumeration enumeration1 = ((CallImpl)(call)).m_callManager.getTerminalConnections();
+                Enumeration enumeration1 = ((CallImpl)(call)).m_callManager.C();
                 while (enumeration1 != null && enumeration1.hasMoreElements())
                 {
                     TerminalConnectionImpl tcimpl1 = (TerminalConnectionImpl)enumeration1.nextElement();
@@ -999,7 +1009,7 @@ namespace com.calranex.jtapi
                 {
                     for (int i = 0; i < connections.Length; i++)
                     {
-                        if (((AddressImpl)connections[i].getAddress()).isObserved())
+                        if (((AddressImpl)connections[i].getAddress()).isPartyInfoUpdatable())
                         {
                             TerminalConnection[] termconns = connections[i].getTerminalConnections();
                             if (termconns != null)
@@ -1052,18 +1062,18 @@ namespace com.calranex.jtapi
                 m_provider.traceRequest("[" + this + "]" + "Request: consult(" + termConn + ", " + destAddr + ")");
             m_provider.assertValidState();
             if (termConn != null && termConn.getState() == 66)
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(termConn, 5, termConn.getState(), "TerminalConnection state is PASSIVE."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(termConn, 5, termConn.getState(), "TerminalConnection state is PASSIVE."));
             if (termConn == null)
-                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("A valid TerminalConnection must be provided."));
+                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("A valid TerminalConnection must be provided."));
             if (destAddr == null || java.lang.String.instancehelper_length(destAddr) == 0)
-                m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
+                m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
             // should not support RTP params if called from non-media resources
             if (useRtpParams)
             {
                 if (!(termConn.getTerminal() is MediaTerminalImpl))
-                    m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("TerminalConnection " + termConn + " cannot specify RTP Params to this TerminalConnection"));
+                    m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("TerminalConnection " + termConn + " cannot specify RTP Params to this TerminalConnection"));
                 if (crtpp == null)
-                    m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("CalranexRTPParams " + crtpp + " invalid rtpParams."));
+                    m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("CalranexRTPParams " + crtpp + " invalid rtpParams."));
             }
             int test = 2;
             CCNConsultLine consultline = null;
@@ -1074,7 +1084,7 @@ namespace com.calranex.jtapi
                     m_conditionConnCreated = new CountedCondition();
                     try
                     {
-                        ICCNCall ccncall = ((TerminalConnectionImpl)termConn).getCCNCall();
+                        ICCNCall ccncall = ((TerminalConnectionImpl)termConn).getActiveCallLeg();
                         if (isTransferEnabled)
                         {
                             // These are marked before the server request. isTransferControllable()
@@ -1091,7 +1101,7 @@ namespace com.calranex.jtapi
                             // the ad hoc conference check.
                             if (!canConferenceConsult((TerminalConnectionImpl)termConn))
                             {
-                                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Invalid TerminalConnection for Conference Consult"));
+                                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Invalid TerminalConnection for Conference Consult"));
                             }
                             isPCTransferCall = false;
                             isPCConferenceCall = true;
@@ -1108,27 +1118,27 @@ namespace com.calranex.jtapi
                             {
                                 case -1932787707:
                                 case -1932787706:
-                                    m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     goto case -1932787705;
                                 case -1932787705:
-                                    m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     goto case -1932787703;
                                 case -1932787703:
                                 case -1932787453:
                                 case -1932787450:
-                                    m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     goto case -1932787640;
                                 case -1932787640:
-                                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), -1932787640));
+                                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), -1932787640));
                                     goto default;
                                 default:
-                                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     break;
                             }
                         }
                         else
                         {
-                            m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
+                            m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
                         }
                     }
 
@@ -1143,14 +1153,14 @@ namespace com.calranex.jtapi
                         // error code, so the caller can tell it apart from the plain
                         // post-condition failure that follows.
                         AddressImpl addrimpl = findConsultAddress(termConn, consultline);
-                        if (addrimpl == null || (addrimpl != null && !addrimpl.isObserved()))
-                            m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("No call observer on " + consultline.getConsultLineDN() + ":" + consultline.getConsultLinePartition(), -1932787685));
-                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of call.consult()"));
+                        if (addrimpl == null || (addrimpl != null && !addrimpl.isPartyInfoUpdatable()))
+                            m_provider.getExHandler().handle(this, new PlatformExceptionImpl("No call observer on " + consultline.getConsultLineDN() + ":" + consultline.getConsultLinePartition(), -1932787685));
+                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of call.consult()"));
                     }
                     Connection[] connections = getConnections();
                     return connections;
                 }
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE and terminal connection must be TALKING."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE and terminal connection must be TALKING."));
             }
             finally
             {
@@ -1189,8 +1199,8 @@ namespace com.calranex.jtapi
             for (int i = 0; i < conns.Length; i++)
             {
                 CallImpl call = (CallImpl)conns[i].getCall();
-                m_provider.jtapiDebugTrace("canConferenceConsult:  adhocConferenceEnabed=" + call.m_callManager.IsAdhocConfAllowed());
-                if (call.m_callManager.isAdhocConferenceEnabled && !call.m_callManager.IsAdhocConfAllowed())
+                m_provider.jtapiDebugTrace("canConferenceConsult:  adhocConferenceEnabed=" + call.m_callManager.Z());
+                if (call.m_callManager.B && !call.m_callManager.Z())
                 {
                     AddressImpl dec = call.getConferenceInitiatorAddress();
                     if (dec != null && !java.lang.Object.instancehelper_equals((object)dec, (object)addr))
@@ -1263,29 +1273,29 @@ namespace com.calranex.jtapi
             {
                 if (getConnections() == null)
                     setState(34);
-                m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(1, "monitorTargetcallid, monitorTargetDN and Terminal name  must be valid."));
+                m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(1, "monitorTargetcallid, monitorTargetDN and Terminal name  must be valid."));
             }
             if (m_state != 32)
             {
                 if (getConnections() == null)
                     setState(34);
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE."));
             }
             // Both t and a must be in-provider types and must belong to this call's provider.
             if (!(t is TerminalImpl) || !(a is IntraProviderAddress) || !java.lang.Object.instancehelper_equals((object)t.getProvider(), (object)m_provider) || !java.lang.Object.instancehelper_equals((object)a.getProvider(), (object)m_provider))
             {
                 if (getConnections() == null)
                     setState(34);
-                m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(0));
+                m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(0));
             }
             IntraProviderAddress addr = (IntraProviderAddress)a;
-            addr.loadLines();
+            addr.assertInService();
             ICCNLine line = addr.getLine(t);
             if (line == null)
             {
                 if (getConnections() == null)
                     setState(34);
-                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("Address " + a + " is not assigned to Terminal " + t + "."));
+                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("Address " + a + " is not assigned to Terminal " + t + "."));
             }
             try
             {
@@ -1303,46 +1313,46 @@ namespace com.calranex.jtapi
                         {
                             case -1932787707:
                             case -1932787706:
-                                m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787705;
                             case -1932787705:
-                                m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787489;
                             case -1932787489:
                             case -1932787476:
-                                m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787486;
                             case -1932787486:
-                                m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787485;
                             case -1932787485:
-                                m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(4, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(4, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787487;
                             case -1932787487:
                             case -1932787471:
-                                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787703;
                             case -1932787703:
                             case -1932787643:
                             case -1932787470:
-                                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787473;
                             case -1932787473:
-                                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787452;
                             case -1932787452:
-                                m_provider.getExHandler().handleException(this, new PrivilegeViolationExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult)));
+                                m_provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult)));
                                 goto default;
                             case -1932787559:
                             case -1932787484:
                             default:
-                                m_provider.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 break;
                         }
                     }
                     else
                     {
-                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
+                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
                     }
                 }
                 // A single wait with no timer-reset loop. Success is judged by the call having
@@ -1355,9 +1365,9 @@ namespace com.calranex.jtapi
                 // Reached only when the call has at most one connection. Cause -1 is reported as a
                 // timeout; any other cause came from addFailedConnection().
                 if (m_conditionConnCreated.getCause() == -1)
-                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Timeout - Could not meet post conditions of startMonitor()"));
+                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Timeout - Could not meet post conditions of startMonitor()"));
                 else
-                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of startMonitor()", m_conditionConnCreated.getCause()));
+                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of startMonitor()", m_conditionConnCreated.getCause()));
             }
             finally
             {
@@ -1569,7 +1579,7 @@ namespace com.calranex.jtapi
                                 {
                                     m_provider.jtapiDebugTrace("[" + m_CallIDImpl + "]" + "CallImpl.deliverEvents(): for all " + m_observers.size() + " observers ");
                                 }
-                                op.sendEvent(ev);
+                                op.queueEvents(ev);
                             }
                         }
                         // Pending observation-ended work runs after the events above, so observers
@@ -1597,7 +1607,7 @@ namespace com.calranex.jtapi
                 while (i.hasMoreElements())
                 {
                     ObserverProxy op = (ObserverProxy)i.nextElement();
-                    op.sendEvent(jes);
+                    op.queueEvents(jes);
                 }
             }
             lock (m_inServiceProviders)
@@ -1631,7 +1641,7 @@ namespace com.calranex.jtapi
         {
             ConnectionImpl ci = (ConnectionImpl)getConnection(retryOn);
             if (ci != null)
-                return ci.getCCNCallInternal();
+                return ci.getActiveCall();
             return null;
         }
 
@@ -1694,7 +1704,7 @@ namespace com.calranex.jtapi
             {
                 if (observer != null && !m_observers.containsObserver(observer))
                 {
-                    ObserverProxy op = m_provider.getProxy(observer, this);
+                    ObserverProxy op = m_provider.getCallObserverProxy(observer, this);
                     m_observers.mapProxyToObserved(op, this);
                     if (m_state == 33)
                     {
@@ -1737,9 +1747,9 @@ namespace com.calranex.jtapi
                 m_provider.traceRequest("[" + this + "]" + "Request: removeObserver()");
             if (observer != null && m_observers.containsObserver(observer))
             {
-                ObserverProxy op = m_provider.getProxy(observer);
+                ObserverProxy op = m_provider.getExistingObserverProxy(observer);
                 m_observers.removeProxy(op);
-                m_provider.removeCallRef(observer, (object)this);
+                m_provider.removeCallObserverProxy(observer, (object)this);
             }
         }
         public CallCapabilities getCallCapabilities(Terminal terminal, Address address)
@@ -1868,7 +1878,7 @@ namespace com.calranex.jtapi
         }
         /// <summary>
         /// Disconnects every connection of the call. It is allowed only when IsConferenceActive()
-        /// holds: the call is ACTIVE and some non-internal connection is connected. A disconnect
+        /// holds: the call is ACTIVE and some non-external connection is connected. A disconnect
         /// failure is traced and the loop goes on, so one failing connection does not stop the
         /// rest.
         /// </summary>
@@ -1910,14 +1920,14 @@ namespace com.calranex.jtapi
                         m_conditionCallClear.waitTrue(m_postConditionTimeout);
                         if (!m_conditionCallClear.test())
                         {
-                            m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of call.drop()"));
+                            m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of call.drop()"));
                         }
                     }
                 }
             }
             else
             {
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be ACTIVE and at least one TerminalConnection must be Active"));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be ACTIVE and at least one TerminalConnection must be Active"));
             }
         }
         /// <summary>
@@ -1933,22 +1943,22 @@ namespace com.calranex.jtapi
             m_provider.assertValidState();
             if (!isCallIdle())
             {
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE."));
             }
             if (!(t is TerminalImpl))
             {
-                m_provider.getExHandler().handleException(this, new PrivilegeViolationExceptionImpl(0, "Terminal " + t + " is not in the provider's domain."));
+                m_provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, "Terminal " + t + " is not in the provider's domain."));
             }
             if (!(a is IntraProviderAddress))
             {
-                m_provider.getExHandler().handleException(this, new PrivilegeViolationExceptionImpl(0, "Address " + a + " is not in the provider's domain."));
+                m_provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, "Address " + a + " is not in the provider's domain."));
             }
             IntraProviderAddress addr = (IntraProviderAddress)a;
-            addr.loadLines();
+            addr.assertInService();
             ICCNLine line = addr.getLine(t);
             if (line == null)
             {
-                m_provider.getExHandler().handleException(this, new PrivilegeViolationExceptionImpl(0, "Address " + a + " is not assigned to Terminal " + t + "."));
+                m_provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, "Address " + a + " is not assigned to Terminal " + t + "."));
             }
             try
             {
@@ -1966,32 +1976,32 @@ namespace com.calranex.jtapi
                         {
                             case -1932787707:
                             case -1932787706:
-                                m_provider.getExHandler().handleException(this, new PrivilegeViolationExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787705;
                             case -1932787705:
-                                m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto case -1932787703;
                             case -1932787703:
                             case -1932787643:
                             case -1932787453:
                             case -1932787450:
-                                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 goto default;
                             default:
-                                m_provider.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                m_provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                 break;
                         }
                     }
                     else
                     {
-                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
+                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
                     }
                 }
 
                 m_conditionConnCreated.waitForCount(1, m_postConditionTimeout);
                 if (m_conditionConnCreated.test() < 1)
                 {
-                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of offHook()"));
+                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of offHook()"));
                 }
                 Connection[] conn = getConnections();
                 if (conn != null)
@@ -2049,10 +2059,10 @@ namespace com.calranex.jtapi
                     {
                         if (m_provider.jtapiDebugTraceEnabled())
                             m_provider.jtapiDebugTrace("[" + this + "]" + "Request: conference (" + delegateCallArray + ")");
-                        ICCNCall ccncall = confctr.getCCNCall();
+                        ICCNCall ccncall = confctr.getActiveCallLeg();
                         ICCNCall[] ccncalls = new ICCNCall[tc.Length];
                         for (int j1 = 0; j1 < tc.Length; j1++)
-                            ccncalls[j1] = tc[j1].getCCNCall();
+                            ccncalls[j1] = tc[j1].getActiveCallLeg();
 
                         try
                         {
@@ -2085,29 +2095,29 @@ namespace com.calranex.jtapi
                                     case -1932787707:
                                     case -1932787706:
                                     case -1932787705:
-                                        m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto case -1932787639;
                                     case -1932787639:
-                                        m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(-1932787639, "Conference resource is not available. ", hresult));
+                                        m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(-1932787639, "Conference resource is not available. ", hresult));
                                         goto case -1932787642;
                                     case -1932787642:
-                                        m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(-1932787642, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(-1932787642, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto case -1932787708;
                                     case -1932787708:
                                     case -1932787703:
                                     case -1932787555:
                                     case -1932787450:
-                                        m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto default;
                                     case -1932787467:
                                     default:
-                                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         break;
                                 }
                             }
                             else
                             {
-                                m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
+                                m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
                             }
                         }
 
@@ -2117,18 +2127,18 @@ namespace com.calranex.jtapi
                             // A cause of 207 on the condition is not treated as a failure.
                             if (!m_conditionConferenceDone.test() && m_conditionConferenceDone.getCause() != 207)
                             {
-                                m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of call.conference()"));
+                                m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of call.conference()"));
                             }
                         }
                     }
                     else
                     {
-                        m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions."));
+                        m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions."));
                     }
                 }
                 else
                 {
-                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Conference controller is not set and could not find a suitable TerminalConnection."));
+                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Conference controller is not set and could not find a suitable TerminalConnection."));
                 }
             }
             finally
@@ -2165,8 +2175,8 @@ namespace com.calranex.jtapi
                     {
                         if (m_provider.jtapiDebugTraceEnabled())
                             m_provider.jtapiDebugTrace("[" + this + "]" + "conference (" + c + "," + firstctlr + "," + secondctlr + ")");
-                        ICCNCall firstcall = firstctlr.getCCNCall();
-                        ICCNCall secondcall = secondctlr.getCCNCall();
+                        ICCNCall firstcall = firstctlr.getActiveCallLeg();
+                        ICCNCall secondcall = secondctlr.getActiveCallLeg();
 
                         try
                         {
@@ -2190,29 +2200,29 @@ namespace com.calranex.jtapi
                                     case -1932787707:
                                     case -1932787706:
                                     case -1932787705:
-                                        m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto case -1932787639;
                                     case -1932787639:
-                                        m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(-1932787639, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(-1932787639, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto case -1932787642;
                                     case -1932787642:
-                                        m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(-1932787642, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(-1932787642, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto case -1932787708;
                                     case -1932787708:
                                     case -1932787703:
                                     case -1932787555:
                                     case -1932787450:
-                                        m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto default;
                                     case -1932787467:
                                     default:
-                                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         break;
                                 }
                             }
                             else
                             {
-                                m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
+                                m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
                             }
                         }
 
@@ -2220,21 +2230,21 @@ namespace com.calranex.jtapi
                         {
                             m_conditionConferenceDone.waitTrue(m_postConditionTimeout);
                             if (!m_conditionConferenceDone.test() && m_conditionConferenceDone.getCause() != 207)
-                                m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of call.conference()"));
+                                m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of call.conference()"));
                         }
                     }
                     else
                     {
                         if (m_provider.jtapiDebugTraceEnabled())
                             m_provider.jtapiDebugTrace("[" + this + "]" + "conference (" + c + "," + firstctlr + "," + secondctlr + ")");
-                        m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions."));
+                        m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions."));
                     }
                 }
                 else
                 {
                     if (m_provider.jtapiDebugTraceEnabled())
                         m_provider.jtapiDebugTrace("[" + m_CallIDImpl + "]" + "conference(): conference controller 1: " + firstctlr + ", conference controller 2: " + secondctlr);
-                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Conference controller is not set and could not find a suitable TerminalConnection."));
+                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Conference controller is not set and could not find a suitable TerminalConnection."));
                 }
             }
             finally
@@ -2265,8 +2275,8 @@ namespace com.calranex.jtapi
                     {
                         if (m_provider.jtapiDebugTraceEnabled())
                             m_provider.jtapiDebugTrace("[" + this + "]" + "transfer (" + c + "," + firstctlr + "," + secondctlr + ")");
-                        ICCNCall firstcall = firstctlr.getCCNCall();
-                        ICCNCall secondcall = secondctlr.getCCNCall();
+                        ICCNCall firstcall = firstctlr.getActiveCallLeg();
+                        ICCNCall secondcall = secondctlr.getActiveCallLeg();
                         CalranexHuntConnectionImpl[] callHuntConnArray = ((CallImpl)c).getHuntConnections();
                         CalranexHuntConnectionImpl[] huntArray = getHuntConnections();
                         if (callHuntConnArray == null && huntArray == null)
@@ -2283,7 +2293,7 @@ namespace com.calranex.jtapi
                             // instead of being mapped from a server code.
                             if (e is InvalidStateExceptionImpl)
                             {
-                                m_provider.getExHandler().handleException(this, (InvalidStateExceptionImpl)e);
+                                m_provider.getExHandler().handle(this, (InvalidStateExceptionImpl)e);
                             }
                             else if (e is CCNException)
                             {
@@ -2292,30 +2302,30 @@ namespace com.calranex.jtapi
                                 {
                                     case -1932787707:
                                     case -1932787706:
-                                        m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto case -1932787705;
                                     case -1932787705:
-                                        m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto case -1932787703;
                                     case -1932787703:
                                     case -1932787453:
                                     case -1932787450:
-                                        m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto case -1932787701;
                                     case -1932787701:
-                                        m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         goto default;
                                     case -1932787699:
                                     case -1932787698:
                                     case -1932787465:
                                     default:
-                                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                         break;
                                 }
                             }
                             else
                             {
-                                m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
+                                m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
                             }
                         }
 
@@ -2324,7 +2334,7 @@ namespace com.calranex.jtapi
                             m_conditionTransferDone.waitTrue(m_postConditionTimeout);
                         }
                         if (m_conditionTransferDone != null && (!m_conditionTransferDone.test()))
-                            m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of call.transfer()"));
+                            m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of call.transfer()"));
                     }
                     else
                     {
@@ -2333,16 +2343,16 @@ namespace com.calranex.jtapi
                         // A terminal mismatch is reported as a missing controller; any other
                         // failed precondition is reported as an invalid state.
                         if (!java.lang.Object.instancehelper_equals((object)firstctlr.getTerminal(), (object)secondctlr.getTerminal()))
-                            m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Transfer controller is not set and could not find a suitable TerminalConnection."));
+                            m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Transfer controller is not set and could not find a suitable TerminalConnection."));
                         else
-                            m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions."));
+                            m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions."));
                     }
                 }
                 else
                 {
                     if (m_provider.jtapiDebugTraceEnabled())
                         m_provider.jtapiDebugTrace("[" + m_CallIDImpl + "]" + "transfer(): transfer controller 1: " + firstctlr + ", transfer controller 2: " + secondctlr);
-                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Transfer controller is not set and could not find a suitable TerminalConnection."));
+                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Transfer controller is not set and could not find a suitable TerminalConnection."));
                 }
             }
             finally
@@ -2367,7 +2377,7 @@ namespace com.calranex.jtapi
                 m_provider.traceRequest("[" + this + "]" + "Request: transfer (" + destAddr + ")");
             m_provider.assertValidState();
             if (destAddr == null || java.lang.String.instancehelper_length(destAddr) == 0)
-                m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
+                m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
             TerminalConnectionImpl transferCtlr;
             if (m_transferController != null)
                 transferCtlr = (TerminalConnectionImpl)m_transferController;
@@ -2379,28 +2389,28 @@ namespace com.calranex.jtapi
                 {
                     if (m_provider.jtapiDebugTraceEnabled())
                         m_provider.jtapiDebugTrace("[" + m_CallIDImpl + "]" + "transfer(): transfer controller: " + transferCtlr);
-                    // Created before redirect(), so a transfer-request notice that arrives during
-                    // the redirect is not missed.
-                    transferCtlr.m_conditionXferRecvdReq = new Condition();
-                    transferCtlr.m_inNameProviderController.setRequestController(transferCtlr);
-                    Connection redirect = transferCtlr.m_inNameProviderController.redirect(destAddr, false, 2, 1, 1, destAddr);
-                    transferCtlr.m_conditionXferRecvdReq.waitTrue(m_postConditionTimeout);
-                    if (transferCtlr.m_conditionXferRecvdReq.test())
+                    // Created before redirect(), so a drop of the controller's terminal
+                    // connection during the redirect is not missed.
+                    transferCtlr.tcDroppedSemaphore = new Condition();
+                    transferCtlr.connection.setRequestController(transferCtlr);
+                    Connection redirect = transferCtlr.connection.redirect(destAddr, false, 2, 1, 1, destAddr);
+                    transferCtlr.tcDroppedSemaphore.waitTrue(m_postConditionTimeout);
+                    if (transferCtlr.tcDroppedSemaphore.test())
                     {
                         return redirect;
                     }
-                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of transfer(address)"));
+                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of transfer(address)"));
                 }
                 else
                 {
-                    m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 5, transferCtlr.getState(), "Terminal connection is not in correct state."));
+                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, transferCtlr.getState(), "Terminal connection is not in correct state."));
                 }
             }
             finally
             {
                 // The explicit controller is cleared on every exit, so a later blind transfer
                 // chooses again.
-                transferCtlr.m_conditionXferRecvdReq = null;
+                transferCtlr.tcDroppedSemaphore = null;
                 m_transferController = null;
             }
             return null;
@@ -2415,7 +2425,7 @@ namespace com.calranex.jtapi
                 m_provider.traceRequest("[" + this + "]" + "Request: transfer (" + routeAddr + "facCode, cmcCode )");
             m_provider.assertValidState();
             if (routeAddr == null || java.lang.String.instancehelper_length(routeAddr) == 0)
-                m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
+                m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
             TerminalConnectionImpl transferCtlr;
             if (m_transferController != null)
                 transferCtlr = (TerminalConnectionImpl)m_transferController;
@@ -2427,24 +2437,24 @@ namespace com.calranex.jtapi
                 {
                     if (m_provider.jtapiDebugTraceEnabled())
                         m_provider.jtapiDebugTrace("[" + m_CallIDImpl + "]" + "transfer(): transfer controller: " + transferCtlr);
-                    transferCtlr.m_conditionXferRecvdReq = new Condition();
-                    transferCtlr.m_inNameProviderController.setRequestController(transferCtlr);
-                    Connection redirect = transferCtlr.m_inNameProviderController.redirect(routeAddr, false, 2, 1, 1, routeAddr, (string)null, 0, fac_code, cmc_code, 1, (byte[])null);
-                    transferCtlr.m_conditionXferRecvdReq.waitTrue(m_postConditionTimeout);
-                    if (transferCtlr.m_conditionXferRecvdReq.test())
+                    transferCtlr.tcDroppedSemaphore = new Condition();
+                    transferCtlr.connection.setRequestController(transferCtlr);
+                    Connection redirect = transferCtlr.connection.redirect(routeAddr, false, 2, 1, 1, routeAddr, (string)null, 0, fac_code, cmc_code, 1, (byte[])null);
+                    transferCtlr.tcDroppedSemaphore.waitTrue(m_postConditionTimeout);
+                    if (transferCtlr.tcDroppedSemaphore.test())
                     {
                         return redirect;
                     }
-                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of transfer(address)"));
+                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of transfer(address)"));
                 }
                 else
                 {
-                    m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 5, transferCtlr.getState(), "Terminal connection is not in correct state."));
+                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, transferCtlr.getState(), "Terminal connection is not in correct state."));
                 }
             }
             finally
             {
-                transferCtlr.m_conditionXferRecvdReq = null;
+                transferCtlr.tcDroppedSemaphore = null;
                 m_transferController = null;
             }
             return null;
@@ -2460,17 +2470,17 @@ namespace com.calranex.jtapi
                 m_provider.traceRequest("[" + this + "]" + "Request: setConferenceController (" + tc + ")");
             m_provider.assertValidState();
             if (tc == null || !java.lang.Object.instancehelper_equals((object)tc.getConnection().getCall(), (object)this))
-                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("The TerminalConnection provided is not associated with this Call."));
+                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("The TerminalConnection provided is not associated with this Call."));
             if (m_state != 33)
             {
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Call is not in the ACTIVE state."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Call is not in the ACTIVE state."));
             }
             if (tc != null)
             {
                 if (tc.getState() == 66)
-                    m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is PASSIVE."));
+                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is PASSIVE."));
                 if (tc.getState() == 68)
-                    m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is DROPPED."));
+                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is DROPPED."));
             }
             m_conferenceController = tc;
         }
@@ -2484,17 +2494,17 @@ namespace com.calranex.jtapi
                 m_provider.traceRequest("[" + this + "]" + "Request: setTransferController (" + tc + ")");
             m_provider.assertValidState();
             if (tc == null || (tc.getConnection().getCall() != null && !java.lang.Object.instancehelper_equals((object)tc.getConnection().getCall(), (object)this)))
-                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("The TerminalConnection provided is not associated with this Call."));
+                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("The TerminalConnection provided is not associated with this Call."));
             if (m_state != 33)
             {
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Call is not in the ACTIVE state."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Call is not in the ACTIVE state."));
             }
             if (tc != null)
             {
                 if (tc.getState() == 66)
-                    m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is PASSIVE."));
+                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is PASSIVE."));
                 if (tc.getState() == 68)
-                    m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is DROPPED."));
+                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is DROPPED."));
             }
             m_transferController = tc;
         }
@@ -2531,7 +2541,7 @@ namespace com.calranex.jtapi
             m_provider.assertValidState();
             if (m_state != 32)
             {
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Unable to set transferEnable"));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Unable to set transferEnable"));
             }
             isTransferEnabled = i == 1 ? true : false;
             isConferenceEnabled = (i != 0 ? 0 : 1) == 1 ? true : false;
@@ -2563,9 +2573,9 @@ namespace com.calranex.jtapi
                 m_provider.traceRequest("[" + this + "]" + "Request: consult (" + termConn + ")");
             m_provider.assertValidState();
             if (termConn != null && termConn.getState() == 66)
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(termConn, 5, termConn.getState(), "TerminalConnection state is PASSIVE."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(termConn, 5, termConn.getState(), "TerminalConnection state is PASSIVE."));
             if (termConn == null)
-                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("A valid TerminalConnection must be provided."));
+                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("A valid TerminalConnection must be provided."));
             CCNConsultLine consultline = null;
             try
             {
@@ -2574,7 +2584,7 @@ namespace com.calranex.jtapi
                     m_conditionConnCreated = new CountedCondition();
                     try
                     {
-                        ICCNCall ccncall = ((TerminalConnectionImpl)termConn).getCCNCall();
+                        ICCNCall ccncall = ((TerminalConnectionImpl)termConn).getActiveCallLeg();
                         if (isTransferEnabled)
                         {
                             isPCTransferCall = true;
@@ -2600,37 +2610,37 @@ namespace com.calranex.jtapi
                             switch (hresult)
                             {
                                 case -1932787705:
-                                    m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     goto case -1932787703;
                                 case -1932787703:
                                 case -1932787453:
                                 case -1932787450:
-                                    m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     goto default;
                                 case -1932787640:
                                 default:
-                                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     break;
                             }
                         }
                         else
                         {
-                            m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
+                            m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
                         }
                     }
 
                     AddressImpl addrimpl = findConsultAddress(termConn, consultline);
-                    if (addrimpl == null || (addrimpl != null && !addrimpl.isObserved()))
-                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("No call observer on " + consultline.getConsultLineDN() + ":" + consultline.getConsultLinePartition(), -1932787685));
+                    if (addrimpl == null || (addrimpl != null && !addrimpl.isPartyInfoUpdatable()))
+                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl("No call observer on " + consultline.getConsultLineDN() + ":" + consultline.getConsultLinePartition(), -1932787685));
                     m_conditionConnCreated.waitForCount(1, m_postConditionTimeout);
                     if (m_conditionConnCreated.test() < 1)
                     {
-                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of call.consult()"));
+                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of call.consult()"));
                     }
                     Connection connection = getConnections()[0];
                     return connection;
                 }
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE and terminal connection must be TALKING."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE and terminal connection must be TALKING."));
             }
             finally
             {
@@ -2652,11 +2662,11 @@ namespace com.calranex.jtapi
                 m_provider.traceRequest("[" + this + "]" + "Request: consultWithoutMedia (" + termConn + ", " + destAddr + ")");
             m_provider.assertValidState();
             if (termConn != null && termConn.getState() == 66)
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(termConn, 5, termConn.getState(), "TerminalConnection state is PASSIVE."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(termConn, 5, termConn.getState(), "TerminalConnection state is PASSIVE."));
             if (termConn == null)
-                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("A valid TerminalConnection must be provided."));
+                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("A valid TerminalConnection must be provided."));
             if (destAddr == null || java.lang.String.instancehelper_length(destAddr) == 0)
-                m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
+                m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
             int test = 2;
             CCNConsultLine consultline = null;
             try
@@ -2666,7 +2676,7 @@ namespace com.calranex.jtapi
                     m_conditionConnCreated = new CountedCondition();
                     try
                     {
-                        ICCNCall ccncall = ((TerminalConnectionImpl)termConn).getCCNCall();
+                        ICCNCall ccncall = ((TerminalConnectionImpl)termConn).getActiveCallLeg();
                         if (isTransferEnabled)
                         {
                             isPCTransferCall = true;
@@ -2676,7 +2686,7 @@ namespace com.calranex.jtapi
                         }
                         else
                         {
-                            m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("This method is valid for only transfer operations, conference is not supported "));
+                            m_provider.getExHandler().handle(this, new PlatformExceptionImpl("This method is valid for only transfer operations, conference is not supported "));
                         }
                     }
                     catch (System.Exception e)
@@ -2688,24 +2698,24 @@ namespace com.calranex.jtapi
                             {
                                 case -1932787707:
                                 case -1932787706:
-                                    m_provider.getExHandler().handleException(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     goto case -1932787705;
                                 case -1932787705:
-                                    m_provider.getExHandler().handleException(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     goto case -1932787703;
                                 case -1932787703:
                                 case -1932787453:
                                 case -1932787450:
-                                    m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     goto default;
                                 default:
-                                    m_provider.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                                    m_provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                                     break;
                             }
                         }
                         else
                         {
-                            m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
+                            m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Exception other than CCNException: " + e));
                         }
                     }
 
@@ -2713,14 +2723,14 @@ namespace com.calranex.jtapi
                     if (m_conditionConnCreated.test() < test)
                     {
                         AddressImpl addrimpl = findConsultAddress(termConn, consultline);
-                        if (addrimpl == null || (addrimpl != null && !addrimpl.isObserved()))
-                            m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("No call observer on " + consultline.getConsultLineDN() + ":" + consultline.getConsultLinePartition(), -1932787685));
-                        m_provider.getExHandler().handleException(this, new PlatformExceptionImpl("Could not meet post conditions of call.consult()"));
+                        if (addrimpl == null || (addrimpl != null && !addrimpl.isPartyInfoUpdatable()))
+                            m_provider.getExHandler().handle(this, new PlatformExceptionImpl("No call observer on " + consultline.getConsultLineDN() + ":" + consultline.getConsultLinePartition(), -1932787685));
+                        m_provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of call.consult()"));
                     }
                     Connection[] connections = getConnections();
                     return connections;
                 }
-                m_provider.getExHandler().handleException(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE and terminal connection must be TALKING."));
+                m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, m_state, "Did not meet pre-conditions -- call must be IDLE and terminal connection must be TALKING."));
             }
             finally
             {
@@ -2747,11 +2757,11 @@ namespace com.calranex.jtapi
             java.lang.StringBuffer stringbuffer = new java.lang.StringBuffer(36);
             stringbuffer.append((object)m_provider);
             stringbuffer.append(" [GCID=(");
-            stringbuffer.append(m_globalCallID.getSeq());
+            stringbuffer.append(m_globalCallID.callID);
             stringbuffer.append("/");
-            stringbuffer.append(m_globalCallID.getOriginatingPID());
+            stringbuffer.append(m_globalCallID.callManagerID);
             stringbuffer.append("),CID=");
-            stringbuffer.append(iccnc.getCallID().getIdFromCTI());
+            stringbuffer.append(iccnc.getCallID().callLegID);
             stringbuffer.append("]");
             return stringbuffer.ToString();
         }
@@ -2765,9 +2775,9 @@ namespace com.calranex.jtapi
             java.lang.StringBuffer stringbuffer = new java.lang.StringBuffer(36);
             stringbuffer.append("(" + m_providerID + ")");
             stringbuffer.append(" GCID=(");
-            stringbuffer.append(m_globalCallID.getOriginatingPID());
+            stringbuffer.append(m_globalCallID.callManagerID);
             stringbuffer.append(",");
-            stringbuffer.append(m_globalCallID.getSeq());
+            stringbuffer.append(m_globalCallID.callID);
             stringbuffer.append(")->");
             stringbuffer.append(getStateString());
             return stringbuffer.ToString();
@@ -2784,15 +2794,15 @@ namespace com.calranex.jtapi
                 m_provider.traceRequest("[" + this + "]" + "Request: startMonitor (" + tc + ")");
             if (tc == null || !java.lang.Object.instancehelper_equals((object)tc.getTerminal().getProvider(), (object)m_provider))
             {
-                m_provider.getExHandler().handleException(this, new InvalidArgumentExceptionImpl("TermConn " + tc + " is not in the provider's domain."));
+                m_provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("TermConn " + tc + " is not in the provider's domain."));
             }
             if (((CallControlTerminalConnection)tc).getCallControlState() != 98)
             {
-                m_provider.getExHandler().handleException(tc, new InvalidStateExceptionImpl(this, 5, tc.getState(), "Terminal connection is not in correct state.", -1932787470));
+                m_provider.getExHandler().handle(tc, new InvalidStateExceptionImpl(this, 5, tc.getState(), "Terminal connection is not in correct state.", -1932787470));
             }
-            string s = ((TerminalConnectionImpl)tc).getCCNCall().getLine().getName();
+            string s = ((TerminalConnectionImpl)tc).getActiveCallLeg().getLine().getName();
             string s1 = ((TerminalConnectionImpl)tc).getTerminal().getName();
-            int i = ((TerminalConnectionImpl)tc).getCCNCall().getCallID().getIdFromCTI();
+            int i = ((TerminalConnectionImpl)tc).getActiveCallLeg().getCallID().callLegID;
             return startMonitor(t, a, i, s, s1, callActiveTimeSlice, callIdleTimeSlice);
         }
         public bool getCurrentCalledAddressPI()
@@ -2902,19 +2912,20 @@ namespace com.calranex.jtapi
 
         public void setLocalConferenceBridgeId(string partition, string phoneUri, string phoneAlias)
         {
-            m_localConferenceBridgeID.m_partition = partition;
-            m_localConferenceBridgeID.m_phoneUri = phoneUri;
-            m_localConferenceBridgeID.m_phoneAlias = phoneAlias;
+            m_localConferenceBridgeID.primaryKey = partition;
+            m_localConferenceBridgeID.secondaryKey = phoneUri;
+            m_localConferenceBridgeID.qualifier = phoneAlias;
         }
         /// <summary>
-        /// Gets or creates the conference chain keyed by this call's bridge ID. That ID is assigned
-        /// in the constructor and changed only in place by setLocalConferenceBridgeId().
+        /// Gets the conference chain keyed by this call's bridge ID, or null when none is stored.
+        /// That ID is assigned in the constructor and changed only in place by
+        /// setLocalConferenceBridgeId().
         /// </summary>
         public CalranexConferenceChain getConferenceChain()
         {
             if (getLocalConferenceBridgeId() != null)
             {
-                return m_provider.getConferenceChainManager().getOrCreateConferenceChain(getLocalConferenceBridgeId());
+                return m_provider.Get_conferenceChainFactory().getConferenceChain(getLocalConferenceBridgeId());
             }
             else
                 return null;

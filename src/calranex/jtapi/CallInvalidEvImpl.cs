@@ -30,7 +30,7 @@ namespace com.calranex.jtapi
 		[HideFromJava]
 		static CallInvalidEvImpl()
 		{
-			CallEvImpl.clm();
+			CallEvImpl.ctx();
 		}
 	}
 }

@@ -24,9 +24,9 @@ namespace com.calranex.jtapi
             int num = this.getCallPresentable(100, status);
             if (terminalConnectionImpl != null)
             {
-                terminalConnectionImpl.C(call);
+                terminalConnectionImpl.setActiveCallLeg(call);
                 EventVector eventVector = this.cnh;
-                CalranexTermConnSelectChangedEvImpl.crl();
+                CalranexTermConnSelectChangedEvImpl.cxq();
                 eventVector.addElement(new CalranexTermConnSelectChangedEvImpl(terminalConnectionImpl, 100, 100, this.getCallSecurityStatus(status)));
                 // The presentable flag is kept as 1 or 0, and 0 is treated the same as privacy in
                 // the branches below.
@@ -130,11 +130,11 @@ namespace com.calranex.jtapi
                     if (this.D != eventId)
                     {
                         this.D = eventId;
-                        // Reason 100 is the default. It becomes 207 for feature 9 when getCall()
+                        // Reason 100 is the default. It becomes 207 for feature 9 when inConference()
                         // holds, and 209 for feature 10. The chosen value is passed to every
                         // connection added below.
                         int num2 = 100;
-                        if (feature == 9 && this.getCall())
+                        if (feature == 9 && this.inConference())
                         {
                             num2 = 207;
                         }
@@ -159,16 +159,16 @@ namespace com.calranex.jtapi
                                 addressImpl = I(participant.number, participant.partition);
                             }
                             ConnectionImpl connectionImpl = null;
-                            // When the address passes I(), its connection is looked up directly in
+                            // When the address passes isPartyInfoUpdatable(), its connection is looked up directly in
                             // cne. Otherwise cnf, which maps connection to address, is scanned. If
                             // several entries match, the last one iterated wins.
-                            if (addressImpl.I())
+                            if (addressImpl.isPartyInfoUpdatable())
                             {
                                 connectionImpl = (ConnectionImpl)this.cne.get(addressImpl);
                             }
                             else
                             {
-                                Iterator it = this.cnf.keySet().iterator();
+                                java.util.Iterator it = this.cnf.keySet().iterator();
                                 while (it.hasNext())
                                 {
                                     ConnectionImpl connectionImpl2 = (ConnectionImpl)it.next();
@@ -192,15 +192,15 @@ namespace com.calranex.jtapi
                                 // The departing party is removed first. The connection's semaphore
                                 // is released only while other parties remain on it.
                                 connectionImpl.removePartyInfo(ccnPartyInfo);
-                                if (!connectionImpl.isPartyInfoEmpty() && connectionImpl.ctr != null)
+                                if (!connectionImpl.isPartyInfoEmpty() && connectionImpl.disconnectCondition != null)
                                 {
-                                    connectionImpl.ctr.set();
+                                    connectionImpl.disconnectCondition.set();
                                 }
                             }
-                            // A connection is added for the party only when its address fails I()
+                            // A connection is added for the party only when its address fails isPartyInfoUpdatable()
                             // and no party info is left on its existing connection, or no
                             // connection exists.
-                            if (!addressImpl.I())
+                            if (!addressImpl.isPartyInfoUpdatable())
                             {
                                 if (connectionImpl == null || connectionImpl.isPartyInfoEmpty())
                                 {
@@ -220,14 +220,14 @@ namespace com.calranex.jtapi
                                         {
                                             break;
                                         }
-                                        if (((ConnectionImpl)agentConnections[index]).ctr != null)
+                                        if (((ConnectionImpl)agentConnections[index]).disconnectCondition != null)
                                         {
-                                            ((ConnectionImpl)agentConnections[index]).ctr.set();
+                                            ((ConnectionImpl)agentConnections[index]).disconnectCondition.set();
                                         }
                                         // Each hunt agent's semaphore is released, and an agent
-                                        // whose address fails I() gets its own connection with the
+                                        // whose address fails isPartyInfoUpdatable() gets its own connection with the
                                         // same reason.
-                                        if (!((AddressImpl)agentConnections[index].getAddress()).I())
+                                        if (!((AddressImpl)agentConnections[index].getAddress()).isPartyInfoUpdatable())
                                         {
                                             this.addConnection((AddressImpl)agentConnections[index].getAddress(), 1, call, 1, 100, 0, num2, feature);
                                         }
@@ -252,9 +252,9 @@ namespace com.calranex.jtapi
                             addressImpl3 = I(participant.number, participant.partition);
                         }
                         // For state 3, the connection is added only when addElement() returns a
-                        // connection for an address that fails I(). The participant's own state is
+                        // connection for an address that fails isPartyInfoUpdatable(). The participant's own state is
                         // used as the connection state.
-                        if (!addressImpl3.I())
+                        if (!addressImpl3.isPartyInfoUpdatable())
                         {
                             ConnectionImpl connectionImpl3 = this.addElement(addressImpl3);
                             if (connectionImpl3 != null)
@@ -286,16 +286,16 @@ namespace com.calranex.jtapi
             {
                 this.cnb.jtapiImplDebugTrace(new java.lang.StringBuffer().append("{").append(this.cnc).append("} Handling playDTMFCompleted event").toString());
             }
-            if (this.cnc.clx != null)
+            if (this.cnc.m_conditionConnRemove != null)
             {
                 // A result of 0 releases the DTMF semaphore normally. Any other value interrupts
                 // it and passes the result code to the waiter.
                 if (0 == result)
                 {
-                    this.cnc.clx.set();
+                    this.cnc.m_conditionConnRemove.set();
                     return;
                 }
-                this.cnc.clx.interrupt(result);
+                this.cnc.m_conditionConnRemove.interrupt(result);
                 return;
             }
             else if (this.cnb.jtapiImplDebugTraceEnabled())
@@ -312,16 +312,16 @@ namespace com.calranex.jtapi
             int num = call.getCallInfo().getCallPresentable() ? 1 : 0;
             if (terminalConnectionImpl != null)
             {
-                terminalConnectionImpl.C(call);
+                terminalConnectionImpl.setActiveCallLeg(call);
                 if (call.isRemoteInUse())
                 {
                     this.clearWaitingSemaphores(address, call, 66, 100, 0, connectionImpl, terminalConnectionImpl, 12);
                     if (call.getCallSelectStatus() == 2 || call.isPrivacyOn() || num == 0)
                     {
-                        this.contains(address, call, 101, 100, 0, this.ctiDebugTrace(0), connectionImpl, terminalConnectionImpl, 12);
+                        this.contains(address, call, 101, 100, 0, ctiDebugTrace(0), connectionImpl, terminalConnectionImpl, 12);
                         return;
                     }
-                    this.contains(address, call, 100, 100, 0, this.ctiDebugTrace(0), connectionImpl, terminalConnectionImpl, 12);
+                    this.contains(address, call, 100, 100, 0, ctiDebugTrace(0), connectionImpl, terminalConnectionImpl, 12);
                 }
             }
         }
@@ -330,10 +330,10 @@ namespace com.calranex.jtapi
         internal void I(ICCNCall call, ICCNCall relatedCall)
         {
             EventVector eventVector = this.cnh;
-            CalranexCallFeatureCancelledEvImpl.cov();
+            CalranexCallFeatureCancelledEvImpl.ctx();
             // The related call's global id is resolved only when a related call is given.
             // Otherwise the event carries null.
-            eventVector.addElement(new CalranexCallFeatureCancelledEvImpl(this.cnc, 100, 12, (relatedCall != null) ? this.cnp.C(relatedCall.getGlobalCallID()) : null));
+            eventVector.addElement(new CalranexCallFeatureCancelledEvImpl(this.cnc, 100, 12, (relatedCall != null) ? this.cnp.getCall(relatedCall.getGlobalCallID()) : null));
             this.getCCNCallInfo();
         }
 
@@ -368,16 +368,16 @@ namespace com.calranex.jtapi
             TerminalConnectionImpl terminalConnectionImpl = (TerminalConnectionImpl)this.cng.get(new java.lang.StringBuffer().append(call.getDeviceName()).append(address.getName()).toString());
             if (terminalConnectionImpl != null)
             {
-                // Both S and A receive the same two monitor values, each only if present.
-                if (terminalConnectionImpl.S != null)
+                // Both the monitor initiator and target info receive the same two monitor values, each only if present.
+                if (terminalConnectionImpl.monitorInitiatorInfo != null)
                 {
-                    terminalConnectionImpl.S.C = monitorValue1;
-                    terminalConnectionImpl.S.B = monitorValue2;
+                    terminalConnectionImpl.monitorInitiatorInfo.monitorType = monitorValue1;
+                    terminalConnectionImpl.monitorInitiatorInfo.toneDirection = monitorValue2;
                 }
-                if (terminalConnectionImpl.A != null)
+                if (terminalConnectionImpl.monitorTargetInfo != null)
                 {
-                    terminalConnectionImpl.A.C = monitorValue1;
-                    terminalConnectionImpl.A.B = monitorValue2;
+                    terminalConnectionImpl.monitorTargetInfo.monitorType = monitorValue1;
+                    terminalConnectionImpl.monitorTargetInfo.toneDirection = monitorValue2;
                 }
             }
             // The monitor-updated event is queued even when no terminal connection matched.
@@ -435,9 +435,9 @@ namespace com.calranex.jtapi
             }
             ConnectionImpl connectionImpl = this.I(call, address, calledPartyName, cause, reason, 0, featureReason, false, (calledPartyPI != 0), (calledPartyNamePI != 0), ccnPartyInfo, null);
             this.cnb.jtapiImplDebugTrace(new java.lang.StringBuffer().append("{").append(this.cnc).append(" DeviceName=").append(call.getDeviceName()).append("} CallManager.bargeConnection:Creating connection for barged party BargeConnection =").append(connectionImpl).toString());
-            // State changes are made up only for addresses that pass I(). The barged terminal
-            // connection is then flagged with I(true).
-            if (address.I())
+            // State changes are made up only for addresses that pass isPartyInfoUpdatable(). The barged terminal
+            // connection is then flagged with setInUseFlag(true).
+            if (address.isPartyInfoUpdatable())
             {
                 if (this.cnb.ctiDebugTraceEnabled())
                 {
@@ -445,11 +445,11 @@ namespace com.calranex.jtapi
                 }
                 // The made-up state passed here is always 8, and the cause is the stateCause the
                 // caller gave.
-                this.CTQF(call, 8, 0, address, cause, stateCause, null, featureReason, callInfo, this.cnc.Q);
+                this.CTQF(call, 8, 0, address, cause, stateCause, null, featureReason, callInfo, this.cnc.m_CallSecurityStatus);
                 TerminalConnectionImpl terminalConnectionImpl = (TerminalConnectionImpl)this.cng.get(new java.lang.StringBuffer().append(call.getDeviceName()).append(address.getName()).toString());
                 if (terminalConnectionImpl != null)
                 {
-                    terminalConnectionImpl.I(true);
+                    terminalConnectionImpl.setInUseFlag(true);
                     return;
                 }
                 this.cnb.jtapiImplDebugTrace(new java.lang.StringBuffer().append("{").append(this.cnc).append("} CallManager.BargedCall: Error TerminalConnection in final call is null").toString());
@@ -459,7 +459,7 @@ namespace com.calranex.jtapi
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void Z(ICCNCall call, int num, int num2)
         {
-            // Every connection whose address passes I() is driven to state 1 with cause 500. The
+            // Every connection whose address passes isPartyInfoUpdatable() is driven to state 1 with cause 500. The
             // call info is built once, on the first such address, and reused for the rest.
             javax.telephony.Connection[] connections = this.cnc.getConnections();
             JTAPICallInfo callInfo = null;
@@ -469,11 +469,11 @@ namespace com.calranex.jtapi
                 {
                     ConnectionImpl connectionImpl = (ConnectionImpl)connections[i];
                     AddressImpl addressImpl = (AddressImpl)connectionImpl.getAddress();
-                    if (addressImpl.I())
+                    if (addressImpl.isPartyInfoUpdatable())
                     {
                         if (callInfo == null)
                         {
-                            callInfo = this.I(call);
+                            callInfo = this.getJTAPICallInfo(call);
                         }
                         if (this.cnb.ctiDebugTraceEnabled())
                         {
@@ -484,7 +484,7 @@ namespace com.calranex.jtapi
                         {
                             this.addConnection(null, 1, call, 1, 100, 31, num2, num);
                         }
-                        this.CTQF(call, 1, 500, addressImpl, 100, num2, null, num, callInfo, this.cnc.Q);
+                        this.CTQF(call, 1, 500, addressImpl, 100, num2, null, num, callInfo, this.cnc.m_CallSecurityStatus);
                     }
                 }
             }
@@ -537,23 +537,23 @@ namespace com.calranex.jtapi
                 ccnPartyInfo = new CalranexPartyInfoImpl(partyDnInfo, this.cnc.getCurrentCalledAddress(), this.cnc.getCurrentCalledPartyDisplayName(), this.cnc.getCurrentCalledPartyUnicodeDisplayName(), this.cnc.getCurrentCalledPartyUnicodeDisplayNamelocale(), this.cnc.getCurrentCalledAddressPI(), this.cnc.getCurrentCalledDisplayNamePI(), ccnCallInfo.getCalledPartyDnInfo().getVoiceMailBox(), ccnCallInfo.getCalledPartyDnInfo().getNumberType());
             }
             this.I(call, address, text, cause, reason, 0, featureReason, false, (calledPartyPI != 0), (calledPartyNamePI != 0), ccnPartyInfo, null);
-            if (address.I())
+            if (address.isPartyInfoUpdatable())
             {
                 if (this.cnb.ctiDebugTraceEnabled())
                 {
                     this.cnb.ctiDebugTrace(new java.lang.StringBuffer().append("{remoteaddress:").append(address).append("|Call:").append(this.cnc.toString(call)).append("} MAKEUP CallStateChanged [").append(" state=").append(CTITrace.callState(call.getState())).append(" cause=").append("CALLSTATECAUSE.NOERROR").append(" ]").toString());
                 }
                 // The state passed is read from the call at this point, not taken from the event.
-                this.CTQF(call, call.getState(), 0, address, cause, stateCause, null, featureReason, callInfo, this.cnc.Q);
+                this.CTQF(call, call.getState(), 0, address, cause, stateCause, null, featureReason, callInfo, this.cnc.m_CallSecurityStatus);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal AddressImpl Z(int endpointType)
         {
-            // Endpoint types 0 and 1 set line type 4 on V, and every other type sets 3. When V is
+            // Endpoint types 0 and 1 set line type 4 on m_unknownAddress, and every other type sets 3. When it is
             // null nothing is set, and null is returned.
-            if (this.cnc.V != null)
+            if (this.cnc.m_unknownAddress != null)
             {
                 int lineType;
                 if (endpointType == 0 || endpointType == 1)
@@ -564,9 +564,9 @@ namespace com.calranex.jtapi
                 {
                     lineType = 3;
                 }
-                this.cnc.V.I(lineType);
+                this.cnc.m_unknownAddress.setAddressMode(lineType);
             }
-            return this.cnc.V;
+            return this.cnc.m_unknownAddress;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -577,7 +577,7 @@ namespace com.calranex.jtapi
             // number is. This check runs before the empty-number check.
             if (text3 != null && (java.lang.String.instancehelper_startsWith(text3, "Monitoring") || java.lang.String.instancehelper_startsWith(text3, "Coaching")))
             {
-                addressImpl = this.cnb.C(text, text2, 5);
+                addressImpl = this.cnb.findMonitoringAddress(text, text2, 5);
             }
             else if (text == null || java.lang.String.instancehelper_length(text) == 0)
             {
@@ -587,7 +587,7 @@ namespace com.calranex.jtapi
             }
             else
             {
-                addressImpl = this.cnb.Z(text, text2, num);
+                addressImpl = this.cnb.findAddress(text, text2, num);
             }
             // Addresses that belong to another provider are recorded on the call so later lookups
             // can find them.
@@ -620,8 +620,8 @@ namespace com.calranex.jtapi
             this.cns = null;
             this.cnb = providerImpl;
             this.cnc = callImpl;
-            this.cnp = providerImpl.Z();
-            this.cnd = providerImpl.S();
+            this.cnp = providerImpl.Get_callFactory();
+            this.cnd = providerImpl.Get_modifyCallingParty();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -629,9 +629,9 @@ namespace com.calranex.jtapi
         {
             com.calranex.cti.util.LinkedList linkedList = new com.calranex.cti.util.LinkedList();
             javax.telephony.Connection[] connections = this.cnc.getConnections();
-            // The caller's reason is overridden with 207 when getCall() holds, or with 212 when
+            // The caller's reason is overridden with 207 when inConference() holds, or with 212 when
             // getCallControlState() holds. Otherwise it is kept.
-            if (this.getCall())
+            if (this.inConference())
             {
                 reason = 207;
             }
@@ -659,13 +659,13 @@ namespace com.calranex.jtapi
                     if (((CalranexAddress)connections[i].getAddress()).getType() == 6)
                     {
                         com.calranex.cti.util.LinkedList linkedList3 = linkedList;
-                        CalranexHuntConnCreatedEvImpl.cph();
+                        CalranexHuntConnCreatedEvImpl.ctx();
                         linkedList3.addElement(new CalranexHuntConnCreatedEvImpl((CalranexHuntConnection)connections[i], id, cause, this.getCallSecurityStatus(num2)));
                     }
                     else
                     {
                         com.calranex.cti.util.LinkedList linkedList4 = linkedList;
-                        ConnCreatedEvImpl.cta();
+                        ConnCreatedEvImpl.ctx();
                         linkedList4.addElement(new ConnCreatedEvImpl(connections[i], id, cause, this.getCallSecurityStatus(num2)));
                     }
                     linkedList.addElement(firstElement((ConnectionImpl)connections[i], id, cause, num2));
@@ -674,9 +674,9 @@ namespace com.calranex.jtapi
                     // passes callState().
                     if (callState(connections[i].getAddress().getName()))
                     {
-                        CalranexConferenceChainImpl ccnChainedConnection = this.cnb.J().I((ConnectionImpl)connections[i]);
+                        CalranexConferenceChainImpl ccnChainedConnection = this.cnb.Get_conferenceChainFactory().getConferenceChain((ConnectionImpl)connections[i]);
                         com.calranex.cti.util.LinkedList linkedList5 = linkedList;
-                        CalranexConferenceChainAddedEvImpl.coy();
+                        CalranexConferenceChainAddedEvImpl.ctx();
                         linkedList5.addElement(new CalranexConferenceChainAddedEvImpl(ccnChainedConnection, connections[i], id, cause));
                     }
                     javax.telephony.TerminalConnection[] terminalConnections = connections[i].getTerminalConnections();

@@ -82,6 +82,39 @@ namespace com.calranex.jtapi {
         }
 
         /// <summary>
+        /// The feature reason an event carries for a call reason. The CTI reason codes and the
+        /// CalranexFeatureReason values are the same numbers (2 transfer, 9 conference, 10 park,
+        /// 12 normal, ...), so the reason is passed on unchanged.
+        /// </summary>
+        internal int getCallSecurityStatus(int reason)
+        {
+            return reason;
+        }
+
+        /// <summary>
+        /// True for a conference party: an address or party name starting with "Conference", as
+        /// the bridge's display name "Conference" and the pseudo-address "ConferenceBridge" do.
+        /// </summary>
+        internal bool callState(string name)
+        {
+            return name != null && java.lang.String.instancehelper_startsWith(name, "Conference");
+        }
+
+        /// <summary>
+        /// The directed-park prefix code in a display name: the text between "Park Number:(" and
+        /// the first ')', as "Park Number:(4567)" gives "4567". Null when the name has no marker.
+        /// </summary>
+        internal string getCalledAddress(string name)
+        {
+            if (name != null && name.IndexOf("Park Number:(") >= 0)
+            {
+                int start = name.IndexOf("Park Number:(") + 13;
+                return name.Substring(start, name.IndexOf(")") - start);
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Events for one CallManager are applied one at a time.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -94,8 +127,8 @@ namespace com.calranex.jtapi {
 
             // Resolved first because INITIAL_CAUSE receives the adjusted cause.
             cause = this.getCallPresentable(cause, reason);
-            Event ev = EventList.I(eventId);
-            Assert.Z(this.cnc.getCallID(), ev != null, "event != null", this.cnb);
+            Event ev = EventList.getEvent(eventId);
+            Assert.postCondition(this.cnc.getCallID(), ev != null, "event != null", this.cnb);
 
             this.INITIAL_CAUSE(cticall, eventId, newState, address, extra, cause, detail, reason, callInfo, option);
             if (eventId != 1) {
@@ -109,15 +142,15 @@ namespace com.calranex.jtapi {
         internal int getCallPresentable(int cause, int reason)
         {
             int mappedCause = JTAPIDecoder.getCallCtlCauseFromReason(reason);
-            // -1 means the reason has no mapping. Reason 9 applies only when getCall() is true,
+            // -1 means the reason has no mapping. Reason 9 applies only when inConference() is true,
             // reason 2 only when getCallControlState() is true; otherwise the passed cause stands.
-            if (mappedCause != -1 && (reason != 9 || this.getCall()) && !(reason == 2 && !this.getCallControlState())) {
+            if (mappedCause != -1 && (reason != 9 || this.inConference()) && !(reason == 2 && !this.getCallControlState())) {
                 cause = mappedCause;
             }
 
-            // These run after the reason mapping and override it: when getCall() is true the
+            // These run after the reason mapping and override it: when inConference() is true the
             // result is always 207, whatever came in.
-            if (this.getCall()) {
+            if (this.inConference()) {
                 cause = 207;
             } else if (this.getCallControlState()) {
                 cause = 212;

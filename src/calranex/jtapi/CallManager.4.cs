@@ -21,8 +21,8 @@ namespace com.calranex.jtapi
 			int addressType = I(callInfo, address);
 			// The call qualifier is stored on the call before any branch runs, so every event
 			// raised below already sees the new value.
-			cnc.Q = callQualifier;
-			getCallInfo(address, connection, terminalConnection, call);
+			cnc.m_CallSecurityStatus = callQualifier;
+			getCallInfo((global::com.calranex.jtapi.IntraProviderAddress)address, connection, terminalConnection, call);
 			// calledSide decides, in the connected and proceeding branches, whether hunt-member
 			// and redirect data come from the called-party (Cdpn) fields or the calling-party
 			// (Cgpn) fields.
@@ -42,7 +42,7 @@ namespace com.calranex.jtapi
 				}
 				// A repeated offering for a connection that is already in state 50 on this same
 				// call ID is ignored, so events for an offered call are not raised twice.
-				if (connection.getState() == 50 && connection.C().getCallID().equals(call.getCallID()))
+				if (connection.getState() == 50 && connection.getActiveCall().getCallID().equals(call.getCallID()))
 				{
 					break;
 				}
@@ -69,23 +69,23 @@ namespace com.calranex.jtapi
 				if (callingAddress != null)
 				{
 					// Destination type 3 raises event 15. Event 9 is raised only for a calling
-					// address that fails I(), or for destination type 2.
+					// address that fails isPartyInfoUpdatable(), or for destination type 2.
 					if (call.getDestinationType() == 3)
 					{
 						addConnection(null, 1, call, 15, callControlCause, cause, eventCause, reason);
 					}
-					else if (!callingAddress.I() || call.getDestinationType() == 2)
+					else if (!callingAddress.isPartyInfoUpdatable() || call.getDestinationType() == 2)
 					{
 						addConnection(null, 1, call, 9, callControlCause, cause, eventCause, reason);
 					}
 				}
 				// With reason 3 or cause 200, a redirecting address held in cnc.cmd gets an event
-				// 1 as well, unless its I() check holds.
+				// 1 as well, unless its isPartyInfoUpdatable() check holds.
 				if (reason == 3 || cause == 200)
 				{
-					if (cnc.cmd != null && !((global::com.calranex.jtapi.AddressImpl)cnc.cmd).I())
+					if (cnc.m_lastRedirectedAddress != null && !((global::com.calranex.jtapi.AddressImpl)cnc.m_lastRedirectedAddress).isPartyInfoUpdatable())
 					{
-						addConnection((global::com.calranex.jtapi.AddressImpl)cnc.cmd, 1, call, 1, callControlCause, cause, eventCause, reason);
+						addConnection((global::com.calranex.jtapi.AddressImpl)cnc.m_lastRedirectedAddress, 1, call, 1, callControlCause, cause, eventCause, reason);
 					}
 				}
 				break;
@@ -223,16 +223,16 @@ namespace com.calranex.jtapi
 					huntMemberNamePi = callInfo.getCallingPartyNamePi();
 				}
 				// A hunt-member connection is added only for pattern usage 4 with hunt lists
-				// enabled, and only when the member address fails I() and has no connection in
+				// enabled, and only when the member address fails isPartyInfoUpdatable() and has no connection in
 				// this call yet. This keeps a repeated connected event from adding the member
 				// twice.
 				if (patternUsage == 4 && cnb.getJTAPIProperties().getHuntListEnabled())
 				{
 					global::com.calranex.jtapi.AddressImpl huntMemberAddress = I(huntMemberDn, huntMemberPartition, 1);
-					if (huntMemberAddress != null && !huntMemberAddress.I())
+					if (huntMemberAddress != null && !huntMemberAddress.isPartyInfoUpdatable())
 					{
 						global::com.calranex.jtapi.ConnectionImpl huntMemberConnection = addElement(huntMemberAddress);
-						global::javax.telephony.Connection activeConnection = cnc.C(huntMemberAddress);
+						global::javax.telephony.Connection activeConnection = cnc.getConnection(huntMemberAddress);
 						if (huntMemberConnection == null && activeConnection == null)
 						{
 							global::com.calranex.cti.client.ICCNCallInfo huntCallInfo = callInfo.getCCNCallInfo();
@@ -262,7 +262,7 @@ namespace com.calranex.jtapi
 							global::com.calranex.jtapi.CalranexHuntConnectionImpl calranexHuntConnection = (global::com.calranex.jtapi.CalranexHuntConnectionImpl)Z(call);
 							if (calranexHuntConnection != null)
 							{
-								calranexHuntConnection.I(huntConnection);
+								calranexHuntConnection.addAgentConn(huntConnection);
 							}
 							if (huntConnection != null)
 							{
@@ -277,7 +277,7 @@ namespace com.calranex.jtapi
 				// A redirect connection is added only when the reported called party is non-empty,
 				// the three guard checks are false, and the party differs from the current called
 				// address by name or by partition.
-				if (calledParty != null && calledParty.Length > 0 && !getCallCtlCauseFromReason() && !getCallControlState() && !getCall() && currentCalledAddress != null && !(calledParty.Equals(currentCalledAddress.getName()) && getCallSelectStatus(calledPartyPartition, currentCalledAddress.getPartition())))
+				if (calledParty != null && calledParty.Length > 0 && !getCallCtlCauseFromReason() && !getCallControlState() && !inConference() && currentCalledAddress != null && !(calledParty.Equals(currentCalledAddress.getName()) && getCallSelectStatus(calledPartyPartition, currentCalledAddress.getPartition())))
 				{
 					if (calledSide)
 					{
@@ -291,10 +291,10 @@ namespace com.calranex.jtapi
 					}
 					if (redirectAddress != null)
 					{
-						if (!redirectAddress.I() || call.getDestinationType() == 2 || call.getDestinationType() == 3)
+						if (!redirectAddress.isPartyInfoUpdatable() || call.getDestinationType() == 2 || call.getDestinationType() == 3)
 						{
 							global::com.calranex.jtapi.ConnectionImpl redirectConnection = addElement(redirectAddress);
-							global::javax.telephony.Connection redirectActiveConnection = cnc.C(redirectAddress);
+							global::javax.telephony.Connection redirectActiveConnection = cnc.getConnection(redirectAddress);
 							if (redirectConnection == null && redirectActiveConnection == null)
 							{
 								global::com.calranex.cti.client.ICCNCallInfo redirectCallInfo = callInfo.getCCNCallInfo();
@@ -321,16 +321,16 @@ namespace com.calranex.jtapi
 							}
 						}
 					}
-					// The previous called address gets an event 1 unless its I() check holds.
+					// The previous called address gets an event 1 unless its isPartyInfoUpdatable() check holds.
 					// Reason 13 replaces the event cause with 210.
-					if (!currentCalledAddress.I())
+					if (!currentCalledAddress.isPartyInfoUpdatable())
 					{
 						addConnection(currentCalledAddress, 1, call, 1, callControlCause, cause, (reason != 13) ? eventCause : 210, reason);
 					}
 				}
 				// redirectAddress is still null here unless the redirect block above ran, so with
 				// destination type 3 the event 15 may carry no address.
-				if (!getCall())
+				if (!inConference())
 				{
 					if (call.getDestinationType() == 3)
 					{
@@ -360,8 +360,8 @@ namespace com.calranex.jtapi
 				{
 					return;
 				}
-				global::com.calranex.jtapi.TransferManager transferManager = cnc.I();
-				global::com.calranex.jtapi.ConferenceManager conferenceManager = cnc.Z();
+				global::com.calranex.jtapi.TransferManager transferManager = cnc.getTransferManager();
+				global::com.calranex.jtapi.ConferenceManager conferenceManager = cnc.getConferenceManager();
 				// Transfer and conference counters are updated only while the call state is still
 				// 1. Note that call is dereferenced earlier, before the null check here.
 				if (transferManager != null && call != null && call.getState() == 1)
@@ -400,10 +400,10 @@ namespace com.calranex.jtapi
 					}
 					dropExternal = false;
 					global::com.calranex.jtapi.AddressImpl otherAddress = null;
-					global::com.calranex.jtapi.AddressImpl[] addresses = cnc.A();
+					global::com.calranex.jtapi.AddressImpl[] addresses = cnc.getConnectedAddresses();
 					bool activeElsewhere = false;
 					// This scan looks for another address that still has a live connection in this
-					// call. An address whose I() check fails is kept as otherAddress; the last
+					// call. An address whose isPartyInfoUpdatable() check fails is kept as otherAddress; the last
 					// such one seen wins.
 					if (addresses != null)
 					{
@@ -413,13 +413,13 @@ namespace com.calranex.jtapi
 						{
 							if (!object.Equals(addresses[addressIndex], address))
 							{
-								if (addresses[addressIndex] != null && addresses[addressIndex].I())
+								if (addresses[addressIndex] != null && addresses[addressIndex].isPartyInfoUpdatable())
 								{
 									global::javax.telephony.Connection[] connections = addresses[addressIndex].getConnections();
 									int connectionIndex = 0;
 									while (connectionIndex < connections.Length)
 									{
-										if (object.Equals(connections[connectionIndex].getCall(), cnc) && !((global::com.calranex.jtapi.ConnectionImpl)connections[connectionIndex]).I())
+										if (object.Equals(connections[connectionIndex].getCall(), cnc) && !((global::com.calranex.jtapi.ConnectionImpl)connections[connectionIndex]).isExternal())
 										{
 											activeElsewhere = true;
 											break;
@@ -440,26 +440,26 @@ namespace com.calranex.jtapi
 						}
 					}
 					bool wasPending = false;
-					// The forward address is removed from the pending set U in any case. Whether
+					// The forward address is removed from the pending set m_validFwdingAddr in any case. Whether
 					// it was there is kept, because it decides below whether the external side is
 					// dropped.
-					if (cnc.U != null)
+					if (cnc.m_validFwdingAddr != null)
 					{
-						if (cnc.U.contains(forwardAddress))
+						if (cnc.m_validFwdingAddr.contains(forwardAddress))
 						{
 							wasPending = true;
 						}
-						cnc.U.removeElement(forwardAddress);
+						cnc.m_validFwdingAddr.removeElement(forwardAddress);
 					}
 					// forwardAddress can still be null when both lookups fail, so reaching
-					// !forwardAddress.I() with a null address throws.
-					if (!activeElsewhere && otherAddress != null && !otherAddress.I() && (cnb.getIgnoreFwdDestination() || !forwardAddress.I() || wasPending))
+					// !forwardAddress.isPartyInfoUpdatable() with a null address throws.
+					if (!activeElsewhere && otherAddress != null && !otherAddress.isPartyInfoUpdatable() && (cnb.getIgnoreFwdDestination() || !forwardAddress.isPartyInfoUpdatable() || wasPending))
 					{
 						dropExternal = true;
 					}
-					else if (address.getName().Equals(forwardParty) && getCallSelectStatus(address.getPartition(), callInfo.getfwdDestinationPartyPartition()) && cnc.clt != null)
+					else if (address.getName().Equals(forwardParty) && getCallSelectStatus(address.getPartition(), callInfo.getfwdDestinationPartyPartition()) && cnc.m_conditionConnReady != null)
 					{
-						cnc.clt.interrupt();
+						cnc.m_conditionConnReady.interrupt();
 					}
 				}
 				else if (cnk != null)
@@ -484,9 +484,9 @@ namespace com.calranex.jtapi
 						dropExternal = false;
 					}
 				}
-				global::com.calranex.jtapi.ConnectionImpl idleConnection = (global::com.calranex.jtapi.ConnectionImpl)cnc.C(address);
+				global::com.calranex.jtapi.ConnectionImpl idleConnection = (global::com.calranex.jtapi.ConnectionImpl)cnc.getConnection(address);
 				// When a hunt list clears the call, the causes are forced to 100 and 210. The
-				// external side is kept if the routed DN resolves to an address that passes I().
+				// external side is kept if the routed DN resolves to an address that passes isPartyInfoUpdatable().
 				if (call.getCallInfo().isCallClearedByHuntList())
 				{
 					callControlCause = 100;
@@ -495,7 +495,7 @@ namespace com.calranex.jtapi
 					if (call.getCallInfo().getRoutedDn() != null)
 					{
 						global::com.calranex.jtapi.AddressImpl routedAddress = I(call.getCallInfo().getRoutedDn(), call.getCallInfo().getRoutedPartiton(), 1);
-						if (routedAddress != null && routedAddress.I())
+						if (routedAddress != null && routedAddress.isPartyInfoUpdatable())
 						{
 							dropExternal = false;
 						}
@@ -520,8 +520,8 @@ namespace com.calranex.jtapi
 					}
 				}
 				// The external drop (event 1) is raised only when the idle address still has a
-				// connection in this call and that connection passes D().
-				if (dropExternal && idleConnection != null && idleConnection.D())
+				// connection in this call and that connection passes isLastCCNCall().
+				if (dropExternal && idleConnection != null && idleConnection.isLastCCNCall())
 				{
 					addConnection(null, 1, call, 1, callControlCause, cause, eventCause, reason);
 				}
@@ -655,8 +655,8 @@ namespace com.calranex.jtapi
 						else
 						{
 							targetAddress = I(calledParty, calledPartition, call.getDestinationType(), callInfo.getCalledPartyName());
-							global::com.calranex.jtapi.IntraProviderAddress providerAddress = cnb.I(calledParty, calledPartition);
-							isProviderAddress = providerAddress != null && providerAddress.I();
+							global::com.calranex.jtapi.IntraProviderAddress providerAddress = cnb.findInternalAddress(calledParty, calledPartition);
+							isProviderAddress = providerAddress != null && providerAddress.isPartyInfoUpdatable();
 						}
 						partyPi = callInfo.getCalledPartyPi();
 						partyNamePi = callInfo.getCalledPartyNamePi();
@@ -670,7 +670,7 @@ namespace com.calranex.jtapi
 							deviceName(targetAddress.getName(), call.getDestinationType(), targetAddress.getPartition(), callInfo);
 						}
 					}
-					if (targetAddress != null && !targetAddress.I() && !isProviderAddress)
+					if (targetAddress != null && !targetAddress.isPartyInfoUpdatable() && !isProviderAddress)
 					{
 						global::com.calranex.jtapi.ConnectionImpl targetConnection = addElement(targetAddress);
 						if (targetConnection == null)
@@ -684,7 +684,7 @@ namespace com.calranex.jtapi
 								global::com.calranex.jtapi.ConnectionImpl partyConnection = addPartyInfo();
 								if (partyConnection != null)
 								{
-									cnc.C(partyConnection.getAddress(), true, true);
+									cnc.setLastRedirectedAddress(partyConnection.getAddress(), true, true);
 								}
 								if (calledPartyName.ToLower().IndexOf("barge ", global::System.StringComparison.Ordinal) == -1 && calledPartyName.ToLower().IndexOf("conference", global::System.StringComparison.Ordinal) == -1)
 								{
@@ -724,9 +724,9 @@ namespace com.calranex.jtapi
 				{
 					string calledAddressPartition = ((global::com.calranex.jtapi.extensions.CalranexAddress)cnc.getCalledAddress()).getPartition();
 					string callingAddressPartition = ((global::com.calranex.jtapi.extensions.CalranexAddress)cnc.getCallingAddress()).getPartition();
-					if (getCallSelectStatus(calledAddressPartition, callingAddressPartition) && cnc.cls != null)
+					if (getCallSelectStatus(calledAddressPartition, callingAddressPartition) && cnc.m_conditionConnCreated != null)
 					{
-						cnc.cls.set();
+						cnc.m_conditionConnCreated.set();
 					}
 				}
 				break;
@@ -853,7 +853,7 @@ namespace com.calranex.jtapi
 							deviceName(remoteAddress.getName(), call.getDestinationType(), remoteAddress.getPartition(), callInfo);
 						}
 					}
-					if (remoteAddress != null && !remoteAddress.I())
+					if (remoteAddress != null && !remoteAddress.isPartyInfoUpdatable())
 					{
 						global::com.calranex.jtapi.ConnectionImpl remoteConnection = addElement(remoteAddress);
 						if (remoteConnection == null)
@@ -867,7 +867,7 @@ namespace com.calranex.jtapi
 								{
 									if (partyConnection != null)
 									{
-										cnc.C(partyConnection.getAddress(), true, true);
+										cnc.setLastRedirectedAddress(partyConnection.getAddress(), true, true);
 									}
 									addConnection(null, 1, call, 1, callControlCause, cause, eventCause, reason);
 								}
@@ -894,9 +894,9 @@ namespace com.calranex.jtapi
 							I(call, remoteAddress, calledPartyName, callControlCause, cause, 0, reason, false, partyPi, partyNamePi, remotePartyInfo, null);
 							// Adding the remote connection wakes the waiter in cnc.cls, passing
 							// the call-control cause.
-							if (cnc.cls != null)
+							if (cnc.m_conditionConnCreated != null)
 							{
-								cnc.cls.interrupt(callControlCause);
+								cnc.m_conditionConnCreated.interrupt(callControlCause);
 							}
 						}
 						// When this address is the called one, event 8 is raised instead of event
@@ -917,9 +917,9 @@ namespace com.calranex.jtapi
 				{
 					string calledAddressPartition = ((global::com.calranex.jtapi.extensions.CalranexAddress)cnc.getCalledAddress()).getPartition();
 					string callingAddressPartition = ((global::com.calranex.jtapi.extensions.CalranexAddress)cnc.getCallingAddress()).getPartition();
-					if (getCallSelectStatus(calledAddressPartition, callingAddressPartition) && cnc.cls != null)
+					if (getCallSelectStatus(calledAddressPartition, callingAddressPartition) && cnc.m_conditionConnCreated != null)
 					{
-						cnc.cls.set();
+						cnc.m_conditionConnCreated.set();
 					}
 				}
 				break;
@@ -986,7 +986,7 @@ namespace com.calranex.jtapi
 					{
 						progressAddress = Z(call.getDestinationType());
 					}
-					if (progressAddress != null && !progressAddress.I())
+					if (progressAddress != null && !progressAddress.isPartyInfoUpdatable())
 					{
 						global::com.calranex.jtapi.ConnectionImpl progressConnection = addElement(progressAddress);
 						if (progressConnection == null)
@@ -996,7 +996,7 @@ namespace com.calranex.jtapi
 								global::com.calranex.jtapi.ConnectionImpl partyConnection = addPartyInfo();
 								if (partyConnection != null)
 								{
-									cnc.C(partyConnection.getAddress(), true, true);
+									cnc.setLastRedirectedAddress(partyConnection.getAddress(), true, true);
 								}
 								addConnection(null, 1, call, 1, callControlCause, cause, eventCause, reason);
 							}
@@ -1029,9 +1029,9 @@ namespace com.calranex.jtapi
 				{
 					string calledAddressPartition = ((global::com.calranex.jtapi.extensions.CalranexAddress)cnc.getCalledAddress()).getPartition();
 					string callingAddressPartition = ((global::com.calranex.jtapi.extensions.CalranexAddress)cnc.getCallingAddress()).getPartition();
-					if (getCallSelectStatus(calledAddressPartition, callingAddressPartition) && cnc.cls != null)
+					if (getCallSelectStatus(calledAddressPartition, callingAddressPartition) && cnc.m_conditionConnCreated != null)
 					{
-						cnc.cls.set();
+						cnc.m_conditionConnCreated.set();
 					}
 				}
 				break;

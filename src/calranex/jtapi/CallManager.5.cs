@@ -20,8 +20,8 @@ namespace com.calranex.jtapi
 			string calledPartyName = callInfo.getCalledPartyName();
 			callInfo.getCalledPartyPi();
 			callInfo.getCalledPartyNamePi();
-			this.cnc.R = this.containsValue(call.getCurrentCallingDeviceName());
-			this.cnc.T = this.containsValue(call.getCurrentCalledDeviceName());
+			this.cnc.m_currentCallingTerminal = this.cnb.findExisting(call.getCurrentCallingDeviceName());
+			this.cnc.m_currentCalledTerminal = this.cnb.findExisting(call.getCurrentCalledDeviceName());
 			AddressImpl callingAddress = null;
 			// Decided before any party is stored; it later chooses which modified number takes
 			// destination type 1 and which takes the call's own destination type.
@@ -32,7 +32,7 @@ namespace com.calranex.jtapi
 			if (address.getName().Equals(callingParty) && this.getCallSelectStatus(address.getPartition(), callInfo.getCallingPartyPartition()))
 			{
 				callingAddress = address;
-				this.cnc.B(callingAddress, callInfo.getCallingPartyPi(), callInfo.getCallingPartyNamePi());
+				this.cnc.setCurrentCallingAddress(callingAddress, callInfo.getCallingPartyPi(), callInfo.getCallingPartyNamePi());
 			}
 			if (null == callingAddress)
 			{
@@ -53,7 +53,7 @@ namespace com.calranex.jtapi
 					{
 						callingAddress = this.I(callingParty, callInfo.getCallingPartyPartition(), call.getDestinationType(), callingDisplayName);
 					}
-					this.cnc.B(callingAddress, callInfo.getCallingPartyPi(), callInfo.getCallingPartyNamePi());
+					this.cnc.setCurrentCallingAddress(callingAddress, callInfo.getCallingPartyPi(), callInfo.getCallingPartyNamePi());
 					callingAddress.setDisplayName(callingDisplayName);
 				}
 				else
@@ -61,10 +61,10 @@ namespace com.calranex.jtapi
 					// An empty calling number still gets an address object, and both its number
 					// and its name are marked as restricted.
 					callingAddress = this.Z(0);
-					this.cnc.B(callingAddress, true, true);
+					this.cnc.setCurrentCallingAddress(callingAddress, true, true);
 				}
 			}
-			this.cnc.I(callingDisplayName);
+			this.cnc.setCurrentCallingDisplayName(callingDisplayName);
 			this.cnc.setCurrentCallingPartyUnicodeDisplayName(callInfo.getCurrentCallingPartyUnicodeDisplayName());
 			this.cnc.setCurrentCallingPartyUnicodeDisplayNamelocale(callInfo.getCurrentCallingPartyUnicodeDisplayNamelocale());
 			CalranexUrlInfoImpl callingPartyInfo = null;
@@ -82,7 +82,7 @@ namespace com.calranex.jtapi
 				if (address.getName().Equals(calledParty) && this.getCallSelectStatus(address.getPartition(), callInfo.getCalledPartyPartition()))
 				{
 					calledAddress = address;
-					this.cnc.D(calledAddress, callInfo.getCalledPartyPi(), callInfo.getCalledPartyNamePi());
+					this.cnc.setCurrentCalledAddress(calledAddress, callInfo.getCalledPartyPi(), callInfo.getCalledPartyNamePi());
 				}
 				if (null == calledAddress)
 				{
@@ -100,16 +100,16 @@ namespace com.calranex.jtapi
 						{
 							calledAddress = this.I(calledParty, callInfo.getCalledPartyPartition(), call.getDestinationType(), calledPartyName);
 						}
-						this.cnc.D(calledAddress, callInfo.getCalledPartyPi(), callInfo.getCalledPartyNamePi());
+						this.cnc.setCurrentCalledAddress(calledAddress, callInfo.getCalledPartyPi(), callInfo.getCalledPartyNamePi());
 						calledAddress.setDisplayName(calledPartyName);
 					}
 					else
 					{
 						calledAddress = this.Z(0);
-						this.cnc.D(calledAddress, true, true);
+						this.cnc.setCurrentCalledAddress(calledAddress, true, true);
 					}
 				}
-				this.cnc.Z(calledPartyName);
+				this.cnc.setCurrentCalledDisplayName(calledPartyName);
 				this.cnc.setCurrentCalledPartyUnicodeDisplayName(callInfo.getCurrentCalledPartyUnicodeDisplayName());
 				this.cnc.setCurrentCalledPartyUnicodeDisplayNamelocale(callInfo.getCurrentCalledPartyUnicodeDisplayNamelocale());
 				CalranexUrlInfoImpl calledPartyInfo = null;
@@ -145,14 +145,14 @@ namespace com.calranex.jtapi
 					callingPi = 1;
 					callingNamePi = 1;
 				}
-				this.cnc.I(jtapiCallingAddress, callingPi != 0, callingNamePi != 0);
+				this.cnc.setCallingAddress(jtapiCallingAddress, callingPi != 0, callingNamePi != 0);
 			}
 			javax.telephony.Terminal callingTerminal = this.cnc.getCallingTerminal();
 			// A calling terminal is set only once, and never for an empty or "UNKNOWN-DEVICE"
 			// name.
 			if (null == callingTerminal && callingPartyDeviceName != null && callingPartyDeviceName.Length > 0 && !callingPartyDeviceName.Equals("UNKNOWN-DEVICE"))
 			{
-				this.cnc.I(this.containsValue(callingPartyDeviceName));
+				this.cnc.setCallingTerminal(this.cnb.findExisting(callingPartyDeviceName));
 			}
 			string modifiedCallingParty = callInfo.getModifiedCallingParty();
 			if (modifiedCallingParty != null && modifiedCallingParty.Length > 0)
@@ -160,12 +160,12 @@ namespace com.calranex.jtapi
 				// The modified calling address takes type 1 when the reporting address is on the
 				// calling side; the modified called address does the opposite.
 				AddressImpl addressImpl = this.I(modifiedCallingParty, callInfo.getCallingPartyPartition(), (callingSide != 0) ? 1 : call.getDestinationType(), callInfo.getCallingPartyName());
-				this.cnc.I(addressImpl);
+				this.cnc.setModifiedCallingAddress(addressImpl);
 			}
 			else
 			{
 				AddressImpl address2 = this.Z(0);
-				this.cnc.I(address2);
+				this.cnc.setModifiedCallingAddress(address2);
 			}
 			if (call.getState() != 5 && call.getState() != 4)
 			{
@@ -173,12 +173,12 @@ namespace com.calranex.jtapi
 				if (modifiedCalledParty != null && modifiedCalledParty.Length > 0)
 				{
 					AddressImpl addressImpl = this.I(modifiedCalledParty, callInfo.getCalledPartyPartition(), (callingSide != 0) ? call.getDestinationType() : 1, callInfo.getCalledPartyName());
-					this.cnc.Z(addressImpl);
+					this.cnc.setModifiedCalledAddress(addressImpl);
 				}
 				else
 				{
 					AddressImpl address2 = this.Z(0);
-					this.cnc.Z(address2);
+					this.cnc.setModifiedCalledAddress(address2);
 				}
 			}
 			// The original called party is preferred; an empty one falls back to the current
@@ -226,10 +226,10 @@ namespace com.calranex.jtapi
 				}
 				// addressImpl2 stays null when neither a number nor a name was available, and it
 				// is passed on as null.
-				this.cnc.Z(addressImpl2, calledPi != 0, calledNamePi != 0);
+				this.cnc.setCalledAddress(addressImpl2, calledPi != 0, calledNamePi != 0);
 				this.equals(callInfo);
 			}
-			this.cnc.C(callInfo.getGlobalizedCallingParty());
+			this.cnc.setGlobalizedCallingParty(callInfo.getGlobalizedCallingParty());
 			this.existing(callInfo);
 			this.getCalledPartyNamePi();
 			return callInfo;
@@ -252,12 +252,12 @@ namespace com.calranex.jtapi
 				// exist.
 				if (this.cnc != null && this.cnc.getConferenceChain() == null && (this.cnc.getConnections() == null || this.cnc.getConnections().Length < 3))
 				{
-					this.I(false);
+					this.setB(false);
 				}
 			}
 			else if (this.cnc.getConnections() != null && this.cnc.getConnections().Length > 2)
 			{
-				this.I(true);
+				this.setB(true);
 			}
 		}
 
@@ -288,22 +288,22 @@ namespace com.calranex.jtapi
 		{
 			if (connection != null)
 			{
-				connection.I(call);
+				connection.addCCNCall(call);
 			}
 			if (terminalConnection != null)
 			{
-				// State 2 updates a terminal connection only when the address reports H() == 1;
+				// State 2 updates a terminal connection only when the address reports getLineCallFilterEnabledSize() == 1;
 				// states above 2 always update it, and states below 2 leave it alone.
 				if (call.getState() == 2)
 				{
-					if (address.H() == 1)
+					if (address.getLineCallFilterEnabledSize() == 1)
 					{
-						terminalConnection.Z(call);
+						terminalConnection.addCallLeg(call);
 					}
 				}
 				else if (call.getState() > 2)
 				{
-					terminalConnection.C(call);
+					terminalConnection.setActiveCallLeg(call);
 				}
 			}
 		}
@@ -386,7 +386,7 @@ namespace com.calranex.jtapi
 			if (lastRedirectedParty != null && lastRedirectedParty.Length > 0)
 			{
 				result = this.I(lastRedirectedParty, callInfo.getLastRedirectedPartyPartition(), 0, callInfo.getLastRedirectedPartyName());
-				this.cnc.C(result, lastRedirectingPartyPi, lastRedirectingPartyNamePi);
+				this.cnc.setLastRedirectedAddress(result, lastRedirectingPartyPi, lastRedirectingPartyNamePi);
 				if (callInfo != null && callInfo.getCCNCallInfo() != null && callInfo.getCCNCallInfo().getlastRedirectingPartyDnInfo() != null && callInfo.getCCNCallInfo().getlastRedirectingPartyDnInfo().unModifiedsipUrl != null)
 				{
 					CalranexUrlInfoImpl lastRedirectingPartyInfo = new CalranexUrlInfoImpl(callInfo.getCCNCallInfo().getlastRedirectingPartyDnInfo().unModifiedsipUrl.host, callInfo.getCCNCallInfo().getlastRedirectingPartyDnInfo().unModifiedsipUrl.user, callInfo.getCCNCallInfo().getlastRedirectingPartyDnInfo().unModifiedsipUrl.port, callInfo.getCCNCallInfo().getlastRedirectingPartyDnInfo().unModifiedsipUrl.transPortType, callInfo.getCCNCallInfo().getlastRedirectingPartyDnInfo().unModifiedsipUrl.urlType);
@@ -401,10 +401,10 @@ namespace com.calranex.jtapi
 		{
 			if (connection != null)
 			{
-				connection.I(connectionMode);
+				connection.updateAddressPI(connectionMode);
 				// An event is queued only when the connection reports that its state really
 				// changed.
-				if (connection.Z(connectionState))
+				if (connection.setState(connectionState))
 				{
 					this.cnh.addElement(firstElement(connection, cause, metaCode, reason));
 				}
@@ -421,7 +421,7 @@ namespace com.calranex.jtapi
 			{
 				return this.Z(type);
 			}
-			AddressImpl addressImpl = this.cnb.Z(name, partition, type);
+			AddressImpl addressImpl = this.cnb.findAddress(name, partition, type);
 			if (addressImpl is ExtraProviderAddress)
 			{
 				this.cnc.insertExternalAddress((ExtraProviderAddress)addressImpl);
@@ -435,7 +435,7 @@ namespace com.calranex.jtapi
 			// num controls whether a call-control event is queued after the switch; some state 89
 			// paths clear it.
 			int num = 1;
-			if (connection != null && connection.I(callControlState, subCause, call))
+			if (connection != null && connection.setCallControlState(callControlState, subCause, call))
 			{
 				switch (callControlState)
 				{
@@ -452,7 +452,7 @@ namespace com.calranex.jtapi
 				case 88:
 					if (this.cnc.getCalledAddress() != null)
 					{
-						connection.I(this.cnc.getCalledAddress().getName());
+						connection.setInfo(this.cnc.getCalledAddress().getName());
 					}
 					break;
 				case 90:
@@ -464,7 +464,7 @@ namespace com.calranex.jtapi
 					{
 						num = 0;
 					}
-					if (connection.I())
+					if (connection.isExternal())
 					{
 						// A connection in a conference chain is dropped from the
 						// external-connection table and from its bridge's chain, and a
@@ -477,7 +477,7 @@ namespace com.calranex.jtapi
 							ConferenceBridgeID localConferenceBridgeId = callImpl.getLocalConferenceBridgeId();
 							if (localConferenceBridgeId != null)
 							{
-								calranexConferenceChainImpl = this.cnb.J().I(localConferenceBridgeId);
+								calranexConferenceChainImpl = this.cnb.Get_conferenceChainFactory().getConferenceChain(localConferenceBridgeId);
 							}
 							if (calranexConferenceChainImpl != null)
 							{
@@ -493,7 +493,7 @@ namespace com.calranex.jtapi
 							}
 						}
 					}
-					else if (this.cnc.C((AddressImpl)address) == null)
+					else if (this.cnc.getConnection((AddressImpl)address) == null)
 					{
 						// The address is forgotten only when the call no longer resolves it
 						// through C; otherwise no event is sent.
@@ -524,7 +524,7 @@ namespace com.calranex.jtapi
 			{
 				terminalConnection = this.callStateCause(call, metaCode, cause, address, connection, reason);
 			}
-			if (terminalConnection != null && terminalConnection.I(terminalConnectionState, call))
+			if (terminalConnection != null && terminalConnection.setState(terminalConnectionState, call))
 			{
 				this.cnh.addElement(this.getAddress(terminalConnection, cause, metaCode, reason));
 			}
@@ -546,7 +546,7 @@ namespace com.calranex.jtapi
 				{
 					subCause = 214;
 				}
-				if (terminalConnection.Z(callControlState, call))
+				if (terminalConnection.setCallControlState(callControlState, call))
 				{
 					if (terminalConnection.getCallControlState() == 102)
 					{
@@ -584,8 +584,8 @@ namespace com.calranex.jtapi
 					.append(" ]")
 					.toString());
 			}
-			Event stateEvent = EventList.I(state);
-			Assert.Z(this.cnc.getCallID(), stateEvent != null, "event != null", this.cnb);
+			Event stateEvent = EventList.getEvent(state);
+			Assert.postCondition(this.cnc.getCallID(), stateEvent != null, "event != null", this.cnb);
 			java.util.Enumeration keys = this.cnf.keys();
 			while (keys.hasMoreElements())
 			{
@@ -603,7 +603,7 @@ namespace com.calranex.jtapi
 				}
 				if (connectionImpl != null)
 				{
-					connectionImpl.I(call);
+					connectionImpl.addCCNCall(call);
 				}
 				// The conference bridge pseudo-address gets no external connection or call-control
 				// state changes.
@@ -774,13 +774,13 @@ namespace com.calranex.jtapi
 		private void getCalledPartyName(com.calranex.cti.client.ICCNCall call, int cause, int metaCode, int subCause, int reason)
 		{
 			// cns is read at the same index as cnr, so it must be at least as long. Addresses for
-			// which I() is true are skipped.
+			// which isPartyInfoUpdatable() is true are skipped.
 			if (this.cnr != null && this.cns != null && this.cnr.Length != 0 && this.cnr.Length > 0)
 			{
 				for (int i = 0; i < this.cnr.Length; i++)
 				{
 					AddressImpl addressImpl = this.cnr[i];
-					if (addressImpl != null && !addressImpl.I())
+					if (addressImpl != null && !addressImpl.isPartyInfoUpdatable())
 					{
 						this.addConnection(addressImpl, 1, call, this.cns[i], cause, metaCode, subCause, reason);
 					}

@@ -29,16 +29,22 @@ namespace com.calranex.jtapi
             return null;
         }
 
+        /// <summary>The connection of an address of this provider on the call (cne), or null.</summary>
+        internal ConnectionImpl getInternalConnection(AddressImpl address)
+        {
+            return (ConnectionImpl)cne.get(address);
+        }
+
         internal ConnectionImpl I(ICCNCall call, AddressImpl address, string str, int cause, int cillingPartyInvokeID, int cillingPartyGroupID, int causeReason, bool localConsultationFlag, bool remoteConsultationFlag, bool isRedirect, CalranexPartyInfo partyInfo, CCNCallID callId)
         {
             int num = remoteConsultationFlag ? 1 : 0;
             int num2 = isRedirect ? 1 : 0;
             int rconferenceFlag = localConsultationFlag ? 1 : 0;
             ConnectionImpl connectionImpl;
-            // Addresses for which I() is true are looked up by address in cne. The entry is
+            // Addresses for which isPartyInfoUpdatable() is true are looked up by address in cne. The entry is
             // dropped if its address no longer equals this one, so a new connection is made
             // instead.
-            if (address.I())
+            if (address.isPartyInfoUpdatable())
             {
                 connectionImpl = (ConnectionImpl)cne.get(address);
                 // A stale cne entry whose address differs is treated as absent, so a connection is
@@ -64,7 +70,7 @@ namespace com.calranex.jtapi
                 this.getCallPtyInfoChg(call, address, cillingPartyGroupID);
                 // A call in state 32 moves to 33 before the first new connection's events are
                 // queued.
-                if (this.cnc.clo == 32)
+                if (this.cnc.m_state == 32)
                 {
                     this.callStateChanged(this.cnc, 33, cause, cillingPartyInvokeID, causeReason);
                 }
@@ -75,25 +81,25 @@ namespace com.calranex.jtapi
                 {
                     connectionImpl = new CalranexHuntConnectionImpl(this.cnb, this.cnc, address, call, 48, causeReason, false, num != 0, num2 != 0, null);
                     EventVector eventVector = this.cnh;
-                    CalranexHuntConnCreatedEvImpl.cph();
+                    CalranexHuntConnCreatedEvImpl.ctx();
                     eventVector.addElement(new CalranexHuntConnCreatedEvImpl((CalranexHuntConnection)connectionImpl, cause, cillingPartyInvokeID, this.getCallSecurityStatus(causeReason)));
                 }
                 else
                 {
                     connectionImpl = new ConnectionImpl(this.cnb, this.cnc, address, call, 48, causeReason, rconferenceFlag != 0, num != 0, num2 != 0);
                     EventVector eventVector = this.cnh;
-                    ConnCreatedEvImpl.cta();
+                    ConnCreatedEvImpl.ctx();
                     eventVector.addElement(new ConnCreatedEvImpl(connectionImpl, cause, cillingPartyInvokeID, this.getCallSecurityStatus(causeReason)));
                 }
                 if (this.cnb.jtapiDebugTraceEnabled())
                 {
                     this.cnb.jtapiDebugTrace(new StringBuffer().append("{ CcnCall=").append(call).append(" Connection=").append(connectionImpl).append(": creating new Connection for CCNCall }").toString());
                 }
-                // Connections are filed by the connection's own I() flag, which may differ from
+                // Connections are filed by the connection's own isExternal() flag, which may differ from
                 // the address flag used for the lookup. They go into cnf keyed by connection, or
                 // into cne keyed by address. Party info is tied to callId in the first case and to
                 // the call's own id in the second.
-                if (connectionImpl.I())
+                if (connectionImpl.isExternal())
                 {
                     this.cnf.put(connectionImpl, address);
                     connectionImpl.addPartyInfo(partyInfo, callId);
@@ -104,20 +110,20 @@ namespace com.calranex.jtapi
                     connectionImpl.addPartyInfo(partyInfo, call.getCallID());
                 }
             }
-            else if (!connectionImpl.I() && Object.instancehelper_equals(connectionImpl.getAddress(), address))
+            else if (!connectionImpl.isExternal() && Object.instancehelper_equals(connectionImpl.getAddress(), address))
             {
                 this.getCallPtyInfoChg(call, address, cillingPartyGroupID);
-                connectionImpl.I(call);
+                connectionImpl.addCCNCall(call);
                 // cls is signalled only when the call is not in use remotely.
-                if (this.cnc.cls != null && !call.isRemoteInUse())
+                if (this.cnc.m_conditionConnCreated != null && !call.isRemoteInUse())
                 {
-                    this.cnc.cls.set();
+                    this.cnc.m_conditionConnCreated.set();
                 }
                 if (this.cnb.jtapiDebugTraceEnabled())
                 {
                     this.cnb.jtapiDebugTrace(new StringBuffer().append("{ Adding CCNCall ").append(call).append(" to Connection:").append(connectionImpl).append(" }").toString());
                 }
-                if (!connectionImpl.ctw.containsValue(call.getCallID()))
+                if (!connectionImpl.partyInfoTable.containsValue(call.getCallID()))
                 {
                     connectionImpl.addPartyInfo(partyInfo, call.getCallID());
                 }
@@ -127,7 +133,7 @@ namespace com.calranex.jtapi
             // is still null here.
             if (this.callState(address.getName()))
             {
-                CalranexConferenceChainImpl calranexConferenceChainImpl = this.cnb.J().I(connectionImpl);
+                CalranexConferenceChainImpl calranexConferenceChainImpl = this.cnb.Get_conferenceChainFactory().getConferenceChain(connectionImpl);
                 if (calranexConferenceChainImpl != null)
                 {
                     calranexConferenceChainImpl.addConnection(connectionImpl);
@@ -181,19 +187,19 @@ namespace com.calranex.jtapi
             return cnj;
         }
 
-        internal bool getCall()
+        internal bool inConference()
         {
             return cnl;
         }
 
         /// <summary>
-        /// Records the name on cnc.V when that is present, then resolves the address by type.
+        /// Records the name on cnc.m_unknownAddress when that is present, then resolves the address by type.
         /// </summary>
         private AddressImpl getCalledParty(string name, int addressType)
         {
-            if (this.cnc.V != null)
+            if (this.cnc.m_unknownAddress != null)
             {
-                this.cnc.V.D = name;
+                this.cnc.m_unknownAddress.partition = name;
             }
             return this.Z(addressType);
         }
@@ -227,7 +233,7 @@ namespace com.calranex.jtapi
             if (String.instancehelper_equals(address.getName(), calledAddress) && this.getCallSelectStatus(address.getPartition(), jtapiCI.getCallingPartyPartition()))
             {
                 addressImpl = address;
-                this.cnc.B(addressImpl, jtapiCI.getCallingPartyPi(), jtapiCI.getCallingPartyNamePi());
+                this.cnc.setCurrentCallingAddress(addressImpl, jtapiCI.getCallingPartyPi(), jtapiCI.getCallingPartyNamePi());
             }
             if (addressImpl == null)
             {
@@ -248,7 +254,7 @@ namespace com.calranex.jtapi
                     {
                         addressImpl = this.I(calledAddress, jtapiCI.getCallingPartyPartition(), calledPartyIID, calledExternalAddress);
                     }
-                    this.cnc.B(addressImpl, jtapiCI.getCallingPartyPi(), jtapiCI.getCallingPartyNamePi());
+                    this.cnc.setCurrentCallingAddress(addressImpl, jtapiCI.getCallingPartyPi(), jtapiCI.getCallingPartyNamePi());
                     addressImpl.setDisplayName(calledExternalAddress);
                 }
                 else
@@ -256,10 +262,10 @@ namespace com.calranex.jtapi
                     // With no called address a fallback Z(0) address is used, and both
                     // presentation flags are set to true.
                     addressImpl = this.Z(0);
-                    this.cnc.B(addressImpl, true, true);
+                    this.cnc.setCurrentCallingAddress(addressImpl, true, true);
                 }
             }
-            this.cnc.I(calledExternalAddress);
+            this.cnc.setCurrentCallingDisplayName(calledExternalAddress);
             this.cnc.setCurrentCallingPartyUnicodeDisplayName(jtapiCI.getCurrentCallingPartyUnicodeDisplayName());
             this.cnc.setCurrentCallingPartyUnicodeDisplayNamelocale(jtapiCI.getCurrentCallingPartyUnicodeDisplayNamelocale());
             
@@ -285,7 +291,7 @@ namespace com.calranex.jtapi
                 if (String.instancehelper_equals(address.getName(), originalCalledAddress) && this.getCallSelectStatus(address.getPartition(), jtapiCI.getCalledPartyPartition()))
                 {
                     addressImpl2 = address;
-                    this.cnc.D(addressImpl2, jtapiCI.getCalledPartyPi(), jtapiCI.getCalledPartyNamePi());
+                    this.cnc.setCurrentCalledAddress(addressImpl2, jtapiCI.getCalledPartyPi(), jtapiCI.getCalledPartyNamePi());
                 }
                 if (addressImpl2 == null)
                 {
@@ -306,16 +312,16 @@ namespace com.calranex.jtapi
                         {
                             addressImpl2 = this.I(originalCalledAddress, jtapiCI.getCalledPartyPartition(), calledPartyIID, originalCalledExternalAddress);
                         }
-                        this.cnc.D(addressImpl2, jtapiCI.getCalledPartyPi(), jtapiCI.getCalledPartyNamePi());
+                        this.cnc.setCurrentCalledAddress(addressImpl2, jtapiCI.getCalledPartyPi(), jtapiCI.getCalledPartyNamePi());
                         addressImpl2.setDisplayName(originalCalledExternalAddress);
                     }
                     else
                     {
                         addressImpl2 = this.Z(0);
-                        this.cnc.D(addressImpl2, true, true);
+                        this.cnc.setCurrentCalledAddress(addressImpl2, true, true);
                     }
                 }
-                this.cnc.Z(originalCalledExternalAddress);
+                this.cnc.setCurrentCalledDisplayName(originalCalledExternalAddress);
                 this.cnc.setCurrentCalledPartyUnicodeDisplayName(jtapiCI.getCurrentCalledPartyUnicodeDisplayName());
                 this.cnc.setCurrentCalledPartyUnicodeDisplayNamelocale(jtapiCI.getCurrentCalledPartyUnicodeDisplayNamelocale());
 
@@ -340,12 +346,12 @@ namespace com.calranex.jtapi
                 // the last redirect address uses 1 and the external redirect address uses
                 // calledPartyIID; when it is false, they are the other way round.
                 AddressImpl addressImpl3 = this.I(lastRedirectAddress, lastRedirectPartition, (num != 0) ? 1 : calledPartyIID, calledExternalAddress);
-                this.cnc.I(addressImpl3);
+                this.cnc.setModifiedCallingAddress(addressImpl3);
             }
             else
             {
                 AddressImpl addressImpl3 = this.Z(0);
-                this.cnc.I(addressImpl3);
+                this.cnc.setModifiedCallingAddress(addressImpl3);
             }
             if (state != 5 && state != 4 || 11 == jtapiCI.getReason())
             {
@@ -356,15 +362,15 @@ namespace com.calranex.jtapi
                     {
                         this.cnb.jtapiImplDebugTrace(new StringBuffer().append("{").append(this.cnc).append("} CallManager.updateCurrentCallInfo:updating modifiedCalledParty to ").append(lastRedirectExternalAddress).toString());
                     }
-                    this.cnc.Z(addressImpl3);
+                    this.cnc.setModifiedCalledAddress(addressImpl3);
                 }
                 else
                 {
                     AddressImpl addressImpl3 = this.Z(0);
-                    this.cnc.Z(addressImpl3);
+                    this.cnc.setModifiedCalledAddress(addressImpl3);
                 }
             }
-            this.cnc.C(modifiedCallingDN);
+            this.cnc.setGlobalizedCallingParty(modifiedCallingDN);
             this.existing(jtapiCI);
             this.getCalledPartyPartition();
         }
@@ -386,7 +392,7 @@ namespace com.calranex.jtapi
                 {
                     addressImpl = this.I(calledAddress, partition, calledPartyIID, jtapiCI.getCalledPartyName());
                 }
-                this.cnc.Z(addressImpl, true, true);
+                this.cnc.setCalledAddress(addressImpl, true, true);
                 this.equals(jtapiCI);
                 if (this.cnb.jtapiImplDebugTraceEnabled())
                 {
@@ -406,7 +412,7 @@ namespace com.calranex.jtapi
             AddressImpl addressImpl;
             if (this.cnb.getJTAPIProperties().getHuntListEnabled())
             {
-                addressImpl = this.cnb.Z(name, partition);
+                addressImpl = this.cnb.findHuntPilotAddress(name, partition);
             }
             else
             {

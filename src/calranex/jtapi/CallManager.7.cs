@@ -95,7 +95,7 @@ namespace com.calranex.jtapi
 			}
 			else if (oldCall != null)
 			{
-				ConnectionImpl oldConn = (ConnectionImpl)oldCall.C(address);
+				ConnectionImpl oldConn = (ConnectionImpl)oldCall.getConnection(address);
 				if (oldConn != null)
 				{
 					transferingConnectionID = (ConnectionIDImpl)oldConn.getConnectionID();
@@ -103,12 +103,12 @@ namespace com.calranex.jtapi
 			}
 			if (transferingConnectionID != null)
 			{
-				res.I(transferingConnectionID);
+				res.setConnectionID(transferingConnectionID);
 			}
 			// Internal addresses report through their own observer, and route addresses are told
 			// the call cleared first; external addresses are reported through addConnection with
 			// the given state.
-			if (address.I())
+			if (address.isPartyInfoUpdatable())
 			{
 				if (cnb.ctiDebugTraceEnabled())
 				{
@@ -116,9 +116,9 @@ namespace com.calranex.jtapi
 				}
 				if (address is RouteAddressImpl)
 				{
-					((RouteAddressCallObserver)((IntraProviderAddress)address).L()).callCleared(transferingConnectionID, calranexCID);
+					((RouteAddressCallObserver)((IntraProviderAddress)address).getCallObserver()).callCleared(transferingConnectionID, calranexCID);
 				}
-				((IntraProviderAddress)address).L().callStateChanged(ccnCall, ccnInfo, ccnCall.getState(), conn_cause, null, cnc.Q);
+				((IntraProviderAddress)address).getCallObserver().callStateChanged(ccnCall, ccnInfo, ccnCall.getState(), conn_cause, null, cnc.m_CallSecurityStatus);
 			}
 			else
 			{
@@ -170,9 +170,9 @@ namespace com.calranex.jtapi
 					addConnection(source, 1, ccnCall, 8, 100, 513, 513, attribute);
 					// An external destination is reset and reported with state 1 alongside the
 					// source.
-					if (destination != null && !destination.I())
+					if (destination != null && !destination.isPartyInfoUpdatable())
 					{
-						destination.I(false);
+						destination.setAddressFlag(false);
 						addConnection(destination, 1, ccnCall, 1, 100, 513, 513, attribute);
 					}
 					break;
@@ -181,7 +181,7 @@ namespace com.calranex.jtapi
 				{
 					// The zero address is optional; the source is always reported twice, first
 					// with state 2 and then with state 3.
-					AddressImpl zeroAddress = cnc.J();
+					AddressImpl zeroAddress = cnc.getLastConfigureAddress();
 					if (zeroAddress != null)
 					{
 						addConnection(zeroAddress, 1, ccnCall, 1, 100, 508, 508, attribute);
@@ -199,7 +199,7 @@ namespace com.calranex.jtapi
 		{
 			// The resolved address is registered as external on this call before it is returned,
 			// so the cast requires B to return an ExtraProviderAddress.
-			AddressImpl dest = cnb.B(dn, partition, endpointType);
+			AddressImpl dest = cnb.findExternalAddress(dn, partition, endpointType);
 			cnc.insertExternalAddress(((ExtraProviderAddress)dest));
 			return dest;
 		}
@@ -246,7 +246,7 @@ namespace com.calranex.jtapi
 			int jtapi_state = 207;
 			int conn_cause = 31;
 			// Internal addresses first have their endpoint type applied from the call info.
-			if (address.I())
+			if (address.isPartyInfoUpdatable())
 			{
 				endpointType(ccnCall, newCallInfo, address);
 			}
@@ -259,7 +259,7 @@ namespace com.calranex.jtapi
 			{
 				// set owner if it is intra cluster call
 				int attributedOwner = 0;
-				if (address.I())
+				if (address.isPartyInfoUpdatable())
 				{
 					attributedOwner = 1;
 				}
@@ -288,7 +288,7 @@ namespace com.calranex.jtapi
 				{
 					cnb.jtapiImplDebugTrace(new java.lang.StringBuffer().append("{").append(((object)cnc)).append("} Merged Consult Call Connection ID ").append(connID.intValue()).append(" retrieved").toString());
 				}
-				conn.I(connID);
+				conn.setConnectionID(connID);
 			}
 			else
 			{
@@ -301,18 +301,18 @@ namespace com.calranex.jtapi
 			// supplies the controlling call.
 			if (owningConfAddr == null && cnm != null)
 			{
-				owningConfAddr = cnm.I();	
+				owningConfAddr = cnm.getControllerAddress();	
 			}
-			if (owningConfAddr != null && owningConfAddr.I())
+			if (owningConfAddr != null && owningConfAddr.isPartyInfoUpdatable())
 			{
 				ConnectionImpl owningConn = (ConnectionImpl)cne.get(owningConfAddr);
-				com.calranex.cti.client.ICCNCall confOwningCall = owningConn.C();
+				com.calranex.cti.client.ICCNCall confOwningCall = owningConn.getActiveCall();
 				conn.setConfCtlCCNCall(confOwningCall);
 			}
 			// The conference call id is recorded on every path that returns a connection.
 			conn.setConferenceCI(callId);
 			
-			if (address.I())
+			if (address.isPartyInfoUpdatable())
 			{
 				if (cnb.ctiDebugTraceEnabled())
 				{
@@ -320,9 +320,9 @@ namespace com.calranex.jtapi
 				}
 				if (address is RouteAddressImpl)
 				{
-					((RouteAddressCallObserver)((IntraProviderAddress)address).L()).callCleared(connID, calranexCID);
+					((RouteAddressCallObserver)((IntraProviderAddress)address).getCallObserver()).callCleared(connID, calranexCID);
 				}
-				((IntraProviderAddress)address).L().callStateChanged(ccnCall, newCallInfo.getCCNCallInfo(), ccnCall.getState(), conn_cause, null, cnc.Q);
+				((IntraProviderAddress)address).getCallObserver().callStateChanged(ccnCall, newCallInfo.getCCNCallInfo(), ccnCall.getState(), conn_cause, null, cnc.m_CallSecurityStatus);
 			}
 			else
 			{
@@ -433,7 +433,7 @@ namespace com.calranex.jtapi
 				// otherwise it is resolved from the dest participant.
 				if (cnm != null)
 				{
-					owningConfAddr = cnm.I();
+					owningConfAddr = cnm.getControllerAddress();
 				} 
 				else 
 				{
@@ -441,10 +441,10 @@ namespace com.calranex.jtapi
 				}
 				// Only an owner inside this provider has a connection in cne to supply the
 				// controlling call.
-				if (owningConfAddr != null && owningConfAddr.I())
+				if (owningConfAddr != null && owningConfAddr.isPartyInfoUpdatable())
 				{
 					ConnectionImpl owningConn = (ConnectionImpl)cne.get(owningConfAddr);
-					confOwningCall = owningConn.C();
+					confOwningCall = owningConn.getActiveCall();
 				}
 				for (int i = 0; i < callAddress.Length; i++)
 				{
@@ -457,12 +457,12 @@ namespace com.calranex.jtapi
 						CalranexUrlInfoImpl urlInfo = new CalranexUrlInfoImpl(ccnParties[i].partyDnInfo.unModifiedsipUrl.host, ccnParties[i].partyDnInfo.unModifiedsipUrl.user, ccnParties[i].partyDnInfo.unModifiedsipUrl.port, ccnParties[i].partyDnInfo.unModifiedsipUrl.transPortType, ccnParties[i].partyDnInfo.unModifiedsipUrl.urlType);
 						partyToDP = new CalranexPartyInfoImpl(((com.calranex.jtapi.extensions.CalranexUrlInfo) urlInfo), ((javax.telephony.Address) callAddress[i]), ccnParties[i].name, ccnParties[i].I, ccnParties[i].Z, ccnParties[i].numberPI, ccnParties[i].namePI, ccnParties[i].partyDnInfo.getVoiceMailBox(), ccnParties[i].partyDnInfo.getNumberType(), ccnParties[i].bridgeParticipantID);
 					}
-					ConnectionImpl conn = (ConnectionImpl) cnc.C(callAddress[i]);
+					ConnectionImpl conn = (ConnectionImpl) cnc.getConnection(callAddress[i]);
 					if (conn == null)
 					{
 						// Only external parties get a new connection here; an internal address
 						// with no connection is left alone.
-						if (!callAddress[i].I())
+						if (!callAddress[i].isPartyInfoUpdatable())
 						{
 							// External party connection has to be created.
 							com.calranex.cti.client.ICCNCall ccnCallScope = ccnCall;
@@ -477,16 +477,16 @@ namespace com.calranex.jtapi
 									// An external agent gets a new connection and a state report;
 									// an internal agent reuses the connection it already has on
 									// this call.
-									if (!hma.I())
+									if (!hma.isPartyInfoUpdatable())
 									{
 										ConnectionImpl connectionAgent = I(ccnCallScope, hma, "", 100, 31, 0, tcause, false, ccnParties[i].numberPI, ccnParties[i].namePI, ((com.calranex.jtapi.extensions.CalranexPartyInfo) partyToDP), ccnParties[i].callId);
-										((CalranexHuntConnectionImpl) extConn).I(connectionAgent);
+										((CalranexHuntConnectionImpl) extConn).addAgentConn(connectionAgent);
 										connectionAgent.setCalranexHuntConnection(((com.calranex.jtapi.extensions.CalranexHuntConnection)extConn));
 										addConnection(hma, 1, ccnCallScope, ccnParties[i].state, 100, 31, 207, tcause);
 									}
 									else
 									{
-										((CalranexHuntConnectionImpl) extConn).I(cnc.C(hma));
+										((CalranexHuntConnectionImpl) extConn).addAgentConn(cnc.getConnection(hma));
 									}
 								}
 							}
@@ -500,7 +500,7 @@ namespace com.calranex.jtapi
 						unhandledConnections.removeElement(conn);
 						// The value set here follows the participant's number presentation flag: 3
 						// when numberPI is false, 2 when it is true.
-						conn.I(!ccnParties[i].numberPI ? 3 : 2);
+						conn.updateAddressPI(!ccnParties[i].numberPI ? 3 : 2);
 						if (((com.calranex.jtapi.extensions.CalranexAddress) conn.getAddress()).getType() == 6)
 						{
 							com.calranex.jtapi.extensions.CalranexConnection[] tempConn = ((com.calranex.jtapi.extensions.CalranexHuntConnection) conn).getAgentConnections();
@@ -509,17 +509,17 @@ namespace com.calranex.jtapi
 								unhandledConnections.removeElement(tempConn[j]);
 							}
 						}
-						if (owningConfAddr != null && owningConfAddr.I())
+						if (owningConfAddr != null && owningConfAddr.isPartyInfoUpdatable())
 						{
 							conn.setConfCtlCCNCall(confOwningCall);
 						}
 						// For an external party, party info entries without a call id are dropped
 						// first, and an entry is added only if this call id is not already
 						// recorded, so repeated updates do not duplicate it.
-						if (!callAddress[i].I())
+						if (!callAddress[i].isPartyInfoUpdatable())
 						{
 							conn.clearPartyInfoWithNullCi();
-							if (!conn.ctw.containsValue(ccnParties[i].callId))
+							if (!conn.partyInfoTable.containsValue(ccnParties[i].callId))
 							{
 								conn.addPartyInfo(((com.calranex.jtapi.extensions.CalranexPartyInfo) partyToDP), ccnParties[i].callId);
 							}
@@ -545,7 +545,7 @@ namespace com.calranex.jtapi
 					ConnectionImpl closeConn = (ConnectionImpl) unhandledIt.nextElement();
 					// Only leftover connections that pass this check are reported as dropped; each
 					// is sent to addConnection with state 1.
-					if (closeConn != null && closeConn.I())
+					if (closeConn != null && closeConn.isExternal())
 					{
 						addConnection((AddressImpl) closeConn.getAddress(), 1, ccnCall, 1, 100, 31, eventcause, tcause);
 					}
@@ -642,7 +642,7 @@ namespace com.calranex.jtapi
 				}
 			}
 
-			if (dest != null && cnc.B(dest).size() > 0 && !dest.I())
+			if (dest != null && cnc.getAllConnection(dest).size() > 0 && !dest.isPartyInfoUpdatable())
 			{
 				addConnection(dest, 1, ccnCall, 1, 100, 31, 212, 2);
 			}
@@ -660,7 +660,7 @@ namespace com.calranex.jtapi
 					}
 					// A new connection is made only for an external address that has none yet; in
 					// every other case, an existing connection is updated.
-					if (cnc.C(callAddress[i]) == null && (!callAddress[i].I()))
+					if (cnc.getConnection(callAddress[i]) == null && (!callAddress[i].isPartyInfoUpdatable()))
 					{
 						com.calranex.cti.client.ICCNCall ccnScopeCall = ccnCall;
 						// The value 2 is passed as the call id, and null is passed as the old
@@ -670,10 +670,10 @@ namespace com.calranex.jtapi
 						if (((callAddress[i] != null) && (callAddress[i].getType() == 6)) && (ccnParties[i].huntMemberDn != null && java.lang.String.instancehelper_length(ccnParties[i].huntMemberDn) != 0))
 						{
 							AddressImpl hma = I(ccnParties[i].huntMemberDn, ccnParties[i].huntMemberPartition, ccnParties[i].endpointType);
-							if ((hma != null) && (!hma.I()))
+							if ((hma != null) && (!hma.isPartyInfoUpdatable()))
 							{
 								ConnectionImpl connectionAgent = I(ccnScopeCall, hma, "", 100, 31, 0, 2, false, ccnParties[i].numberPI, ccnParties[i].namePI, ((com.calranex.jtapi.extensions.CalranexPartyInfo) partyToDP), ccnParties[i].callId);
-								((CalranexHuntConnectionImpl) newconn).I(connectionAgent);
+								((CalranexHuntConnectionImpl) newconn).addAgentConn(connectionAgent);
 								connectionAgent.setCalranexHuntConnection(((com.calranex.jtapi.extensions.CalranexHuntConnection)newconn));
 								addConnection(hma, 1, ccnScopeCall, ccnParties[i].state, 100, 31, 212, 2);
 							}
@@ -681,12 +681,12 @@ namespace com.calranex.jtapi
 					}
 					else
 					{
-						ConnectionImpl extconn = (ConnectionImpl) cnc.C(callAddress[i]);
+						ConnectionImpl extconn = (ConnectionImpl) cnc.getConnection(callAddress[i]);
 						if (extconn != null)
 						{
 							// The connection is removed from the leftovers before its party info
 							// is touched, so it survives the release loop whatever happens next.
-							unhandledConnections.removeElement(cnc.C(callAddress[i]));
+							unhandledConnections.removeElement(cnc.getConnection(callAddress[i]));
 							if (((com.calranex.jtapi.extensions.CalranexAddress) extconn.getAddress()).getType() == 6)
 							{
 								com.calranex.jtapi.extensions.CalranexConnection[] tempConn = ((com.calranex.jtapi.extensions.CalranexHuntConnection) extconn).getAgentConnections();
@@ -695,10 +695,10 @@ namespace com.calranex.jtapi
 									unhandledConnections.removeElement(tempConn[symbol]);
 								}
 							}
-							if (!callAddress[i].I())
+							if (!callAddress[i].isPartyInfoUpdatable())
 							{
 								extconn.clearPartyInfoWithNullCi();
-								if (!extconn.ctw.containsValue(ccnParties[i].callId))
+								if (!extconn.partyInfoTable.containsValue(ccnParties[i].callId))
 								{
 									extconn.addPartyInfo(((com.calranex.jtapi.extensions.CalranexPartyInfo) partyToDP), ccnParties[i].callId);
 								}
@@ -717,7 +717,7 @@ namespace com.calranex.jtapi
 				for (; unhandledIt != null && unhandledIt.hasMoreElements();)
 				{
 					ConnectionImpl closeConn = (ConnectionImpl) unhandledIt.nextElement();
-					if (closeConn != null && closeConn.I())
+					if (closeConn != null && closeConn.isExternal())
 					{
 						addConnection((AddressImpl) closeConn.getAddress(), 1, ccnCall, 1, 100, 31, 212, 2);
 					}

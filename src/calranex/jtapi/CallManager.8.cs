@@ -6,7 +6,7 @@ using javax.telephony.events;
 
 namespace com.calranex.jtapi
 {
-    public sealed partial class CallManager : Object
+    public sealed partial class CallManager : java.lang.Object
     {
         internal void callReason(com.calranex.cti.client.ICCNCall iccnCall, AddressImpl addressImpl, JTAPICCNParticipantInfo jtapiccnparticipantInfo, JTAPICCNParticipantInfo[] jtapiccnparticipantInfo2, JTAPICCNParticipantInfo jtapiccnparticipantInfo3, int num)
         {
@@ -96,7 +96,7 @@ namespace com.calranex.jtapi
                 var enumeration = new com.calranex.cti.util.ArrayList(cnc.getConnections());
                 for (var l = 0; l < array.Length; l++)
                 {
-                    var connectionImpl = (ConnectionImpl)cnc.C(array[l]);
+                    var connectionImpl = (ConnectionImpl)cnc.getConnection(array[l]);
                     CalranexUrlInfoImpl calranexUrlInfoImpl = null;
                     // Redirect URL details are attached only when the participant carries an
                     // unmodified SIP URL; otherwise the party info gets a null URL.
@@ -107,10 +107,10 @@ namespace com.calranex.jtapi
                     // be filled before this point.
                     var participantInfo = new CalranexPartyInfoImpl(calranexUrlInfoImpl, array[l], inner2[l].name, inner2[l].I, inner2[l].Z, inner2[l].numberPI, inner2[l].namePI, inner2[l].partyDnInfo.getVoiceMailBox(), inner2[l].partyDnInfo.getNumberType(), inner2[l].bridgeParticipantID);
                     // No connection exists yet for this address: one is created, unless
-                    // array[l].I() holds for the address.
+                    // array[l].isPartyInfoUpdatable() holds for the address.
                     if (connectionImpl == null)
                     {
-                        if (!array[l].I())
+                        if (!array[l].isPartyInfoUpdatable())
                         {
                             var conn = I(iccnCall, array[l], inner2[l].name, 100, 31, 0, num, false, inner2[l].numberPI, inner2[l].namePI, participantInfo, inner2[l].callId);
                             var calledAddress = getCalledAddress(inner2[l].name);
@@ -144,10 +144,10 @@ namespace com.calranex.jtapi
                         // Party info is reset, then added only if this call id is not already
                         // recorded, so the same call id is not added twice. The other branch
                         // updates the info in place.
-                        if (!array[l].I())
+                        if (!array[l].isPartyInfoUpdatable())
                         {
                             connectionImpl.clearPartyInfoWithNullCi();
-                            if (!connectionImpl.ctw.containsValue(inner2[l].callId))
+                            if (!connectionImpl.partyInfoTable.containsValue(inner2[l].callId))
                             {
                                 connectionImpl.addPartyInfo(participantInfo, inner2[l].callId);
                             }
@@ -160,12 +160,12 @@ namespace com.calranex.jtapi
                 }
 
                 // Connections left in the copy belong to no current participant. Those for which
-                // I() holds are passed to addConnection with state code 1 and the mapped cause.
+                // isExternal() holds are passed to addConnection with state code 1 and the mapped cause.
                 var elements = enumeration.elements();
                 while (elements != null && elements.hasMoreElements())
                 {
                     var connectionImpl = (ConnectionImpl)elements.nextElement();
-                    if (connectionImpl != null && connectionImpl.I())
+                    if (connectionImpl != null && connectionImpl.isExternal())
                     {
                         addConnection((AddressImpl)connectionImpl.getAddress(), 1, iccnCall, 1, 100, 31, num2, num);
                     }
@@ -173,7 +173,7 @@ namespace com.calranex.jtapi
             }
 
             // Runs whether or not any participants were given.
-            I(true);
+            setB(true);
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace com.calranex.jtapi
                         cnb.jtapiImplDebugTrace(cnc + "CallManager.deliverEvents: deliver " + eventVector.size() + " events with METACODE " + metaCode);
                     }
                     eventVector.setMetaCode(metaCode);
-                    ((EvImpl)eventVector.firstElement()).I();
+                    ((EvImpl)eventVector.firstElement()).markNewMetaEvent();
                     cnc.deliverEvents(new JtapiCallEventSet(eventVector.elements()));
                 }
             }
@@ -223,7 +223,7 @@ namespace com.calranex.jtapi
         {
             var dbTrEnabled = ctiDebugTraceEnabled(cti);
             var strDebug = ctiDebugTrace(cti);
-            CTQF(iccnCall, callID, cti, addressImpl, dbTrEnabled, strDebug, str, privilege, jtapicallInfo, cnc.Q);
+            CTQF(iccnCall, callID, cti, addressImpl, dbTrEnabled, strDebug, str, privilege, jtapicallInfo, cnc.m_CallSecurityStatus);
         }
 
         /// <summary>
@@ -236,21 +236,21 @@ namespace com.calranex.jtapi
             CallEvImpl callEvImpl = null;
             if (callImpl != null && callImpl.getState() != i)
             {
-                callImpl.I(i);
+                callImpl.setState(i);
                 switch (i)
                 {
                     // State 32 is set a second time here; no event is built for it.
                     case 32:
-                        callImpl.I(32);
+                        callImpl.setState(32);
                         break;
                     case 33:
-                        var terminalConnection = callImpl.E();
+                        var terminalConnection = callImpl.getConsultingTerminalConnectionImpl();
                         // A consult-style active event is built when the call has a terminal
-                        // connection from E() or a non-null G(). Otherwise a plain active event is
+                        // connection from getConsultingTerminalConnectionImpl() or a non-null getXferInitTerminalConnection(). Otherwise a plain active event is
                         // built.
-                        if (terminalConnection != null || callImpl.G() != null)
+                        if (terminalConnection != null || callImpl.getXferInitTerminalConnection() != null)
                         {
-                            CalranexConsultCallActiveEvImpl.cpf();
+                            CalranexConsultCallActiveEvImpl.ckn();
                             callEvImpl = new CalranexConsultCallActiveEvImpl(callImpl, terminalConnection, 106, cti, getCallSecurityStatus(num));
                         }
                         else
@@ -287,7 +287,7 @@ namespace com.calranex.jtapi
         /// </summary>
         public void clearWaitingSemaphores(int i)
         {
-            if (cnc != null && cnc.cls != null)
+            if (cnc != null && cnc.m_conditionConnCreated != null)
             {
                 if (cnb.jtapiImplDebugTraceEnabled())
                 {
@@ -295,7 +295,7 @@ namespace com.calranex.jtapi
                 }
                 try
                 {
-                    cnc.cls.interrupt(i);
+                    cnc.m_conditionConnCreated.interrupt(i);
                 }
                 catch (Exception exception)
                 {
@@ -316,7 +316,7 @@ namespace com.calranex.jtapi
                 }
             }
 
-            if (cnc != null && cnc.clt != null)
+            if (cnc != null && cnc.m_conditionConnReady != null)
             {
                 if (cnb.jtapiImplDebugTraceEnabled())
                 {
@@ -325,7 +325,7 @@ namespace com.calranex.jtapi
                 try
                 {
                     // This waiter always gets INITIAL_CAUSE rather than i.
-                    cnc.clt.interrupt(com.calranex.cti.util.CountedCondition.INITIAL_CAUSE);
+                    cnc.m_conditionConnReady.interrupt(com.calranex.cti.util.CountedCondition.INITIAL_CAUSE);
                 }
                 catch (Exception exception)
                 {
@@ -344,7 +344,7 @@ namespace com.calranex.jtapi
                 }
             }
 
-            if (cnc != null && cnc.clu != null)
+            if (cnc != null && cnc.m_conditionTermConnsReady != null)
             {
                 if (cnb.jtapiImplDebugTraceEnabled())
                 {
@@ -352,7 +352,7 @@ namespace com.calranex.jtapi
                 }
                 try
                 {
-                    cnc.clu.interrupt(i);
+                    cnc.m_conditionTermConnsReady.interrupt(i);
                 }
                 catch (Exception exception)
                 {
@@ -371,7 +371,7 @@ namespace com.calranex.jtapi
                 }
             }
 
-            if (cnc != null && cnc.clw != null)
+            if (cnc != null && cnc.m_conditionConferenceDone != null)
             {
                 if (cnb.jtapiImplDebugTraceEnabled())
                 {
@@ -379,7 +379,7 @@ namespace com.calranex.jtapi
                 }
                 try
                 {
-                    cnc.clw.interrupt(i);
+                    cnc.m_conditionConferenceDone.interrupt(i);
                 }
                 catch (Exception exception)
                 {
@@ -421,9 +421,9 @@ namespace com.calranex.jtapi
                     {
                         try
                         {
-                            if (connectionImpl.cts != null)
+                            if (connectionImpl.alertingCondition != null)
                             {
-                                connectionImpl.cts.interrupt(i);
+                                connectionImpl.alertingCondition.interrupt(i);
                             }
                         }
                         catch (Exception alertingException)
@@ -467,9 +467,9 @@ namespace com.calranex.jtapi
                                 // so a failure in one still lets the next be woken.
                                 try
                                 {
-                                    if (terminalConnectionImpl.cyd != null)
+                                    if (terminalConnectionImpl.tcActiveSemaphore != null)
                                     {
-                                        terminalConnectionImpl.cyd.interrupt(i);
+                                        terminalConnectionImpl.tcActiveSemaphore.interrupt(i);
                                     }
                                 }
                                 catch (Exception activeException)
@@ -481,9 +481,9 @@ namespace com.calranex.jtapi
                                 }
                                 try
                                 {
-                                    if (terminalConnectionImpl.cyh != null)
+                                    if (terminalConnectionImpl.tcHeldSemaphore != null)
                                     {
-                                        terminalConnectionImpl.cyh.interrupt(i);
+                                        terminalConnectionImpl.tcHeldSemaphore.interrupt(i);
                                     }
                                 }
                                 catch (Exception heldException)
@@ -495,9 +495,9 @@ namespace com.calranex.jtapi
                                 }
                                 try
                                 {
-                                    if (terminalConnectionImpl.cyi != null)
+                                    if (terminalConnectionImpl.tcTalkingSemaphore != null)
                                     {
-                                        terminalConnectionImpl.cyi.interrupt(i);
+                                        terminalConnectionImpl.tcTalkingSemaphore.interrupt(i);
                                     }
                                 }
                                 catch (Exception talkingException)
@@ -531,22 +531,22 @@ namespace com.calranex.jtapi
             switch (callControlState)
             {
                 case 49:
-                    ConnInProgressEvImpl.cte();
+                    ConnInProgressEvImpl.ctx();
                     return new ConnInProgressEvImpl(connectionImpl, cause, num, getCallSecurityStatus(num2));
                 case 50:
-                    ConnAlertingEvImpl.csy();
+                    ConnAlertingEvImpl.ctx();
                     return new ConnAlertingEvImpl(connectionImpl, cause, num, getCallSecurityStatus(num2));
                 case 51:
-                    ConnConnectedEvImpl.csz();
+                    ConnConnectedEvImpl.ctx();
                     return new ConnConnectedEvImpl(connectionImpl, cause, num, getCallSecurityStatus(num2));
                 case 52:
-                    ConnDisconnectedEvImpl.ctb();
+                    ConnDisconnectedEvImpl.ctx();
                     return new ConnDisconnectedEvImpl(connectionImpl, cause, num, getCallSecurityStatus(num2));
                 case 53:
-                    ConnFailedEvImpl.ctd();
+                    ConnFailedEvImpl.ctx();
                     return new ConnFailedEvImpl(connectionImpl, cause, num, getCallSecurityStatus(num2));
                 case 54:
-                    ConnUnknownEvImpl.ctf();
+                    ConnUnknownEvImpl.ctx();
                     return new ConnUnknownEvImpl(connectionImpl, cause, num, getCallSecurityStatus(num2));
                 default:
                     return null;
@@ -573,8 +573,8 @@ namespace com.calranex.jtapi
                     // Both addresses then stay null, and the offered event is still built.
                     try
                     {
-                        inetAddress = connectionImpl.C() != null ? connectionImpl.C().getCallInfo().getCallingPartyIpAddr() : null;
-                        inetAddress2 = connectionImpl.C() != null ? connectionImpl.C().getCallInfo().getCallingPartyIpAddr_v6() : null;
+                        inetAddress = connectionImpl.getActiveCall() != null ? connectionImpl.getActiveCall().getCallInfo().getCallingPartyIpAddr() : null;
+                        inetAddress2 = connectionImpl.getActiveCall() != null ? connectionImpl.getActiveCall().getCallInfo().getCallingPartyIpAddr_v6() : null;
                     }
                     catch (Exception ex)
                     {
@@ -593,8 +593,8 @@ namespace com.calranex.jtapi
                     CallCtlConnInitiatedEvImpl.ckx();
                     return new CallCtlConnInitiatedEvImpl(connectionImpl, cause, num, address, callingTerminal, address2, lastRedirectedAddress, metaCode, getCallSecurityStatus(num2));
                 case 85:
-                    // The dialing event is the only one that carries B() from the connection.
-                    var b = connectionImpl.B();
+                    // The dialing event is the only one that carries getInfo() from the connection.
+                    var b = connectionImpl.getInfo();
                     CallCtlConnDialingEvImpl.cks();
                     return new CallCtlConnDialingEvImpl(connectionImpl, cause, num, address, callingTerminal, address2, lastRedirectedAddress, b, metaCode, getCallSecurityStatus(num2));
                 case 86:

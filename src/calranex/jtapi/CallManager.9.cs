@@ -46,7 +46,7 @@ namespace com.calranex.jtapi
             {
                 // On a cache hit the existing terminal connection is re-pointed at the call passed
                 // in, and no created event is queued.
-                termConnection.setCall(call);
+                termConnection.setActiveCallLeg(call);
             }
             return termConnection;
         }
@@ -147,7 +147,7 @@ namespace com.calranex.jtapi
             {
                 while (i.hasMoreElements())
                 {
-                    ((EvImpl) i.nextElement()).letMeSetLastState(state);
+                    ((EvImpl) i.nextElement()).setMetaCode(state);
                 }
             }
         }
@@ -170,7 +170,7 @@ namespace com.calranex.jtapi
                 // name. In every other case only the existing connection ID is returned.
                 if (callState(ci.getCalledPartyName()))
                 {
-                    AddressImpl origAddr = getAddress(0);
+                    AddressImpl origAddr = Z(0);
                     CalranexUrlInfoImpl url = null;
                     System.String callIngParty = ci.getCallingParty();
                     CalranexPartyInfoImpl origAddrPartyInfo;
@@ -196,7 +196,7 @@ namespace com.calranex.jtapi
                     // The state for origAddr is built first, and then its connection is added with
                     // the same values 100 and 31. If the order is swapped, the connection is added
                     // before its state exists.
-                    makeNewCurrentState(call, origAddr, "", 100, 31, 0, 10, false, true, true, origAddrPartyInfo, null);
+                    I(call, origAddr, "", 100, 31, 0, 10, false, true, true, origAddrPartyInfo, null);
                     addConnection(origAddr, 1, call, 8, 100, 31, 100, callOpRestrictionBits);
                 }
             }
@@ -212,9 +212,9 @@ namespace com.calranex.jtapi
             int callCtlCause;
             callCtlCause = JTAPIDecoder.getCallCtlCauseFromReason(reason);
             int callIngCSE = 16;
-            // The new call is fetched before any state change, because setUpdated is applied to it
+            // The new call is fetched before any state change, because it is cleared (I(reason))
             // at the end.
-            CallImpl newCall = cnp.getNewCall(globalCallID);
+            CallImpl newCall = cnp.getCall(globalCallID);
             System.String callingPartyNamePi;
             bool callIngPartyPi = true;
             bool nameID = true;
@@ -263,13 +263,13 @@ namespace com.calranex.jtapi
                 }
                 origAddrPartyInfo = new CalranexPartyInfoImpl(url, cnc.getCurrentCalledAddress(), cnc.getCurrentCalledPartyDisplayName(), cnc.getCurrentCalledPartyUnicodeDisplayName(), cnc.getCurrentCalledPartyUnicodeDisplayNamelocale(), cnc.getCurrentCalledAddressPI(), cnc.getCurrentCalledDisplayNamePI(), callInfo.getCalledPartyDnInfo().getVoiceMailBox(), callInfo.getCalledPartyDnInfo().getNumberType());
             }
-            ConnectionImpl connection = makeNewCurrentState(call, address, callingPartyNamePi, callCtlState, callIngCSE, 0, reason, true, callIngPartyPi, nameID, origAddrPartyInfo, null);
+            ConnectionImpl connection = I(call, address, callingPartyNamePi, callCtlState, callIngCSE, 0, reason, true, callIngPartyPi, nameID, origAddrPartyInfo, null);
             // The retrieve ID is taken from the call and copied onto the new connection only if
             // one is set. Otherwise the connection keeps whatever it had.
-            ConnectionIDImpl connID = cnc.getRetrieveConnectionID();
+            ConnectionIDImpl connID = cnc.getLastConfigureConnectionID();
             if (connID != null)
             {
-                connection.setRetrieveConnectionID(connID);
+                connection.setConnectionID(connID);
             }
             if (cnb.ctiDebugTraceEnabled())
             {
@@ -277,8 +277,8 @@ namespace com.calranex.jtapi
             }
             // The state change is sent only after the connection exists and its retrieve ID is
             // set, so listeners see the finished connection.
-            callStateChanged(call, call.getState(), 0, address, callCtlState, callCtlCause, null, reason, jtapiCallInfo, cnc.callNotification);
-            newCall.callManager.setUpdated(reason);
+            CTQF(call, call.getState(), 0, address, callCtlState, callCtlCause, null, reason, jtapiCallInfo, cnc.m_CallSecurityStatus);
+            newCall.m_callManager.I(reason);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -321,12 +321,12 @@ namespace com.calranex.jtapi
             // When the address matches neither party, origAddrPartyInfo stays null and the name
             // stays empty, and the connection is still created.
             cnb.jtapiImplDebugTrace("{" + cnc + "} CallManager.moveConnection: Creating new connection for moved party");
-            ConnectionImpl conn = makeNewCurrentState(call, address, callingPartyNamePi, callCtlState, callIngCSE, 0, reason, true, callIngPartyPi, nameID, origAddrPartyInfo, null);
+            ConnectionImpl conn = I(call, address, callingPartyNamePi, callCtlState, callIngCSE, 0, reason, true, callIngPartyPi, nameID, origAddrPartyInfo, null);
             cnb.jtapiDebugTrace(" moveConnecton::ConnectionID Retreival = " + retrieveConnectionID);
 
             if (retrieveConnectionID != null)
             {
-                conn.setRetrieveConnectionID(retrieveConnectionID);
+                conn.setConnectionID(retrieveConnectionID);
             }
             if (cnb.ctiDebugTraceEnabled())
             {
@@ -338,14 +338,14 @@ namespace com.calranex.jtapi
             {
                 ((RouteAddressCallObserver) ((IntraProviderAddress)address).getCallObserver()).callCleared(retrieveConnectionID, reason);
             }
-            ((IntraProviderAddress)address).getCallObserver().callStateChanged(call, jtapiCallInfo.getCCNCallInfo(), call.getState(), callIngCSE, null, cnc.callNotification);
+            ((IntraProviderAddress)address).getCallObserver().callStateChanged(call, jtapiCallInfo.getCCNCallInfo(), call.getState(), callIngCSE, null, cnc.m_CallSecurityStatus);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void conversionToExternal(ICCNCall call, AddressImpl address, int reason)
         {
-            Connection junConnection = cnc.findConnection(address);
+            Connection junConnection = cnc.getConnection(address);
             JTAPICallInfo jtapiCallInfoAfterAreaRemoval = null;
             int callCtlCause;
             callCtlCause = JTAPIDecoder.getCallCtlCauseFromReason(reason);
@@ -372,7 +372,7 @@ namespace com.calranex.jtapi
             // The idle make-up is sent only when this address already has a connection in the call
             // and the call counts as internal for it. Events are fired either way, so anything
             // already queued is still sent.
-            if (junConnection != null && address.isTheCallInternal())
+            if (junConnection != null && address.isPartyInfoUpdatable())
             {
                 jtapiCallInfoAfterAreaRemoval = new JTAPICallInfo(call.getCallInfo(), cnb);
                 if (cnb.ctiDebugTraceEnabled())
@@ -385,28 +385,28 @@ namespace com.calranex.jtapi
                 {
                     addConnection(null, 1, call, 1, 100, 31, callCtlCause, reason);
                 }
-                makeSureConnInEvent(call, 1, 500, address, null, reason, jtapiCallInfoAfterAreaRemoval);
+                I(call, 1, 500, address, null, reason, jtapiCallInfoAfterAreaRemoval);
             }
-            fireEvents();
+            getCCNCallInfo();
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void  extConversionToIntConversion(ConnectionImpl junoCon)
         {
-            ICCNCall call = junoCon.realCall;
-            AddressImpl address = junoCon.provAddress;
+            ICCNCall call = junoCon.activeCall;
+            AddressImpl address = junoCon.address;
             if (call != null)
             {
-                if (junoCon.provAddress.isTheCallInternal())
+                if (junoCon.address.isPartyInfoUpdatable())
                 {
                     if (cnb.ctiDebugTraceEnabled())
                     {
                         cnb.ctiDebugTrace(" MAKEUP CallStateChanged [ state=STATE_IDLE cause=INTERNALCAUSE ]");
                     }
                     // Reason 12 is used both here and in the external branch. In the internal
-                    // case, the call info comes from setupCallsForUpdateToInternal(call).
-                    makeSureConnInEvent(call, 1, 500, address, null, 12, setupCallsForUpdateToInternal(call));
+                    // case, the call info comes from getJTAPICallInfo(call).
+                    I(call, 1, 500, address, null, 12, getJTAPICallInfo(call));
                 }
                 else
                 {
@@ -418,7 +418,7 @@ namespace com.calranex.jtapi
                     // sends no call-state event.
                     addConnection(null, 1, null, 1, 100, 31, 100, 12);
                 }
-                fireEvents();
+                getCCNCallInfo();
             }
         }
 
@@ -438,7 +438,7 @@ namespace com.calranex.jtapi
         internal void callEventTransmit(ICCNCall call, CallImpl ca, AddressImpl address, int reason, JTAPICallInfo jtapiCallInfo)
         {
             // The target call manager's D is reset before the change event is built.
-            ca.callManager.D = 0;
+            ca.m_callManager.D = 0;
             int callCtlCause;
             callCtlCause = JTAPIDecoder.getCallCtlCauseFromReason(reason);
             if (callCtlCause == -1)
@@ -493,7 +493,7 @@ namespace com.calranex.jtapi
             // The call-changed event links this call to ca and is fired at once, together with
             // anything already queued.
             cnh.addElement(new CalranexCallChangedEvImpl(cnc, ca, matchingConnection, gcidChangeTermConn, callCtlCause, getCallSecurityStatus(reason)));
-            fireEvents();
+            getCCNCallInfo();
         }
 
 
@@ -534,7 +534,7 @@ namespace com.calranex.jtapi
             if (connection != null && connection.isExternal())
             {
                 cnb.jtapiImplDebugTrace("Converting external connection to internal for address = " + address.getName() + ":" + address.getPartition() + ":" + address.toPrintString());
-                connection.transitionTest(call, origAddrPartyInfo);
+                connection.replaceCCNCall(call, origAddrPartyInfo);
                 cnf.remove(connection);
                 cne.put(address, connection);
                 cnb.jtapiImplDebugTrace("Converted external to internal = " + connection.getConnectionID());
@@ -547,7 +547,7 @@ namespace com.calranex.jtapi
                 }
                 // The new state must exist before charAt and clearPartyInfoWithNullCi queue their
                 // events for the same address.
-                makeNewCurrentState(call, address, address.localAddress, callCtlState, callIngCSE, 0, reason, true, true, true, origAddrPartyInfo, null);
+                I(call, address, address.displayName, callCtlState, callIngCSE, 0, reason, true, true, true, origAddrPartyInfo, null);
                 charAt(call, address, 2, 51, callCtlState, callIngCSE, connection, getCallSecurityStatus(reason));
                 clearPartyInfoWithNullCi(call, address, 88, callCtlState, callIngCSE, callCtlCause, connection, getCallSecurityStatus(reason));
             }

@@ -15,9 +15,9 @@ namespace com.calranex.jtapi
 		internal void I(com.calranex.cti.client.ICCNCall call, int callState, int stateCause, AddressImpl address, string detail, JTAPICallInfo callInfo, int unusedValue)
 		{
 			// Both mapped causes come from the same stateCause. Only the mapping helper differs.
-			int firstMappedCause = this.ctiDebugTraceEnabled(stateCause);
-			int secondMappedCause = this.ctiDebugTrace(stateCause);
-			this.CTQF(call, callState, stateCause, address, firstMappedCause, secondMappedCause, detail, -1, callInfo, this.cnc.Q);
+			int firstMappedCause = ctiDebugTraceEnabled(stateCause);
+			int secondMappedCause = ctiDebugTrace(stateCause);
+			this.CTQF(call, callState, stateCause, address, firstMappedCause, secondMappedCause, detail, -1, callInfo, this.cnc.m_CallSecurityStatus);
 		}
 
 		/// <summary>
@@ -29,7 +29,7 @@ namespace com.calranex.jtapi
 		{
 			// The origin is mapped before append because append takes the mapped value. The reason
 			// goes through unchanged.
-			int origin = JTAPIMapper.I(callInfo.getOrigin());
+			int origin = JTAPIMapper.mapStatsCounter(callInfo.getOrigin());
 			// Passing false here and true in the restore handler below is the only flag that
 			// separates a new call from a restored one in append.
 			this.append(call, address, callInfo, callState, data, mode, origin, (JTAPICCNParticipantInfo[])null, false, reason, null, null, null);
@@ -42,7 +42,7 @@ namespace com.calranex.jtapi
 			this.TYPE();
 			// Call type 8192 with a null or blank calling party is what the trace calls a DVO
 			// call. For it the cls condition on the call is set, and nothing else happens here.
-			if (this.cnc != null && call != null && callInfo != null && this.cnc.cls != null && call.getCtiCallType() == 8192)
+			if (this.cnc != null && call != null && callInfo != null && this.cnc.m_conditionConnCreated != null && call.getCtiCallType() == 8192)
 			{
 				if (callInfo.getCallingParty() == null || java.lang.String.instancehelper_equals(java.lang.String.instancehelper_trim(callInfo.getCallingParty()), ""))
 				{
@@ -50,7 +50,7 @@ namespace com.calranex.jtapi
 					{
 						this.cnb.jtapiImplDebugTrace(new java.lang.StringBuffer().append("NewCall: {Address:").append(address.toPrintString()).append(" Call:").append(this.cnc).append("} This is a DVO call, clear condition on connection creation").toString());
 					}
-					this.cnc.cls.@set();
+					this.cnc.m_conditionConnCreated.@set();
 				}
 			}
 		}
@@ -66,12 +66,12 @@ namespace com.calranex.jtapi
 			{
 				// The status is stored before the event is built, so a second report with the same
 				// value is dropped by the check above.
-				this.cnc.Q = securityStatus;
+				this.cnc.m_CallSecurityStatus = securityStatus;
 				int cause = 100;
 				EventVector events = this.cnh;
 				// Each event type's static helper is called just before that event is built, the
 				// same way throughout this class.
-				CalranexCallSecurityStatusChangedEvImpl.cox();
+				CalranexCallSecurityStatusChangedEvImpl.ctx();
 				events.addElement(new CalranexCallSecurityStatusChangedEvImpl(this.cnc, securityStatus, cause, 12));
 				// Every handler that adds to cnh calls getCCNCallInfo right after it.
 				this.getCCNCallInfo();
@@ -88,7 +88,7 @@ namespace com.calranex.jtapi
 			// The held-reversion event is raised only after the state change below has been
 			// applied.
 			int raiseHeldReversion = heldReversion ? 1 : 0;
-			this.append(call, address, callInfo, callState, data, mode, JTAPIMapper.I(callInfo.getOrigin()), participants, true, callInfo.getReason(), firstText, secondText, thirdText);
+			this.append(call, address, callInfo, callState, data, mode, JTAPIMapper.mapStatsCounter(callInfo.getOrigin()), participants, true, callInfo.getReason(), firstText, secondText, thirdText);
 			if (this.cnb.ctiDebugTraceEnabled())
 			{
 				this.cnb.ctiDebugTrace(new java.lang.StringBuffer().append("{Address:").append(address.toPrintString()).append(" Call:").append(this.cnc).append("} MAKEUP CallStateChanged [ state=").append(com.calranex.cti.client.CTITrace.callState(callState)).append(" cause=").append(com.calranex.cti.client.CTITrace.callStateCause(stateCause)).append(com.calranex.cti.client.CTITrace.decodeCallInfo(callInfo.getCCNCallInfo())).append(" ]").toString());
@@ -101,7 +101,7 @@ namespace com.calranex.jtapi
 			}
 			// 110 is also the cause the attribute handler uses when the info is flagged as
 			// existing, so restored state is reported the same way.
-			this.CTQF(call, callState, stateCause, address, 110, 110, null, 12, callInfo, this.cnc.Q);
+			this.CTQF(call, callState, stateCause, address, 110, 110, null, 12, callInfo, this.cnc.m_CallSecurityStatus);
 			// cnr and cns are cleared only after CTQF has run with them in place.
 			this.cnr = null;
 			this.cns = null;
@@ -112,10 +112,10 @@ namespace com.calranex.jtapi
 			// Same check-and-queue as the security handler above, but with cause 110.
 			if (securityStatus != this.cnc.getCallSecurityStatus())
 			{
-				this.cnc.Q = securityStatus;
+				this.cnc.m_CallSecurityStatus = securityStatus;
 				int cause = 110;
 				EventVector events = this.cnh;
-				CalranexCallSecurityStatusChangedEvImpl.cox();
+				CalranexCallSecurityStatusChangedEvImpl.ctx();
 				events.addElement(new CalranexCallSecurityStatusChangedEvImpl(this.cnc, securityStatus, cause, 12));
 				this.getCCNCallInfo();
 			}
@@ -133,8 +133,8 @@ namespace com.calranex.jtapi
 				this.cnb.ctiDebugTrace(new java.lang.StringBuffer().append("{Address:").append(address).append("|Call:").append(this.cnc.toString(call)).append("} MAKEUP CallStateChanged [ state=").append("STATE_IDLE").append(" cause=").append("NOERROR").append(" ]").toString());
 			}
 			// The call info is fetched before the state change, so it reflects the call as it was.
-			JTAPICallInfo callInfo = this.I(call);
-			int mappedCause = JTAPIMapper.Z(reason);
+			JTAPICallInfo callInfo = this.getJTAPICallInfo(call);
+			int mappedCause = JTAPIMapper.mapProviderCause(reason);
 			this.I(call, 1, mappedCause, address, null, -1, callInfo);
 		}
 
@@ -149,8 +149,8 @@ namespace com.calranex.jtapi
 			// e.g. "DevA" + "1000" gives "DevA1000".
 			TerminalConnectionImpl terminalConnection = (TerminalConnectionImpl)this.cng.@get(new java.lang.StringBuffer().append(call.getDeviceName()).append(address.getName()).toString());
 			EventVector events = this.cnh;
-			CalranexCallCtlTermConnHeldReversionEvImpl.cou();
-			events.addElement(new CalranexCallCtlTermConnHeldReversionEvImpl(terminalConnection, eventId, cause, this.cnc.getCallingAddress(), this.cnc.getCallingTerminal(), this.cnc.getCalledAddress(), this.cnc.getLastRedirectedAddress(), this.ctiDebugTraceEnabled(cause), this.getCallSecurityStatus(reason)));
+			CalranexCallCtlTermConnHeldReversionEvImpl.clf();
+			events.addElement(new CalranexCallCtlTermConnHeldReversionEvImpl(terminalConnection, eventId, cause, this.cnc.getCallingAddress(), this.cnc.getCallingTerminal(), this.cnc.getCalledAddress(), this.cnc.getLastRedirectedAddress(), ctiDebugTraceEnabled(cause), this.getCallSecurityStatus(reason)));
 			this.getCCNCallInfo();
 		}
 
@@ -172,7 +172,7 @@ namespace com.calranex.jtapi
 			TerminalConnectionImpl terminalConnection = (TerminalConnectionImpl)this.cng.@get(new java.lang.StringBuffer().append(call.getDeviceName()).append(address.getName()).toString());
 			terminalConnection.setCalranexRecorderInfo(null);
 			EventVector events = this.cnh;
-			CalranexTermConnRecordingEndEvImpl.cri();
+			CalranexTermConnRecordingEndEvImpl.cxq();
 			events.addElement(new CalranexTermConnRecordingEndEvImpl(terminalConnection, eventId, this.deliverEvents(cause), 12));
 			this.getCCNCallInfo();
 		}
@@ -195,7 +195,7 @@ namespace com.calranex.jtapi
 			TerminalConnectionImpl terminalConnection = (TerminalConnectionImpl)this.cng.@get(new java.lang.StringBuffer().append(call.getDeviceName()).append(address.getName()).toString());
 			terminalConnection.setCalranexMonitorInitiatorInfo(null);
 			EventVector events = this.cnh;
-			CalranexTermConnMonitoringEndEvImpl.crf();
+			CalranexTermConnMonitoringEndEvImpl.cxq();
 			events.addElement(new CalranexTermConnMonitoringEndEvImpl(terminalConnection, eventId, this.deliverEvents(cause), monitorType, 12, transactionId));
 			this.getCCNCallInfo();
 		}
@@ -236,14 +236,14 @@ namespace com.calranex.jtapi
 				initiatorInfo = new CalranexMonitorInitiatorInfoImpl(monitorAddress, attributeInfo.deviceName, attributeInfo.callID, 1, attributeInfo.toneDirection);
 				terminalConnection.setCalranexMonitorInitiatorInfo(initiatorInfo);
 				EventVector monitorInitiatorEvents = this.cnh;
-				CalranexTermConnMonitorInitiatorInfoEvImpl.crc();
+				CalranexTermConnMonitorInitiatorInfoEvImpl.cxq();
 				monitorInitiatorEvents.addElement(new CalranexTermConnMonitorInitiatorInfoEvImpl(terminalConnection, cause, cause, 12, initiatorInfo, attributeInfo.transactionID));
 				break;
 			case 4:
 				initiatorInfo = new CalranexMonitorInitiatorInfoImpl(monitorAddress, attributeInfo.deviceName, attributeInfo.callID, 2, attributeInfo.toneDirection);
 				terminalConnection.setCalranexMonitorInitiatorInfo(initiatorInfo);
 				EventVector coachInitiatorEvents = this.cnh;
-				CalranexTermConnMonitorInitiatorInfoEvImpl.crc();
+				CalranexTermConnMonitorInitiatorInfoEvImpl.cxq();
 				coachInitiatorEvents.addElement(new CalranexTermConnMonitorInitiatorInfoEvImpl(terminalConnection, cause, cause, 12, initiatorInfo, attributeInfo.transactionID));
 				break;
 			case 2:
@@ -251,7 +251,7 @@ namespace com.calranex.jtapi
 				targetInfo = new CalranexMonitorTargetInfoImpl(monitorAddress, attributeInfo.deviceName, attributeInfo.callID, 1, attributeInfo.toneDirection);
 				terminalConnection.setCalranexMonitorTargetInfo(targetInfo);
 				EventVector monitorTargetEvents = this.cnh;
-				CalranexTermConnMonitorTargetInfoEvImpl.crd();
+				CalranexTermConnMonitorTargetInfoEvImpl.cxq();
 				monitorTargetEvents.addElement(new CalranexTermConnMonitorTargetInfoEvImpl(terminalConnection, cause, cause, 12, targetInfo, attributeInfo.transactionID));
 				break;
 			case 5:
@@ -259,7 +259,7 @@ namespace com.calranex.jtapi
 				targetInfo = new CalranexMonitorTargetInfoImpl(monitorAddress, attributeInfo.deviceName, attributeInfo.callID, 2, attributeInfo.toneDirection);
 				terminalConnection.setCalranexMonitorTargetInfo(targetInfo);
 				EventVector coachTargetEvents = this.cnh;
-				CalranexTermConnMonitorTargetInfoEvImpl.crd();
+				CalranexTermConnMonitorTargetInfoEvImpl.cxq();
 				coachTargetEvents.addElement(new CalranexTermConnMonitorTargetInfoEvImpl(terminalConnection, cause, cause, 12, targetInfo, attributeInfo.transactionID));
 				break;
 			// Recording target. The address is resolved with 0 and no label.
@@ -280,19 +280,19 @@ namespace com.calranex.jtapi
 
 		/// <summary>
 		/// Turns a reported key-press into a DTMF event. Nothing happens if the device has no
-		/// terminal, the terminal connection is missing, or D() is false (the trace calls this dtmf
+		/// terminal, the terminal connection is missing, or isDtmfDetectionEnabled() is false (the trace calls this dtmf
 		/// detection disabled).
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		internal void Z(AddressImpl address, com.calranex.cti.client.ICCNCall call, int digit)
 		{
-			TerminalImpl terminal = this.cnb.Z(call.getDeviceName());
+			TerminalImpl terminal = this.cnb.findTerminal(call.getDeviceName());
 			if (terminal != null)
 			{
 				TerminalConnectionImpl terminalConnection = (TerminalConnectionImpl)this.cng.@get(new java.lang.StringBuffer().append(call.getDeviceName()).append(address.getName()).toString());
 				if (terminalConnection != null)
 				{
-					if (terminalConnection.D())
+					if (terminalConnection.isDtmfDetectionEnabled())
 					{
 						if (this.cnb.jtapiDebugTraceEnabled())
 						{
@@ -393,7 +393,7 @@ namespace com.calranex.jtapi
 				// Like DTMF, the event is delivered through its own vector, not through cnh.
 				EventVector events = new EventVector();
 				EventVector toneEvents = events;
-				CalranexToneChangedEvImpl.csn();
+				CalranexToneChangedEvImpl.ctx();
 				toneEvents.addElement(new CalranexToneChangedEvImpl("CalranexToneChangedEv", this.cnc, 100, eventId, tone, toneValue, eventCause));
 				this.getAvailableTerminal(events, 129);
 			}
@@ -417,8 +417,8 @@ namespace com.calranex.jtapi
 			int partyFlag = this.I(address, call, callInfo) ? 1 : 0;
 			int isDvoCall = 0;
 			this.elements(callInfo, callInfo.getCallingParty(), callInfo.getCallingPartyName(), callInfo.getCalledParty(), callInfo.getCalledPartyName(), callInfo.getModifiedCallingParty(), callInfo.getModifiedCalledParty(), address, addressType, callInfo.getCallingPartyPartition(), callInfo.getCalledPartyPartition(), callInfo.getCallingPartyPartition(), callInfo.getCalledPartyPartition(), callInfo.getGlobalizedCallingParty(), partyFlag != 0);
-			this.cnc.R = this.containsValue(call.getCurrentCallingDeviceName());
-			this.cnc.T = this.containsValue(call.getCurrentCalledDeviceName());
+			this.cnc.m_currentCallingTerminal = this.cnb.findExisting(call.getCurrentCallingDeviceName());
+			this.cnc.m_currentCalledTerminal = this.cnb.findExisting(call.getCurrentCalledDeviceName());
 			// callInfo and call are already dereferenced above, so the checks here only affect the
 			// type and calling-party test.
 			if (call != null && callInfo != null && call.getCtiCallType() == 8192 && (callInfo.getCallingParty() == null || java.lang.String.instancehelper_equals(java.lang.String.instancehelper_trim(callInfo.getCallingParty()), "")))
@@ -460,7 +460,7 @@ namespace com.calranex.jtapi
 					if (16 == reason)
 					{
 						EventVector clearedEvents = this.cnh;
-						CalranexCallInfoChangedEvImpl.cow();
+						CalranexCallInfoChangedEvImpl.ctx();
 						clearedEvents.addElement(new CalranexCallInfoChangedEvImpl(this.cnc, address.getTerminal(call.getLine()), address, 100, this.getCallSecurityStatus(reason)));
 						this.getCCNCallInfo();
 					}
@@ -572,35 +572,35 @@ namespace com.calranex.jtapi
 						otherPartyPi = callInfo.getCallingPartyPi() ? 1 : 0;
 						otherPartyNamePi = callInfo.getCallingPartyNamePi() ? 1 : 0;
 					}
-					AddressImpl[] callAddresses = this.cnc.A();
+					AddressImpl[] callAddresses = this.cnc.getConnectedAddresses();
 					AddressImpl remainingHuntAddress = null;
 					AddressImpl remainingAddress = null;
 					// With hunt lists on, the other party becomes the first of calling, called,
 					// calling member or called member that has no connection on the call yet.
 					if (this.cnb.getJTAPIProperties().getHuntListEnabled())
 					{
-						if (this.cnc.C(callingAddress) == null)
+						if (this.cnc.getConnection(callingAddress) == null)
 						{
 							otherParty = callingAddress;
 							otherPartyName = callingPartyName;
 							otherPartyPi = callInfo.getCallingPartyPi() ? 1 : 0;
 							otherPartyNamePi = callInfo.getCallingPartyNamePi() ? 1 : 0;
 						}
-						else if (this.cnc.C(calledAddress) == null)
+						else if (this.cnc.getConnection(calledAddress) == null)
 						{
 							otherParty = calledAddress;
 							otherPartyName = calledPartyName;
 							otherPartyPi = callInfo.getCalledPartyPi() ? 1 : 0;
 							otherPartyNamePi = callInfo.getCalledPartyNamePi() ? 1 : 0;
 						}
-						else if ((object)callingHuntMember != null && this.cnc.C(callingHuntMember) == null)
+						else if ((object)callingHuntMember != null && this.cnc.getConnection(callingHuntMember) == null)
 						{
 							otherParty = callingHuntMember;
 							otherPartyName = callingPartyName;
 							otherPartyPi = callInfo.getCallingPartyPi() ? 1 : 0;
 							otherPartyNamePi = callInfo.getCallingPartyNamePi() ? 1 : 0;
 						}
-						else if ((object)calledHuntMember != null && this.cnc.C(calledHuntMember) == null)
+						else if ((object)calledHuntMember != null && this.cnc.getConnection(calledHuntMember) == null)
 						{
 							otherParty = calledHuntMember;
 							otherPartyName = calledPartyName;
@@ -608,14 +608,14 @@ namespace com.calranex.jtapi
 							otherPartyNamePi = callInfo.getCalledPartyNamePi() ? 1 : 0;
 						}
 					}
-					// Every other address left on the call that is neither marked by I() nor one
+					// Every other address left on the call that is neither marked by isPartyInfoUpdatable() nor one
 					// of the four parties above is collected. Type 6 goes to remainingHuntAddress,
 					// the rest to remainingAddress. The last match of each kind wins.
 					if (callAddresses != null)
 					{
 						for (int addressIndex = 0; addressIndex < callAddresses.Length; addressIndex++)
 						{
-							if (!java.lang.Object.instancehelper_equals(callAddresses[addressIndex], callingAddress) && !java.lang.Object.instancehelper_equals(callAddresses[addressIndex], calledAddress) && !java.lang.Object.instancehelper_equals(callAddresses[addressIndex], callingHuntMember) && !java.lang.Object.instancehelper_equals(callAddresses[addressIndex], calledHuntMember) && !callAddresses[addressIndex].I())
+							if (!java.lang.Object.instancehelper_equals(callAddresses[addressIndex], callingAddress) && !java.lang.Object.instancehelper_equals(callAddresses[addressIndex], calledAddress) && !java.lang.Object.instancehelper_equals(callAddresses[addressIndex], callingHuntMember) && !java.lang.Object.instancehelper_equals(callAddresses[addressIndex], calledHuntMember) && !callAddresses[addressIndex].isPartyInfoUpdatable())
 							{
 								if (callAddresses[addressIndex] != null && callAddresses[addressIndex].getType() == 6)
 								{
@@ -646,7 +646,7 @@ namespace com.calranex.jtapi
 					if (11 == reason || 29 == reason)
 					{
 						EventVector changedEvents = this.cnh;
-						CalranexCallInfoChangedEvImpl.cow();
+						CalranexCallInfoChangedEvImpl.ctx();
 						changedEvents.addElement(new CalranexCallInfoChangedEvImpl(this.cnc, address.getTerminal(call.getLine()), address, 100, this.getCallSecurityStatus(reason)));
 						this.getCCNCallInfo();
 					}
@@ -664,7 +664,7 @@ namespace com.calranex.jtapi
 				transferController = this.cnk.getTransferControllerAddress();
 				// Calls whose ID matches either call ID held by the transfer manager are left
 				// alone.
-				if (call.getCallID().equals(this.cnk.C) || call.getCallID().equals(this.cnk.B))
+				if (call.getCallID().equals(this.cnk.finalCallID) || call.getCallID().equals(this.cnk.consultCallID))
 				{
 					return;
 				}
@@ -684,9 +684,9 @@ namespace com.calranex.jtapi
 				}
 				return;
 			}
-			// An extra connection is added only when a controller address exists and I() is false
+			// An extra connection is added only when a controller address exists and isPartyInfoUpdatable() is false
 			// for it.
-			if ((object)transferController != null && !transferController.I())
+			if ((object)transferController != null && !transferController.isPartyInfoUpdatable())
 			{
 				this.addConnection(null, 1, call, 1, 100, 31, 212, reason);
 			}
@@ -763,16 +763,16 @@ namespace com.calranex.jtapi
 			}
 			// The called side may create the missing hunt member connection. The calling side
 			// below only links one that already exists.
-			if (!calledTarget.I())
+			if (!calledTarget.isPartyInfoUpdatable())
 			{
-				ConnectionImpl calledConnection = this.I(call, calledTarget, 2, callInfo, JTAPIMapper.C(call.getState()), (CallImpl)null, (com.calranex.jtapi.extensions.CalranexPartyInfo)null, (com.calranex.cti.client.CCNCallID)null);
+				ConnectionImpl calledConnection = this.newConnection(call, calledTarget, 2, callInfo, JTAPIMapper.mapCallControlCause(call.getState()), (CallImpl)null, (com.calranex.jtapi.extensions.CalranexPartyInfo)null, (com.calranex.cti.client.CCNCallID)null);
 				// Linking happens only when the new connection's address is type 6 and a called
 				// hunt member DN is present.
 				if ((object)calledConnection != null && ((com.calranex.jtapi.extensions.CalranexAddress)calledConnection.getAddress()).getType() == 6 && callInfo.getCCNCallInfo().getCdpnHuntMemberDN() != null && java.lang.String.instancehelper_length(callInfo.getCCNCallInfo().getCdpnHuntMemberDN()) > 0)
 				{
 					AddressImpl calledMemberAddress = this.I(callInfo.getCCNCallInfo().getCdpnHuntMemberDN(), callInfo.getCCNCallInfo().getCdpnHuntMemberPartition(), 1);
-					ConnectionImpl calledMemberConnection = (ConnectionImpl)this.cnc.C(calledMemberAddress);
-					if ((object)calledMemberConnection == null && !calledMemberAddress.I())
+					ConnectionImpl calledMemberConnection = (ConnectionImpl)this.cnc.getConnection(calledMemberAddress);
+					if ((object)calledMemberConnection == null && !calledMemberAddress.isPartyInfoUpdatable())
 					{
 						calledMemberConnection = this.I(call, calledMemberAddress, (string)null, 100, 212, 0, reason, false, callInfo.getCalledPartyPi(), callInfo.getCallingPartyPi(), (com.calranex.jtapi.extensions.CalranexPartyInfo)null, (com.calranex.cti.client.CCNCallID)null);
 						this.addConnection(calledMemberAddress, 1, call, 8, 100, 31, cause, reason);
@@ -781,21 +781,21 @@ namespace com.calranex.jtapi
 					// member points back to it.
 					if ((object)calledMemberConnection != null)
 					{
-						((CalranexHuntConnectionImpl)calledConnection).I(calledMemberConnection);
+						((CalranexHuntConnectionImpl)calledConnection).addAgentConn(calledMemberConnection);
 						calledMemberConnection.setCalranexHuntConnection((com.calranex.jtapi.extensions.CalranexHuntConnection)calledConnection);
 					}
 				}
 			}
-			if (!callingTarget.I())
+			if (!callingTarget.isPartyInfoUpdatable())
 			{
-				ConnectionImpl callingConnection = this.I(call, callingTarget, 2, callInfo, JTAPIMapper.C(call.getState()), (CallImpl)null, (com.calranex.jtapi.extensions.CalranexPartyInfo)null, (com.calranex.cti.client.CCNCallID)null);
+				ConnectionImpl callingConnection = this.newConnection(call, callingTarget, 2, callInfo, JTAPIMapper.mapCallControlCause(call.getState()), (CallImpl)null, (com.calranex.jtapi.extensions.CalranexPartyInfo)null, (com.calranex.cti.client.CCNCallID)null);
 				if ((object)callingConnection != null && ((com.calranex.jtapi.extensions.CalranexAddress)callingConnection.getAddress()).getType() == 6 && callInfo.getCCNCallInfo().getCgpnHuntMemberDN() != null && java.lang.String.instancehelper_length(callInfo.getCCNCallInfo().getCgpnHuntMemberDN()) > 0)
 				{
 					AddressImpl callingMemberAddress = this.I(callInfo.getCCNCallInfo().getCgpnHuntMemberDN(), callInfo.getCCNCallInfo().getCgpnHuntMemberPartition(), 1);
-					ConnectionImpl callingMemberConnection = (ConnectionImpl)this.cnc.C(callingMemberAddress);
+					ConnectionImpl callingMemberConnection = (ConnectionImpl)this.cnc.getConnection(callingMemberAddress);
 					if ((object)callingMemberConnection != null)
 					{
-						((CalranexHuntConnectionImpl)callingConnection).I(callingMemberConnection);
+						((CalranexHuntConnectionImpl)callingConnection).addAgentConn(callingMemberConnection);
 						callingMemberConnection.setCalranexHuntConnection((com.calranex.jtapi.extensions.CalranexHuntConnection)callingConnection);
 					}
 				}
@@ -814,32 +814,32 @@ namespace com.calranex.jtapi
 			ConnectionImpl connection = (ConnectionImpl)this.cne.@get(address);
 			if (terminalConnection != null)
 			{
-				terminalConnection.C(call);
+				terminalConnection.setActiveCallLeg(call);
 				EventVector events = this.cnh;
-				CalranexTermConnPrivacyChangedEvImpl.crh();
+				CalranexTermConnPrivacyChangedEvImpl.cxq();
 				events.addElement(new CalranexTermConnPrivacyChangedEvImpl(terminalConnection, 100, 100, this.getCallSecurityStatus(reason)));
 				int presentable = call.getCallInfo().getCallPresentable() ? 1 : 0;
 				// Privacy on or a non-presentable call gives state 101, whatever the call state.
 				if (call.isPrivacyOn() || presentable == 0)
 				{
-					this.contains(address, call, 101, 100, 0, this.ctiDebugTrace(0), connection, terminalConnection, reason);
+					this.contains(address, call, 101, 100, 0, ctiDebugTrace(0), connection, terminalConnection, reason);
 				}
 				else if (call.getState() == 10)
 				{
 					if (call.isRemoteInUse())
 					{
-						this.contains(address, call, 101, 100, 0, this.ctiDebugTrace(0), connection, terminalConnection, reason);
+						this.contains(address, call, 101, 100, 0, ctiDebugTrace(0), connection, terminalConnection, reason);
 					}
 					else
 					{
 						// clearWaitingSemaphores with 67 must run before the state moves to 99.
 						this.clearWaitingSemaphores(address, call, 67, 100, 0, connection, terminalConnection, reason);
-						this.contains(address, call, 99, 100, 0, this.ctiDebugTrace(0), connection, terminalConnection, reason);
+						this.contains(address, call, 99, 100, 0, ctiDebugTrace(0), connection, terminalConnection, reason);
 					}
 				}
 				else
 				{
-					this.contains(address, call, 100, 100, 0, this.ctiDebugTrace(0), connection, terminalConnection, reason);
+					this.contains(address, call, 100, 100, 0, ctiDebugTrace(0), connection, terminalConnection, reason);
 				}
 			}
 			// Runs even when no terminal connection was found and nothing was queued.

@@ -46,7 +46,7 @@ namespace com.calranex.jtapi
         [global::IKVM.Attributes.HideFromJavaAttribute()]
         static CallObservationEndedEvImpl()
         {
-            com.calranex.jtapi.CallEvImpl.clm();
+            com.calranex.jtapi.CallEvImpl.ctx();
         }
     }
 }

@@ -50,7 +50,7 @@ namespace com.calranex.jtapi
 				// already-empty chain repeats the hand-off.
 				if (connections.isEmpty())
 				{
-					provider.J().I(this);
+					provider.Get_conferenceChainFactory().removeConferenceChain(this);
 					if (provider.jtapiImplDebugTraceEnabled())
 					{
 						provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append((object)provider).append(" Deleting ").append((object)this).toString());

@@ -10,6 +10,17 @@ namespace com.calranex.jtapi
 	/// </summary>
 	public class CalranexHuntConnectionImpl : ConnectionImpl, CalranexHuntConnection, CalranexConnection, javax.telephony.callcontrol.CallControlConnection, javax.telephony.Connection, com.calranex.jtapi.extensions.CalranexObjectContainer
 	{
+		/// <summary>
+		/// The first nine arguments go to ConnectionImpl; agentConn, when not null, is the first
+		/// agent connection tracked.
+		/// </summary>
+		internal CalranexHuntConnectionImpl(ProviderImpl provider, CallImpl call, AddressImpl address, com.calranex.cti.client.ICCNCall activeCall, int state, int reason, bool internalConnection, bool addressPI, bool flag, javax.telephony.Connection agentConn)
+			: base(provider, call, address, activeCall, state, reason, internalConnection, addressPI, flag)
+		{
+			this.agentConnsVector = new com.calranex.cti.util.ArrayList();
+			this.addAgentConn(agentConn);
+		}
+
 		internal void removeAgentConn(javax.telephony.Connection conn)
 		{
 			if (conn != null && this.agentConnsVector.contains(conn))

@@ -44,7 +44,7 @@ namespace com.calranex.jtapi
 		public void setIntercomTarget(string str1, string str2, string str3)
 		{
 			// The address must be in service before the backend is asked to change the target.
-			this.ValidateAddressInService();
+			this.assertInService();
 			try
 			{
 				this.iccnLine.setIntercomInfo(str1, str2, str3);
@@ -59,28 +59,28 @@ namespace com.calranex.jtapi
 					throw;
 				}
 				// Only the set path logs the application exception before translating it.
-				this.getProviderImpl().logApplicationException(exception);
+				this.provider.logApplicationException(exception);
 				if (exception is com.calranex.cti.client.CCNException)
 				{
 					int hResult = ((com.calranex.cti.client.CCNException) exception).getHResult();
-					// If ThrowException does not throw, one code falls through to the later
+					// If the handler does not throw, one code falls through to the later
 					// checks, so the same code can also give an invalid-state and then a platform
 					// exception.
 					if (hResult == -1932787492)
 					{
-						this.getExceptionHandler().ThrowException(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hResult), hResult));
+						this.provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hResult), hResult));
 					}
 					if (hResult == -1932787492 || hResult == -1932787493)
 					{
-						this.getExceptionHandler().ThrowException(this, new InvalidStateExceptionImpl(this, 4, 0, JTAPIDecoder.getErrorDescription(hResult)));
+						this.provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 4, 0, JTAPIDecoder.getErrorDescription(hResult)));
 					}
 					// Any backend error code not matched above becomes a platform exception
 					// carrying that code.
-					this.getExceptionHandler().ThrowException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+					this.provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 				}
 				else
 				{
-					this.getExceptionHandler().ThrowException(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(exception).toString()));
+					this.provider.getExHandler().handle(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(exception).toString()));
 				}
 			}
 		}
@@ -90,7 +90,7 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public void resetIntercomTarget()
 		{
-			this.ValidateAddressInService();
+			this.assertInService();
 			try
 			{
 				this.iccnLine.resetIntercomTarget();
@@ -107,17 +107,17 @@ namespace com.calranex.jtapi
 					int hResult = ((com.calranex.cti.client.CCNException) exception).getHResult();
 					if (hResult == -1932787492)
 					{
-						this.getExceptionHandler().ThrowException(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hResult), hResult));
+						this.provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hResult), hResult));
 					}
 					if (hResult == -1932787492 || hResult == -1932787493)
 					{
-						this.getExceptionHandler().ThrowException(this, new InvalidStateExceptionImpl(this, 4, 0, JTAPIDecoder.getErrorDescription(hResult)));
+						this.provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 4, 0, JTAPIDecoder.getErrorDescription(hResult)));
 					}
-					this.getExceptionHandler().ThrowException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+					this.provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 				}
 				else
 				{
-					this.getExceptionHandler().ThrowException(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(exception).toString()));
+					this.provider.getExHandler().handle(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(exception).toString()));
 				}
 			}
 		}
@@ -164,9 +164,9 @@ namespace com.calranex.jtapi
 		public javax.telephony.Connection[] connectIntercom(javax.telephony.Terminal t, string str)
 		{
 			javax.telephony.Connection[] connectionarray = null;
-			if (globals.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				globals.jtapiImplDebugTrace(new java.lang.StringBuffer().append("[").append(this).append("]Request: ConnectIntercom ")
+				provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append("[").append(this).append("]Request: ConnectIntercom ")
 					.append("IntercomTarget = ")
 					.append(str)
 					.toString());
@@ -179,13 +179,13 @@ namespace com.calranex.jtapi
 			}
 			// The terminal check comes first, so a wrong terminal is reported as an invalid
 			// argument even when the address is out of service.
-			this.ValidateAddressInService();
+			this.assertInService();
 			try
 			{
 				// Each intercom call gets a fresh global call ID, and the call for it is taken
-				// from the call cache.
-				com.calranex.cti.client.CCNGlobalCallID CreateGlobalCallID = this.getProviderImpl().CreateGlobalCallID();
-				CallImpl cl = this.callCache.getCall(CreateGlobalCallID);
+				// from the provider's call factory.
+				com.calranex.cti.client.CCNGlobalCallID CreateGlobalCallID = this.provider.getICCNProvider().CreateGlobalCallID();
+				CallImpl cl = this.provider.Get_callFactory().createCall(CreateGlobalCallID);
 				connectionarray = cl.connect(t, this, str);
 			}
 			catch (System.Exception e)
@@ -199,15 +199,15 @@ namespace com.calranex.jtapi
 				// exception handler.
 				if (exception is PrivilegeViolationExceptionImpl)
 				{
-					this.getExceptionHandler().ThrowException(this, (PrivilegeViolationExceptionImpl) exception);
+					this.provider.getExHandler().handle(this, (PrivilegeViolationExceptionImpl) exception);
 				}
 				else if (exception is ResourceUnavailableExceptionImpl)
 				{
-					this.getExceptionHandler().ThrowException(this, (ResourceUnavailableExceptionImpl) exception);
+					this.provider.getExHandler().handle(this, (ResourceUnavailableExceptionImpl) exception);
 				}
 				else if (exception is InvalidStateExceptionImpl)
 				{
-					this.getExceptionHandler().ThrowException(this, (InvalidStateExceptionImpl) exception);
+					this.provider.getExHandler().handle(this, (InvalidStateExceptionImpl) exception);
 				}
 				else if (exception is com.calranex.cti.client.CCNException)
 				{
@@ -217,14 +217,14 @@ namespace com.calranex.jtapi
 					    // Only this backend code becomes an invalid-argument exception; the break
 					    // then leads on to the platform exception below if the handler returns.
 					    case -1932787475:
-					        this.getExceptionHandler().ThrowException(this, new InvalidArgumentExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+					        this.provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 					        break;
 					}
-					this.getExceptionHandler().ThrowException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+					this.provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 				}
 				else
 				{
-					this.getExceptionHandler().ThrowException(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("connect Intercom request failed with cause : ").append(exception).toString()));
+					this.provider.getExHandler().handle(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("connect Intercom request failed with cause : ").append(exception).toString()));
 				}
 			}
 			// Returns null if the error path ends without throwing.

@@ -53,7 +53,7 @@ namespace com.calranex.jtapi
 		[HideFromJava]
 		static CalranexMediaOpenIPPortEvImpl()
 		{
-			TermEvImpl.cxu();
+			TermEvImpl.InitializeClass();
 		}
 	}
 }

@@ -90,7 +90,7 @@ namespace com.calranex.jtapi
 		[HideFromJava]
 		static CalranexMediaOpenLogicalChannelEvImpl()
 		{
-			TermEvImpl.cxu();
+			TermEvImpl.InitializeClass();
 		}
 	}
 }

@@ -37,7 +37,7 @@ namespace com.calranex.jtapi
 			this.pickupGroup = new CalranexPickupGroupImpl(pickupGroupDN, pickupGroupPartition);
 			// The call ID pairs the global ID with a value that the provider derives from it; this
 			// needs a provider that is ready for lookups.
-			this.callID = new CallIDImpl(globalCallID, providerImpl.Z().C(globalCallID));
+			this.callID = new CallIDImpl(globalCallID, providerImpl.Get_callFactory().findCall(globalCallID));
 			this.addressType = addressType;
 			// Dereferences the SIP URL info directly, so a null party info or SIP URL throws and
 			// no event is created.
@@ -51,9 +51,8 @@ namespace com.calranex.jtapi
 			{
 				callingAddress = new ExtraProviderAddress(callingAddressDN, providerImpl, addressType, callingPartyDnInfo.partition);
 			}
-			// The unicode name is converted to text through the protocol element; a null value
-			// throws.
-			this.callingPartyInfo = new CalranexPartyInfoImpl(callingUrlInfo, callingAddress, callingDisplayName, ((ProtocolElement)callingUnicodeDisplayName).toString(), callingLocale, callingAddressPI, callingDisplayNamePI, callingPartyDnInfo.getVoiceMailBox(), callingPartyDnInfo.getNumberType());
+			// The unicode name's text is read directly; a null value throws.
+			this.callingPartyInfo = new CalranexPartyInfoImpl(callingUrlInfo, callingAddress, callingDisplayName, callingUnicodeDisplayName.unicodedisplayName, callingLocale, callingAddressPI, callingDisplayNamePI, callingPartyDnInfo.getVoiceMailBox(), callingPartyDnInfo.getNumberType());
 			Address calledAddress;
 			try
 			{
@@ -65,7 +64,7 @@ namespace com.calranex.jtapi
 				calledAddress = new ExtraProviderAddress(calledAddressDN, providerImpl, 1, calledPartyDnInfo.partition);
 			}
 			CalranexUrlInfoImpl calledUrlInfo = new CalranexUrlInfoImpl(calledPartyDnInfo.sipUrl.host, calledPartyDnInfo.sipUrl.user, calledPartyDnInfo.sipUrl.port, calledPartyDnInfo.sipUrl.transPortType, calledPartyDnInfo.sipUrl.urlType);
-			this.calledPartyInfo = new CalranexPartyInfoImpl(calledUrlInfo, calledAddress, calledDisplayName, ((ProtocolElement)calledUnicodeDisplayName).toString(), calledLocale, calledAddressPI, calledDisplayNamePI, calledPartyDnInfo.getVoiceMailBox(), calledPartyDnInfo.getNumberType());
+			this.calledPartyInfo = new CalranexPartyInfoImpl(calledUrlInfo, calledAddress, calledDisplayName, calledUnicodeDisplayName.unicodedisplayName, calledLocale, calledAddressPI, calledDisplayNamePI, calledPartyDnInfo.getVoiceMailBox(), calledPartyDnInfo.getNumberType());
 		}
 
 		public sealed override int getID()

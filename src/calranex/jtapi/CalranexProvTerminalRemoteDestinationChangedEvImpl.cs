@@ -8,9 +8,7 @@ using javax.telephony.events;
 namespace com.calranex.jtapi
 {
 	/// <summary>
-	/// Event telling listeners that the remote destinations of a remote terminal changed. No
-	/// constructor is shown, so the fields keep their defaults (null, false) unless package code
-	/// sets them.
+	/// Event telling listeners that the remote destinations of a remote terminal changed.
 	/// </summary>
 	[global::IKVM.Attributes.Implements(new string[]
 	{
@@ -27,6 +25,13 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), SpecialName]
 		public static void cqq()
 		{
+		}
+
+		internal CalranexProvTerminalRemoteDestinationChangedEvImpl(ProviderImpl providerImpl, CalranexRemoteTerminal terminal, CalranexRemoteDestinationInfo[] remoteDestinations, bool myAppLastToSetActiveRD) : base("CalranexProvTerminalRemoteDestinationChangedEv", providerImpl)
+		{
+			this.terminal = terminal;
+			this.remoteDestinations = remoteDestinations;
+			this.myAppLastToSetActiveRD = myAppLastToSetActiveRD;
 		}
 
 		public CalranexRemoteTerminal getTerminal()

@@ -72,7 +72,7 @@ namespace com.calranex.jtapi
 		static CalranexRTPInputKeyEvImpl()
 		{
 			// Runs the terminal event base class's static setup before this type is used.
-			TermEvImpl.cxu();
+			TermEvImpl.InitializeClass();
 		}
 	}
 }

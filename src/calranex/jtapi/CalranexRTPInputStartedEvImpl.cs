@@ -70,7 +70,7 @@ namespace com.calranex.jtapi
 		static CalranexRTPInputStartedEvImpl()
 		{
 			// Runs the terminal event base class's static setup before this type is used.
-			TermEvImpl.cxu();
+			TermEvImpl.InitializeClass();
 		}
 	}
 }

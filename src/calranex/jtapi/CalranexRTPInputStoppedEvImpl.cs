@@ -61,7 +61,7 @@ namespace com.calranex.jtapi
 		static CalranexRTPInputStoppedEvImpl()
 		{
 			// Runs the terminal event base class's static setup before this type is used.
-			TermEvImpl.cxu();
+			TermEvImpl.InitializeClass();
 		}
 	}
 }

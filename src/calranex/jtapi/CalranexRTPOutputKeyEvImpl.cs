@@ -69,7 +69,7 @@ namespace com.calranex.jtapi
 		static CalranexRTPOutputKeyEvImpl()
 		{
 			// Runs the terminal event base class's static setup before this type is used.
-			TermEvImpl.cxu();
+			TermEvImpl.InitializeClass();
 		}
 	}
 }

@@ -51,7 +51,7 @@ namespace com.calranex.jtapi
 		static CalranexTermButtonPressedEvImpl()
 		{
 			// Runs the terminal event base class's static setup before this type is used.
-			TermEvImpl.cxu();
+			TermEvImpl.InitializeClass();
 		}
 	}
 }

@@ -11,6 +11,10 @@ namespace com.calranex.jtapi
 	{
 		private readonly bool status;
 
+		internal CalranexTermDNDStatusChangedEvImpl(TerminalImpl terminal, bool dndStatus) : this(terminal, 100, dndStatus)
+		{
+		}
+
 		internal CalranexTermDNDStatusChangedEvImpl(TerminalImpl terminal, int cause, bool dndStatus) : base("CalranexTermDNDStatusChangedEv", terminal, cause)
 		{
 			status = dndStatus;

@@ -77,10 +77,10 @@ namespace com.calranex.jtapi
 					this.consultCalls = new CallImpl[ccngcidarr.Length];
 					for (int i = 0; i < ccngcidarr.Length; i++)
 					{
-						this.consultCalls[i] = this.callFactory.C(ccngcidarr[i]);
+						this.consultCalls[i] = this.callFactory.findCall(ccngcidarr[i]);
 					}
 				}
-				this.finalCall = this.callFactory.C(ccngcid);
+				this.finalCall = this.callFactory.findCall(ccngcid);
 				// In a chain scenario each start event just adds one to the count. The controller,
 				// originator, line counting and start event all apply only to a non-chain
 				// conference.
@@ -95,14 +95,14 @@ namespace com.calranex.jtapi
 					this.controllerTerminalName = str8;
 					if (this.finalCall != null)
 					{
-						Enumeration enumeration = this.finalCall.clr.C();
+						Enumeration enumeration = this.finalCall.m_callManager.C();
 						while (enumeration != null && enumeration.hasMoreElements())
 						{
 							TerminalConnectionImpl terminalConnectionImpl = (TerminalConnectionImpl)enumeration.nextElement();
 							string name = terminalConnectionImpl.getTerminal().getName();
 							// The controller is the terminal named by str8, matched ignoring case,
-							// whose cyb value is not 66.
-							if (name != null && java.lang.String.instancehelper_equalsIgnoreCase(name, str8) && terminalConnectionImpl.cyb != 66)
+							// whose state is not 66 (PASSIVE).
+							if (name != null && java.lang.String.instancehelper_equalsIgnoreCase(name, str8) && terminalConnectionImpl.state != 66)
 							{
 								addressImpl = (AddressImpl)terminalConnectionImpl.getConnection().getAddress();
 								break;
@@ -113,8 +113,8 @@ namespace com.calranex.jtapi
 					{
 						if (this.finalCall != null)
 						{
-							this.controllerAddress = this.finalCall.clr.I(str4, ccnpdi.getPartition(), 1);
-							this.originatorAddress = this.finalCall.clr.I(str1, str3, 1);
+							this.controllerAddress = this.finalCall.m_callManager.I(str4, ccnpdi.getPartition(), 1);
+							this.originatorAddress = this.finalCall.m_callManager.I(str1, str3, 1);
 						}
 						else
 						{
@@ -122,8 +122,8 @@ namespace com.calranex.jtapi
 							{
 								if (this.consultCalls[i] != null)
 								{
-									this.controllerAddress = this.consultCalls[i].clr.I(str4, ccnpdi.getPartition(), 1);
-									this.originatorAddress = this.consultCalls[i].clr.I(str1, str3, 1);
+									this.controllerAddress = this.consultCalls[i].m_callManager.I(str4, ccnpdi.getPartition(), 1);
+									this.originatorAddress = this.consultCalls[i].m_callManager.I(str1, str3, 1);
 									break;
 								}
 							}
@@ -134,7 +134,7 @@ namespace com.calranex.jtapi
 						this.controllerAddress = addressImpl;
 						if (this.finalCall != null)
 						{
-							this.originatorAddress = this.finalCall.clr.I(str1, str3, 1);
+							this.originatorAddress = this.finalCall.m_callManager.I(str1, str3, 1);
 						}
 					}
 					// With no final call yet, a new call event is made up for the observer from
@@ -150,7 +150,7 @@ namespace com.calranex.jtapi
 						{
 							if (this.consultCalls[consultIndex] != null)
 							{
-								iccnCall = this.consultCalls[consultIndex].Z(observerAddress);
+								iccnCall = this.consultCalls[consultIndex].getCCNCall(observerAddress);
 							}
 							if (iccnCall != null)
 							{
@@ -162,7 +162,7 @@ namespace com.calranex.jtapi
 							iccnCall.setGlobalCallID(ccngcid);
 							ICCNCallInfo callInfo = iccnCall.getCallInfo();
 							aco.newCall(iccnCall, callInfo, iccnCall.getState(), iccnCall.getUserData(), iccnCall.getDestinationCallManagerID(), iccnCall.getDestinationType(), 9);
-							this.finalCall = this.callFactory.C(ccngcid);
+							this.finalCall = this.callFactory.findCall(ccngcid);
 							if (this.finalCall != null)
 							{
 								this.finalCall.setTempFeatureCallObject(true);
@@ -188,17 +188,17 @@ namespace com.calranex.jtapi
 					}
 					else
 					{
-						AddressImpl[] array = this.finalCall.A();
+						AddressImpl[] array = this.finalCall.getConnectedAddresses();
 						for (int j = 0; array != null && j < array.Length; j++)
 						{
-							if (array[j] != null && array[j].I())
+							if (array[j] != null && array[j].isPartyInfoUpdatable())
 							{
 								Connection[] connections = array[j].getConnections();
 								for (int k = 0; connections != null && k < connections.Length; k++)
 								{
-									if (connections[k].getCall() != null && connections[k].getCall().Equals(this.finalCall) && !((ConnectionImpl)connections[k]).I())
+									if (connections[k].getCall() != null && connections[k].getCall().Equals(this.finalCall) && !((ConnectionImpl)connections[k]).isExternal())
 									{
-										ICCNCall[] calls = ((ConnectionImpl)connections[k]).Z();
+										ICCNCall[] calls = ((ConnectionImpl)connections[k]).getCCNCalls();
 										for (int l = 0; l < calls.Length; l++)
 										{
 											ICCNLine line = calls[l].getLine();
@@ -220,17 +220,17 @@ namespace com.calranex.jtapi
 					{
 						if (this.consultCalls[i] != null)
 						{
-							AddressImpl[] array = this.consultCalls[i].A();
+							AddressImpl[] array = this.consultCalls[i].getConnectedAddresses();
 							for (int k = 0; array != null && k < array.Length; k++)
 							{
-								if (array[k] != null && array[k].I())
+								if (array[k] != null && array[k].isPartyInfoUpdatable())
 								{
 									Connection[] connections = array[k].getConnections();
 									for (int l = 0; connections != null && l < connections.Length; l++)
 									{
-										if (connections[l].getCall() != null && connections[l].getCall().Equals(this.consultCalls[i]) && !((ConnectionImpl)connections[l]).I())
+										if (connections[l].getCall() != null && connections[l].getCall().Equals(this.consultCalls[i]) && !((ConnectionImpl)connections[l]).isExternal())
 										{
-											ICCNCall[] calls = ((ConnectionImpl)connections[l]).Z();
+											ICCNCall[] calls = ((ConnectionImpl)connections[l]).getCCNCalls();
 											for (int m = 0; m < calls.Length; m++)
 											{
 												ICCNLine line = calls[m].getLine();
@@ -255,17 +255,17 @@ namespace com.calranex.jtapi
 					}
 					// finalCall is used without a null check from here on. If it is still null at
 					// this point, the calls below throw.
-					ICCNCall controllerCall = this.finalCall.Z(this.controllerAddress);
+					ICCNCall controllerCall = this.finalCall.getCCNCall(this.controllerAddress);
 					if (controllerCall != null)
 					{
-						this.controllerTerminal = this.provider.Z(controllerCall.getDeviceName());
+						this.controllerTerminal = this.provider.findExisting(controllerCall.getDeviceName());
 					}
 					for (int l = 0; this.consultCalls != null && l < this.consultCalls.Length; l++)
 					{
 						if (this.consultCalls[l] != null)
 						{
-							this.consultCalls[l].clr.I(true, this);
-							this.consultCalls[l].I(this);
+							this.consultCalls[l].m_callManager.confManagerFlag(true, this);
+							this.consultCalls[l].setConferenceManager(this);
 						}
 					}
 					// External controller and originator addresses are added to every call in the
@@ -300,8 +300,8 @@ namespace com.calranex.jtapi
 					}
 					// Each call is linked to this manager before the start event, so the events
 					// that follow on those calls can reach it.
-					this.finalCall.clr.I(true, this);
-					this.finalCall.I(this);
+					this.finalCall.m_callManager.confManagerFlag(true, this);
+					this.finalCall.setConferenceManager(this);
 					this.sendConferenceStartEvent();
 				}
 			}
@@ -325,9 +325,9 @@ namespace com.calranex.jtapi
 			}
 			if (this.isConferenceChain() && this.confStartEndCount < 1)
 			{
-				if (this.finalCall != null && this.finalCall.clw != null)
+				if (this.finalCall != null && this.finalCall.m_conditionConferenceDone != null)
 				{
-					this.finalCall.clw.set();
+					this.finalCall.m_conditionConferenceDone.set();
 				}
 				return true;
 			}
@@ -344,7 +344,7 @@ namespace com.calranex.jtapi
 					// connections.
 					if (connections != null && connections.Length > 2)
 					{
-						this.finalCall.clr.I(true);
+						this.finalCall.m_callManager.setB(true);
 					}
 				}
 				if (this.provider.jtapiImplDebugTraceEnabled())
@@ -374,7 +374,7 @@ namespace com.calranex.jtapi
 			{
 				if (this.consultCalls[i] != null)
 				{
-					Enumeration enumeration = this.consultCalls[i].clr.C();
+					Enumeration enumeration = this.consultCalls[i].m_callManager.C();
 					while (enumeration != null && enumeration.hasMoreElements())
 					{
 						TerminalConnectionImpl terminalConnectionImpl = (TerminalConnectionImpl)enumeration.nextElement();
@@ -395,7 +395,7 @@ namespace com.calranex.jtapi
 			}
 			if (this.finalCall != null)
 			{
-				Enumeration enumeration = this.finalCall.clr.C();
+				Enumeration enumeration = this.finalCall.m_callManager.C();
 				while (enumeration != null && enumeration.hasMoreElements())
 				{
 					TerminalConnectionImpl terminalConnectionImpl = (TerminalConnectionImpl)enumeration.nextElement();
@@ -439,7 +439,7 @@ namespace com.calranex.jtapi
 				}
 				eventVector.addElement(new CalranexConferenceStartEvImpl(100, 129, this.consultCalls, this.heldTerminalConnections, this.talkingTerminalConnection, this.originatorAddress, this.controllerAddress, this.controllerTerminalName));
 			}
-			((EvImpl)eventVector.firstElement()).I();
+			((EvImpl)eventVector.firstElement()).markNewMetaEvent();
 			if (this.provider.jtapiImplDebugTraceEnabled())
 			{
 				this.provider.jtapiImplDebugTrace(new StringBuffer().append("[Controller=").append(this.originatorAddress).append(" Requestor=").append(this.controllerAddress).append("] CalranexConferenceStartEv event.").toString());
@@ -451,12 +451,12 @@ namespace com.calranex.jtapi
 			{
 				if (this.consultCalls[j] != null)
 				{
-					this.observers.addConditionally(this.consultCalls[j].clq.keys());
+					this.observers.addConditionally(this.consultCalls[j].m_observers.keys());
 				}
 			}
 			if (this.finalCall != null)
 			{
-				this.observers.addConditionally(this.finalCall.clq.keys());
+				this.observers.addConditionally(this.finalCall.m_observers.keys());
 			}
 			int isize = 0;
 			for (int j = 0; this.consultCalls != null && j < this.consultCalls.Length; j++)
@@ -499,12 +499,12 @@ namespace com.calranex.jtapi
 				{
 					if (calls[i] != null)
 					{
-						CallImpl callImpl = this.callFactory.C(calls[i].getGlobalCallID());
+						CallImpl callImpl = this.callFactory.findCall(calls[i].getGlobalCallID());
 						if (callImpl != null)
 						{
 							vectorLight.removeElement(callImpl);
-							JTAPICallInfo callInfo = callImpl.clr.I(calls[i]);
-							callImpl.clr.I(calls[i], 1, 100, address, null, 9, callInfo);
+							JTAPICallInfo callInfo = callImpl.m_callManager.getJTAPICallInfo(calls[i]);
+							callImpl.m_callManager.I(calls[i], 1, 100, address, null, 9, callInfo);
 							this.provider.jtapiImplDebugTrace(new StringBuffer().append("ConfereceManager.processCallStateIdle: Clearing CCNCall ").append(calls[i]).toString());
 						}
 					}
@@ -542,20 +542,20 @@ namespace com.calranex.jtapi
 				{
 					this.provider.jtapiImplDebugTrace("ConferenceManager:SendConferenceEndEvent  Clearing the finalCall as no GCIDChangedEv is  received");
 				}
-				this.finalCall.clr.I(12);
+				this.finalCall.m_callManager.I(12);
 			}
-			else if (this.finalCall != null && this.finalCall.getTempFeatureCallObject() && this.finalCall.clr.cne.size() != 0)
+			else if (this.finalCall != null && this.finalCall.getTempFeatureCallObject() && this.finalCall.m_callManager.cne.size() != 0)
 			{
-				Enumeration enumeration = this.finalCall.clr.cne.elements();
+				Enumeration enumeration = this.finalCall.m_callManager.cne.elements();
 				while (enumeration.hasMoreElements())
 				{
 					ConnectionImpl connectionImpl = (ConnectionImpl)enumeration.nextElement();
-					ICCNCall[] array = connectionImpl.Z();
+					ICCNCall[] array = connectionImpl.getCCNCalls();
 					for (int i = 0; array != null && i < array.Length; i++)
 					{
-						if (array[i] != null && array[i].getState() != 1 && !array[i].getGlobalCallID().equals(this.finalCall.H))
+						if (array[i] != null && array[i].getState() != 1 && !array[i].getGlobalCallID().equals(this.finalCall.m_globalCallID))
 						{
-							this.finalCall.clr.I(array[i], 1, 100, (AddressImpl)connectionImpl.getAddress(), null, 9, this.finalCall.clr.I(array[i]));
+							this.finalCall.m_callManager.I(array[i], 1, 100, (AddressImpl)connectionImpl.getAddress(), null, 9, this.finalCall.m_callManager.getJTAPICallInfo(array[i]));
 						}
 					}
 				}
@@ -563,7 +563,7 @@ namespace com.calranex.jtapi
 			this.conferencedConnIds = null;
 			EventVector eventVector = new EventVector();
 			eventVector.addElement(new CalranexConferenceEndEvImpl(this.finalCall, 100, 129, this.consultCalls, this.heldTerminalConnections, this.talkingTerminalConnection, this.originatorAddress, this.controllerAddress, num != 0, this.failedCalls));
-			((EvImpl)eventVector.firstElement()).I();
+			((EvImpl)eventVector.firstElement()).markNewMetaEvent();
 			if (this.observers != null && !this.observers.isEmpty())
 			{
 				if (this.provider.jtapiDebugTraceEnabled())
@@ -573,9 +573,9 @@ namespace com.calranex.jtapi
 				// This uses finalCall without a null check, as do the unlink calls at the end.
 				this.finalCall.deliverEvents(new JtapiCallEventSet(eventVector.elements()), this.observers);
 			}
-			if (this.finalCall != null && this.finalCall.clw != null)
+			if (this.finalCall != null && this.finalCall.m_conditionConferenceDone != null)
 			{
-				this.finalCall.clw.set();
+				this.finalCall.m_conditionConferenceDone.set();
 			}
 			// The calls are unlinked from this manager after delivery, so later events on them are
 			// no longer routed here.
@@ -585,14 +585,14 @@ namespace com.calranex.jtapi
 				{
 					if (this.consultCalls[i] != null)
 					{
-						this.consultCalls[i].K = false;
-						this.consultCalls[i].I(null);
-						this.consultCalls[i].clr.I(false, null);
+						this.consultCalls[i].isPCConferenceCall = false;
+						this.consultCalls[i].setConferenceManager(null);
+						this.consultCalls[i].m_callManager.confManagerFlag(false, null);
 					}
 				}
 			}
-			this.finalCall.I(null);
-			this.finalCall.clr.I(false, null);
+			this.finalCall.setConferenceManager(null);
+			this.finalCall.m_callManager.confManagerFlag(false, null);
 		}
 
 		/// <summary>
@@ -607,10 +607,10 @@ namespace com.calranex.jtapi
 				{
 					if (this.consultCalls[i] != null)
 					{
-						AddressImpl[] array = this.consultCalls[i].A();
+						AddressImpl[] array = this.consultCalls[i].getConnectedAddresses();
 						for (int j = 0; array != null && j < array.Length; j++)
 						{
-							ConnectionImpl connectionImpl = (ConnectionImpl)this.consultCalls[i].C(array[j]);
+							ConnectionImpl connectionImpl = (ConnectionImpl)this.consultCalls[i].getConnection(array[j]);
 							if (connectionImpl != null)
 							{
 								this.conferencedConnIds.put(array[j], connectionImpl.getConnectionID());
@@ -714,7 +714,7 @@ namespace com.calranex.jtapi
 			this.startedLines = new ArrayList();
 			this.provider = provider;
 			this.conferenceId = conferenceId;
-			this.callFactory = provider.Z();
+			this.callFactory = provider.Get_callFactory();
 			this.confStartEndCount = 0;
 		}
 

@@ -40,36 +40,36 @@ public sealed class ConnectionCapabilitiesImpl : Object, ConnectionCapabilities,
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public bool canDisconnect()
 	{
-		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.isAcceptable());
+		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.canDisconnect());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public bool canRedirect()
 	{
-		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.isRedirectable());
+		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.canRedirect());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public bool canAddToAddress()
 	{
-		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.isConferenceable());
+		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.canAddToAddress());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public bool canAccept()
 	{
-		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.isTransferable());
+		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.canAccept());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public bool canReject()
 	{
-		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.isTransferable());
+		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.canAccept());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public bool canPark()
 	{
-		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.isParkable());
+		return addrImpl is IntraProviderAddress && (connImpl == null || connImpl.canPark());
 	}
 }

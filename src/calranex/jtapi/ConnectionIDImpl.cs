@@ -19,7 +19,7 @@ public class ConnectionIDImpl : UniqueID, CalranexConnectionID, CalranexObjectCo
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal ConnectionIDImpl(com.calranex.cti.client.CCNCallID id, ConnectionImpl conn)
-		: base(id.sm, id.sl)
+		: base(id.callLegID, id.callManagerID)
 	{
 		javaObj = id;
 		connImpl = conn;

@@ -130,6 +130,29 @@ namespace com.calranex.jtapi
 			return external;
 		}
 
+		// True in state 51 (CONNECTED).
+		internal bool isConnectionConnected()
+		{
+			return state == 51;
+		}
+
+		// True when one of the terminal connections is TALKING (98) or HELD (99).
+		internal bool isTermConnActiveOrHeld()
+		{
+			TerminalConnection[] array = getTerminalConnections();
+			if (array != null)
+			{
+				for (int i = 0; i < array.Length; i++)
+				{
+					if (((TerminalConnectionImpl)array[i]).isTalking() || ((TerminalConnectionImpl)array[i]).isHeld())
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
 		// This decides whether disconnect should wait for a removal event. It is true when there
 		// are no terminal connections. It is also true when the first terminal connection sees
 		// exactly the same number of locally active calls as this connection, and there is at most
@@ -287,7 +310,7 @@ namespace com.calranex.jtapi
 						case -1932787703:
 						case -1932787453:
 						case -1932787450:
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 							break;
 						}
 						// Every CCNException ends here as a PlatformException, even after the
@@ -334,19 +357,19 @@ namespace com.calranex.jtapi
 			// A TerminalConnection with no connection yet passes this check.
 			if (tc == null || (tc.getConnection() != null && !tc.getConnection().Equals(this)))
 			{
-				provider.getExHandler().I(this, new InvalidArgumentExceptionImpl("The TerminalConnection provided is not associated with this Connection."));
+				provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("The TerminalConnection provided is not associated with this Connection."));
 			}
 			if (state == 53 || state == 52 || state == 48 || state == 54)
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 1, state, "Connection state in inValid"));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, state, "Connection state in inValid"));
 			}
 			if (tc.getState() == 66)
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is PASSIVE."));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is PASSIVE."));
 			}
 			if (tc.getState() == 68)
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is DROPPED."));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(tc, 5, tc.getState(), "TerminalConnection state is DROPPED."));
 			}
 			requestController = tc;
 		}
@@ -396,7 +419,7 @@ namespace com.calranex.jtapi
 			assertValidAddress();
 			if (str1 == null || str1.Length == 0)
 			{
-				provider.getExHandler().I(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
+				provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(1, "Destination must be a valid telephone number."));
 			}
 			CountedCondition clt = null;
 			try
@@ -408,7 +431,7 @@ namespace com.calranex.jtapi
 				}
 				if (!canRedirect(iCCNCall))
 				{
-					provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, state, "Did not meet pre-conditions."));
+					provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, state, "Did not meet pre-conditions."));
 					return null;
 				}
 				// A CountedCondition is needed only when the redirect is expected to produce a new
@@ -421,7 +444,7 @@ namespace com.calranex.jtapi
 					// The call holds the condition so the event side can count the connection it
 					// adds. The finally block clears it only if it is still this request's
 					// condition, so a newer redirect's condition is not removed.
-					call.clt = clt;
+					call.m_conditionConnReady = clt;
 					if (provider.jtapiDebugTraceEnabled())
 					{
 						provider.jtapiDebugTrace(new StringBuffer().append("[").append((object)this).append("] creating redirectConnAddedSemaphore").toString());
@@ -437,7 +460,7 @@ namespace com.calranex.jtapi
 					}
 					else
 					{
-						provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(0, "Redirect Failure : User cannot to change CGPN"));
+						provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, "Redirect Failure : User cannot to change CGPN"));
 					}
 				}
 				catch (System.Exception ex)
@@ -493,33 +516,33 @@ namespace com.calranex.jtapi
 						// report. Unknown codes (stage 6) reach only the final PlatformException.
 						if (stage <= 0)
 						{
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 						}
 						if (stage <= 1)
 						{
-							provider.getExHandler().I(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(hResult), hResult));
 						}
 						if (stage <= 2)
 						{
-							provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hResult), hResult));
 						}
 						if (stage <= 3)
 						{
-							provider.getExHandler().I(this, new InvalidPartyExceptionImpl(1, JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(1, JTAPIDecoder.getErrorDescription(hResult), hResult));
 						}
 						if (stage <= 4)
 						{
-							provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(0, "illegal parameter usage"));
+							provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, "illegal parameter usage"));
 						}
 						if (stage <= 5)
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 						}
-						provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 					}
 					else
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
 					}
 				}
 				if (num == 0)
@@ -544,7 +567,7 @@ namespace com.calranex.jtapi
 						}
 						if (clt.getCause() != CountedCondition.INITIAL_CAUSE)
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl("Timeout - Could not meet post conditions of request"));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl("Timeout - Could not meet post conditions of request"));
 						}
 						else
 						{
@@ -563,9 +586,9 @@ namespace com.calranex.jtapi
 			}
 			finally
 			{
-				if (clt != null && clt.Equals(call.clt))
+				if (clt != null && clt.Equals(call.m_conditionConnReady))
 				{
-					call.clt = null;
+					call.m_conditionConnReady = null;
 				}
 			}
 		}
@@ -662,7 +685,7 @@ namespace com.calranex.jtapi
 		{
 			if (requestController != null)
 			{
-				ConnectionIDImpl result = new ConnectionIDImpl(((TerminalConnectionImpl)requestController).I().getCallID(), this);
+				ConnectionIDImpl result = new ConnectionIDImpl(((TerminalConnectionImpl)requestController).getActiveCallLeg().getCallID(), this);
 				requestController = null;
 				return result;
 			}
@@ -673,7 +696,7 @@ namespace com.calranex.jtapi
 		internal void setConnectionID(ConnectionIDImpl cidi)
 		{
 			connectionID = cidi;
-			cidi?.I(this);
+			cidi?.resetConnectionImpl(this);
 		}
 
 		public void setConfCtlCCNCall(ICCNCall iccnc)
@@ -755,9 +778,9 @@ namespace com.calranex.jtapi
 			this.state = state;
 			this.addressPI = num != 0;
 			this.flag = num2 != 0;
-			this.call.I((Connection)this);
-			address.I((Connection)this);
-			if (address.I() && num3 != 0)
+			this.call.addConnection((Connection)this);
+			address.addConnection((Connection)this);
+			if (address.isPartyInfoUpdatable() && num3 != 0)
 			{
 				provider.jtapiDebugTrace(new StringBuffer().append("[").append((object)this).append("]creating internal connection for ").append(address.toPrintString())
 					.toString());
@@ -962,8 +985,8 @@ namespace com.calranex.jtapi
 						}
 					}
 					removeCCNCall(iccnc);
-					address.Z(this);
-					call.Z((Connection)this);
+					address.removeConnection(this);
+					call.removeConnection((Connection)this);
 					return true;
 				}
 				removeCCNCall(iccnc);
@@ -973,7 +996,7 @@ namespace com.calranex.jtapi
 				if (callControlState != 89 && callControlState != 90)
 				{
 					callControlState = newState;
-					call.I((Connection)this, cause);
+					call.addFailedConnection((Connection)this, cause);
 					return true;
 				}
 				return false;
@@ -1086,7 +1109,7 @@ namespace com.calranex.jtapi
 			ICCNCall result = null;
 			if (requestController != null)
 			{
-				result = ((TerminalConnectionImpl)requestController).I();
+				result = ((TerminalConnectionImpl)requestController).getActiveCallLeg();
 			}
 			return result;
 		}
@@ -1112,11 +1135,11 @@ namespace com.calranex.jtapi
 		{
 			if (address is ExtraProviderAddress)
 			{
-				provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(0, "Connection address is not in the Provider's domain."));
+				provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, "Connection address is not in the Provider's domain."));
 			}
 			else if (address is IntraProviderAddress)
 			{
-				((IntraProviderAddress)address).O();
+				((IntraProviderAddress)address).assertInService();
 			}
 		}
 
@@ -1133,7 +1156,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void clearConnection()
 		{
-			call.clr.I(this);
+			call.m_callManager.extConversionToIntConversion(this);
 		}
 
 		// A leg is disconnectable when it is local and its leg state is not 1.
@@ -1186,13 +1209,13 @@ namespace com.calranex.jtapi
 			try
 			{
 				array = provider.getAddresses(destination);
-				AddressImpl[] array2 = call.A();
+				AddressImpl[] array2 = call.getConnectedAddresses();
 				if (array2 != null)
 				{
 					int num = array2.Length;
 					for (int j = 0; j < num; j++)
 					{
-						if (array2[j] != null && !array2[j].Equals(address) && !array2[j].I())
+						if (array2[j] != null && !array2[j].Equals(address) && !array2[j].isPartyInfoUpdatable())
 						{
 							addressImpl = array2[j];
 							break;
@@ -1214,14 +1237,14 @@ namespace com.calranex.jtapi
 			{
 				addressImpl = (AddressImpl)call.getCallingAddress();
 			}
-			if (!addressImpl.I())
+			if (!addressImpl.isPartyInfoUpdatable())
 			{
 				int num = 0;
 				if (array != null)
 				{
 					for (int k = 0; k < array.Length; k++)
 					{
-						if (((AddressImpl)array[k]).I())
+						if (((AddressImpl)array[k]).isPartyInfoUpdatable())
 						{
 							num = 1;
 							break;
@@ -1375,7 +1398,7 @@ namespace com.calranex.jtapi
 			provider.assertValidState();
 			if (!canDisconnect())
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, state, "Did not meet pre-conditions."));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, state, "Did not meet pre-conditions."));
 				return;
 			}
 			try
@@ -1390,7 +1413,7 @@ namespace com.calranex.jtapi
 				{
 					if (!provider.getJTAPIProperties().getDropAnyPartyEnabled())
 					{
-						provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(-1932787555, "Drop Any Party Disabled"));
+						provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(-1932787555, "Drop Any Party Disabled"));
 					}
 					// The conference controller leg is used unless it is absent or its leg state
 					// is 1. In that case the active leg is used.
@@ -1418,14 +1441,14 @@ namespace com.calranex.jtapi
 							case -1932787464:
 							case -1932787453:
 							case -1932787450:
-								provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+								provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 								break;
 							}
-							provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 						}
 						else
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
 						}
 					}
 				}
@@ -1498,20 +1521,20 @@ namespace com.calranex.jtapi
 								case -1932787703:
 								case -1932787589:
 									clearConnection();
-									provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+									provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 									break;
 								case -1932787555:
 								case -1932787464:
 								case -1932787453:
 								case -1932787450:
-									provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+									provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 									break;
 								}
-								provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+								provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 							}
 							else
 							{
-								provider.getExHandler().I(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
+								provider.getExHandler().handle(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
 							}
 						}
 					}
@@ -1523,7 +1546,7 @@ namespace com.calranex.jtapi
 					disconnectCondition.waitTrue(postConditionTimeout);
 					if (!disconnectCondition.test())
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of disconnect()"));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of disconnect()"));
 					}
 				}
 			}
@@ -1545,12 +1568,12 @@ namespace com.calranex.jtapi
 			}
 			if (address.getType() == 6)
 			{
-				provider.getExHandler().I(this, new PlatformExceptionImpl("Disconnect not supported on CalranexHuntConnection"));
+				provider.getExHandler().handle(this, new PlatformExceptionImpl("Disconnect not supported on CalranexHuntConnection"));
 			}
 			CCNCallID cCNCallID = (CCNCallID)partyInfoTable.get(cpi);
 			if (cCNCallID == null)
 			{
-				provider.getExHandler().I(this, new PlatformExceptionImpl("disconnect called with partyInfo not found in the HashMap"));
+				provider.getExHandler().handle(this, new PlatformExceptionImpl("disconnect called with partyInfo not found in the HashMap"));
 			}
 			if (canDisconnect())
 			{
@@ -1578,7 +1601,7 @@ namespace com.calranex.jtapi
 					{
 						if (!provider.getJTAPIProperties().getDropAnyPartyEnabled())
 						{
-							provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(-1932787555, "Drop Any Party Disabled"));
+							provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(-1932787555, "Drop Any Party Disabled"));
 						}
 						if (confCtlCCNCall != null)
 						{
@@ -1586,7 +1609,7 @@ namespace com.calranex.jtapi
 						}
 						else
 						{
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, state, "Attempted disconnect on unobserved party with an unobserved controller."));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, state, "Attempted disconnect on unobserved party with an unobserved controller."));
 						}
 					}
 				}
@@ -1610,24 +1633,24 @@ namespace com.calranex.jtapi
 							// These codes mean the party or call is gone, so the connection is
 							// cleared locally before the state error.
 							clearConnection();
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 							break;
 						case -1932787453:
 						case -1932787450:
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 							break;
 						}
-						provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 					}
 					else
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
 					}
 				}
 			}
 			else
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, state, "Did not meet pre-conditions for disconnect."));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, state, "Did not meet pre-conditions for disconnect."));
 			}
 		}
 
@@ -1653,7 +1676,7 @@ namespace com.calranex.jtapi
 			assertValidAddress();
 			if (!canAccept())
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, callControlState, "Did not meet pre-conditions."));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, callControlState, "Did not meet pre-conditions."));
 				return;
 			}
 			try
@@ -1682,19 +1705,19 @@ namespace com.calranex.jtapi
 							{
 							case -1932787703:
 							case -1932787702:
-								provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getCallControlState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
-								provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+								provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getCallControlState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+								provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 								break;
 							case -1932787708:
 							case -1932787450:
-								provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+								provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 								break;
 							}
-							provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 						}
 						else
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
 						}
 					}
 					alertingCondition.waitTrue(postConditionTimeout);
@@ -1706,7 +1729,7 @@ namespace com.calranex.jtapi
 						}
 						if (alertingCondition.getCause() != CountedCondition.INITIAL_CAUSE)
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of accept()"));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of accept()"));
 						}
 					}
 				}
@@ -1732,7 +1755,7 @@ namespace com.calranex.jtapi
 			// callControlState.
 			if (!canAccept())
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, state, "Did not meet pre-conditions."));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, state, "Did not meet pre-conditions."));
 				return;
 			}
 			try
@@ -1757,20 +1780,20 @@ namespace com.calranex.jtapi
 						// An illegal handle clears the connection locally before reporting.
 						case -1932787708:
 							clearConnection();
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 							break;
 						case -1932787703:
 						case -1932787453:
 						case -1932787450:
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 							break;
 						}
-						provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 					}
 					else
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
 					}
 				}
 				disconnectCondition.waitTrue(postConditionTimeout);
@@ -1782,7 +1805,7 @@ namespace com.calranex.jtapi
 					}
 					if (disconnectCondition.getCause() != CountedCondition.INITIAL_CAUSE)
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of accept()"));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of accept()"));
 					}
 				}
 			}
@@ -1937,7 +1960,7 @@ namespace com.calranex.jtapi
 			if (str == null || str.Length == 0)
 			{
 				provider.jtapiDebugTrace("CallImpl.addToAddress() caught PlatformExceptionImpl: At least one digit must be specified.");
-				provider.getExHandler().I(this, new PlatformExceptionImpl("At least one digit must be specified."));
+				provider.getExHandler().handle(this, new PlatformExceptionImpl("At least one digit must be specified."));
 			}
 			if (canAddToAddress())
 			{
@@ -1945,9 +1968,9 @@ namespace com.calranex.jtapi
 				{
 					// The call's timer, when present, is restarted on each dial so a pending dial
 					// does not time out between digits.
-					if (call.cls != null)
+					if (call.m_conditionConnCreated != null)
 					{
-						call.cls.resetTimer();
+						call.m_conditionConnCreated.resetTimer();
 					}
 					activeCall.Dial(str);
 				}
@@ -1964,25 +1987,25 @@ namespace com.calranex.jtapi
 						switch (hResult)
 						{
 						case -1932787705:
-							provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hResult), hResult));
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(1, JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 							break;
 						case -1932787703:
 						case -1932787450:
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 							break;
 						}
-						provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 					}
 					else
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException: ").append((object)ex2).toString()));
 					}
 				}
 			}
 			else
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 1, state, new StringBuffer().append("Did not meet pre-conditions (state=").append(callControlState).append(").")
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, state, new StringBuffer().append("Did not meet pre-conditions (state=").append(callControlState).append(").")
 					.toString()));
 			}
 		}
@@ -1998,9 +2021,9 @@ namespace com.calranex.jtapi
 				provider.traceRequest(new StringBuffer().append("[").append((object)this).append("]Request: park").toString());
 			}
 			provider.assertValidState();
-			if (!address.I())
+			if (!address.isPartyInfoUpdatable())
 			{
-				provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(-1932787707));
+				provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(-1932787707));
 			}
 			assertValidAddress();
 			string text = null;
@@ -2036,25 +2059,25 @@ namespace com.calranex.jtapi
 						case -1932787703:
 						case -1932787453:
 						case -1932787450:
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hResult), hResult));
 							break;
 						}
-						provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 					}
 					else
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException:").append((object)ex2).toString()));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(new StringBuffer().append("Exception other than CCNException:").append((object)ex2).toString()));
 					}
 				}
 				if (text != null)
 				{
 					return text;
 				}
-				provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of park()"));
+				provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of park()"));
 			}
 			else
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, state, "Did not meet pre-conditions."));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, state, "Did not meet pre-conditions."));
 			}
 			return null;
 		}

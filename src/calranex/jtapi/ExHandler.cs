@@ -105,6 +105,14 @@ namespace com.calranex.jtapi
 			throw actual;
 		}
 		
+		/// <summary>The same for an exception whose caller only knows it as a java.lang.Exception.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void handle(object source, Exception actual)
+		{
+			this.provider.jtapiDebugTrace(new StringBuffer().append("[").append(source).append("]").append(java.lang.Object.instancehelper_getClass(actual).getName()).append(" caught: ").append(actual.getMessage()).toString());
+			throw actual;
+		}
+
 		/// <summary>
 		/// The provider is used by every handle overload for tracing and must be set.
 		/// </summary>

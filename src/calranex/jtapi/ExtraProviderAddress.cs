@@ -10,13 +10,13 @@ namespace com.calranex.jtapi
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ExtraProviderAddress(string name, ProviderImpl provider, int type)
-            : base(name, provider) => this.B = !java.lang.String.instancehelper_startsWith(name, "Unknown") ? type : 3;
+            : base(name, provider) => this.partyType = !java.lang.String.instancehelper_startsWith(name, "Unknown") ? type : 3;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ExtraProviderAddress(string name, ProviderImpl provider, int type, string partition)
-            : base(name, partition, provider) => this.B = !java.lang.String.instancehelper_startsWith(name, "Unknown") ? type : 3;
+            : base(name, partition, provider) => this.partyType = !java.lang.String.instancehelper_startsWith(name, "Unknown") ? type : 3;
 
-        public sealed override int getType() => this.B;
+        public sealed override int getType() => this.partyType;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void decrementCallCount()
@@ -34,18 +34,18 @@ namespace com.calranex.jtapi
         /// A type change is ignored when the new type is 3 or the current type is 5. So an address
         /// can only get type 3 at construction, and type 5 cannot be replaced.
         /// </summary>
-        internal sealed override void I(int type)
+        internal sealed override void setAddressMode(int type)
         {
-            if (type != 3 && this.B != 5)
-                this.B = type;
+            if (type != 3 && this.partyType != 5)
+                this.partyType = type;
         }
 
         /// <summary>
-        /// Hands this address's name, partition and type to cki. decrementCallCount calls it once
+        /// Hands this address's name, partition and type to the provider's removeExtAddress. decrementCallCount calls it once
         /// no calls remain.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void Z() => this.cki.I(this.ckj, this.D, this.getType());
+        internal void Z() => this.provider.removeExtAddress(this.name, this.partition, this.getType());
 
         /// <summary>
         /// No per-terminal call info is kept for an address outside the domain, so the terminal
@@ -76,7 +76,7 @@ namespace com.calranex.jtapi
       "javax.telephony.MethodNotSupportedException",
       "javax.telephony.InvalidStateException",
       "javax.telephony.InvalidArgumentException"})]
-        public sealed override void setRingerStatus(int i) => this.cki.getExHandler().I((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
+        public sealed override void setRingerStatus(int i) => this.provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
 
         /// <summary>
         /// Uses privilege code 2, unlike the platform errors used by the other rejected requests.
@@ -84,31 +84,31 @@ namespace com.calranex.jtapi
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new string[] {
       "javax.telephony.PrivilegeViolationException"})]
-        public sealed override void clearCallConnections() => this.cki.getExHandler().I((object)this, (java.lang.Exception)new PrivilegeViolationExceptionImpl(2, "insufficient privileges - external address"));
+        public sealed override void clearCallConnections() => this.provider.getExHandler().handle((object)this, (java.lang.Exception)new PrivilegeViolationExceptionImpl(2, "insufficient privileges - external address"));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new string[] {
       "javax.telephony.ResourceUnavailableException",
       "javax.telephony.MethodNotSupportedException"})]
-        public sealed override void addObserver(javax.telephony.AddressObserver ao) => this.cki.getExHandler().I((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
+        public sealed override void addObserver(javax.telephony.AddressObserver ao) => this.provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
 
         public sealed override javax.telephony.AddressObserver[] getObservers() => (javax.telephony.AddressObserver[])null;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public sealed override void removeObserver(javax.telephony.AddressObserver ao) => this.cki.getExHandler().I((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
+        public sealed override void removeObserver(javax.telephony.AddressObserver ao) => this.provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new string[] {
       "javax.telephony.ResourceUnavailableException",
       "javax.telephony.MethodNotSupportedException"})]
-        public sealed override void addCallObserver(javax.telephony.CallObserver co) => this.cki.getExHandler().I((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
+        public sealed override void addCallObserver(javax.telephony.CallObserver co) => this.provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new string[] {
       "javax.telephony.MethodNotSupportedException",
       "javax.telephony.InvalidStateException",
       "javax.telephony.InvalidArgumentException"})]
-        public sealed override void setForwarding(javax.telephony.callcontrol.CallControlForwarding[] ccfarr) => this.cki.getExHandler().I((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
+        public sealed override void setForwarding(javax.telephony.callcontrol.CallControlForwarding[] ccfarr) => this.provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
 
         /// <summary>
         /// Unlike setForwarding and cancelForwarding, this throws directly because a value must be
@@ -126,7 +126,7 @@ namespace com.calranex.jtapi
         [Throws(new string[] {
       "javax.telephony.MethodNotSupportedException",
       "javax.telephony.InvalidStateException"})]
-        public sealed override void cancelForwarding() => this.cki.getExHandler().I((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
+        public sealed override void cancelForwarding() => this.provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new string[] {
@@ -313,15 +313,15 @@ namespace com.calranex.jtapi
         public sealed override javax.telephony.CallObserver[] getCallObservers() => (javax.telephony.CallObserver[])null;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public sealed override void removeCallObserver(javax.telephony.CallObserver co) => this.cki.getExHandler().I((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
+        public sealed override void removeCallObserver(javax.telephony.CallObserver co) => this.provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl("Address is not in Provider's domain."));
 
         /// <summary>
-        /// Capabilities come from bf, not from bg.
+        /// Capabilities come from DefaultAddressCapabilities, not from AddressCapabilitiesImpl.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public sealed override javax.telephony.capabilities.AddressCapabilities getCapabilities() => (javax.telephony.capabilities.AddressCapabilities)new bf();
+        public sealed override javax.telephony.capabilities.AddressCapabilities getCapabilities() => (javax.telephony.capabilities.AddressCapabilities)new DefaultAddressCapabilities();
 
-        internal sealed override bool I() => false;
+        internal sealed override bool isPartyInfoUpdatable() => false;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new string[] {
@@ -358,9 +358,9 @@ namespace com.calranex.jtapi
             if (!(obj is ExtraProviderAddress))
                 return false;
             ExtraProviderAddress providerAddress = (ExtraProviderAddress)obj;
-            string str1 = this.D != null ? this.D : "";
-            string str2 = providerAddress.D != null ? providerAddress.D : "";
-            return java.lang.String.instancehelper_equals(this.ckj, (object)providerAddress.ckj) && java.lang.String.instancehelper_equals(str1, (object)str2) && this.B == providerAddress.B;
+            string str1 = this.partition != null ? this.partition : "";
+            string str2 = providerAddress.partition != null ? providerAddress.partition : "";
+            return java.lang.String.instancehelper_equals(this.name, (object)providerAddress.name) && java.lang.String.instancehelper_equals(str1, (object)str2) && this.partyType == providerAddress.partyType;
         }
 
         /// <summary>
@@ -372,10 +372,10 @@ namespace com.calranex.jtapi
         public sealed override int hashCode()
         {
             java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer();
-            stringBuffer.append(this.ckj);
+            stringBuffer.append(this.name);
             stringBuffer.append("|");
-            stringBuffer.append(this.D);
-            stringBuffer.append(this.B);
+            stringBuffer.append(this.partition);
+            stringBuffer.append(this.partyType);
             return java.lang.String.instancehelper_hashCode(stringBuffer.toString());
         }
     }

@@ -29,11 +29,11 @@ namespace com.calranex.jtapi
           CCNGlobalCallID newGlobalCallID,
           AddressImpl address)
         {
-            this.callFactory.I(call, oldGlobalCallID, newGlobalCallID);
+            this.callFactory.addAlias(call, oldGlobalCallID, newGlobalCallID);
             int reason = callInfo.getReason();
-            CallImpl finalCall = this.callFactory.C(newGlobalCallID);
-            CallImpl thisCall = this.callFactory.C(oldGlobalCallID);
-            AddressCallObserver callObserver = ((IntraProviderAddress)address).L();
+            CallImpl finalCall = this.callFactory.findCall(newGlobalCallID);
+            CallImpl thisCall = this.callFactory.findCall(oldGlobalCallID);
+            AddressCallObserver callObserver = ((IntraProviderAddress)address).getCallObserver();
             JTAPICallInfo jtapiCallInfo = new JTAPICallInfo(callInfo, this.provider);
             bool newCallCreated = false;
             // With no call registered under the new ID, one is created only when a new ID exists.
@@ -45,7 +45,7 @@ namespace com.calranex.jtapi
                 if (newGlobalCallID != null)
                 {
                     newCallCreated = true;
-                    finalCall = this.provider.Z().B(newGlobalCallID);
+                    finalCall = this.provider.Get_callFactory().createCall(newGlobalCallID);
                     // For reason 23, the new-call notification is sent before the old call is
                     // updated and carries thisCall. For other reasons it is sent after the old
                     // call has been told of the change.
@@ -54,12 +54,12 @@ namespace com.calranex.jtapi
                 }
             }
             if (thisCall != null)
-                thisCall.clr.I(call, finalCall, address, reason, jtapiCallInfo);
+                thisCall.m_callManager.callEventTransmit(call, finalCall, address, reason, jtapiCallInfo);
             if (23 != reason && newCallCreated)
                 callObserver.newCall(call, callInfo, call.getState(), call.getUserData(), 0, 0);
             // A barge manager found for the call's current global ID takes over the whole change.
             // Otherwise the remote-connection or call-ID path runs.
-            BargeManager bargeManager = this.provider.F().I(call.getGlobalCallID());
+            BargeManager bargeManager = this.provider.Get_bargeFactory().getBargeManager(call.getGlobalCallID());
             if (bargeManager != null)
             {
                 bargeManager.globalCallIDChanged(call, jtapiCallInfo, address, finalCall, thisCall);
@@ -95,8 +95,8 @@ namespace com.calranex.jtapi
                 this.provider.jtapiImplDebugTrace("GlobalCallChangeManager:GlobalCallIDChanged() calling remoteConnection: finalCall is null, possible error !!");
                 return;
             }
-            JTAPICallInfo onHookCallInfo = finalCall.clr.I(call);
-            finalCall.clr.I(call, address, reason, onHookCallInfo, fEAT_CT_ENHANCE);
+            JTAPICallInfo onHookCallInfo = finalCall.m_callManager.getJTAPICallInfo(call);
+            finalCall.m_callManager.I(call, address, reason, onHookCallInfo, fEAT_CT_ENHANCE);
             finalCall.setTempFeatureCallObject(false);
         }
 
@@ -131,9 +131,9 @@ namespace com.calranex.jtapi
                         this.provider.jtapiImplDebugTrace("GlobalCallChangeManager:GlobalCallIDChanged(): Transfer scenario, finalCall is null, possible Error !!");
                         return;
                     }
-                    ConnectionImpl ci1 = finalCall.clr.I(call, address, 2, jtapiCallInfo, call.getState(), thisCall, (CalranexPartyInfo)null, (CCNCallID)null);
+                    ConnectionImpl ci1 = finalCall.m_callManager.newConnection(call, address, 2, jtapiCallInfo, call.getState(), thisCall, (CalranexPartyInfo)null, (CCNCallID)null);
                     finalCall.setTempFeatureCallObject(false);
-                    thisCall.clr.Z(call, address, 2);
+                    thisCall.m_callManager.conversionToExternal(call, address, 2);
                     this.setHuntMemberRelation(ci1, finalCall, call, jtapiCallInfo, address, reason);
                 }
                 else if (reason == 9)
@@ -143,7 +143,7 @@ namespace com.calranex.jtapi
                         this.provider.jtapiImplDebugTrace("GlobalCallChangeManager:GlobalCallIDChanged(): Conference scenario, finalCall is null, possible Error !!");
                         return;
                     }
-                    finalCall.clr.B = true;
+                    finalCall.m_callManager.B = true;
                     string str = "";
                     int num1 = 1;
                     int num2 = 1;
@@ -178,10 +178,10 @@ namespace com.calranex.jtapi
                             cUrlImpl = new CalranexUrlInfoImpl(info.getCalledPartyDnInfo().unModifiedsipUrl.host, info.getCalledPartyDnInfo().unModifiedsipUrl.user, info.getCalledPartyDnInfo().unModifiedsipUrl.port, info.getCalledPartyDnInfo().unModifiedsipUrl.transPortType, info.getCalledPartyDnInfo().unModifiedsipUrl.urlType);
                         current = new CalranexPartyInfoImpl((CalranexUrlInfo)cUrlImpl, address, jtapiCallInfo.getCalledPartyName(), jtapiCallInfo.getCurrentCalledPartyUnicodeDisplayName(), jtapiCallInfo.getCurrentCalledPartyUnicodeDisplayNamelocale(), jtapiCallInfo.getCalledPartyPi(), jtapiCallInfo.getCalledPartyNamePi(), info.getCalledPartyDnInfo().getVoiceMailBox(), info.getCalledPartyDnInfo().getNumberType());
                     }
-                    ConnectionImpl ci1 = finalCall.clr.I(call, address, str, reason, jtapiCallInfo, num1 != 0, num2 != 0, state, call.getCallID(), (CalranexPartyInfo)current, (AddressImpl)null);
+                    ConnectionImpl ci1 = finalCall.m_callManager.conferenceConnection(call, address, str, reason, jtapiCallInfo, num1 != 0, num2 != 0, state, call.getCallID(), (CalranexPartyInfo)current, (AddressImpl)null);
                     finalCall.setTempFeatureCallObject(false);
                     // The new call's conference flag is set before the connection is added.
-                    thisCall.clr.I(9);
+                    thisCall.m_callManager.I(9);
                     this.setHuntMemberRelation(ci1, finalCall, call, jtapiCallInfo, address, reason);
                 }
                 else if (reason == 16 || reason == 29)
@@ -189,15 +189,15 @@ namespace com.calranex.jtapi
                     // Reason 16 or 29: the connection ID is stored from the old call before
                     // finalCall is checked, so it is taken even when the move then stops on a null
                     // finalCall.
-                    ConnectionIDImpl connectionId = thisCall.clr.I(call, address, reason, jtapiCallInfo);
+                    ConnectionIDImpl connectionId = thisCall.m_callManager.setupCallsForUpdateToInternal(call, address, reason, jtapiCallInfo);
                     this.provider.jtapiDebugTrace(new java.lang.StringBuffer().append("::: ParkedParty ConnectionID Storing = ").append((object)connectionId).toString());
                     if (finalCall == null)
                     {
                         this.provider.jtapiImplDebugTrace("GlobalCallChangeManager:Unpark, finalCall is null, possible Error !!");
                         return;
                     }
-                    finalCall.I(connectionId);
-                    finalCall.clr.I(call, address, reason, jtapiCallInfo, oldGlobalCallID);
+                    finalCall.setLastConfigureConnectionID(connectionId);
+                    finalCall.m_callManager.conversionToInternal(call, address, reason, jtapiCallInfo, oldGlobalCallID);
                 }
                 else
                 {
@@ -210,28 +210,28 @@ namespace com.calranex.jtapi
                     // first. That connection may be null.
                     if (23 == reason)
                     {
-                        ConnectionImpl connection = (ConnectionImpl)finalCall.C(address);
-                        finalCall.clr.I(call, thisCall, address, connection, reason, jtapiCallInfo);
+                        ConnectionImpl connection = (ConnectionImpl)finalCall.getConnection(address);
+                        finalCall.m_callManager.convInIntConv(call, thisCall, address, connection, reason, jtapiCallInfo);
                     }
                     // Reuses the old connection's ID for the new call so the connection keeps its
                     // identity. Then the old call is driven to idle for this address.
-                    javax.telephony.Connection connection3 = thisCall.C(address);
+                    javax.telephony.Connection connection3 = thisCall.getConnection(address);
                     if (connection3 != null)
                     {
                         CalranexConnectionID origConnId = ((ConnectionImpl)connection3).getConnectionID();
-                        finalCall.clr.I(call, address, reason, jtapiCallInfo, call.getState(), (ConnectionIDImpl)origConnId);
+                        finalCall.m_callManager.conversionToInternalOnMove(call, address, reason, jtapiCallInfo, call.getState(), (ConnectionIDImpl)origConnId);
                         finalCall.setTempFeatureCallObject(false);
                     }
                     if (this.provider.ctiDebugTraceEnabled())
                         this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("{Address:").append(address.toPrintString()).append(" Call:").append((object)thisCall).append("} MAKEUP CallStateChanged [ state=IDLE").append(CTITrace.decodeCallInfo(jtapiCallInfo.getCCNCallInfo())).append(" ]").toString());
-                    thisCall.clr.I(call, 1, 0, address, (string)null, jtapiCallInfo, thisCall.Q);
+                    thisCall.m_callManager.I(call, 1, 0, address, (string)null, jtapiCallInfo, thisCall.m_CallSecurityStatus);
                 }
                 this.provider.jtapiDebugTrace("Trying to clear the semaphores");
                 // Clears anyone waiting on the call still mapped to the old ID. The early returns
                 // above skip this step.
-                CallImpl callImpl = this.callFactory.C(oldGlobalCallID);
-                if (callImpl != null && callImpl.clr != null)
-                    callImpl.clr.clearWaitingSemaphores(CountedCondition.INITIAL_CAUSE);
+                CallImpl callImpl = this.callFactory.findCall(oldGlobalCallID);
+                if (callImpl != null && callImpl.m_callManager != null)
+                    callImpl.m_callManager.clearWaitingSemaphores(CountedCondition.INITIAL_CAUSE);
             }
         }
 
@@ -256,34 +256,34 @@ namespace com.calranex.jtapi
             ConnectionImpl calledHuntConnection = (ConnectionImpl)null;
             ConnectionImpl callingHuntConnection = (ConnectionImpl)null;
             if (jtapici.getCCNCallInfo().getCdpnPatternUsage() == 4)
-                calledHuntAddress = ci2.clr.I(jtapici.getCCNCallInfo().getUnModifiedCalledParty(), jtapici.getCCNCallInfo().getCalledPartyDnInfo().getPartition());
+                calledHuntAddress = ci2.m_callManager.I(jtapici.getCCNCallInfo().getUnModifiedCalledParty(), jtapici.getCCNCallInfo().getCalledPartyDnInfo().getPartition());
             if (jtapici.getCCNCallInfo().getCgpnPatternUsage() == 4)
-                callingHuntAddress = ci2.clr.I(jtapici.getCCNCallInfo().getUnModifiedCallingParty(), jtapici.getCCNCallInfo().getCallingPartyDnInfo().getPartition());
-            CalranexHuntConnectionImpl huntConnectionImpl = (CalranexHuntConnectionImpl)ci2.clr.Z(iccnc);
+                callingHuntAddress = ci2.m_callManager.I(jtapici.getCCNCallInfo().getUnModifiedCallingParty(), jtapici.getCCNCallInfo().getCallingPartyDnInfo().getPartition());
+            CalranexHuntConnectionImpl huntConnectionImpl = (CalranexHuntConnectionImpl)ci2.m_callManager.Z(iccnc);
             if (calledHuntAddress != null)
             {
                 if (huntConnectionImpl != null && java.lang.Object.instancehelper_equals((object)huntConnectionImpl.getAddress(), (object)calledHuntAddress))
                     calledHuntConnection = huntConnectionImpl;
                 else
-                    calledHuntConnection = ci2.clr.I(iccnc, calledHuntAddress, jtapici.getCalledPartyName(), 0, 31, 9, i, false, jtapici.getCallingPartyPi(), jtapici.getCallingPartyNamePi(), ci2.getCurrentCallingPartyInfo(), (CCNCallID)null);
+                    calledHuntConnection = ci2.m_callManager.I(iccnc, calledHuntAddress, jtapici.getCalledPartyName(), 0, 31, 9, i, false, jtapici.getCallingPartyPi(), jtapici.getCallingPartyNamePi(), ci2.getCurrentCallingPartyInfo(), (CCNCallID)null);
             }
             if (callingHuntAddress != null)
             {
                 if (huntConnectionImpl != null && java.lang.Object.instancehelper_equals((object)huntConnectionImpl.getAddress(), (object)callingHuntAddress))
                     callingHuntConnection = huntConnectionImpl;
                 else
-                    callingHuntConnection = ci2.clr.I(iccnc, callingHuntAddress, jtapici.getCallingPartyName(), 0, 31, 9, i, false, jtapici.getCalledPartyPi(), jtapici.getCalledPartyNamePi(), ci2.getCurrentCalledPartyInfo(), (CCNCallID)null);
+                    callingHuntConnection = ci2.m_callManager.I(iccnc, callingHuntAddress, jtapici.getCallingPartyName(), 0, 31, 9, i, false, jtapici.getCalledPartyPi(), jtapici.getCalledPartyNamePi(), ci2.getCurrentCalledPartyInfo(), (CCNCallID)null);
             }
             // The result of this check decides whether ci1 links to the called-side or the
             // calling-side hunt connection. A null hunt connection is still set on ci1 before
             // returning.
-            if (!ci2.clr.I(ai, iccnc, jtapici))
+            if (!ci2.m_callManager.I(ai, iccnc, jtapici))
             {
                 if (ci1 != null)
                     ci1.setCalranexHuntConnection((CalranexHuntConnection)calledHuntConnection);
                 if (calledHuntConnection == null)
                     return;
-                ((CalranexHuntConnectionImpl)calledHuntConnection).I(ci1);
+                ((CalranexHuntConnectionImpl)calledHuntConnection).addAgentConn(ci1);
             }
             else
             {
@@ -291,7 +291,7 @@ namespace com.calranex.jtapi
                     ci1.setCalranexHuntConnection((CalranexHuntConnection)callingHuntConnection);
                 if (callingHuntConnection == null)
                     return;
-                ((CalranexHuntConnectionImpl)callingHuntConnection).I(ci1);
+                ((CalranexHuntConnectionImpl)callingHuntConnection).addAgentConn(ci1);
             }
         }
 
@@ -305,8 +305,8 @@ namespace com.calranex.jtapi
         internal GlobalCallChangeManager(ProviderImpl provider)
         {
             this.provider = provider;
-            // Needs provider.Z() ready at construction, because the factory is captured once here.
-            this.callFactory = provider.Z();
+            // Needs provider.Get_callFactory() ready at construction, because the factory is captured once here.
+            this.callFactory = provider.Get_callFactory();
         }
     }
 }

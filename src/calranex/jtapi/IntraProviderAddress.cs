@@ -67,7 +67,7 @@ namespace com.calranex.jtapi
 			}
 			util.ArrayList events = new util.ArrayList();
 			CallCtlAddrFwdEvImpl ev = new CallCtlAddrFwdEvImpl(this, forwarding);
-			ev.I();
+			ev.markNewMetaEvent();
 			events.addElement(ev);
 			deliverEvents(new JtapiAddressEventSet(events.elements()));
 		}
@@ -111,14 +111,14 @@ namespace com.calranex.jtapi
 		public void AutoAcceptStatusChanged(com.calranex.cti.client.ICCNLine iccnl, int i)
 		{
 			util.ArrayList events = new util.ArrayList();
-			if (cki.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)iccnl).append("] AutoAcceptStatusChanged: Status ="
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)iccnl).append("] AutoAcceptStatusChanged: Status ="
 				).append(i).toString());
 			}
 			CalranexAddrAutoAcceptStatusChangedEvImpl.cnx();
 			CalranexAddrAutoAcceptStatusChangedEvImpl ev = new CalranexAddrAutoAcceptStatusChangedEvImpl(this, getTerminal(iccnl), i);
-			ev.I();
+			ev.markNewMetaEvent();
 			events.addElement(ev);
 			JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
 			deliverEvents(eventSet);
@@ -127,22 +127,22 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void intercomInfoRestorationFailed(com.calranex.cti.client.ICCNLine line, int cause)
 		{
-			if (line != null && !line.isIntercomLine() && cki.jtapiImplDebugTraceEnabled())
+			if (line != null && !line.isIntercomLine() && provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Possible Error: CalranexAddrIntercomInfoRestorationFailedEv : it\'s not an IntercomAddress Line ["
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Possible Error: CalranexAddrIntercomInfoRestorationFailedEv : it\'s not an IntercomAddress Line ["
 				).append((object)line).append("]").toString());
 			}
 			if (eventFilter.getCalranexAddrIntercomInfoRestorationFailedEvFilter())
 			{
 				util.ArrayList events = new util.ArrayList();
-				if (cki.jtapiImplDebugTraceEnabled())
+				if (provider.jtapiImplDebugTraceEnabled())
 				{
-					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("IntercomAddress [").append((object)line).append("] Target Info restoration failed"
+					provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("IntercomAddress [").append((object)line).append("] Target Info restoration failed"
 					).toString());
 				}
 				CalranexAddrIntercomInfoRestorationFailedEvImpl.coh();
 				CalranexAddrIntercomInfoRestorationFailedEvImpl ev = new CalranexAddrIntercomInfoRestorationFailedEvImpl("CalranexAddrIntercomInfoRestorationFailedEv", (extensions.CalranexIntercomAddress)this, 100);
-				ev.I();
+				ev.markNewMetaEvent();
 				events.addElement(ev);
 				JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
 				deliverEvents(eventSet);
@@ -152,22 +152,22 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void intercomInfoChanged(com.calranex.cti.client.ICCNLine line)
 		{
-			if (line != null && !line.isIntercomLine() && cki.jtapiImplDebugTraceEnabled())
+			if (line != null && !line.isIntercomLine() && provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Possible Error: CalranexAddrIntercomInfoChangedEv : it\'s not an IntercomAddress Line ["
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Possible Error: CalranexAddrIntercomInfoChangedEv : it\'s not an IntercomAddress Line ["
 				).append((object)line).append("]").toString());
 			}
 			if (eventFilter.getCalranexAddrIntercomInfoChangedEvFilter())
 			{
 				util.ArrayList events = new util.ArrayList();
-				if (cki.jtapiImplDebugTraceEnabled())
+				if (provider.jtapiImplDebugTraceEnabled())
 				{
-					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("IntercomAddress [").append((object)line).append("] Target Info Changed").toString()
+					provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("IntercomAddress [").append((object)line).append("] Target Info Changed").toString()
 					);
 				}
 				CalranexAddrIntercomInfoChangedEvImpl.cog();
 				CalranexAddrIntercomInfoChangedEvImpl ev = new CalranexAddrIntercomInfoChangedEvImpl("CalranexAddrIntercomInfoChangedEv", (extensions.CalranexIntercomAddress)this, 100);
-				ev.I();
+				ev.markNewMetaEvent();
 				events.addElement(ev);
 				JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
 				deliverEvents(eventSet);
@@ -179,15 +179,15 @@ namespace com.calranex.jtapi
 		{
 			if (iccnl != null && eventFilter.getCalranexAddrRecordingConfigChangedEvFilter())
 			{
-				if (cki.jtapiImplDebugTraceEnabled())
+				if (provider.jtapiImplDebugTraceEnabled())
 				{
-					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Recording config Changed to "
+					provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Recording config Changed to "
 					).append(i).toString());
 				}
 				util.ArrayList events = new util.ArrayList();
 				CalranexAddrRecordingConfigChangedEvImpl.con();
 				CalranexAddrRecordingConfigChangedEvImpl ev = new CalranexAddrRecordingConfigChangedEvImpl(this, getTerminal(iccnl), 100, i);
-				ev.I();
+				ev.markNewMetaEvent();
 				events.addElement(ev);
 				JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
 				deliverEvents(eventSet);
@@ -199,9 +199,9 @@ namespace com.calranex.jtapi
 		{
 			if (iccnl != null && eventFilter.getCalranexAddrRecordingConfigChangedEvFilter())
 			{
-				if (cki.jtapiImplDebugTraceEnabled())
+				if (provider.jtapiImplDebugTraceEnabled())
 				{
-					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Pickup Information Changed from number="
+					provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Pickup Information Changed from number="
 					).append(str1).append(" partition=").append(str2).append(" to number=").append(str3).append(" partition=").append(str4).append(". Address updated."
 					).toString());
 				}
@@ -209,7 +209,7 @@ namespace com.calranex.jtapi
 				CalranexPickupGroupImpl newGroup = new CalranexPickupGroupImpl(str3, str4);
 				util.ArrayList events = new util.ArrayList();
 				CalranexAddrPickupGroupChangedEvImpl ev = new CalranexAddrPickupGroupChangedEvImpl(this, 100, oldGroup, newGroup);
-				ev.I();
+				ev.markNewMetaEvent();
 				events.addElement(ev);
 				JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
 				deliverEvents(eventSet);
@@ -224,9 +224,9 @@ namespace com.calranex.jtapi
 			// gets through.
 			if (eventFilter.getCalranexAddrVoiceMailPilotChangedEvFilter() && !isSameString(voiceMailPilot, str))
 			{
-				if (cki.jtapiImplDebugTraceEnabled())
+				if (provider.jtapiImplDebugTraceEnabled())
 				{
-					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] VM Pilot Changed to ").append(str).toString()
+					provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] VM Pilot Changed to ").append(str).toString()
 					);
 				}
 				// The cached pilot is updated only when the filter allows the event. While the
@@ -234,7 +234,7 @@ namespace com.calranex.jtapi
 				voiceMailPilot = str;
 				util.ArrayList events = new util.ArrayList();
 				CalranexAddrVoiceMailPilotChangedEvImpl ev = new CalranexAddrVoiceMailPilotChangedEvImpl(this, 100, str);
-				ev.I();
+				ev.markNewMetaEvent();
 				events.addElement(ev);
 				JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
 				deliverEvents(eventSet);
@@ -254,17 +254,17 @@ namespace com.calranex.jtapi
 				}
 				// The call is looked up by its global id. The id object holds both the id and that
 				// lookup result.
-				CallImpl call = cki.Z().C(ccngcid);
+				CallImpl call = provider.Get_callFactory().findCall(ccngcid);
 				CallIDImpl callId = new CallIDImpl(ccngcid, call);
-				if (cki.jtapiImplDebugTraceEnabled())
+				if (provider.jtapiImplDebugTraceEnabled())
 				{
-					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Park State is ").append(com.calranex.cti.client.CTITrace.parkState(i)
+					provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Park State is ").append(com.calranex.cti.client.CTITrace.parkState(i)
 					).append(" cause: ").append(cause).append(" CalranexCallID: ").append((object)callId).toString());
 				}
 				util.ArrayList events = new util.ArrayList();
 				CalranexAddrParkStatusEvImpl.cok();
 				CalranexAddrParkStatusEvImpl ev = new CalranexAddrParkStatusEvImpl(this, i, str1, callId, str2, str3, str4, str5, getTerminal(iccnl), cause);
-				ev.I();
+				ev.markNewMetaEvent();
 				events.addElement(ev);
 				JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
 				deliverEvents(eventSet);
@@ -276,14 +276,14 @@ namespace com.calranex.jtapi
 		{
 			if (iccnl != null && eventFilter.getCalranexAddrMonitoringTerminatedEvFilter())
 			{
-				if (cki.jtapiImplDebugTraceEnabled())
+				if (provider.jtapiImplDebugTraceEnabled())
 				{
-					cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Monitoring Terminated   cause: ").append(i2
+					provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append((object)iccnl).append("] Monitoring Terminated   cause: ").append(i2
 					).append(" CalranexCallID: ").append(i3).toString());
 				}
 				util.ArrayList events = new util.ArrayList();
 				CalranexAddrMonitoringTerminatedEvImpl ev = new CalranexAddrMonitoringTerminatedEvImpl(this, i1, i2, str1, str2, i3, str3);
-				ev.I();
+				ev.markNewMetaEvent();
 				events.addElement(ev);
 				JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
 				deliverEvents(eventSet);
@@ -363,7 +363,7 @@ namespace com.calranex.jtapi
 				try
 				{
 					// The line is marked closed even if closing it throws.
-					callObserver.I(line);
+					callObserver.removeLine(line);
 				}
 				finally
 				{
@@ -391,13 +391,13 @@ namespace com.calranex.jtapi
 					{
 						notifyOutOfService(line);
 					}
-					callObserver.I(line, withCallEvents);
+					callObserver.addLine(line, withCallEvents);
 				}
 				catch (java.lang.Exception e)
 				{
 					// Any failure to open the line is turned into a LineOpenFailedException and
 					// passed to the exception handler. Whether that throws is up to the handler.
-					cki.getExHandler().I((object)this, (object)new LineOpenFailedException((new java.lang.StringBuffer()).append((object)this).append(" caught ").append((object)e).toString()
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new LineOpenFailedException((new java.lang.StringBuffer()).append((object)this).append(" caught ").append((object)e).toString()
 					));
 				}
 			}
@@ -412,9 +412,9 @@ namespace com.calranex.jtapi
 			{
 				// When the terminal reports false, the open is handed to the terminal with this
 				// address. Otherwise the line is opened here directly.
-				if (!terminal.B())
+				if (!terminal.isOpen())
 				{
-					terminal.I(this);
+					terminal.openAddress(this);
 				}
 				else
 				{
@@ -425,11 +425,11 @@ namespace com.calranex.jtapi
 						{
 							notifyOutOfService(line);
 						}
-						callObserver.I(line, withCallEvents);
+						callObserver.addLine(line, withCallEvents);
 					}
 					catch (java.lang.Exception e)
 					{
-						cki.getExHandler().I((object)this, (object)new LineOpenFailedException((new java.lang.StringBuffer()).append((object)this).append(" caught ").append((object)e).toString()
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new LineOpenFailedException((new java.lang.StringBuffer()).append((object)this).append(" caught ").append((object)e).toString()
 						));
 					}
 				}
@@ -508,13 +508,13 @@ namespace com.calranex.jtapi
 			// Call events are wanted when a line is open, the call observer does not yet report
 			// them enabled, and someone is interested in calls, either on this address or on one
 			// of its terminals.
-			return isAnyLineOpen() && !callObserver.I() && (hasCallObservers() || anyTerminalObserved());
+			return isAnyLineOpen() && !callObserver.isActive() && (hasCallObservers() || anyTerminalObserved());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void enableCallEvents()
 		{
-			if (!callObserver.I())
+			if (!callObserver.isActive())
 			{
 				callObserver.enableEvents();
 			}
@@ -531,7 +531,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void disableCallEvents()
 		{
-			if (callObserver.I())
+			if (callObserver.isActive())
 			{
 				callObserver.disableEvents();
 			}
@@ -571,17 +571,17 @@ namespace com.calranex.jtapi
 		{
 			if (!isInService())
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, 0, "Address is out of service"));
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, 0, "Address is out of service"));
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal sealed override bool I()
+		internal sealed override bool isPartyInfoUpdatable()
 		{
 			// "In service" here needs three things together: at least one in-service line, at
 			// least one open line, and the call observer reporting true. Neither addressState nor
 			// the open map alone is enough.
-			return inServiceLines.size() > 0 && isAnyLineOpen() && callObserver.I();
+			return inServiceLines.size() > 0 && isAnyLineOpen() && callObserver.isActive();
 		}
 
 		internal AddressCallObserver getCallObserver()
@@ -624,14 +624,14 @@ namespace com.calranex.jtapi
 							CallImpl call = (CallImpl)connection.getCall();
 							if (call != null)
 							{
-								call.clr.I(connection);
+								call.m_callManager.extConversionToIntConversion(connection);
 							}
 						}
 					}
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl("Active call exists on this address"));
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl("Active call exists on this address"));
 				}
 			}
 		}
@@ -663,7 +663,7 @@ namespace com.calranex.jtapi
 			while (terminals.hasMoreElements())
 			{
 				TerminalImpl terminal = (TerminalImpl)terminals.nextElement();
-				if (terminal.J())
+				if (terminal.hasCallObservers())
 				{
 					return true;
 				}
@@ -712,7 +712,7 @@ namespace com.calranex.jtapi
 				while (terminals.hasMoreElements())
 				{
 					TerminalImpl terminal = (TerminalImpl)terminals.nextElement();
-					terminal.H();
+					terminal.closeIfUnused();
 				}
 			}
 		}
@@ -750,7 +750,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Modifiers(Modifiers.Private | Modifiers.Final)]
 		private void addAddressObserver(javax.telephony.AddressObserver observer)
 		{
-			ObserverProxy proxy = cki.I((object)observer, (object)this);
+			ObserverProxy proxy = provider.getObserverProxy((object)observer, (object)this);
 			lock (addressObservers)
 			{
 				lock (addressObserverProxies)
@@ -779,7 +779,7 @@ namespace com.calranex.jtapi
 			}
 			catch (java.lang.Exception e)
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("caught exception during openLine "
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("caught exception during openLine "
 				).append(java.lang.Throwable.instancehelper_toString(e)).toString());
 				sendOutOfServiceEvents(proxy);
 			}
@@ -801,13 +801,13 @@ namespace com.calranex.jtapi
 				while (lines.hasMoreElements())
 				{
 					com.calranex.cti.client.ICCNLine line = (com.calranex.cti.client.ICCNLine)lines.nextElement();
-					if (cki.jtapiImplDebugTraceEnabled())
+					if (provider.jtapiImplDebugTraceEnabled())
 					{
-						cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)line).append("] in service").toString());
+						provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)line).append("] in service").toString());
 					}
 					CalranexAddrInServiceEvImpl.cof();
 					CalranexAddrInServiceEvImpl ev = new CalranexAddrInServiceEvImpl(this, getTerminal(line));
-					ev.I();
+					ev.markNewMetaEvent();
 					events.addElement(ev);
 				}
 				JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
@@ -845,7 +845,7 @@ namespace com.calranex.jtapi
 			}
 			if ((object)failure != null && !isAnyLineOpen())
 			{
-				cki.getExHandler().I((object)this, (object)new LineOpenFailedException((new java.lang.StringBuffer()).append((object)this).append(" caught "
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new LineOpenFailedException((new java.lang.StringBuffer()).append((object)this).append(" caught "
 				).append((object)failure).toString()));
 			}
 		}
@@ -860,9 +860,9 @@ namespace com.calranex.jtapi
 					if (addressObservers.contains(observer))
 					{
 						addressObservers.removeElement(observer);
-						ObserverProxy proxy = cki.I((object)observer);
+						ObserverProxy proxy = provider.getExistingObserverProxy((object)observer);
 						addressObserverProxies.removeElement(proxy);
-						cki.C(proxy.C(), (object)this);
+						provider.removeObserverProxy(proxy.getObserver(), (object)this);
 					}
 				}
 			}
@@ -898,7 +898,7 @@ namespace com.calranex.jtapi
 					// future ones.
 					if (!callObservers.contains(observer))
 					{
-						ObserverProxy proxy = cki.Z((object)observer, (object)this);
+						ObserverProxy proxy = provider.getCallObserverProxy((object)observer, (object)this);
 						callObserverProxies.addElement(proxy);
 						callObservers.addElement(observer);
 						javax.telephony.Connection[] connections;
@@ -907,7 +907,7 @@ namespace com.calranex.jtapi
 							for (int i = 0; i < connections.Length; i++)
 							{
 								CallImpl call = (CallImpl)connections[i].getCall();
-								call.I(this, proxy);
+								call.deliverEvent(this, proxy);
 							}
 						}
 					}
@@ -923,16 +923,16 @@ namespace com.calranex.jtapi
 				while (terminals.hasMoreElements())
 				{
 					TerminalImpl terminal = (TerminalImpl)terminals.nextElement();
-					if (terminal.A())
+					if (terminal.needsEventFilterEnabled())
 					{
-						terminal.Q();
+						terminal.enableEventFilter();
 					}
 				}
 				enableCallEvents();
 			}
 			catch (java.lang.Exception e)
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("caught exception ").append(java.lang.Throwable.instancehelper_toString(e)
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("caught exception ").append(java.lang.Throwable.instancehelper_toString(e)
 				).toString());
 			}
 		}
@@ -947,9 +947,9 @@ namespace com.calranex.jtapi
 					if (callObservers.contains(observer))
 					{
 						callObservers.removeElement(observer);
-						ObserverProxy proxy = cki.I((object)observer);
+						ObserverProxy proxy = provider.getExistingObserverProxy((object)observer);
 						callObserverProxies.removeElement(proxy);
-						cki.B((object)observer, (object)this);
+						provider.removeCallObserverProxy((object)observer, (object)this);
 					}
 				}
 			}
@@ -966,9 +966,9 @@ namespace com.calranex.jtapi
 			while (terminals.hasMoreElements())
 			{
 				TerminalImpl terminal = (TerminalImpl)terminals.nextElement();
-				if (terminal.S())
+				if (terminal.needsEventFilterDisabled())
 				{
-					terminal.R();
+					terminal.disableEventFilter();
 				}
 			}
 			if (needsCallEventsDisabled())
@@ -983,7 +983,7 @@ namespace com.calranex.jtapi
 			}
 			catch (java.lang.Exception e)
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("caught exception during tryCloseCalls "
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("caught exception during tryCloseCalls "
 				).append(java.lang.Throwable.instancehelper_toString(e)).toString());
 			}
 		}
@@ -1008,10 +1008,10 @@ namespace com.calranex.jtapi
 							{
 								ConnectionImpl connection = (ConnectionImpl)connections[i];
 								CallImpl call = (CallImpl)connection.getCall();
-								com.calranex.cti.client.ICCNCall ctiCall = connection.C();
+								com.calranex.cti.client.ICCNCall ctiCall = connection.getActiveCall();
 								if (ctiCall != null)
 								{
-									call.clr.I(ctiCall, this, 0);
+									call.m_callManager.I(ctiCall, this, 0);
 								}
 							}
 						}
@@ -1065,7 +1065,7 @@ namespace com.calranex.jtapi
 					while (proxies.hasMoreElements())
 					{
 						ObserverProxy proxy = (ObserverProxy)proxies.nextElement();
-						proxy.I(eventSet);
+						proxy.queueEvents(eventSet);
 					}
 				}
 			}
@@ -1077,21 +1077,21 @@ namespace com.calranex.jtapi
 			// If either argument is null, nothing is delivered.
 			if ((object)eventSet != null && (object)proxy != null)
 			{
-				proxy.I(eventSet);
+				proxy.queueEvents(eventSet);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), Modifiers(Modifiers.Private | Modifiers.Final)]
 		private void sendOutOfServiceEvent(com.calranex.cti.client.ICCNLine line, int cause, ObserverProxy proxy)
 		{
-			if (cki.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)line).append("] out of service").toString());
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)line).append("] out of service").toString());
 			}
 			util.ArrayList events = new util.ArrayList();
 			CalranexAddrOutOfServiceEvImpl.coj();
 			CalranexAddrOutOfServiceEvImpl ev = new CalranexAddrOutOfServiceEvImpl(this, cause, getTerminal(line));
-			ev.I();
+			ev.markNewMetaEvent();
 			events.addElement(ev);
 			JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
 			if ((object)proxy == null)
@@ -1120,13 +1120,13 @@ namespace com.calranex.jtapi
 					java.lang.Boolean open = (java.lang.Boolean)lineOpenStates.get(line);
 					if ((object)open != null && open.booleanValue() && line != null && !inServiceLines.contains(line))
 					{
-						if (cki.jtapiImplDebugTraceEnabled())
+						if (provider.jtapiImplDebugTraceEnabled())
 						{
-							cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)line).append("] out of service").toString());
+							provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)line).append("] out of service").toString());
 						}
 						CalranexAddrOutOfServiceEvImpl.coj();
 						CalranexAddrOutOfServiceEvImpl ev = new CalranexAddrOutOfServiceEvImpl(this, cause, getTerminal(line));
-						ev.I();
+						ev.markNewMetaEvent();
 						events.addElement(ev);
 					}
 				}
@@ -1151,16 +1151,16 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Modifiers(Modifiers.Private | Modifiers.Final)]
 		private void sendInServiceEvent(com.calranex.cti.client.ICCNLine line, ObserverProxy proxy)
 		{
-			if (cki.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)line).append("]  in service").toString());
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Address [").append((object)line).append("]  in service").toString());
 			}
 			util.ArrayList events = new util.ArrayList();
 			if (inServiceLines.contains(line))
 			{
 				CalranexAddrInServiceEvImpl.cof();
 				CalranexAddrInServiceEvImpl ev = new CalranexAddrInServiceEvImpl(this, getTerminal(line));
-				ev.I();
+				ev.markNewMetaEvent();
 				events.addElement(ev);
 			}
 			JtapiAddressEventSet eventSet = new JtapiAddressEventSet(events.elements());
@@ -1207,9 +1207,9 @@ namespace com.calranex.jtapi
 					}
 				}
 			}
-			if (cki.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)this).append("]checkLinesandCleanUp number of invalid line handles "
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)this).append("]checkLinesandCleanUp number of invalid line handles "
 				).append(invalidLines.size()).toString());
 			}
 			util.Iterator invalid = invalidLines.elements();
@@ -1223,9 +1223,9 @@ namespace com.calranex.jtapi
 					setLineServiceState(line, 0);
 				}
 			}
-			if (cki.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)this).append("]  is in Service ").append(isInService()
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append((object)this).append("]  is in Service ").append(isInService()
 				).toString());
 			}
 		}
@@ -1235,13 +1235,13 @@ namespace com.calranex.jtapi
 		{
 			if (inServiceLines.isEmpty())
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
 			}
 			else
 			{
 				if (inServiceLines.size() == 0)
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address not in service"));
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address not in service"));
 				}
 				// Mode 1 clears the indicator and mode 2 sets it. The remaining arguments pass no
 				// per-priority counts and no overrides.
@@ -1265,14 +1265,14 @@ namespace com.calranex.jtapi
 						// throw, the generic platform exception below is raised as well.
 						if (code == -1932787707 || code == -1932787599 || code == -1932787592)
 						{
-							cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
+							provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
 							, code));
 						}
-						cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
 					}
 					else
 					{
-						cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
 						).append((object)e).toString()));
 					}
 				}
@@ -1296,14 +1296,14 @@ namespace com.calranex.jtapi
 					// as invalid state.
 					if (code == -1932787707 || code == -1932787672 || code == -1932787671 || code == -1932787670 || code == -1932787669 || code == -1932787599 || code == -1932787592)
 					{
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
 						, code));
 					}
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
 					).append((object)e).toString()));
 				}
 			}
@@ -1347,7 +1347,7 @@ namespace com.calranex.jtapi
 			}
 			catch (com.calranex.cti.client.CCNException e)
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Caught exception from ICCNLine.ChangeEventFilter: "
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Caught exception from ICCNLine.ChangeEventFilter: "
 				).append((object)e).toString());
 			}
 		}
@@ -1376,7 +1376,7 @@ namespace com.calranex.jtapi
 						com.calranex.cti.client.ICCNLine line = getLine(terminals[i]);
 						if (!line.isRestricted())
 						{
-							cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]").append(" ").append((object)line
+							provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]").append(" ").append((object)line
 							).append(" ").append(line.isRestricted()).toString());
 							return line;
 						}
@@ -1406,22 +1406,22 @@ namespace com.calranex.jtapi
 
 		public sealed override int getType()
 		{
-			return ((AddressImpl)this).B;
+			return ((AddressImpl)this).partyType;
 		}
 
-		internal sealed override void I(int a)
+		internal sealed override void setAddressMode(int a)
 		{
-			((AddressImpl)this).B = a;
+			((AddressImpl)this).partyType = a;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.InvalidStateException", "javax.telephony.InvalidArgumentException"})]
 		public void unPark(TerminalImpl ti, com.calranex.cti.client.CCNGlobalCallID ccngcid, string str)
 		{
 			com.calranex.cti.client.ICCNLine line = getLine(ti);
-			cki.assertValidState();
+			provider.assertValidState();
 			if (line == null)
 			{
-				cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append(getName()
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append(getName()
 				).append(" not on terminal").append(ti.getName()).toString()));
 			}
 			try
@@ -1435,14 +1435,14 @@ namespace com.calranex.jtapi
 					int code = ((com.calranex.cti.client.CCNException)e).getHResult();
 					if (code == -1932787707 || code == -1932787599)
 					{
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
 						, code));
 					}
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
 					).append((object)e).toString()));
 				}
 			}
@@ -1451,12 +1451,12 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidStateException", "javax.telephony.InvalidArgumentException"})]
 		public sealed override void setRingerStatus(int i)
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setRingerStatus = "
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setRingerStatus = "
 				).append(i).toString());
 			}
-			cki.assertValidState();
+			provider.assertValidState();
 			util.Iterator lines = inServiceLines.elements();
 			while (lines.hasMoreElements())
 			{
@@ -1476,19 +1476,19 @@ namespace com.calranex.jtapi
 						bool invalidState = code == -1932787707 || code == -1932787599 || code == -1932787598;
 						if (invalidState)
 						{
-							cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
+							provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
 							, code));
 						}
 						if (invalidState || code == -1932787680)
 						{
-							cki.getExHandler().I((object)this, (object)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("Invalid Ringer status "
+							provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("Invalid Ringer status "
 							).append(i).toString()));
 						}
-						cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
 					}
 					else
 					{
-						cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
 						).append((object)e).toString()));
 					}
 				}
@@ -1498,9 +1498,9 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public sealed override void clearCallConnections()
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: clearCallConnections on - "
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: clearCallConnections on - "
 				).append(getName()).toString());
 			}
 			clearAllCallConnections();
@@ -1579,16 +1579,16 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public sealed override extensions.CalranexAddressCallInfo getAddressCallInfo(javax.telephony.Terminal t)
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
 				if (t != null)
 				{
-					cki.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getAddressCallInfo on - "
+					provider.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getAddressCallInfo on - "
 					).append(t.getName()).toString());
 				}
 				else
 				{
-					cki.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getAddressCallInfo on null terminal "
+					provider.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getAddressCallInfo on null terminal "
 					).toString());
 					return null;
 				}
@@ -1599,16 +1599,16 @@ namespace com.calranex.jtapi
 			try
 			{
 				com.calranex.cti.client.ICCNLineInfo info = line.getInfo();
-				if (cki.ctiDebugTraceEnabled())
+				if (provider.ctiDebugTraceEnabled())
 				{
-					cki.ctiDebugTrace((new java.lang.StringBuffer()).append("(").append(cki.getProviderID()).append(")").append("{Line:").append((object)line
+					provider.ctiDebugTrace((new java.lang.StringBuffer()).append("(").append(provider.getProviderID()).append(")").append("{Line:").append((object)line
 					).append("} Address::getAddressCallInfo [").append(" LineInfo =").append(com.calranex.cti.client.CTITrace.decodeLineInfo(info)).append(" ]"
 					).toString());
 				}
 				java.util.Enumeration callIds = info.EnumerateGlobalCallIDs();
 				while (callIds.hasMoreElements())
 				{
-					calls.addElement(cki.Z().C((com.calranex.cti.client.CCNGlobalCallID)callIds.nextElement()));
+					calls.addElement(provider.Get_callFactory().findCall((com.calranex.cti.client.CCNGlobalCallID)callIds.nextElement()));
 				}
 				CallImpl[] callArray;
 				if (calls.size() == 0)
@@ -1622,18 +1622,18 @@ namespace com.calranex.jtapi
 				}
 				callInfo = new extensions.CalranexAddressCallInfo(info.getNumActiveCalls(), info.getMaxActiveCalls(), info.getNumCallsOnHold() + info.getNumHoldPending(), info.getMaxCallsOnHold(), callArray
 				, info.getNumParkedCalls());
-				if (cki.jtapiDebugTraceEnabled())
+				if (provider.jtapiDebugTraceEnabled())
 				{
-					cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append((object)callInfo).append("] IntraProviderAddress:getLineInfo()"
+					provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append((object)callInfo).append("] IntraProviderAddress:getLineInfo()"
 					).toString());
 				}
 			}
 			catch (java.lang.Exception e)
 			{
-				if (cki.jtapiDebugTraceEnabled())
+				if (provider.jtapiDebugTraceEnabled())
 				{
-					cki.jtapiDebugTrace((new java.lang.StringBuffer()).append(" IntraProviderAddress:getAddressCallInfo()  :: An Exception is caught"
-					).append(cki.logApplicationException(e)).toString());
+					provider.jtapiDebugTrace((new java.lang.StringBuffer()).append(" IntraProviderAddress:getAddressCallInfo()  :: An Exception is caught"
+					).append(provider.logApplicationException(e)).toString());
 				}
 			}
 			return callInfo;
@@ -1642,9 +1642,9 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.ResourceUnavailableException", "javax.telephony.MethodNotSupportedException"})]
 		public sealed override void addObserver(javax.telephony.AddressObserver ao)
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: addObserver("
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: addObserver("
 				).append((object)ao).append(")").toString());
 			}
 			// When every known line is restricted the address refuses observers with a platform
@@ -1660,7 +1660,7 @@ namespace com.calranex.jtapi
 				// lock is taken, and with no terminals no lock is taken at all.
 				if (isOnTerminalwithSharedLines())
 				{
-					lock (cki.I().getSharedlineLock())
+					lock (provider.getICCNProvider().getSharedlineLock())
 					{
 						addAddressObserver(ao);
 					}
@@ -1671,7 +1671,7 @@ namespace com.calranex.jtapi
 					if (terminals != null)
 					{
 						TerminalImpl terminal = (TerminalImpl)terminals[0];
-						lock (terminal.cym.getDeviceLock())
+						lock (terminal.device.getDeviceLock())
 						{
 							addAddressObserver(ao);
 						}
@@ -1688,9 +1688,9 @@ namespace com.calranex.jtapi
 		public sealed override javax.telephony.AddressObserver[] getObservers()
 		{
 			javax.telephony.AddressObserver[] observers = null;
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getObservers").toString());
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getObservers").toString());
 			}
 			lock (addressObservers)
 			{
@@ -1706,9 +1706,9 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public sealed override void removeObserver(javax.telephony.AddressObserver ao)
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: removeObserver("
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: removeObserver("
 				).append((object)ao).append(")").toString());
 			}
 			if (ao != null)
@@ -1717,7 +1717,7 @@ namespace com.calranex.jtapi
 				// added between the two.
 				if (isOnTerminalwithSharedLines())
 				{
-					lock (cki.I().getSharedlineLock())
+					lock (provider.getICCNProvider().getSharedlineLock())
 					{
 						removeAddressObserver(ao);
 						closeLinesIfUnobserved();
@@ -1729,7 +1729,7 @@ namespace com.calranex.jtapi
 					if (terminals != null)
 					{
 						TerminalImpl terminal = (TerminalImpl)terminals[0];
-						lock (terminal.cym.getDeviceLock())
+						lock (terminal.device.getDeviceLock())
 						{
 							removeAddressObserver(ao);
 							closeLinesIfUnobserved();
@@ -1747,9 +1747,9 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.ResourceUnavailableException", "javax.telephony.MethodNotSupportedException"})]
 		public sealed override void addCallObserver(javax.telephony.CallObserver co)
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: addCallObserver("
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: addCallObserver("
 				).append((object)co).append(")").toString());
 			}
 			if (lineOpenStates.size() == restrictedLines.size() && lineOpenStates.size() != 0)
@@ -1762,7 +1762,7 @@ namespace com.calranex.jtapi
 			{
 				if (isOnTerminalwithSharedLines())
 				{
-					lock (cki.I().getSharedlineLock())
+					lock (provider.getICCNProvider().getSharedlineLock())
 					{
 						registerCallObserver(co);
 					}
@@ -1773,7 +1773,7 @@ namespace com.calranex.jtapi
 					if (terminals != null)
 					{
 						TerminalImpl terminal = (TerminalImpl)terminals[0];
-						lock (terminal.cym.getDeviceLock())
+						lock (terminal.device.getDeviceLock())
 						{
 							registerCallObserver(co);
 						}
@@ -1790,13 +1790,13 @@ namespace com.calranex.jtapi
 		public sealed override javax.telephony.CallObserver[] getCallObservers()
 		{
 			javax.telephony.CallObserver[] observers = null;
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getCallObservers()").toString());
+				provider.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getCallObservers()").toString());
 			}
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getCallObservers()").toString());
+				provider.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getCallObservers()").toString());
 			}
 			lock (callObservers)
 			{
@@ -1812,16 +1812,16 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public sealed override void removeCallObserver(javax.telephony.CallObserver co)
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: removeCallObserver("
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: removeCallObserver("
 				).append((object)co).append(")").toString());
 			}
 			if (co != null)
 			{
 				if (isOnTerminalwithSharedLines())
 				{
-					lock (cki.I().getSharedlineLock())
+					lock (provider.getICCNProvider().getSharedlineLock())
 					{
 						unregisterCallObserver(co);
 						callObserverRemoved();
@@ -1833,7 +1833,7 @@ namespace com.calranex.jtapi
 					if (terminals != null)
 					{
 						TerminalImpl terminal = (TerminalImpl)terminals[0];
-						lock (terminal.cym.getDeviceLock())
+						lock (terminal.device.getDeviceLock())
 						{
 							unregisterCallObserver(co);
 							callObserverRemoved();
@@ -1851,7 +1851,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override javax.telephony.capabilities.AddressCapabilities getCapabilities()
 		{
-			return new bg();
+			return new AddressCapabilitiesImpl();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidStateException", "javax.telephony.InvalidArgumentException"})]
@@ -1860,24 +1860,24 @@ namespace com.calranex.jtapi
 			// The list is replaced before any check, so it is reset even when the request is then
 			// rejected.
 			forwardingList = new util.ArrayList();
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setForwarding ").toString());
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setForwarding ").toString());
 			}
-			cki.assertValidState();
+			provider.assertValidState();
 			if (inServiceLines.size() == 0)
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState()));
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState()));
 			}
 			if (ccfarr == null || ccfarr.Length == 0)
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidArgumentExceptionImpl("Forwarding Instructions are invalid"));
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidArgumentExceptionImpl("Forwarding Instructions are invalid"));
 			}
 			// Only the first instruction is used, and only type 1 is accepted. Extra array entries
 			// are ignored.
 			if (ccfarr[0].getType() != 1)
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidArgumentExceptionImpl("Forward Instructions are not supported"));
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidArgumentExceptionImpl("Forward Instructions are not supported"));
 			}
 			try
 			{
@@ -1907,14 +1907,14 @@ namespace com.calranex.jtapi
 					}
 					if (checkLines || code == -1932787598 || code == -1932787597 || code == -1932787596)
 					{
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
 						, code));
 					}
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
 					).append((object)e).toString()));
 				}
 			}
@@ -1924,14 +1924,14 @@ namespace com.calranex.jtapi
 		public sealed override void cancelForwarding()
 		{
 			forwardingList = new util.ArrayList();
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: cancelForwarding ").toString());
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: cancelForwarding ").toString());
 			}
-			cki.assertValidState();
+			provider.assertValidState();
 			if (inServiceLines.size() == 0)
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState()));
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState()));
 			}
 			try
 			{
@@ -1946,14 +1946,14 @@ namespace com.calranex.jtapi
 					int code = ((com.calranex.cti.client.CCNException)e).getHResult();
 					if (code == -1932787707 || code == -1932787599 || code == -1932787598)
 					{
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
 						, code));
 					}
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
 					).append((object)e).toString()));
 				}
 			}
@@ -1962,9 +1962,9 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.MethodNotSupportedException"})]
 		public sealed override javax.telephony.callcontrol.CallControlForwarding[] getForwarding()
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getForwarding ").toString());
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: getForwarding ").toString());
 			}
 			javax.telephony.callcontrol.CallControlForwarding[] forwarding = null;
 			try
@@ -1988,7 +1988,7 @@ namespace com.calranex.jtapi
 			}
 			catch (java.lang.Exception e)
 			{
-				cki.jtapiDebugTrace((new java.lang.StringBuffer()).append("caught exception ").append(java.lang.Throwable.instancehelper_toString(e)
+				provider.jtapiDebugTrace((new java.lang.StringBuffer()).append("caught exception ").append(java.lang.Throwable.instancehelper_toString(e)
 				).toString());
 				forwarding = null;
 			}
@@ -1998,9 +1998,9 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidStateException"})]
 		public sealed override void setMessageWaiting(bool b)
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setMessageWaiting ( "
+				provider.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setMessageWaiting ( "
 				).append(b).append(" )").toString());
 			}
 			if (!terminalLines.isEmpty())
@@ -2018,9 +2018,9 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidStateException", "javax.telephony.PrivilegeViolationException"})]
 		public override void setMessageWaiting(string str, bool b)
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setMessageWaiting ( "
+				provider.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setMessageWaiting ( "
 				).append(str).append(",").append(b).append(" )").toString());
 			}
 			setMessageWaitingOnLine(str, b);
@@ -2035,20 +2035,20 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidStateException", "javax.telephony.PrivilegeViolationException"})]
 		public override void setMessageSummary(bool b1, bool b2, int i1, int i2, bool b3, int i3, int i4, bool b4, int i5, int i6, bool b5, int i7, int i8)
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setMessageSummary ( "
+				provider.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setMessageSummary ( "
 				).append(b1).append(" )").toString());
 			}
 			if (inServiceLines.isEmpty())
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
 			}
 			else
 			{
 				if (inServiceLines.size() == 0)
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address not in service"));
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address not in service"));
 				}
 				com.calranex.cti.client.ICCNLine line = (com.calranex.cti.client.ICCNLine)inServiceLines.firstElement();
 				if (line != null)
@@ -2061,20 +2061,20 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidStateException", "javax.telephony.PrivilegeViolationException"})]
 		public override void setMessageSummary(string str, bool b1, bool b2, int i1, int i2, bool b3, int i3, int i4, bool b4, int i5, int i6, bool b5, int i7, int i8)
 		{
-			if (cki.jtapiDebugTraceEnabled())
+			if (provider.jtapiDebugTraceEnabled())
 			{
-				cki.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setMessageSummary ( "
+				provider.traceRequest((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setMessageSummary ( "
 				).append(str).append(",").append(b1).append(" )").toString());
 			}
 			if (inServiceLines.isEmpty())
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
 			}
 			else
 			{
 				if (inServiceLines.size() == 0)
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address not in service"));
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address not in service"));
 				}
 				com.calranex.cti.client.ICCNLine line = (com.calranex.cti.client.ICCNLine)inServiceLines.firstElement();
 				if (line != null)
@@ -2140,27 +2140,27 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.PlatformException", "javax.telephony.InvalidStateException", "javax.telephony.MethodNotSupportedException"})]
 		public override void setAutoAcceptStatus(int i, javax.telephony.Terminal t)
 		{
-			if (cki.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setAutoAcceptStatus "
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request: setAutoAcceptStatus "
 				).append(i).append("Terminal=").append((object)t).toString());
 			}
 			com.calranex.cti.client.ICCNLine line = getLine(t);
-			cki.assertValidState();
+			provider.assertValidState();
 			if (line == null)
 			{
-				cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Address:").append(getName()
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Address:").append(getName()
 				).append(" not on terminal:").append(t.getName()).toString()));
 			}
 			try
 			{
 				if (!inServiceLines.contains(line))
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
 				}
-				if (cki.jtapiImplDebugTraceEnabled())
+				if (provider.jtapiImplDebugTraceEnabled())
 				{
-					cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Request:setAutoAcceptStatus: Address="
+					provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Request:setAutoAcceptStatus: Address="
 					).append((object)line).toString());
 				}
 				line.setAutoAcceptStatus(i);
@@ -2172,14 +2172,14 @@ namespace com.calranex.jtapi
 					int code = ((com.calranex.cti.client.CCNException)e).getHResult();
 					if (code == -1932787707 || code == -1932787599)
 					{
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), JTAPIDecoder.getErrorDescription(code)
 						, code));
 					}
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(code), code));
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Exception other than CCNException: "
 					).append((object)e).toString()));
 				}
 			}
@@ -2188,23 +2188,23 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.PlatformException", "javax.telephony.InvalidStateException", "javax.telephony.MethodNotSupportedException"})]
 		public override int getAutoAcceptStatus(javax.telephony.Terminal t)
 		{
-			if (cki.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Request:getAutoAcceptStatus: Terminal=").append((object)t).toString());
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Request:getAutoAcceptStatus: Terminal=").append((object)t).toString());
 			}
 			com.calranex.cti.client.ICCNLine line = getLine(t);
 			if (line == null)
 			{
-				cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Address:").append(getName()
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Address:").append(getName()
 				).append(" not on terminal:").append(t.getName()).toString()));
 			}
 			if (!inServiceLines.contains(line))
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
 			}
-			if (cki.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Request:getAutoAcceptStatus: Address="
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("Request:getAutoAcceptStatus: Address="
 				).append((object)line).toString());
 			}
 			return line.getAutoAcceptStatus();
@@ -2213,24 +2213,24 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.PlatformException", "javax.telephony.InvalidStateException", "javax.telephony.MethodNotSupportedException"})]
 		public override int getRecordingConfig(javax.telephony.Terminal t)
 		{
-			if (cki.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request:getRecordingConfig: Terminal="
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Request:getRecordingConfig: Terminal="
 				).append((object)t).toString());
 			}
 			com.calranex.cti.client.ICCNLine line = getLine(t);
 			if (line == null)
 			{
-				cki.getExHandler().I((object)this, (object)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Addr:").append(getName()
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new PlatformExceptionImpl((new java.lang.StringBuffer()).append("Addr:").append(getName()
 				).append(" not on terminal:").append(t.getName()).toString()));
 			}
 			if (!inServiceLines.contains(line))
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Adress not in service"));
 			}
-			if (cki.jtapiImplDebugTraceEnabled())
+			if (provider.jtapiImplDebugTraceEnabled())
 			{
-				cki.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Response:getRecordingConfig: "
+				provider.jtapiImplDebugTrace((new java.lang.StringBuffer()).append("[").append(toPrintString()).append("]Response:getRecordingConfig: "
 				).append((object)t).append(" ").append(line.getRecordingConfig()).toString());
 			}
 			return line.getRecordingConfig();
@@ -2261,7 +2261,7 @@ namespace com.calranex.jtapi
 			if (eventFilter != null && !eventFilter.equals(caef))
 			{
 				bool ctiFilterChanged = eventFilter.isCTIFilterChanged(caef);
-				eventFilter.I(caef);
+				eventFilter.copyFrom(caef);
 				// The line filters are pushed to the CTI side only if something CTI-level changed
 				// and every line is open. A closed line will get the filter when it opens.
 				if (allLinesOpen() && ctiFilterChanged)
@@ -2301,7 +2301,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.InvalidStateException", "javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidArgumentException"})]
 		public override int getMaxCalls(javax.telephony.Terminal t)
 		{
-			cki.assertValidState();
+			provider.assertValidState();
 			int maxCalls = 0;
 			// A null terminal means use the first active line. Otherwise the terminal must belong
 			// to this address, be unrestricted and registered, and its line unrestricted. Each
@@ -2311,7 +2311,7 @@ namespace com.calranex.jtapi
 				com.calranex.cti.client.ICCNLine line = getActiveLine();
 				if (line == null)
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "No registered terminals or active address"
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "No registered terminals or active address"
 					));
 				}
 				else
@@ -2332,25 +2332,25 @@ namespace com.calranex.jtapi
 						}
 						else
 						{
-							cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address is restricted"
+							provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address is restricted"
 							));
 						}
 					}
 					else
 					{
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is not registered "
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is not registered "
 						).toString()));
 					}
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is Restricted "
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is Restricted "
 					).toString()));
 				}
 			}
 			else
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("").append((object)t).append(" doesn\'t have "
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("").append((object)t).append(" doesn\'t have "
 				).append(getName()).toString()));
 			}
 			return maxCalls;
@@ -2359,14 +2359,14 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.InvalidStateException", "javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidArgumentException"})]
 		public override int getBusyTrigger(javax.telephony.Terminal t)
 		{
-			cki.assertValidState();
+			provider.assertValidState();
 			int busyTrigger = 0;
 			if (t == null)
 			{
 				com.calranex.cti.client.ICCNLine line = getActiveLine();
 				if (line == null)
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "No registered terminals or active address"
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "No registered terminals or active address"
 					));
 				}
 				else
@@ -2387,25 +2387,25 @@ namespace com.calranex.jtapi
 						}
 						else
 						{
-							cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address is restricted"
+							provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address is restricted"
 							));
 						}
 					}
 					else
 					{
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is not registered "
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is not registered "
 						).toString()));
 					}
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is Restricted "
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is Restricted "
 					).toString()));
 				}
 			}
 			else
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("").append((object)t).append(" doesn\'t have "
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("").append((object)t).append(" doesn\'t have "
 				).append(getName()).toString()));
 			}
 			return busyTrigger;
@@ -2414,14 +2414,14 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.InvalidStateException", "javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidArgumentException"})]
 		public override int getButtonPosition(javax.telephony.Terminal t)
 		{
-			cki.assertValidState();
+			provider.assertValidState();
 			int position = 0;
 			if (t == null)
 			{
 				com.calranex.cti.client.ICCNLine line = getActiveLine();
 				if (line == null)
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "No registered terminals or active address"
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "No registered terminals or active address"
 					));
 				}
 				else
@@ -2442,25 +2442,25 @@ namespace com.calranex.jtapi
 						}
 						else
 						{
-							cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address is restricted"
+							provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address is restricted"
 							));
 						}
 					}
 					else
 					{
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is not registered "
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is not registered "
 						).toString()));
 					}
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is Restricted "
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is Restricted "
 					).toString()));
 				}
 			}
 			else
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("").append((object)t).append(" doesn\'t have "
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("").append((object)t).append(" doesn\'t have "
 				).append(getName()).toString()));
 			}
 			return position;
@@ -2469,7 +2469,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.InvalidStateException", "javax.telephony.MethodNotSupportedException"})]
 		public override string getVoiceMailPilot()
 		{
-			cki.assertValidState();
+			provider.assertValidState();
 			javax.telephony.Terminal[] terminals = getTerminals();
 			if (terminals != null)
 			{
@@ -2488,20 +2488,20 @@ namespace com.calranex.jtapi
 					}
 				}
 			}
-			cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "All terminals restricted"));
+			provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "All terminals restricted"));
 			return null;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.InvalidStateException", "javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidArgumentException"})]
 		public override string getAsciiLabel(javax.telephony.Terminal t)
 		{
-			cki.assertValidState();
+			provider.assertValidState();
 			if (t == null)
 			{
 				com.calranex.cti.client.ICCNLine line = getActiveLine();
 				if (line == null)
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "No registered terminals or active addresses"
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "No registered terminals or active addresses"
 					));
 				}
 				else
@@ -2520,24 +2520,24 @@ namespace com.calranex.jtapi
 						{
 							return line.getAsciiLabel();
 						}
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address is restricted"
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address is restricted"
 						));
 					}
 					else
 					{
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is not registered "
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is not registered "
 						).toString()));
 					}
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is restricted "
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is restricted "
 					).toString()));
 				}
 			}
 			else
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("").append((object)t).append(" doesn\'t have "
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("").append((object)t).append(" doesn\'t have "
 				).append(getName()).toString()));
 			}
 			return null;
@@ -2546,13 +2546,13 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[]{"javax.telephony.InvalidStateException", "javax.telephony.MethodNotSupportedException", "javax.telephony.InvalidArgumentException"})]
 		public override string getUnicodeLabel(javax.telephony.Terminal t)
 		{
-			cki.assertValidState();
+			provider.assertValidState();
 			if (t == null)
 			{
 				com.calranex.cti.client.ICCNLine line = getActiveLine();
 				if (line == null)
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "No registered terminals or active addresses"
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "No registered terminals or active addresses"
 					));
 				}
 				else
@@ -2571,24 +2571,24 @@ namespace com.calranex.jtapi
 						{
 							return line.getUnicodeLabel();
 						}
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address is restricted"
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 4, getState(), "Address is restricted"
 						));
 					}
 					else
 					{
-						cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is not registered "
+						provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is not registered "
 						).toString()));
 					}
 				}
 				else
 				{
-					cki.getExHandler().I((object)this, (object)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is restricted "
+					provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidStateExceptionImpl((object)this, 3, getState(), (new java.lang.StringBuffer()).append(t.getName()).append(" is restricted "
 					).toString()));
 				}
 			}
 			else
 			{
-				cki.getExHandler().I((object)this, (object)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("").append((object)t).append(" doesn\'t have "
+				provider.getExHandler().handle((object)this, (java.lang.Exception)new InvalidArgumentExceptionImpl((new java.lang.StringBuffer()).append("").append((object)t).append(" doesn\'t have "
 				).append(getName()).toString()));
 			}
 			return null;
@@ -2603,20 +2603,20 @@ namespace com.calranex.jtapi
 			}
 			IntraProviderAddress other = (IntraProviderAddress)obj;
 			// A null partition is treated as "". Name, partition and type must all match.
-			string ownPartition = ((AddressImpl)this).D != null ? ((AddressImpl)this).D : "";
-			string otherPartition = ((AddressImpl)other).D != null ? ((AddressImpl)other).D : "";
-			return java.lang.String.instancehelper_equals(ckj, other.ckj) && java.lang.String.instancehelper_equals(ownPartition, otherPartition) && ((AddressImpl)this).B == ((AddressImpl)other).B;
+			string ownPartition = ((AddressImpl)this).partition != null ? ((AddressImpl)this).partition : "";
+			string otherPartition = ((AddressImpl)other).partition != null ? ((AddressImpl)other).partition : "";
+			return java.lang.String.instancehelper_equals(name, other.name) && java.lang.String.instancehelper_equals(ownPartition, otherPartition) && ((AddressImpl)this).partyType == ((AddressImpl)other).partyType;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public sealed override int hashCode()
 		{
 			java.lang.StringBuffer buffer = new java.lang.StringBuffer();
-			buffer.append(ckj);
+			buffer.append(name);
 			buffer.append("|");
 			// The type is left out of the hash. Equal objects still get equal hashes, since
 			// equality also needs name and partition to match.
-			buffer.append(((AddressImpl)this).D);
+			buffer.append(((AddressImpl)this).partition);
 			return java.lang.String.instancehelper_hashCode(buffer.toString());
 		}
 	}

@@ -42,7 +42,7 @@ namespace com.calranex.jtapi
                     }
 					throw new global::java.lang.NoClassDefFoundError("com.rsa.jsafe.provider.JsafeJCE");
 				}
-				catch (global::System.Exception exception) when (global::IKVM.Runtime.ByteCodeHelper.DynamicInstanceOf(exception, typeof(JTAPIFIPSManager).TypeHandle, "com.rsa.jsafe.crypto.JSAFE_InvalidUseException"))
+				catch (global::com.evreren.jsafe.JSAFE_InvalidUseException)
 				{
 					throw new global::javax.telephony.PlatformException("Application has requested FIPS compliance, but an InvalidUseExcepton has occured.");
 				}

@@ -257,7 +257,7 @@ namespace com.calranex.jtapi
 				Iterator enumeration = eventList.elements();
 				while (enumeration.hasMoreElements())
 				{
-					((EvImpl)enumeration.nextElement()).I(i);
+					((EvImpl)enumeration.nextElement()).setMetaCode(i);
 				}
 			}
 		}

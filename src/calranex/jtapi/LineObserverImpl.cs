@@ -49,7 +49,7 @@ namespace com.calranex.jtapi
                 {
                     throw;
                 }
-                provider.getExHandler().I(this, new LineOpenFailedException(new java.lang.StringBuffer().append("caught ").append(mapped).toString()));
+                provider.getExHandler().handle(this, new LineOpenFailedException(new java.lang.StringBuffer().append("caught ").append(mapped).toString()));
             }
         }
 
@@ -355,7 +355,7 @@ namespace com.calranex.jtapi
             // be non-null.
             if (this.provider.ctiDebugTraceEnabled())
             {
-                this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("(").append(this.providerId).append(")").append("{Line:").append(this.line).append("|").append(iccnc).append("} GCIDChange [").append("old= ").append(ccngcid1.so).append(" new=").append(ccngcid2.so).append(com.calranex.cti.client.CTITrace.decodeCallInfo(iccnci)).append("]").toString());
+                this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("(").append(this.providerId).append(")").append("{Line:").append(this.line).append("|").append(iccnc).append("} GCIDChange [").append("old= ").append(ccngcid1.callID).append(" new=").append(ccngcid2.callID).append(com.calranex.cti.client.CTITrace.decodeCallInfo(iccnci)).append("]").toString());
             }
             this.callObserver.globalCallIDChanged(iccnc, iccnci, ccngcid1, ccngcid2);
         }
@@ -428,7 +428,7 @@ namespace com.calranex.jtapi
                 }
                 // ccngcid must be non-null when tracing. The three participant infos are
                 // null-checked and appear as null in the trace.
-                this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("(").append(this.providerId).append(")").append("{Line:").append(this.line).append("|").append(iccnc).append("} ConferenceStateChanged [").append("id=").append(i1).append(" new=").append(ccngcid.so).append(" Status=").append(i2).append(" changed=").append(ccnpi1 == null ? null : ccnpi1.number).append(" Parties=").append(com.calranex.cti.client.CTITrace.participantInfoToString(ccnpiarr)).append(" controller=").append(ccnpi2 == null ? null : ccnpi2.number).append(" reason=").append(i3).append(" RIU=").append(iccnc.isRemoteInUse()).append(" Priv=").append(iccnc.isPrivacyOn()).append(" Idle=").append(idleCalls).append(" req=").append(ccnpi3 == null ? null : ccnpi3.number).append(" reqDName=").append(str1).append(" BdgeId=").append(str2).append(" BdgeN=").append(str3).append(" BdgePart=").append(str4).append(" AdvanConf=").append(b).append("]").toString());
+                this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("(").append(this.providerId).append(")").append("{Line:").append(this.line).append("|").append(iccnc).append("} ConferenceStateChanged [").append("id=").append(i1).append(" new=").append(ccngcid.callID).append(" Status=").append(i2).append(" changed=").append(ccnpi1 == null ? null : ccnpi1.number).append(" Parties=").append(com.calranex.cti.client.CTITrace.participantInfoToString(ccnpiarr)).append(" controller=").append(ccnpi2 == null ? null : ccnpi2.number).append(" reason=").append(i3).append(" RIU=").append(iccnc.isRemoteInUse()).append(" Priv=").append(iccnc.isPrivacyOn()).append(" Idle=").append(idleCalls).append(" req=").append(ccnpi3 == null ? null : ccnpi3.number).append(" reqDName=").append(str1).append(" BdgeId=").append(str2).append(" BdgeN=").append(str3).append(" BdgePart=").append(str4).append(" AdvanConf=").append(b).append("]").toString());
             }
             this.callObserver.conferenceStateChanged(iccnc, i1, ccngcid, i2, ccnpi1, ccnpiarr, ccnpi2, i3, iccncarr, ccnpi3, str1, str2, str3, b, str4);
         }
@@ -638,7 +638,7 @@ namespace com.calranex.jtapi
             {
                 this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("(").append(this.providerId).append(")").append("{Line:").append(iccnl).append("} LineIntercomInfoChangedEv [").append("IntercomTargetInfo: DN=").append(iccnl.getIntercomTargetNumber()).append(" AsciiLabel=").append(iccnl.getIntercomTargetAsciiLabel()).append(" UnicodeLabel=").append(iccnl.getIntercomTargetUnicodeLabel()).append("]").toString());
             }
-            this.callObserver.Z(iccnl);
+            this.callObserver.lineEvent(iccnl);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -648,7 +648,7 @@ namespace com.calranex.jtapi
             {
                 this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("(").append(this.providerId).append(")").append("{Line:").append(iccnl).append("} LineIntercomInfoRestorationFailedEv [").append("IntercomTargetInfo: DN=").append(iccnl.getIntercomTargetNumber()).append(" AsciiLabel=").append(iccnl.getIntercomTargetAsciiLabel()).append(" UnicodeLabel=").append(iccnl.getIntercomTargetUnicodeLabel()).append(" reason= ").append(i).append("]").toString());
             }
-            this.callObserver.I(iccnl, i);
+            this.callObserver.lineEvent(iccnl, i);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -658,7 +658,7 @@ namespace com.calranex.jtapi
             {
                 this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("(").append(this.providerId).append(")").append("Line:").append(iccnl).append("RecordConfigChanged to ").append(com.calranex.cti.client.CTITrace.recordConfig(i)).toString());
             }
-            this.callObserver.Z(iccnl, i);
+            this.callObserver.lineRecordingConfigChanged(iccnl, i);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -668,7 +668,7 @@ namespace com.calranex.jtapi
             {
                 this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("(").append(this.providerId).append(")").append("Line:").append(iccnl).append(" PickupGroupChanged from ").append(str1).append("/").append(str2).append(" to ").append(str3).append("/").append(str4).toString());
             }
-            this.callObserver.I(iccnl, str1, str2, str3, str4);
+            this.callObserver.linePickupGroupChanged(iccnl, str1, str2, str3, str4);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -678,7 +678,7 @@ namespace com.calranex.jtapi
             {
                 this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("(").append(this.providerId).append(")").append("{Line:").append(iccnl).append("} LineParkStatusEvent [GCID=").append(ccngcid).append(" ID:").append(str1).append(" Stat:").append(com.calranex.cti.client.CTITrace.parkState(i)).append(" Park=").append(str2).append(":").append(str3).append(" parked=").append(str4).append(":").append(str5).append(" isExis:").append(b).append("]").toString());
             }
-            this.callObserver.I(iccnl, ccngcid, str1, i, str2, str3, str4, str5, b);
+            this.callObserver.lineParkStatusEvent(iccnl, ccngcid, str1, i, str2, str3, str4, str5, b);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -728,7 +728,7 @@ namespace com.calranex.jtapi
             {
                 this.provider.ctiDebugTrace(new java.lang.StringBuffer().append("(").append(this.providerId).append(")").append("{Line:").append(iccnl).append("} LineMonitorTerminatedEvent [Transaction ID : ").append(i1).append(" Cause : ").append(i2).append(" Monitor Target DN : ").append(str1).append(" Monitor Target Partition : ").append(str2).append(" Monitor Taget CID : ").append(i3).append(" Initiator Device : ").append(str3).append("]").toString());
             }
-            this.callObserver.I(iccnl, i1, i2, str1, str2, i3, str3);
+            this.callObserver.lineMonitorTerminatedEvent(iccnl, i1, i2, str1, str2, i3, str3);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -894,14 +894,14 @@ namespace com.calranex.jtapi
         public bool getIntercomInfoChangedEnabled()
         {
             // Decided by the call observer, not by eventsEnabled.
-            return this.callObserver.C();
+            return this.callObserver.isIntercomInfoChangedEnabled();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool getIntercomInfoRestorationFailedEnabled()
         {
             // Decided by the call observer, not by eventsEnabled.
-            return this.callObserver.B();
+            return this.callObserver.isIntercomInfoRestorationFailedEnabled();
         }
 
         public bool getCallRecordingStartedEventEnabled()
@@ -943,14 +943,14 @@ namespace com.calranex.jtapi
         public bool getParkStatusEventEnabled()
         {
             // Decided by the call observer, not by eventsEnabled.
-            return this.callObserver.Z();
+            return this.callObserver.isParkStatusEventEnabled();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool getMonitoringTerminatedEventEnabled()
         {
             // Decided by the call observer, not by eventsEnabled.
-            return this.callObserver.D();
+            return this.callObserver.isMonitoringTerminatedEventEnabled();
         }
 
         public bool getCallOrphanStatusEventEnabled()

@@ -195,7 +195,7 @@ namespace com.calranex.jtapi
 			CallObservationEndedEvImpl.cnt();
 			// The event is cast to CallObservable, so only call-type objects may be passed in.
 			eventVector.addElement(new CallObservationEndedEvImpl((CallObservable)a, 100, 0, 12));
-			((global::com.calranex.jtapi.EvImpl)eventVector.firstElement()).I();
+			((global::com.calranex.jtapi.EvImpl)eventVector.firstElement()).markNewMetaEvent();
 			this.queueEvents(new global::com.calranex.jtapi.JtapiCallEventSet(eventVector.elements()));
 		}
 
@@ -213,7 +213,7 @@ namespace com.calranex.jtapi
 				{
 					this.provider.jtapiDebugTrace(new java.lang.StringBuffer().append("TermObservationEndedEv event to ").append(this).toString());
 				}
-				TermObservationEndedEvImpl.cxv();
+				TermObservationEndedEvImpl.InitializeClass();
 				eventVector.addElement(new TermObservationEndedEvImpl((TerminalImpl)a, 100));
 				obj = new global::com.calranex.jtapi.JtapiTerminalEventSet(eventVector.elements());
 			}
@@ -242,7 +242,7 @@ namespace com.calranex.jtapi
 				this.provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append("ObserverProxy: couldn't send observationEnded for unknown observed object ").append(a).toString());
 				return;
 			}
-			((global::com.calranex.jtapi.EvImpl)eventVector.firstElement()).I();
+			((global::com.calranex.jtapi.EvImpl)eventVector.firstElement()).markNewMetaEvent();
 			// obj is set on every branch that gets this far, so the null path is never taken.
 			object obj2 = obj;
 			global::com.calranex.jtapi.JtapiEventSet jtapiEventSet;

@@ -38,7 +38,7 @@ namespace com.calranex.jtapi
 		internal void queueEvents(global::com.calranex.jtapi.JtapiEventSet a)
 		{
 			// Null event sets are rejected here rather than at delivery time on the thread.
-			global::com.calranex.jtapi.Assert.I(this.proxy, a != null, "eventSet != null", this.provider);
+			global::com.calranex.jtapi.Assert.preCondition(this.proxy, a != null, "eventSet != null", this.provider);
 			this.sendMessage(a);
 		}
 
@@ -46,7 +46,7 @@ namespace com.calranex.jtapi
 		private ObserverThread(global::com.calranex.jtapi.ObserverProxy a, global::com.calranex.jtapi.ProviderImpl b)
 			: base("ObserverThread(" + a.toString() + ")", b.getJtapiImplDebugTrace(), b.getMiscDebugTrace())
 		{
-			global::com.calranex.jtapi.Assert.I(a, a != null, "proxy != null", b);
+			global::com.calranex.jtapi.Assert.preCondition(a, a != null, "proxy != null", b);
 			this.proxy = a;
 			this.provider = b;
 		}
@@ -61,7 +61,7 @@ namespace com.calranex.jtapi
 			}
 			// The exception-catching setting is read again for every message, so a change made in
 			// the ObserverManager applies to the next delivery.
-			base.setCatchExceptions(this.proxy.getObserverManager().Z());
+			base.setCatchExceptions(this.proxy.getObserverManager().getCallbackGuardEnabled());
 			this.proxy.deliverEvents(jtapiEventSet);
 		}
 

@@ -10,22 +10,33 @@ namespace com.calranex.jtapi
 		
 		private TerminalImpl terminal;
 		
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void cyl()
+		{
+		}
+		
+		internal OpenRequestThread(TerminalImpl terminal, string terminalName)
+		{
+			this.terminal = terminal;
+			this.terminalName = terminalName;
+		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public sealed override void run()
 		{
 			// Each trace is built only when debug tracing is enabled, so no string work happens
 			// otherwise.
-			if (this.terminal.cyn.jtapiImplDebugTraceEnabled())
+			if (this.terminal.provider.jtapiImplDebugTraceEnabled())
 			{
-				this.terminal.cyn.jtapiImplDebugTrace(((new java.lang.StringBuffer())).append("[").append(this).append("] Started ").
+				this.terminal.provider.jtapiImplDebugTrace(((new java.lang.StringBuffer())).append("[").append(this).append("] Started ").
 					toString());
 			}
 			try
 			{
 				// A failure to open the device is caught so the "Ended" trace is still written and
 				// the thread finishes normally.
-				this.terminal.E();
+				this.terminal.tryOpen();
 			}
 			catch (System.Exception ex1)
 			{
@@ -36,16 +47,16 @@ namespace com.calranex.jtapi
 					throw ;
 				{
 					java.lang.Exception e = ex;
-					if (this.terminal.cyn.jtapiImplDebugTraceEnabled())
+					if (this.terminal.provider.jtapiImplDebugTraceEnabled())
 					{
-						this.terminal.cyn.jtapiImplDebugTrace(((new java.lang.StringBuffer())).append("OpenRequestThread:caught exception in opening the device ").append(e).
+						this.terminal.provider.jtapiImplDebugTrace(((new java.lang.StringBuffer())).append("OpenRequestThread:caught exception in opening the device ").append(e).
 							toString());
 					}
 				}
 			}
-			if (this.terminal.cyn.jtapiImplDebugTraceEnabled())
+			if (this.terminal.provider.jtapiImplDebugTraceEnabled())
 			{
-				this.terminal.cyn.jtapiImplDebugTrace(((new java.lang.StringBuffer())).append("[").append(this).append("] Ended ").toString
+				this.terminal.provider.jtapiImplDebugTrace(((new java.lang.StringBuffer())).append("[").append(this).append("] Ended ").toString
 					());
 			}
 		}

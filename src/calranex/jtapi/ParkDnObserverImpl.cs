@@ -111,7 +111,7 @@ namespace com.calranex.jtapi {
       // CallStateChanged, ExistingCall and CallClosed pass the same number to the provider for the
       // same call. Computing it outside the trace check means the provider still gets it when
       // tracing is off.
-      var uniqueID = new UniqueID(iccnc.getCallID().sm, iccnc.getCallID().sl);
+      var uniqueID = new UniqueID(iccnc.getCallID().callLegID, iccnc.getCallID().callManagerID);
       var intValue = uniqueID.intValue();
       if (this.CTQF.ctiDebugTraceEnabled()) {
         // Reads the forward destination partition only while tracing, so a null forwarded-party
@@ -168,7 +168,7 @@ namespace com.calranex.jtapi {
         bool b1, bool b2, bool b3, string str2, string str3, bool b4, int i7, string str4) {
       // Computed before the trace check so the provider receives the call ID whether or not
       // tracing is enabled.
-      var uniqueID = new UniqueID(iccnc.getCallID().sm, iccnc.getCallID().sl);
+      var uniqueID = new UniqueID(iccnc.getCallID().callLegID, iccnc.getCallID().callManagerID);
       var intValue = uniqueID.intValue();
       if (this.CTQF.ctiDebugTraceEnabled()) {
         this.CTQF.ctiDebugTrace(
@@ -228,7 +228,7 @@ namespace com.calranex.jtapi {
       }
       // The call ID is computed after the first trace line and before the second one, which is the
       // first place in this method that needs it.
-      var uniqueID = new UniqueID(iccnc.getCallID().sm, iccnc.getCallID().sl);
+      var uniqueID = new UniqueID(iccnc.getCallID().callLegID, iccnc.getCallID().callManagerID);
       var intValue = uniqueID.intValue();
       if (this.CTQF.ctiDebugTraceEnabled()) {
         this.CTQF.ctiDebugTrace(
@@ -282,8 +282,8 @@ namespace com.calranex.jtapi {
             .append("{Line:").append((Object)this.ProviderCallParked)
             .append("|").append(iccnc)
             .append("} GlobalCallIDChanged [")
-            .append(" old=").append(ccngcid1.so)
-            .append(" new=").append(ccngcid2.so)
+            .append(" old=").append(ccngcid1.callID)
+            .append(" new=").append(ccngcid2.callID)
             .append(CTITrace.decodeCallInfo(iccnci))
             .append(" ]").toString());
       }
@@ -386,7 +386,7 @@ namespace com.calranex.jtapi {
             .append("|").append(iccnc)
             .append("} ConferenceStateChanged [")
             .append(" id=").append(i1)
-            .append(" new=").append(ccngcid.so)
+            .append(" new=").append(ccngcid.callID)
             .append(" modifyStatus=").append(i2)
             .append(" changedParty=").append(ccnpi1 == null ? (string)null : ccnpi1.number)
             .append(" confParties=").append(CTITrace.participantInfoToString(ccnpiarr))

@@ -18,23 +18,23 @@ namespace com.calranex.jtapi {
 		/// constructor sets a nonzero cause.
 		/// </summary>
 		internal ProvEvImpl(string str, ProviderImpl providerimpl) : base(str, 100) {
-		    Assert.I(providerimpl, providerimpl != null, "provider != null", providerimpl);
+		    Assert.preCondition(providerimpl, providerimpl != null, "provider != null", providerimpl);
 		    printEvent = providerimpl;
-		    L = 0;
+		    calranexCause = 0;
 		    ((EvImpl)this).printEvent(providerimpl);
 		}
 		
 		internal ProvEvImpl(string str, ProviderImpl providerimpl, int i) : base(str, i) {
-		    Assert.I(providerimpl, providerimpl != null, "provider != null", providerimpl);
+		    Assert.preCondition(providerimpl, providerimpl != null, "provider != null", providerimpl);
 		    printEvent = providerimpl;
-		    L = 0;
+		    calranexCause = 0;
 		    ((EvImpl)this).printEvent(providerimpl);
 		}
 		
 		internal ProvEvImpl(string str, ProviderImpl providerimpl, int i, int j) : base(str, i, 136, 12, j) {
-		    Assert.I(providerimpl, providerimpl != null, "provider != null", providerimpl);
+		    Assert.preCondition(providerimpl, providerimpl != null, "provider != null", providerimpl);
 		    printEvent = providerimpl;
-		    L = j;
+		    calranexCause = j;
 		    ((EvImpl)this).printEvent(providerimpl);
 		}
 		
@@ -43,8 +43,8 @@ namespace com.calranex.jtapi {
 		/// any other code returns null, so callers must check.
 		/// </summary>
 		internal static ProvEvImpl I(int i, ProviderImpl providerimpl) {
-		    Assert.I(providerimpl, providerimpl != null, "provider != null", providerimpl);
-		    Assert.I(providerimpl, true, "state", providerimpl);
+		    Assert.preCondition(providerimpl, providerimpl != null, "provider != null", providerimpl);
+		    Assert.preCondition(providerimpl, true, "state", providerimpl);
 		    switch (i)
 		    {
 		    case 16:
@@ -63,7 +63,7 @@ namespace com.calranex.jtapi {
 		}
 		
 		public int getCalranexCause() {
-		    return L;
+		    return calranexCause;
 		}
 	}
 }

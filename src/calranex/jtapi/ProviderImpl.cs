@@ -201,18 +201,18 @@ namespace com.calranex.jtapi
 			if (instanceID != null)
 			{
 				securityProperties = config.getSecurityPropertyForInstance(login, instanceID);
-				if (this.traceModule.jtapiDebugTraceEnabled())
+				if (this.traceModule.jtapiTraceEnabled())
 				{
-					this.traceModule.jtapiImplDebugTrace("ProviderImpl(): calling jtapiProperties.getSecurityPropertyForInstance(login, instanceID) =" + instanceID);
+					this.traceModule.jtapiImplTrace("ProviderImpl(): calling jtapiProperties.getSecurityPropertyForInstance(login, instanceID) =" + instanceID);
 				}
 			}
 			else
 			{
 				instanceID = "";
 				securityProperties = config.getSecurityPropertyForInstance(login, instanceID);
-				if (this.traceModule.jtapiDebugTraceEnabled())
+				if (this.traceModule.jtapiTraceEnabled())
 				{
-					this.traceModule.jtapiImplDebugTrace("ProviderImpl(): calling jtapiProperties.getSecurityPropertyForInstance()");
+					this.traceModule.jtapiImplTrace("ProviderImpl(): calling jtapiProperties.getSecurityPropertyForInstance()");
 				}
 			}
 			// Values from the security properties go to the CTI provider first; the URL values
@@ -290,9 +290,9 @@ namespace com.calranex.jtapi
 			{
 				try
 				{
-					if (this.traceModule.jtapiDebugTraceEnabled())
+					if (this.traceModule.jtapiTraceEnabled())
 					{
-						this.traceModule.jtapiImplDebugTrace("ProviderImpl(): username =" + login + " InstanceID=" + propInstanceID + "tftp =" + tftpServer + " tftpPort=" + tftpPort + " capf=" + capfServer + " capfPort=" + capfPort);
+						this.traceModule.jtapiImplTrace("ProviderImpl(): username =" + login + " InstanceID=" + propInstanceID + "tftp =" + tftpServer + " tftpPort=" + tftpPort + " capf=" + capfServer + " capfPort=" + capfPort);
 					}
 					config.enableCapfTrace();
 					config.updateServerCertificate(login, propInstanceID, tftpServer, tftpPort, capfServer, capfPort, certificatePath, certStorePassphrase, fipsCompliant.booleanValue());
@@ -309,12 +309,12 @@ namespace com.calranex.jtapi
 				}
 			}
 			this.providerID = this.ccnProvider.getProviderID();
-			if (this.traceModule.jtapiImplDebugTraceEnabled())
+			if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this + " TraceModule: JTAPI version " + new com.calranex.jtapi.extensions.CalranexJtapiVersion());
-				this.traceModule.jtapiImplDebugTrace(this + " Route Select Timeout is " + this.routeSelectTimeout + " msecs");
-				this.traceModule.jtapiImplDebugTrace(this + " Jtapi post condition timeout is set to " + config.getJtapiPostConditionTimeout() + " seconds");
-				this.traceModule.jtapiImplDebugTrace(this + " IgnoreFwdDestination set to " + (this.ignoreFwdDestination ? "true" : "false"));
+				this.traceModule.jtapiImplTrace(this + " TraceModule: JTAPI version " + new com.calranex.jtapi.extensions.CalranexJtapiVersion());
+				this.traceModule.jtapiImplTrace(this + " Route Select Timeout is " + this.routeSelectTimeout + " msecs");
+				this.traceModule.jtapiImplTrace(this + " Jtapi post condition timeout is set to " + config.getJtapiPostConditionTimeout() + " seconds");
+				this.traceModule.jtapiImplTrace(this + " IgnoreFwdDestination set to " + (this.ignoreFwdDestination ? "true" : "false"));
 			}
 			this.callFactory = new CallFactory(this);
 			this.transferFactory = new TransferFactory(this);
@@ -326,9 +326,9 @@ namespace com.calranex.jtapi
 			// can use them.
 			this.ccnProvider.Open(this);
 			// Capabilities are copied once here; providerCapabilityChanged refreshes them later.
-			this.capabilities.setCanControlAnyDevice(this.ccnProvider.canControlAnyDevice());
-			this.capabilities.setCanMonitorParkDNs(this.ccnProvider.canMonitorParkDNs());
-			this.capabilities.setCanSupportIPv6(this.ccnProvider.canSupportIPv6());
+			this.capabilities.I(this.ccnProvider.canControlAnyDevice());
+			this.capabilities.Z(this.ccnProvider.canMonitorParkDNs());
+			this.capabilities.C(this.ccnProvider.canSupportIPv6());
 			this.capabilities.setCanModifyCallingParty(this.ccnProvider.canModifyCallingParty());
 			this.capabilities.setCanRecord(this.ccnProvider.canRecord());
 			this.capabilities.setCanMonitor(this.ccnProvider.canMonitor());
@@ -339,12 +339,12 @@ namespace com.calranex.jtapi
 
 		public void jtapiDebugTrace(string str)
 		{
-			this.traceModule.jtapiDebugTrace(str);
+			this.traceModule.jtapiTrace(str);
 		}
 
 		public bool jtapiDebugTraceEnabled()
 		{
-			return this.traceModule.jtapiDebugTraceEnabled();
+			return this.traceModule.jtapiTraceEnabled();
 		}
 
 		public string getProviderID()
@@ -384,7 +384,7 @@ namespace com.calranex.jtapi
 
 		public void jtapiImplDebugTrace(string str)
 		{
-			this.traceModule.jtapiImplDebugTrace(str);
+			this.traceModule.jtapiImplTrace(str);
 		}
 
 		internal GlobalCallChangeManager Get_globalCallChangeMgr()
@@ -413,19 +413,19 @@ namespace com.calranex.jtapi
 				{
 					throw;
 				}
-				this.traceModule.jtapiImplDebugTrace("Couldn't get CCN device \"" + deviceName + "\"" + "caught exception " + global::java.lang.Throwable.instancehelper_toString(mapped));
+				this.traceModule.jtapiImplTrace("Couldn't get CCN device \"" + deviceName + "\"" + "caught exception " + global::java.lang.Throwable.instancehelper_toString(mapped));
 			}
 			return null;
 		}
 
 		public bool miscDebugTraceEnabled()
 		{
-			return this.traceModule.miscDebugTraceEnabled();
+			return this.traceModule.miscTraceEnabled();
 		}
 
 		public void miscDebugTrace(string str)
 		{
-			this.traceModule.miscDebugTrace(str);
+			this.traceModule.miscTrace(str);
 		}
 
 		public void errorTrace(string str)
@@ -435,7 +435,7 @@ namespace com.calranex.jtapi
 
 		public bool jtapiImplDebugTraceEnabled()
 		{
-			return this.traceModule.jtapiImplDebugTraceEnabled();
+			return this.traceModule.jtapiImplTraceEnabled();
 		}
 
 		/// <summary>
@@ -479,9 +479,9 @@ namespace com.calranex.jtapi
 
 		internal void removeFromTerminal(IntraProviderAddress add, TerminalImpl t, int cause)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
-				this.traceModule.jtapiDebugTrace(" Sending CalranexAddrRemovedFromTerminalEv " + add + t);
+				this.traceModule.jtapiTrace(" Sending CalranexAddrRemovedFromTerminalEv " + add + t);
 			}
 			javax.telephony.ProviderObserver[] observers = this.getObservers();
 			if (observers != null)
@@ -509,7 +509,7 @@ namespace com.calranex.jtapi
 				if (!this.partitionAddrs.containsKey(dn))
 				{
 					this.partitionAddrs.put(dn, add);
-					this.traceModule.jtapiImplDebugTrace("Partition Internal Address Added " + dn.getDN() + " in Partition " + dn.getPartition());
+					this.traceModule.jtapiImplTrace("Partition Internal Address Added " + dn.getDN() + " in Partition " + dn.getPartition());
 					if (this.getState() == 16 || notify)
 					{
 						javax.telephony.ProviderObserver[] observers = this.getObservers();
@@ -537,9 +537,9 @@ namespace com.calranex.jtapi
 		{
 			if (this.getState() == 16 || notify)
 			{
-				if (this.traceModule.jtapiDebugTraceEnabled())
+				if (this.traceModule.jtapiTraceEnabled())
 				{
-					this.traceModule.jtapiDebugTrace(" Sending CalranexAddrAddedToTerminalEv " + add + t);
+					this.traceModule.jtapiTrace(" Sending CalranexAddrAddedToTerminalEv " + add + t);
 				}
 				javax.telephony.ProviderObserver[] observers = this.getObservers();
 				if (observers != null)
@@ -555,10 +555,10 @@ namespace com.calranex.jtapi
 
 		public void traceRequest(string message)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				string name = global::java.lang.Thread.currentThread().getName();
-				this.traceModule.jtapiDebugTrace(this + "[" + name + "]" + message);
+				this.traceModule.jtapiTrace(this + "[" + name + "]" + message);
 			}
 		}
 
@@ -599,12 +599,12 @@ namespace com.calranex.jtapi
 
 		public bool ctiDebugTraceEnabled()
 		{
-			return this.traceModule.ctiDebugTraceEnabled();
+			return this.traceModule.ctiTraceEnabled();
 		}
 
 		public void ctiDebugTrace(string str)
 		{
-			this.traceModule.ctiDebugTrace(str);
+			this.traceModule.ctiTrace(str);
 		}
 
 		/// <summary>
@@ -615,7 +615,7 @@ namespace com.calranex.jtapi
 		{
 			if (this.providerState != 16)
 			{
-				this.exceptionHandler.handleException(this, new InvalidStateExceptionImpl(this, 0, this.providerState, "Did not meet pre-conditions -- provider is not IN_SERVICE."));
+				this.exceptionHandler.handle(this, new InvalidStateExceptionImpl(this, 0, this.providerState, "Did not meet pre-conditions -- provider is not IN_SERVICE."));
 			}
 		}
 
@@ -685,17 +685,17 @@ namespace com.calranex.jtapi
 				extraProviderAddress = this.getExtAddress(addr, partition, addrType);
 				if (extraProviderAddress == null)
 				{
-					if (this.traceModule.jtapiDebugTraceEnabled())
+					if (this.traceModule.jtapiTraceEnabled())
 					{
-						this.traceModule.jtapiImplDebugTrace(" ProviderImpl.findMonitoringAddress creating new address for " + addr + " type " + addrType);
+						this.traceModule.jtapiImplTrace(" ProviderImpl.findMonitoringAddress creating new address for " + addr + " type " + addrType);
 					}
 					extraProviderAddress = new ExtraProviderAddress(addr, this, addrType, partition);
 					this.setExtAddress(addr, partition, addrType, extraProviderAddress);
 				}
 			}
-			else if (this.traceModule.jtapiDebugTraceEnabled())
+			else if (this.traceModule.jtapiTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(" ProviderImpl.findMonitoringAddress couldn't create address as agent number is empty: " + addr + " type " + addrType);
+				this.traceModule.jtapiImplTrace(" ProviderImpl.findMonitoringAddress couldn't create address as agent number is empty: " + addr + " type " + addrType);
 			}
 			return extraProviderAddress;
 		}
@@ -737,9 +737,9 @@ namespace com.calranex.jtapi
 				extraProviderAddress = this.getExtAddress(addr, partition, 6);
 				if (extraProviderAddress == null)
 				{
-					if (this.traceModule.jtapiDebugTraceEnabled())
+					if (this.traceModule.jtapiTraceEnabled())
 					{
-						this.traceModule.jtapiImplDebugTrace(" ProviderImpl.findHuntPilotAddress creating new address for " + addr + ":" + partition + " type " + 6);
+						this.traceModule.jtapiImplTrace(" ProviderImpl.findHuntPilotAddress creating new address for " + addr + ":" + partition + " type " + 6);
 					}
 					extraProviderAddress = new ExtraProviderAddress(addr, this, 6, partition);
 					this.setExtAddress(addr, partition, 6, extraProviderAddress);
@@ -767,15 +767,15 @@ namespace com.calranex.jtapi
 						addressImpl = this.getExtAddress(addr, partition, 4);
 						if (addressImpl != null)
 						{
-							((ExtraProviderAddress)addressImpl).setType(num);
+							((ExtraProviderAddress)addressImpl).setAddressMode(num);
 							this.removeExtAddress(addr, partition, 4);
 						}
 					}
 					if (addressImpl == null)
 					{
-						if (this.traceModule.jtapiDebugTraceEnabled())
+						if (this.traceModule.jtapiTraceEnabled())
 						{
-							this.traceModule.jtapiImplDebugTrace(" ProviderImpl.findExternalAddress creating new address for " + addr + " type " + num);
+							this.traceModule.jtapiImplTrace(" ProviderImpl.findExternalAddress creating new address for " + addr + " type " + num);
 						}
 						addressImpl = new ExtraProviderAddress(addr, this, num, partition);
 					}
@@ -801,7 +801,7 @@ namespace com.calranex.jtapi
 		{
 			javax.telephony.Address[] array = null;
 			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getPartitionAddresses");
 			}
@@ -835,7 +835,7 @@ namespace com.calranex.jtapi
 		public string logApplicationException(global::System.Exception t)
 		{
 			// Hands the throwable to ThrowableHandler, then returns its stack trace as text.
-			global::com.calranex.cti.util.ThrowableHandler.check(this.ToString(), t, this.traceModule.jtapiImplTrace);
+			global::com.calranex.cti.util.ThrowableHandler.check(this.ToString(), t, this.traceModule.jtapiImplTracer);
 			global::java.io.ByteArrayOutputStream byteArrayOutputStream = new global::java.io.ByteArrayOutputStream();
 			global::java.io.PrintWriter s = new global::java.io.PrintWriter(byteArrayOutputStream);
 			global::java.lang.Throwable.instancehelper_printStackTrace(t, s);
@@ -850,7 +850,7 @@ namespace com.calranex.jtapi
 		public javax.telephony.Address getAddress(string number, string partition)
 		{
 			com.calranex.cti.util.PartitionDN dn = new com.calranex.cti.util.PartitionDN(number, partition);
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getAddress (Number = " + number + ", Partition = " + partition + ")");
 			}
@@ -862,28 +862,28 @@ namespace com.calranex.jtapi
 					return address;
 				}
 			}
-			this.exceptionHandler.handleException(this, new InvalidArgumentExceptionImpl("Address " + number + " in partition " + partition + " is not in provider's domain."));
+			this.exceptionHandler.handle(this, new InvalidArgumentExceptionImpl("Address " + number + " in partition " + partition + " is not in provider's domain."));
 			return null;
 		}
 
 		internal ExtraProviderAddress removeExtAddress(string num, string partId, int addrType)
 		{
 			com.calranex.cti.util.ExPartitionDN dn = new com.calranex.cti.util.ExPartitionDN(num, partId, addrType);
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
-				this.traceModule.jtapiDebugTrace("Removing reference to external addresses " + num + " in partition " + partId + " addrType " + addrType + " from hashtable (size=" + this.extExtraAddresses.size() + ")");
+				this.traceModule.jtapiTrace("Removing reference to external addresses " + num + " in partition " + partId + " addrType " + addrType + " from hashtable (size=" + this.extExtraAddresses.size() + ")");
 			}
 			return (ExtraProviderAddress)this.extExtraAddresses.remove(dn);
 		}
 
 		public global::com.calranex.services.tracing.ConditionalTrace getJtapiImplDebugTrace()
 		{
-			return this.traceModule.jtapiImplTrace;
+			return this.traceModule.jtapiImplTracer;
 		}
 
 		public global::com.calranex.services.tracing.ConditionalTrace getMiscDebugTrace()
 		{
-			return this.traceModule.miscTrace;
+			return this.traceModule.miscTracer;
 		}
 
 		/// <summary>
@@ -916,9 +916,9 @@ namespace com.calranex.jtapi
 						parkReason = 101;
 						break;
 					}
-					if (this.traceModule.jtapiImplDebugTraceEnabled())
+					if (this.traceModule.jtapiImplTraceEnabled())
 					{
-						this.traceModule.jtapiImplDebugTrace(this + "CalranexCallParkEvent :ParkingParty = " + parkingParty + "Parked=" + parkedParty + "ParkDN=" + parkDN + "Reason=" + parkReason + "callstate=" + callState + "CallID=" + callId);
+						this.traceModule.jtapiImplTrace(this + "CalranexCallParkEvent :ParkingParty = " + parkingParty + "Parked=" + parkedParty + "ParkDN=" + parkDN + "Reason=" + parkReason + "callstate=" + callState + "CallID=" + callId);
 					}
 					this.sendEvent(new CalranexProvCallParkEvImpl(this, 1234, parkingParty, parkedParty, parkDN, callState, parkReason, callId, LReqId, GCallRef, GCallId), op, false);
 				}
@@ -1055,9 +1055,9 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public javax.telephony.ProviderObserver[] getObservers()
 		{
-			Assert.isTrue(this, this.listeners != null, "providerObserverVector != null", this);
+			Assert.preCondition(this, this.listeners != null, "providerObserverVector != null", this);
 			javax.telephony.ProviderObserver[] array = null;
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getObservers");
 			}
@@ -1115,7 +1115,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		private void setState(int newState)
 		{
-			Assert.isTrue(this, newState == 16 || newState == 17 || newState == 18, "state == Provider.IN_SERVICE || state == Provider.OUT_OF_SERVICE || state == Provider.SHUTDOWN", this);
+			Assert.preCondition(this, newState == 16 || newState == 17 || newState == 18, "state == Provider.IN_SERVICE || state == Provider.OUT_OF_SERVICE || state == Provider.SHUTDOWN", this);
 			bool flag = false;
 			if (this.providerState != newState)
 			{
@@ -1124,7 +1124,7 @@ namespace com.calranex.jtapi
 			this.providerState = newState;
 			if (flag)
 			{
-				if (this.traceModule.miscDebugTraceEnabled())
+				if (this.traceModule.miscTraceEnabled())
 				{
 					string str;
 					switch (newState)
@@ -1142,7 +1142,7 @@ namespace com.calranex.jtapi
 						str = "UNKNOWN (" + newState + ")";
 						break;
 					}
-					this.traceModule.miscDebugTrace("Provider \"" + this + "\" changing state to " + str);
+					this.traceModule.miscTrace("Provider \"" + this + "\" changing state to " + str);
 				}
 				javax.telephony.ProviderObserver[] observers = this.getObservers();
 				if (observers != null)
@@ -1150,7 +1150,7 @@ namespace com.calranex.jtapi
 					for (int i = 0; i < observers.Length; i++)
 					{
 						ObserverProxy op = this.getExistingObserverProxy(observers[i]);
-						this.sendEvent(ProvEvImpl.makeEvent(newState, this), op, false);
+						this.sendEvent(ProvEvImpl.I(newState, this), op, false);
 					}
 				}
 			}
@@ -1164,10 +1164,10 @@ namespace com.calranex.jtapi
 		{
 			if (op != null)
 			{
-				ev.setCaller();
-				ev.setEventType(add ? 135 : 136);
+				ev.markNewMetaEvent();
+				ev.setMetaCode(add ? 135 : 136);
 				JtapiProviderEventSet item = new JtapiProviderEventSet(ev);
-				op.addEventSet(item);
+				op.queueEvents(item);
 			}
 			else
 			{
@@ -1182,8 +1182,8 @@ namespace com.calranex.jtapi
 
 		/// <summary>
 		/// Splits on ';'. The first part is the server name and is stored under this provider as
-		/// key. Later "key=value" parts whose key is in the list (any case) are stored as given.
-		/// Any other part is appended, with its ';', to the last known value. Example:
+		/// key. Later "key=value" parts whose key is in the list (any case) are stored under the
+		/// list's spelling. Any other part is appended, with its ';', to the last known value. Example:
 		/// "srv;login=a;passwd=b;c" gives server "srv", login "a", passwd "b;c", so a password may
 		/// hold ';'.
 		/// </summary>
@@ -1234,6 +1234,7 @@ namespace com.calranex.jtapi
 					{
 						if (string.Equals(key, array[i], StringComparison.OrdinalIgnoreCase))
 						{
+							key = array[i];
 							known = true;
 							break;
 						}
@@ -1389,11 +1390,11 @@ namespace com.calranex.jtapi
 			catch (global::com.calranex.cti.client.CCNException ex)
 			{
 				global::com.calranex.cti.client.CCNException ex2 = IKVM.Runtime.ByteCodeHelper.MapException<global::com.calranex.cti.client.CCNException>(ex, IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
-				if (this.traceModule.jtapiDebugTraceEnabled())
+				if (this.traceModule.jtapiTraceEnabled())
 				{
 					this.traceRequest(this + " tryCreateTerminal caught CCNException " + global::java.lang.Throwable.instancehelper_toString(ex2));
 				}
-				this.exceptionHandler.handleException(this, new InvalidArgumentExceptionImpl("Terminal " + terminalName + "tryCreateTerminal caught CCNException  :" + global::java.lang.Throwable.instancehelper_toString(ex2)));
+				this.exceptionHandler.handle(this, new InvalidArgumentExceptionImpl("Terminal " + terminalName + "tryCreateTerminal caught CCNException  :" + global::java.lang.Throwable.instancehelper_toString(ex2)));
 			}
 			return result;
 		}
@@ -1471,7 +1472,7 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public void startCallParkMonitor()
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + "Request: startCallParkMonitor");
 			}
@@ -1482,7 +1483,7 @@ namespace com.calranex.jtapi
 			this.assertValidState();
 			if (!this.capabilities.canMonitorParkDNs())
 			{
-				this.exceptionHandler.handleException(this, new PrivilegeViolationExceptionImpl(2, "Provider can't monitor Park Dns"));
+				this.exceptionHandler.handle(this, new PrivilegeViolationExceptionImpl(2, "Provider can't monitor Park Dns"));
 			}
 			else if (this.ccnProvider != null)
 			{
@@ -1498,10 +1499,10 @@ namespace com.calranex.jtapi
 					{
 						throw;
 					}
-					if (this.traceModule.miscDebugTraceEnabled())
+					if (this.traceModule.miscTraceEnabled())
 					{
 						int hResult = ((global::com.calranex.cti.client.CCNException)mapped).getHResult();
-						this.traceModule.miscDebugTrace(this + "CCNException not handled for OpenParkDns():" + hResult);
+						this.traceModule.miscTrace(this + "CCNException not handled for OpenParkDns():" + hResult);
 					}
 				}
 				// Set even after a failed open, so stopCallParkMonitor will still try to close.
@@ -1511,17 +1512,17 @@ namespace com.calranex.jtapi
 
 		public void stopCallParkMonitor()
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + "Request: stopCallParkMonitor");
 			}
 			if (this.providerState != 16)
 			{
-				this.exceptionHandler.handleException(this, new InvalidStateExceptionImpl(this, 0, this.providerState, "Did not meet pre-conditions -- provider is not IN_SERVICE."));
+				this.exceptionHandler.handle(this, new InvalidStateExceptionImpl(this, 0, this.providerState, "Did not meet pre-conditions -- provider is not IN_SERVICE."));
 			}
 			if (!this.parkMonitorStarted)
 			{
-				this.exceptionHandler.handleException(this, new InvalidStateExceptionImpl(this, 0, this.parkMonitorStarted ? 1 : 0, "Monitor not set"));
+				this.exceptionHandler.handle(this, new InvalidStateExceptionImpl(this, 0, this.parkMonitorStarted ? 1 : 0, "Monitor not set"));
 			}
 			else if (this.ccnProvider != null)
 			{
@@ -1536,10 +1537,10 @@ namespace com.calranex.jtapi
 					{
 						throw;
 					}
-					if (this.traceModule.miscDebugTraceEnabled())
+					if (this.traceModule.miscTraceEnabled())
 					{
 						int hResult = ((global::com.calranex.cti.client.CCNException)mapped).getHResult();
-						this.traceModule.miscDebugTrace(this + "CCNException not handled for CloseParkDns():" + hResult);
+						this.traceModule.miscTrace(this + "CCNException not handled for CloseParkDns():" + hResult);
 					}
 				}
 				finally
@@ -1552,7 +1553,7 @@ namespace com.calranex.jtapi
 
 		public javax.telephony.Call[] getCalls()
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getCalls");
 			}
@@ -1561,11 +1562,11 @@ namespace com.calranex.jtapi
 
 		private void startDeviceInit()
 		{
-			if (this.traceModule.miscDebugTraceEnabled())
+			if (this.traceModule.miscTraceEnabled())
 			{
-				this.traceModule.miscDebugTrace("Provider " + this.systemName + " open, beginning device initialization");
+				this.traceModule.miscTrace("Provider " + this.systemName + " open, beginning device initialization");
 			}
-			new DeviceInitThread(this, this).start();
+			new bi(this, this).start();
 		}
 
 		/// <summary>
@@ -1666,9 +1667,9 @@ namespace com.calranex.jtapi
 
 		internal void notifyAddressActiveOnTerminal(IntraProviderAddress add, TerminalImpl t)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
-				this.traceModule.jtapiDebugTrace(" Sending CalranexAddrActivatedOnTerminalEvImpl " + add + t);
+				this.traceModule.jtapiTrace(" Sending CalranexAddrActivatedOnTerminalEvImpl " + add + t);
 			}
 			javax.telephony.ProviderObserver[] observers = this.getObservers();
 			if (observers != null)
@@ -1706,9 +1707,9 @@ namespace com.calranex.jtapi
 
 		internal void notifyAddressRestrictedOnTerminalByCause(IntraProviderAddress add, TerminalImpl t, int cause)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
-				this.traceModule.jtapiDebugTrace(" Sending CalranexAddrRestrictedOnTerminalEv " + add + t);
+				this.traceModule.jtapiTrace(" Sending CalranexAddrRestrictedOnTerminalEv " + add + t);
 			}
 			javax.telephony.ProviderObserver[] observers = this.getObservers();
 			if (observers != null)
@@ -1726,7 +1727,7 @@ namespace com.calranex.jtapi
 		{
 			javax.telephony.Address[] array = null;
 			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getAddresses");
 			}
@@ -1769,9 +1770,9 @@ namespace com.calranex.jtapi
 		internal ExtraProviderAddress setExtAddress(string number, string partition, int addrType, ExtraProviderAddress eprovideraddress)
 		{
 			com.calranex.cti.util.ExPartitionDN dn = new com.calranex.cti.util.ExPartitionDN(number, partition, addrType);
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
-				this.traceModule.jtapiDebugTrace("Adding reference to external addresses " + number + " in partition " + partition + " addrType " + addrType + " in hashtable");
+				this.traceModule.jtapiTrace("Adding reference to external addresses " + number + " in partition " + partition + " addrType " + addrType + " in hashtable");
 			}
 			return (ExtraProviderAddress)this.extExtraAddresses.put(dn, eprovideraddress);
 		}
@@ -1830,13 +1831,13 @@ namespace com.calranex.jtapi
 				int hResult = ex3.getHResult();
 				if (hResult == -1932787459)
 				{
-					this.exceptionHandler.handleException(this, new InvalidStateExceptionImpl(this, 3, this.getState(), "Pickup group '" + cpg + "' is already registered in this provider.", hResult));
+					this.exceptionHandler.handle(this, new InvalidStateExceptionImpl(this, 3, this.getState(), "Pickup group '" + cpg + "' is already registered in this provider.", hResult));
 				}
 				if (hResult == -1932787459 || hResult == -1932787458)
 				{
-					this.exceptionHandler.handleException(this, new InvalidStateExceptionImpl(this, 3, this.getState(), "Invalid Pickup Group: '" + cpg + "'.", hResult));
+					this.exceptionHandler.handle(this, new InvalidStateExceptionImpl(this, 3, this.getState(), "Invalid Pickup Group: '" + cpg + "'.", hResult));
 				}
-				this.exceptionHandler.handleException(this, new PlatformExceptionImpl("CCNException not handled: " + global::java.lang.Throwable.instancehelper_toString(ex3), hResult));
+				this.exceptionHandler.handle(this, new PlatformExceptionImpl("CCNException not handled: " + global::java.lang.Throwable.instancehelper_toString(ex3), hResult));
 			}
 		}
 
@@ -1853,13 +1854,13 @@ namespace com.calranex.jtapi
 				int hResult = ex3.getHResult();
 				if (hResult == -1932787457)
 				{
-					this.exceptionHandler.handleException(this, new InvalidStateExceptionImpl(this, 3, this.getState(), "Registeration for Pickup group '" + cpg + "' was not found in this provider.", hResult));
+					this.exceptionHandler.handle(this, new InvalidStateExceptionImpl(this, 3, this.getState(), "Registeration for Pickup group '" + cpg + "' was not found in this provider.", hResult));
 				}
 				if (hResult == -1932787457 || hResult == -1932787458)
 				{
-					this.exceptionHandler.handleException(this, new InvalidStateExceptionImpl(this, 3, this.getState(), "Invalid Pickup Group: '" + cpg + "'.", hResult));
+					this.exceptionHandler.handle(this, new InvalidStateExceptionImpl(this, 3, this.getState(), "Invalid Pickup Group: '" + cpg + "'.", hResult));
 				}
-				this.exceptionHandler.handleException(this, new PlatformExceptionImpl("CCNException not handled: " + global::java.lang.Throwable.instancehelper_toString(ex3), hResult));
+				this.exceptionHandler.handle(this, new PlatformExceptionImpl("CCNException not handled: " + global::java.lang.Throwable.instancehelper_toString(ex3), hResult));
 			}
 		}
 
@@ -1897,8 +1898,8 @@ namespace com.calranex.jtapi
 		{
 			RTPHandleImpl rTPHandleImpl = (RTPHandleImpl)crtph;
 			global::com.calranex.cti.client.ICCNCall iCCNCall = rTPHandleImpl.getCCNCall();
-			global::com.calranex.cti.client.ICCNDevice cCNDevice = rTPHandleImpl.getMediaTerminal().ccnDevice;
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			global::com.calranex.cti.client.ICCNDevice cCNDevice = rTPHandleImpl.getMediaTerminal().device;
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getCall (" + rTPHandleImpl.getNotifyId() + ") ");
 			}
@@ -1919,7 +1920,7 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public com.calranex.jtapi.extensions.CalranexCall getCall(int callLeg)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getCall from call leg(" + callLeg + ") ");
 			}
@@ -1959,7 +1960,7 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public com.calranex.jtapi.extensions.CalranexCall getCall(int gcidHandle, int cmHandle)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getCall from gcid/cm(" + gcidHandle + "/" + cmHandle + ") ");
 			}
@@ -1984,7 +1985,7 @@ namespace com.calranex.jtapi
 			while (enumeration != null && enumeration.hasMoreElements())
 			{
 				global::com.calranex.cti.client.ICCNCall iCCNCall = (global::com.calranex.cti.client.ICCNCall)enumeration.nextElement();
-				if (iCCNCall != null && iCCNCall.getGlobalCallID().globalCallID == gcidHandle && iCCNCall.getGlobalCallID().callManagerID == cmHandle)
+				if (iCCNCall != null && iCCNCall.getGlobalCallID().callID == gcidHandle && iCCNCall.getGlobalCallID().callManagerID == cmHandle)
 				{
 					CallImpl call = this.callFactory.getCall(iCCNCall.getGlobalCallID());
 					this.jtapiDebugTrace("Response:getCall with callleg=" + call);
@@ -2000,7 +2001,7 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public javax.telephony.Address getAddress(string number)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getAddress (Number = " + number + ")");
 			}
@@ -2016,7 +2017,7 @@ namespace com.calranex.jtapi
 						javax.telephony.Address address = (javax.telephony.Address)enumeration.nextElement();
 						if (address.getName() == number)
 						{
-							if (this.traceModule.jtapiDebugTraceEnabled())
+							if (this.traceModule.jtapiTraceEnabled())
 							{
 								this.traceRequest(this + " getAddress (" + number + ") Partition = " + ((com.calranex.jtapi.extensions.CalranexAddress)address).getPartition());
 							}
@@ -2029,7 +2030,7 @@ namespace com.calranex.jtapi
 					global::System.Threading.Monitor.Exit(obj);
 				}
 			}
-			this.exceptionHandler.handleException(this, new InvalidArgumentExceptionImpl("Address " + number + " is not in provider's domain."));
+			this.exceptionHandler.handle(this, new InvalidArgumentExceptionImpl("Address " + number + " is not in provider's domain."));
 			return null;
 		}
 
@@ -2037,7 +2038,7 @@ namespace com.calranex.jtapi
 		{
 			javax.telephony.Terminal[] array = null;
 			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getTerminals ");
 			}
@@ -2093,7 +2094,7 @@ namespace com.calranex.jtapi
 		{
 			com.calranex.jtapi.extensions.CalranexMediaTerminal[] array = null;
 			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getMediaTerminals");
 			}
@@ -2122,7 +2123,7 @@ namespace com.calranex.jtapi
 		public javax.telephony.Terminal getTerminal(string terminalName)
 		{
 			TerminalImpl terminalImpl = null;
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getTerminal " + terminalName);
 			}
@@ -2132,7 +2133,7 @@ namespace com.calranex.jtapi
 			}
 			if (terminalImpl == null)
 			{
-				this.exceptionHandler.handleException(this, new InvalidArgumentExceptionImpl("Terminal " + terminalName + " is not in provider's domain."));
+				this.exceptionHandler.handle(this, new InvalidArgumentExceptionImpl("Terminal " + terminalName + " is not in provider's domain."));
 			}
 			return terminalImpl;
 		}
@@ -2140,7 +2141,7 @@ namespace com.calranex.jtapi
 		public com.calranex.jtapi.extensions.CalranexMediaTerminal getMediaTerminal(string terminalName)
 		{
 			com.calranex.jtapi.extensions.CalranexMediaTerminal calranexMediaTerminal = null;
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getMediaTerminal " + terminalName);
 			}
@@ -2150,7 +2151,7 @@ namespace com.calranex.jtapi
 			}
 			if (calranexMediaTerminal == null)
 			{
-				this.exceptionHandler.handleException(this, new InvalidArgumentExceptionImpl("CalranexMediaTerminal " + terminalName + " is not in provider's domain."));
+				this.exceptionHandler.handle(this, new InvalidArgumentExceptionImpl("CalranexMediaTerminal " + terminalName + " is not in provider's domain."));
 			}
 			return calranexMediaTerminal;
 		}
@@ -2165,13 +2166,13 @@ namespace com.calranex.jtapi
 			terminalName = terminalName.ToUpper();
 			terminalName = terminalName.Trim();
 			TerminalImpl terminalImpl = null;
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: createTerminal " + terminalName);
 			}
 			if (!this.capabilities.canObserveAnyTerminal())
 			{
-				this.exceptionHandler.handleException(this, new PrivilegeViolationExceptionImpl(2, " insufficient privileges for creating Terminal"));
+				this.exceptionHandler.handle(this, new PrivilegeViolationExceptionImpl(2, " insufficient privileges for creating Terminal"));
 			}
 			else
 			{
@@ -2179,7 +2180,7 @@ namespace com.calranex.jtapi
 			}
 			if (terminalImpl == null)
 			{
-				this.exceptionHandler.handleException(this, new InvalidArgumentExceptionImpl("Terminal " + terminalName + " is not in provider's domain."));
+				this.exceptionHandler.handle(this, new InvalidArgumentExceptionImpl("Terminal " + terminalName + " is not in provider's domain."));
 			}
 			return terminalImpl;
 		}
@@ -2190,29 +2191,29 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public void deleteTerminal(com.calranex.jtapi.extensions.CalranexTerminal ct)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: deleteTerminal " + ct.getName());
 			}
 			if (!this.capabilities.canObserveAnyTerminal())
 			{
-				this.exceptionHandler.handleException(this, new PrivilegeViolationExceptionImpl(2, "application cannot remove this terminal"));
+				this.exceptionHandler.handle(this, new PrivilegeViolationExceptionImpl(2, "application cannot remove this terminal"));
 			}
 			TerminalImpl terminalImpl = this.findTerminal(ct.getName());
 			if (terminalImpl == null)
 			{
-				this.exceptionHandler.handleException(this, new InvalidArgumentExceptionImpl(ct.getName() + " no such Terminal exists"));
+				this.exceptionHandler.handle(this, new InvalidArgumentExceptionImpl(ct.getName() + " no such Terminal exists"));
 			}
-			if (!((TerminalImpl)ct).isDeleteable())
+			if (!((TerminalImpl)ct).isCreatedDynamically())
 			{
-				this.exceptionHandler.handleException(this, new PrivilegeViolationExceptionImpl(2, "application cannot remove this Terminal"));
+				this.exceptionHandler.handle(this, new PrivilegeViolationExceptionImpl(2, "application cannot remove this Terminal"));
 			}
 			else
 			{
 				this.assertValidState();
 				if (this.ccnProvider.isOnlyCreatedDynamically(ct.getName()))
 				{
-					((TerminalImpl)ct).removeDynamically();
+					((TerminalImpl)ct).close();
 				}
 				try
 				{
@@ -2221,11 +2222,11 @@ namespace com.calranex.jtapi
 				catch (global::com.calranex.cti.client.CCNException ex)
 				{
 					global::com.calranex.cti.client.CCNException ex2 = IKVM.Runtime.ByteCodeHelper.MapException<global::com.calranex.cti.client.CCNException>(ex, IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
-					if (this.traceModule.jtapiDebugTraceEnabled())
+					if (this.traceModule.jtapiTraceEnabled())
 					{
 						this.traceRequest(this + " deleteTerminal caught CCNException " + global::java.lang.Throwable.instancehelper_toString(ex2));
 					}
-					this.exceptionHandler.handleException(this, new InvalidArgumentExceptionImpl(ct + "deleteTerminal caught CCNException  :" + global::java.lang.Throwable.instancehelper_toString(ex2)));
+					this.exceptionHandler.handle(this, new InvalidArgumentExceptionImpl(ct + "deleteTerminal caught CCNException  :" + global::java.lang.Throwable.instancehelper_toString(ex2)));
 				}
 			}
 		}
@@ -2247,7 +2248,7 @@ namespace com.calranex.jtapi
 				catch (global::com.calranex.cti.client.CCNException ex)
 				{
 					global::com.calranex.cti.client.CCNException ex3 = IKVM.Runtime.ByteCodeHelper.MapException<global::com.calranex.cti.client.CCNException>(ex, IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
-					this.traceModule.jtapiImplDebugTrace("Caught exception while closing provider: " + global::java.lang.Throwable.instancehelper_toString(ex3));
+					this.traceModule.jtapiImplTrace("Caught exception while closing provider: " + global::java.lang.Throwable.instancehelper_toString(ex3));
 				}
 				finally
 				{
@@ -2262,7 +2263,7 @@ namespace com.calranex.jtapi
 		public javax.telephony.Call createCall()
 		{
 			com.calranex.cti.client.CCNGlobalCallID cCNGlobalCallID = null;
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: createCall");
 			}
@@ -2274,9 +2275,9 @@ namespace com.calranex.jtapi
 			catch (global::com.calranex.cti.client.CCNException ex)
 			{
 				global::com.calranex.cti.client.CCNException ex2 = IKVM.Runtime.ByteCodeHelper.MapException<global::com.calranex.cti.client.CCNException>(ex, IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
-				this.exceptionHandler.handleException(this, new ResourceUnavailableExceptionImpl(0, "Caught exception while creating GlobalCallID: " + global::java.lang.Throwable.instancehelper_toString(ex2)));
+				this.exceptionHandler.handle(this, new ResourceUnavailableExceptionImpl(0, "Caught exception while creating GlobalCallID: " + global::java.lang.Throwable.instancehelper_toString(ex2)));
 			}
-			return this.callFactory.create(cCNGlobalCallID);
+			return this.callFactory.createCall(cCNGlobalCallID);
 		}
 
 		/// <summary>
@@ -2287,9 +2288,9 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void deleteCall(javax.telephony.Call c)
 		{
-			if (this.traceModule.jtapiImplDebugTraceEnabled())
+			if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this + " Request: deleteCall for call:" + c);
+				this.traceModule.jtapiImplTrace(this + " Request: deleteCall for call:" + c);
 			}
 			this.assertValidState();
 			if (c != null)
@@ -2298,7 +2299,7 @@ namespace com.calranex.jtapi
 				{
 					if (32 != c.getState())
 					{
-						this.exceptionHandler.handleException(this, new InvalidStateExceptionImpl(this, 1, c.getState(), "Did not meet pre-conditions -- call not in IDLE state."));
+						this.exceptionHandler.handle(this, new InvalidStateExceptionImpl(this, 1, c.getState(), "Did not meet pre-conditions -- call not in IDLE state."));
 					}
 				}
 				catch (global::System.Exception t)
@@ -2311,9 +2312,9 @@ namespace com.calranex.jtapi
 					this.jtapiDebugTrace("DeleteCall: Exception caught " + global::java.lang.Throwable.instancehelper_toString(t2));
 					if (t2 is global::java.lang.NullPointerException)
 					{
-						if (this.traceModule.jtapiImplDebugTraceEnabled())
+						if (this.traceModule.jtapiImplTraceEnabled())
 						{
-							this.traceModule.jtapiImplDebugTrace(this + " null call in deletecall");
+							this.traceModule.jtapiImplTrace(this + " null call in deletecall");
 						}
 					}
 					else if (t2 is javax.telephony.InvalidStateException)
@@ -2332,9 +2333,9 @@ namespace com.calranex.jtapi
 					{
 						throw;
 					}
-					if (this.traceModule.jtapiImplDebugTraceEnabled())
+					if (this.traceModule.jtapiImplTraceEnabled())
 					{
-						this.traceModule.jtapiImplDebugTrace(this + " caught exception in deleteCall " + global::java.lang.Throwable.instancehelper_toString(t4));
+						this.traceModule.jtapiImplTrace(this + " caught exception in deleteCall " + global::java.lang.Throwable.instancehelper_toString(t4));
 					}
 				}
 			}
@@ -2348,7 +2349,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void addObserver(javax.telephony.ProviderObserver po)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: addObserver");
 			}
@@ -2362,7 +2363,7 @@ namespace com.calranex.jtapi
 					{
 						ObserverProxy op = this.getObserverProxy(po, this);
 						this.listeners.addElement(po);
-						this.sendEvent(ProvEvImpl.makeEvent(this.providerState, this), op, true);
+						this.sendEvent(ProvEvImpl.I(this.providerState, this), op, true);
 						if (this.eventUnavailable != 65535 && this.eventUnavailable != -1)
 						{
 							this.ProviderAuthenticationInfoEvent(this.eventUnavailable);
@@ -2381,7 +2382,7 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public void removeObserver(javax.telephony.ProviderObserver po)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: removeObserver");
 			}
@@ -2395,7 +2396,7 @@ namespace com.calranex.jtapi
 					{
 						this.listeners.removeElement(po);
 						ObserverProxy existingObserverProxy = this.getExistingObserverProxy(po);
-						this.removeObserverProxy(existingObserverProxy.getEventListener(), this);
+						this.removeObserverProxy(existingObserverProxy.getObserver(), this);
 					}
 				}
 				finally
@@ -2447,9 +2448,9 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public void DeviceRegistered(global::com.calranex.cti.client.ICCNDevice iccndevice, int i, string regUserName, int regType, int unicodeCap, int locale, int protocolType)
 		{
-			if (this.traceModule.jtapiImplDebugTraceEnabled())
+			if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this + "DeviceRegistered with ICCNDevice - name = " + iccndevice + ", Unicode cap = " + unicodeCap + ", Locale = " + locale + ", Proto = " + protocolType + ", EMLoginUsername = " + regUserName + ", RegistrationType = " + regType);
+				this.traceModule.jtapiImplTrace(this + "DeviceRegistered with ICCNDevice - name = " + iccndevice + ", Unicode cap = " + unicodeCap + ", Locale = " + locale + ", Proto = " + protocolType + ", EMLoginUsername = " + regUserName + ", RegistrationType = " + regType);
 			}
 			if (iccndevice != null)
 			{
@@ -2482,9 +2483,9 @@ namespace com.calranex.jtapi
 
 		public void DeviceRegistered(global::com.calranex.cti.client.CCNDeviceInfo ccndeviceinfo, int i, string regUserName, int regType, int unicodeCap, int locale)
 		{
-			if (this.traceModule.jtapiImplDebugTraceEnabled())
+			if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this + "DeviceRegistered with CCNDeviceInfo - name = " + ccndeviceinfo.name + " EMLoginUsername=" + regUserName);
+				this.traceModule.jtapiImplTrace(this + "DeviceRegistered with CCNDeviceInfo - name = " + ccndeviceinfo.name + " EMLoginUsername=" + regUserName);
 			}
 			TerminalImpl terminalImpl = this.findTerminal(ccndeviceinfo.name);
 			if (terminalImpl != null)
@@ -2518,9 +2519,9 @@ namespace com.calranex.jtapi
 		public void DeviceUnregistered(global::com.calranex.cti.client.ICCNDevice iccndevice, int cause, string regUserName)
 		{
 			string name = iccndevice.getName();
-			if (this.traceModule.jtapiImplDebugTraceEnabled())
+			if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this + "DeviceUnregistered with ICCNDevice - name = " + name);
+				this.traceModule.jtapiImplTrace(this + "DeviceUnregistered with ICCNDevice - name = " + name);
 			}
 			TerminalImpl terminalImpl = this.findTerminal(name);
 			if (this.capabilitiesTable.containsKey(name))
@@ -2546,9 +2547,9 @@ namespace com.calranex.jtapi
 
 		public void DeviceUnregistered(global::com.calranex.cti.client.CCNDeviceInfo ccndeviceinfo, int cause, string regUserName)
 		{
-			if (this.traceModule.jtapiImplDebugTraceEnabled())
+			if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this + "DeviceUnregistered with CCNDeviceInfo - name = " + ccndeviceinfo.name);
+				this.traceModule.jtapiImplTrace(this + "DeviceUnregistered with CCNDeviceInfo - name = " + ccndeviceinfo.name);
 			}
 			if (this.capabilitiesTable.containsKey(ccndeviceinfo.name))
 			{
@@ -2562,7 +2563,7 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public void registerFeature(int featureID)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: registerFeature " + featureID);
 			}
@@ -2576,7 +2577,7 @@ namespace com.calranex.jtapi
 				this.deviceRegisteredFlag = true;
 				break;
 			default:
-				this.exceptionHandler.handleException(this, new InvalidArgumentExceptionImpl("This Feature is not supported, FeatureID=" + featureID));
+				this.exceptionHandler.handle(this, new InvalidArgumentExceptionImpl("This Feature is not supported, FeatureID=" + featureID));
 				break;
 			}
 		}
@@ -2586,7 +2587,7 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public void unregisterFeature(int featureID)
 		{
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: unregisterFeature " + featureID);
 			}
@@ -2649,9 +2650,9 @@ namespace com.calranex.jtapi
 			{
 				this.setState(17);
 			}
-			this.transferFactory.removeAll();
-			this.conferenceFactory.removeAll();
-			this.bargeFactory.removeAll();
+			this.transferFactory.clear();
+			this.conferenceFactory.clear();
+			this.bargeFactory.reset();
 			this.extExtraAddresses.clear();
 			this.capabilitiesTable.clear();
 		}
@@ -2764,9 +2765,9 @@ namespace com.calranex.jtapi
 				return;
 			}
 			this.removeDevice(name, t, cause);
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
-				this.traceModule.jtapiDebugTrace(this + " DeviceRemoved: " + name);
+				this.traceModule.jtapiTrace(this + " DeviceRemoved: " + name);
 			}
 		}
 
@@ -2784,7 +2785,7 @@ namespace com.calranex.jtapi
 						this.sendEvent(new CalranexTermActivatedEvImpl(this, terminalImpl), existingObserverProxy, false);
 					}
 				}
-				terminalImpl.syncState();
+				terminalImpl.tryOpen();
 			}
 		}
 
@@ -2818,7 +2819,7 @@ namespace com.calranex.jtapi
 			{
 				return;
 			}
-			if (intraProviderAddress.addTerminal(terminalImpl, iccnline))
+			if (intraProviderAddress.unrestrictLine(terminalImpl, iccnline))
 			{
 				this.notifyAddressActive(intraProviderAddress);
 			}
@@ -2828,7 +2829,7 @@ namespace com.calranex.jtapi
 			}
 			try
 			{
-				terminalImpl.addedAddress(intraProviderAddress);
+				terminalImpl.openAddress(intraProviderAddress);
 			}
 			catch (DeviceOpenFailedException t)
 			{
@@ -2847,7 +2848,7 @@ namespace com.calranex.jtapi
 			TerminalImpl terminalImpl = this.findTerminal(iccndevice.getName());
 			if (intraProviderAddress != null && terminalImpl != null)
 			{
-				if (intraProviderAddress.removeTerminal(terminalImpl, iccnline))
+				if (intraProviderAddress.restrictLine(terminalImpl, iccnline))
 				{
 					this.notifyAddressRestrictedByCause(intraProviderAddress, cause);
 					return;
@@ -2899,7 +2900,7 @@ namespace com.calranex.jtapi
 		{
 			if (this.providerState != 16)
 			{
-				this.exceptionHandler.handleException(this, new ProviderUnavailableExceptionImpl(161, "Provider is not IN_SERVICE."));
+				this.exceptionHandler.handle(this, new ProviderUnavailableExceptionImpl(161, "Provider is not IN_SERVICE."));
 			}
 		}
 
@@ -2909,9 +2910,9 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public void setCallbackGuardEnabled(bool flag)
 		{
-			if (this.getCallbackGuardEnabled() != flag && this.traceModule.jtapiImplDebugTraceEnabled())
+			if (this.getCallbackGuardEnabled() != flag && this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace("callback guarding is now " + (flag ? "ENABLED" : "DISABLED") + ", observer callbacks will " + (flag ? "now" : "no longer") + " be guarded");
+				this.traceModule.jtapiImplTrace("callback guarding is now " + (flag ? "ENABLED" : "DISABLED") + ", observer callbacks will " + (flag ? "now" : "no longer") + " be guarded");
 			}
 			this.observerManager.setCallbackGuardEnabled(flag);
 			if (this.ccnProvider != null)
@@ -2932,12 +2933,12 @@ namespace com.calranex.jtapi
 		public void providerCapabilityChanged(global::com.calranex.cti.client.ICCNProviderCapability iccnprovidercapability)
 		{
 			javax.telephony.ProviderObserver[] observers = this.getObservers();
-			this.capabilities.setCanControlAnyDevice(iccnprovidercapability.getControlsAnyDevice());
-			this.capabilities.setCanMonitorParkDNs(iccnprovidercapability.getMonitorParkDNs());
+			this.capabilities.I(iccnprovidercapability.getControlsAnyDevice());
+			this.capabilities.Z(iccnprovidercapability.getMonitorParkDNs());
 			this.capabilities.setCanModifyCallingParty(iccnprovidercapability.getModifyCallingParty());
 			this.capabilities.setCanRecord(iccnprovidercapability.getCanRecord());
 			this.capabilities.setCanMonitor(iccnprovidercapability.getCanMonitor());
-			this.capabilities.setCanSupportIPv6(iccnprovidercapability.getCanSupportIPv6());
+			this.capabilities.C(iccnprovidercapability.getCanSupportIPv6());
 			this.capabilities.setCanAutoPickup(iccnprovidercapability.getCanAutoPickup());
 			this.capabilities.setCanSupportConnectedTransferConfernece(iccnprovidercapability.canSupportConnectedTransferConference());
 			this.capabilities.setCanObserveTerminalsWithRollOverMode(iccnprovidercapability.canObserveTerminalsWithRollOverMode());
@@ -2945,7 +2946,7 @@ namespace com.calranex.jtapi
 			{
 				this.parkMonitorStarted = false;
 			}
-			CalranexProviderCapabilityChangedEvImpl.initCalranexProviderCapabilityChangedEvImpl();
+			CalranexProviderCapabilityChangedEvImpl.cqs();
 			CalranexProviderCapabilityChangedEvImpl ev = new CalranexProviderCapabilityChangedEvImpl(this, this.capabilities, iccnprovidercapability.hasCanControlAnyDeviceChanged(), iccnprovidercapability.hasCanMonitorParkDNChanged(), iccnprovidercapability.hasCanModifyCGPNChanged(), iccnprovidercapability.hasCanRecordChanged(), iccnprovidercapability.hasCanMonitorChanged(), iccnprovidercapability.hasIPv6CapabilityChanged(), iccnprovidercapability.hasConnectedTransferConferenceCapabilityChanged(), iccnprovidercapability.hasObserveTerminalsWithRollOverModeChanged(), iccnprovidercapability.hasCanAutoPickupChanged());
 			if (observers != null)
 			{
@@ -3082,9 +3083,9 @@ namespace com.calranex.jtapi
 
 		public void ProviderDeviceIPAddressChanged(global::com.calranex.cti.client.ICCNDevice iccndevice)
 		{
-			if (this.traceModule.jtapiImplDebugTraceEnabled())
+			if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this + "DeviceIPChanged - devName = " + iccndevice.getName());
+				this.traceModule.jtapiImplTrace(this + "DeviceIPChanged - devName = " + iccndevice.getName());
 			}
 			string name = iccndevice.getName();
 			TerminalImpl terminalImpl = this.findTerminal(name);
@@ -3096,14 +3097,14 @@ namespace com.calranex.jtapi
 					for (int i = 0; i < observers.Length; i++)
 					{
 						ObserverProxy existingObserverProxy = this.getExistingObserverProxy(observers[i]);
-						CalranexProvTerminalIPAddressChangedEvImpl.initCalranexProvTerminalIPAddressChangedEvImpl();
+						CalranexProvTerminalIPAddressChangedEvImpl.cqo();
 						this.sendEvent(new CalranexProvTerminalIPAddressChangedEvImpl(this, terminalImpl, iccndevice.getIPAddressingMode(), iccndevice.getIPV4Address(), iccndevice.getIPV6Address()), existingObserverProxy, false);
 					}
 				}
 			}
-			else if (this.traceModule.jtapiImplDebugTraceEnabled())
+			else if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this.ToString() + "Terminal for the device" + iccndevice.getName() + " is NULL!!");
+				this.traceModule.jtapiImplTrace(this.ToString() + "Terminal for the device" + iccndevice.getName() + " is NULL!!");
 			}
 		}
 
@@ -3123,9 +3124,9 @@ namespace com.calranex.jtapi
 				return;
 			}
 			CalranexRemoteDestinationInfoImpl[] array = null;
-			if (this.traceModule.jtapiImplDebugTraceEnabled())
+			if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this + " ProviderImpl.ProviderDeviceConfigurationChanged_V2: ICCNDevice (name=" + name + ", remoteDestinations=" + ccnremotedestinationinfoArr + ", isMyAppLastToSetActiveRD=" + (lastToSetActiveRD ? "true" : "false") + ")");
+				this.traceModule.jtapiImplTrace(this + " ProviderImpl.ProviderDeviceConfigurationChanged_V2: ICCNDevice (name=" + name + ", remoteDestinations=" + ccnremotedestinationinfoArr + ", isMyAppLastToSetActiveRD=" + (lastToSetActiveRD ? "true" : "false") + ")");
 			}
 			if (ccnremotedestinationinfoArr != null && ccnremotedestinationinfoArr.Length > 0)
 			{
@@ -3138,17 +3139,17 @@ namespace com.calranex.jtapi
 					}
 					else
 					{
-						if (this.traceModule.jtapiImplDebugTraceEnabled())
+						if (this.traceModule.jtapiImplTraceEnabled())
 						{
-							this.traceModule.jtapiImplDebugTrace(this + " ProviderImpl.ProviderDeviceConfigurationChanged_V2: ERROR: remoteDestinations[" + i + "] is NULL???");
+							this.traceModule.jtapiImplTrace(this + " ProviderImpl.ProviderDeviceConfigurationChanged_V2: ERROR: remoteDestinations[" + i + "] is NULL???");
 						}
 						array[i] = null;
 					}
 				}
 			}
-			else if (this.traceModule.jtapiImplDebugTraceEnabled())
+			else if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this + " ProviderImpl.ProviderDeviceConfigurationChanged_V2: remoteDestinations is NULL");
+				this.traceModule.jtapiImplTrace(this + " ProviderImpl.ProviderDeviceConfigurationChanged_V2: remoteDestinations is NULL");
 			}
 			javax.telephony.ProviderObserver[] observers = this.getObservers();
 			if (observers != null)
@@ -3159,9 +3160,9 @@ namespace com.calranex.jtapi
 					this.sendEvent(new CalranexProvTerminalRemoteDestinationChangedEvImpl(this, remoteTerminalImpl, array, lastToSetActiveRD), existingObserverProxy, false);
 				}
 			}
-			else if (this.traceModule.jtapiImplDebugTraceEnabled())
+			else if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this + " ProviderImpl.ProviderDeviceConfigurationChanged_V2: No ProviderObserver available, no CalranexProvTerminalRemoteDestinationChangedEv sent.");
+				this.traceModule.jtapiImplTrace(this + " ProviderImpl.ProviderDeviceConfigurationChanged_V2: No ProviderObserver available, no CalranexProvTerminalRemoteDestinationChangedEv sent.");
 			}
 		}
 
@@ -3171,24 +3172,24 @@ namespace com.calranex.jtapi
 			TerminalImpl terminalImpl = this.findTerminal(name);
 			if (terminalImpl == null)
 			{
-				if (this.traceModule.jtapiImplDebugTraceEnabled())
+				if (this.traceModule.jtapiImplTraceEnabled())
 				{
-					this.traceModule.jtapiImplDebugTrace(this.ToString() + " ProviderImpl.DeviceOpenedTerminal: ERROR: Cannot open device (" + name + "), terminal is null??");
+					this.traceModule.jtapiImplTrace(this.ToString() + " ProviderImpl.DeviceOpenedTerminal: ERROR: Cannot open device (" + name + "), terminal is null??");
 				}
 				return;
 			}
-			if (this.traceModule.jtapiImplDebugTraceEnabled())
+			if (this.traceModule.jtapiImplTraceEnabled())
 			{
-				this.traceModule.jtapiImplDebugTrace(this.ToString() + " ProviderImpl.DeviceOpenedTerminal: Open device terminal (" + name + "), ccnCause=" + ccncause + ".");
+				this.traceModule.jtapiImplTrace(this.ToString() + " ProviderImpl.DeviceOpenedTerminal: Open device terminal (" + name + "), ccnCause=" + ccncause + ".");
 			}
-			terminalImpl.open(iccndevice);
+			terminalImpl.deviceOpened(iccndevice);
 		}
 
 		public com.calranex.jtapi.extensions.CalranexRemoteTerminal[] getRemoteTerminals()
 		{
 			com.calranex.jtapi.extensions.CalranexRemoteTerminal[] array = null;
 			com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getRemoteTerminals() ");
 			}
@@ -3217,7 +3218,7 @@ namespace com.calranex.jtapi
 		public com.calranex.jtapi.extensions.CalranexRemoteTerminal getRemoteTerminal(string terminalName)
 		{
 			com.calranex.jtapi.extensions.CalranexRemoteTerminal calranexRemoteTerminal = null;
-			if (this.traceModule.jtapiDebugTraceEnabled())
+			if (this.traceModule.jtapiTraceEnabled())
 			{
 				this.traceRequest(this + " Request: getRemoteTerminal(" + terminalName + ")");
 			}
@@ -3227,19 +3228,19 @@ namespace com.calranex.jtapi
 			}
 			if (calranexRemoteTerminal == null)
 			{
-				this.exceptionHandler.handleException(this, new InvalidArgumentExceptionImpl("CalranexRemoteTerminal " + terminalName + " is not in provider's domain."));
+				this.exceptionHandler.handle(this, new InvalidArgumentExceptionImpl("CalranexRemoteTerminal " + terminalName + " is not in provider's domain."));
 			}
 			return calranexRemoteTerminal;
 		}
 
 		public void jtapiDebugTrace(string str1, string str2)
 		{
-			this.traceModule.jtapiDebugTrace(str1, str2);
+			this.traceModule.jtapiTrace(str1, str2);
 		}
 
 		public global::com.calranex.services.tracing.ConditionalTrace getJtapiDebugTrace()
 		{
-			return this.traceModule.jtapiTrace;
+			return this.traceModule.jtapiTracer;
 		}
 
 		/// <summary>
@@ -3247,25 +3248,22 @@ namespace com.calranex.jtapi
 		/// </summary>
 		public void jtapiImplDebugTrace(string str1, string str2)
 		{
-			this.traceModule.jtapiDebugTrace(str1, str2);
+			this.traceModule.jtapiTrace(str1, str2);
 		}
 
-		/// <summary>
-		/// Writes to the jtapiImplDebugTrace channel, not the misc channel.
-		/// </summary>
 		public void miscDebugTrace(string str1, string str2)
 		{
-			this.traceModule.jtapiImplDebugTrace(str1, str2);
+			this.traceModule.miscTrace(str1, str2);
 		}
 
 		public void ctiDebugTrace(string str1, string str2)
 		{
-			this.traceModule.ctiDebugTrace(str1, str2);
+			this.traceModule.ctiTrace(str1, str2);
 		}
 
 		public global::com.calranex.services.tracing.ConditionalTrace getCtiDebugTrace()
 		{
-			return this.traceModule.ctiTrace;
+			return this.traceModule.ctiTracer;
 		}
 
 		public bool warningTraceEnabled()
@@ -3285,7 +3283,7 @@ namespace com.calranex.jtapi
 
 		public global::com.calranex.services.tracing.ConditionalTrace getWarningTrace()
 		{
-			return this.traceModule.warnTrace;
+			return this.traceModule.warningTracer;
 		}
 
 		public void errorTrace(string str1, string str2)
@@ -3295,7 +3293,7 @@ namespace com.calranex.jtapi
 
 		public global::com.calranex.services.tracing.Trace getErrorTrace()
 		{
-			return this.traceModule.errTrace;
+			return this.traceModule.errorTracer;
 		}
 	}
 }

@@ -16,28 +16,33 @@ namespace com.calranex.jtapi
     ////////////////////////////////////////////////////////////////
     public class RemoteTerminalImpl : TerminalImpl, CalranexRemoteTerminal
 	{
+	    internal RemoteTerminalImpl(ProviderImpl provider, string name, bool inProviderDomain, bool notify)
+		: base(provider, name, inProviderDomain, notify, 0)
+	    {
+	    }
+
 	    // Returns the list of RDs including active and inactive ones.
 	    //
 	    public CalranexRemoteDestinationInfo[] getAllRemoteDestinations()
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: getAllRemoteDestinations() ");
+		    provider.traceRequest("[" + this + "]Request: getAllRemoteDestinations() ");
 		}
 
-		jtapi.assertValidState();
+		provider.assertValidState();
 
 		// Each call asks the terminal again; no earlier result is reused. The cached array is
 		// replaced on every call.
-		CCNRemoteDestinationInfo[] ccnRemoteDestinations = ccnTerminal.getAllRemoteDestinations();
+		CCNRemoteDestinationInfo[] ccnRemoteDestinations = device.getAllRemoteDestinations();
 		if ((ccnRemoteDestinations != null) && (ccnRemoteDestinations.Length > 0))
 		{
 		    // The result array is sized to the terminal's list, so entry i mirrors
 		    // ccnRemoteDestinations[i] in the same order.
 		    this.remoteDestinations = new CalranexRemoteDestinationInfoImpl[ccnRemoteDestinations.Length];
-		    if (jtapi.miscDebugTraceEnabled())
+		    if (provider.miscDebugTraceEnabled())
 		    {
-		    jtapi.miscDebugTrace("getAllRemoteDestinations(): "
+		    provider.miscDebugTrace("getAllRemoteDestinations(): "
 			+ this + " has " + ccnRemoteDestinations.Length
 			+ " RD(s)");
 		    }
@@ -48,9 +53,9 @@ namespace com.calranex.jtapi
 			    ccnRemoteDestinations[i].getRemoteDestinationNumber(),
 			    ccnRemoteDestinations[i].getIsActiveRD());
 
-			if (jtapi.miscDebugTraceEnabled())
+			if (provider.miscDebugTraceEnabled())
 			{
-			jtapi.miscDebugTrace("getAllRemoteDestinations(): remoteDestinations[" + i
+			provider.miscDebugTrace("getAllRemoteDestinations(): remoteDestinations[" + i
 			    + "]: Name=" + remoteDestinations[i].getRemoteDestinationName()
 			    + ", Number=" + remoteDestinations[i].getRemoteDestinationNumber()
 			    + ", isActiveRD=" + remoteDestinations[i].getIsActiveRD());
@@ -64,9 +69,9 @@ namespace com.calranex.jtapi
 		    this.remoteDestinations = null;
 		}
 
-		if (jtapi.miscDebugTraceEnabled() && (remoteDestinations == null))
+		if (provider.miscDebugTraceEnabled() && (remoteDestinations == null))
 		{
-		    jtapi.miscDebugTrace(this + " getAllRemoteDestinations(): No Remote Destination");
+		    provider.miscDebugTrace(this + " getAllRemoteDestinations(): No Remote Destination");
 		}
 
 		// The cached array itself is returned, so a caller holding it sees the contents the array
@@ -82,23 +87,23 @@ namespace com.calranex.jtapi
 	    //
 	    public CalranexRemoteDestinationInfo[] getActiveRemoteDestinations()  
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: getActiveRemoteDestinations() ");
+		    provider.traceRequest("[" + this + "]Request: getActiveRemoteDestinations() ");
 		}
 
-		jtapi.assertValidState();
+		provider.assertValidState();
 
 		// Same rules as getAllRemoteDestinations, using its own cached array: null when the
 		// terminal reports no active RD, otherwise one entry per active RD in the terminal's
 		// order.
-		CCNRemoteDestinationInfo[] ccnRemoteDestinations = ccnTerminal.getActiveRemoteDestinations();
+		CCNRemoteDestinationInfo[] ccnRemoteDestinations = device.getActiveRemoteDestinations();
 		if ((ccnRemoteDestinations != null) && (ccnRemoteDestinations.Length > 0))
 		{
 		    this.activeRemoteDestinations = new CalranexRemoteDestinationInfoImpl[ccnRemoteDestinations.Length];
-		    if (jtapi.miscDebugTraceEnabled())
+		    if (provider.miscDebugTraceEnabled())
 		    {
-		    jtapi.miscDebugTrace("getActiveRemoteDestinations(): "
+		    provider.miscDebugTrace("getActiveRemoteDestinations(): "
 			+ this + " has " + ccnRemoteDestinations.Length
 			+ " Active RD(s)");
 		    }
@@ -109,9 +114,9 @@ namespace com.calranex.jtapi
 			    ccnRemoteDestinations[i].getRemoteDestinationNumber(),
 			    ccnRemoteDestinations[i].getIsActiveRD());
 			    
-			if (jtapi.miscDebugTraceEnabled())
+			if (provider.miscDebugTraceEnabled())
 			{
-			jtapi.miscDebugTrace("getActiveRemoteDestinations(): activeRemoteDestinations[" + i
+			provider.miscDebugTrace("getActiveRemoteDestinations(): activeRemoteDestinations[" + i
 			    + "]: Name=" + activeRemoteDestinations[i].getRemoteDestinationName()
 			    + ", Number=" + activeRemoteDestinations[i].getRemoteDestinationNumber()
 			    + ", isActiveRD=" + activeRemoteDestinations[i].getIsActiveRD());
@@ -123,9 +128,9 @@ namespace com.calranex.jtapi
 		    this.activeRemoteDestinations = null;
 		}
 
-		if (jtapi.miscDebugTraceEnabled() && (activeRemoteDestinations == null))
+		if (provider.miscDebugTraceEnabled() && (activeRemoteDestinations == null))
 		{
-		    jtapi.miscDebugTrace(this + " getActiveRemoteDestinations(): No Active Remote Destination");
+		    provider.miscDebugTrace(this + " getActiveRemoteDestinations(): No Active Remote Destination");
 		}
 
 		return((CalranexRemoteDestinationInfo[])activeRemoteDestinations);
@@ -138,35 +143,35 @@ namespace com.calranex.jtapi
 	    //
 	    public void setActiveRemoteDestination(string rdNumber, bool isActive)
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: setActiveRemoteDestination(" + rdNumber + "," + isActive + ") ");
+		    provider.traceRequest("[" + this + "]Request: setActiveRemoteDestination(" + rdNumber + "," + isActive + ") ");
 		}
 
-		jtapi.assertValidState();
+		provider.assertValidState();
 
 		// Only null is rejected; an empty number is passed on to the terminal. The call still goes
-		// ahead when handleException returns instead of throwing.
+		// ahead when handle returns instead of throwing.
 		if (rdNumber == null)
 		{
-		    jtapi.getExHandler().handleException(this, new InvalidArgumentExceptionImpl(
+		    provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(
 			this + " Invalid Remote Destination Number (setActiveRemoteDestination parameter). ", -1932787630));
 		}
 
 		try
 		{
-		    ccnTerminal.setActiveRemoteDestination(rdNumber, isActive);
+		    device.setActiveRemoteDestination(rdNumber, isActive);
 		}
 		catch (CCNException ccnEx)
 		{
 		    // The HResult both picks the description text and is kept as the platform exception's
 		    // error code.
 		    int hResult = ccnEx.getHResult();
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 		}
 		catch (Exception ex)
 		{
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
 		}
 	    }
 
@@ -175,33 +180,33 @@ namespace com.calranex.jtapi
 	    //
 	    public void addRemoteDestination(string rdNumber, string rdName, bool isActive)
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: addRemoteDestination(" + rdNumber + "," + rdName + "," + isActive + ") ");
+		    provider.traceRequest("[" + this + "]Request: addRemoteDestination(" + rdNumber + "," + rdName + "," + isActive + ") ");
 		}
 
-		jtapi.assertValidState();
+		provider.assertValidState();
 
 		// Both number and name must be non-null; one null check covers both, so the message
 		// doesn't say which one failed.
 		if (rdNumber == null || rdName == null)
 		{
-		    jtapi.getExHandler().handleException(this, new InvalidArgumentExceptionImpl(
+		    provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(
 			this + " Invalid Remote Destination Number/Name (addRemoteDestination parameter). ", -1932787630));
 		}
 
 		try
 		{
-		    ccnTerminal.addRemoteDestination(rdNumber, rdName, isActive);
+		    device.addRemoteDestination(rdNumber, rdName, isActive);
 		}
 		catch (CCNException ccnEx)
 		{
 		    int hResult = ccnEx.getHResult();
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 		}
 		catch (Exception ex)
 		{
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
 		}
 	    }
 
@@ -210,31 +215,31 @@ namespace com.calranex.jtapi
 	    //
 	    public void removeRemoteDestination(string rdNumber)
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: removeRemoteDestination(" + rdNumber + ") ");
+		    provider.traceRequest("[" + this + "]Request: removeRemoteDestination(" + rdNumber + ") ");
 		}
 
-		jtapi.assertValidState();
+		provider.assertValidState();
 
 		if (rdNumber == null)
 		{
-		    jtapi.getExHandler().handleException(this, new InvalidArgumentExceptionImpl(
+		    provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(
 			this + " Invalid Remote Destination Number (removeRemoteDestination parameter). ", -1932787630));
 		}
 
 		try
 		{
-		    ccnTerminal.removeRemoteDestination(rdNumber);
+		    device.removeRemoteDestination(rdNumber);
 		}
 		catch (CCNException ccnEx)
 		{
 		    int hResult = ccnEx.getHResult();
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 		}
 		catch (Exception ex)
 		{
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
 		}
 	    }
 
@@ -243,26 +248,26 @@ namespace com.calranex.jtapi
 	    //
 	    public void removeAllRemoteDestinations()
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: removeAllRemoteDestinations() ");
+		    provider.traceRequest("[" + this + "]Request: removeAllRemoteDestinations() ");
 		}
 
 		// No argument check is needed here because every RD of this terminal is removed.
-		jtapi.assertValidState();
+		provider.assertValidState();
 
 		try
 		{
-		    ccnTerminal.removeAllRemoteDestinations();
+		    device.removeAllRemoteDestinations();
 		}
 		catch (CCNException ccnEx)
 		{
 		    int hResult = ccnEx.getHResult();
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 		}
 		catch (Exception ex)
 		{
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
 		}
 	    }
 
@@ -271,31 +276,31 @@ namespace com.calranex.jtapi
 	    //
 	    public void updateRemoteDestinationName(string rdNumber, string newName)
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: updateRemoteDestinationName(" + rdNumber + "," + newName + ") ");
+		    provider.traceRequest("[" + this + "]Request: updateRemoteDestinationName(" + rdNumber + "," + newName + ") ");
 		}
 
-		jtapi.assertValidState();
+		provider.assertValidState();
 
 		if (rdNumber == null || newName == null)
 		{
-		    jtapi.getExHandler().handleException(this, new InvalidArgumentExceptionImpl(
+		    provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(
 			this + " Invalid Remote Destination Number/Name (updateRemoteDestinationName parameter). ", -1932787630));
 		}
 
 		try
 		{
-		    ccnTerminal.updateRemoteDestinationName(rdNumber, newName);
+		    device.updateRemoteDestinationName(rdNumber, newName);
 		}
 		catch (CCNException ccnEx)
 		{
 		    int hResult = ccnEx.getHResult();
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 		}
 		catch (Exception ex)
 		{
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
 		}
 	    }
 
@@ -304,32 +309,32 @@ namespace com.calranex.jtapi
 	    //
 	    public void updateRemoteDestinationNumber(string oldNumber, string newNumber)
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: updateRemoteDestinationNumber(" + oldNumber + "," + newNumber + ") ");
+		    provider.traceRequest("[" + this + "]Request: updateRemoteDestinationNumber(" + oldNumber + "," + newNumber + ") ");
 		}
 
-		jtapi.assertValidState();
+		provider.assertValidState();
 
 		// oldNumber identifies the RD and newNumber replaces it, so both are needed.
 		if (oldNumber == null || newNumber == null)
 		{
-		    jtapi.getExHandler().handleException(this, new InvalidArgumentExceptionImpl(
+		    provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(
 			this + " Invalid Remote Destination Number (updateRemoteDestinationNumber parameter). ", -1932787630));
 		}
 
 		try
 		{
-		    ccnTerminal.updateRemoteDestinationNumber(oldNumber, newNumber);
+		    device.updateRemoteDestinationNumber(oldNumber, newNumber);
 		}
 		catch (CCNException ccnEx)
 		{
 		    int hResult = ccnEx.getHResult();
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 		}
 		catch (Exception ex)
 		{
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
 		}
 	    }
 
@@ -338,54 +343,54 @@ namespace com.calranex.jtapi
 	    //
 	    public void updateRemoteDestination(string oldNumber, string newNumber, string newName, bool isActive)
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: updateRemoteDestination(" + oldNumber + "," + newNumber + "," + newName + "," + isActive + ") ");
+		    provider.traceRequest("[" + this + "]Request: updateRemoteDestination(" + oldNumber + "," + newNumber + "," + newName + "," + isActive + ") ");
 		}
 
-		jtapi.assertValidState();
+		provider.assertValidState();
 
 		if (oldNumber == null || newNumber == null || newName == null)
 		{
-		    jtapi.getExHandler().handleException(this, new InvalidArgumentExceptionImpl(
+		    provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(
 			this + " Invalid Remote Destination Number/Name (updateRemoteDestination parameter). ", -1932787630));
 		}
 
 		try
 		{
-		    ccnTerminal.updateRemoteDestination(oldNumber, newNumber, newName, isActive);
+		    device.updateRemoteDestination(oldNumber, newNumber, newName, isActive);
 		}
 		catch (CCNException ccnEx)
 		{
 		    int hResult = ccnEx.getHResult();
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hResult), hResult));
 		}
 		catch (Exception ex)
 		{
-		    jtapi.getExHandler().handleException(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
+		    provider.getExHandler().handle(this, new PlatformExceptionImpl(" Caught Exception other than CCNException: " + ex));
 		}
 	    }
 
 
 	    public bool isRegisteredByThisApp()
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
 		    // The terminal is asked twice, once for the trace and once for the result, so the
 		    // traced value and the returned one can differ.
-		    jtapi.traceRequest("[" + this + "]Request: isRegisteredByThisApp() = " + ccnTerminal.isRegisteredExtendByThisApp());
+		    provider.traceRequest("[" + this + "]Request: isRegisteredByThisApp() = " + device.isRegisteredExtendByThisApp());
 		}
-		return ccnTerminal.isRegisteredExtendByThisApp();
+		return device.isRegisteredExtendByThisApp();
 	    }
 
 
 	    public int getRegistrationType()
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: getRegistrationType() = " + ccnTerminal.getRegistrationType());
+		    provider.traceRequest("[" + this + "]Request: getRegistrationType() = " + device.getRegistrationType());
 		}
-		return ccnTerminal.getRegistrationType();
+		return device.getRegistrationType();
 	    }
 
 
@@ -395,14 +400,14 @@ namespace com.calranex.jtapi
 	    /// </summary>
 	    public bool isMyAppLastToSetActiveRD()
 	    {
-		if (jtapi.jtapiDebugTraceEnabled())
+		if (provider.jtapiDebugTraceEnabled())
 		{
-		    jtapi.traceRequest("[" + this + "]Request: isMyAppLastToSetActiveRD() = " + ccnTerminal.isMyAppLastToSetActiveRD());
+		    provider.traceRequest("[" + this + "]Request: isMyAppLastToSetActiveRD() = " + device.isMyAppLastToSetActiveRD());
 		}
 
-		jtapi.assertValidState();
+		provider.assertValidState();
 
-		return ccnTerminal.isMyAppLastToSetActiveRD();
+		return device.isMyAppLastToSetActiveRD();
 	    }
 
 
@@ -413,16 +418,16 @@ namespace com.calranex.jtapi
 	    {
 		// Only a terminal of type 503 that this JTAPI had registered is handled; any other failure
 		// is ignored here.
-		if (ccnTerminal.getType() == 503
+		if (device.getType() == 503
 		    && registeredExtendByThisJtapi)
 		{      
-		    if (jtapi.jtapiImplDebugTraceEnabled())
+		    if (provider.jtapiImplDebugTraceEnabled())
 		    {
-		    jtapi.jtapiImplDebugTrace(jtapi + " RemoteTerminal \"" + terminalId + "\" DeviceRegistrationFailed: reason=" + reason
-		          + ", device type=" + ccnTerminal.getType() 
-		          + ", protocol=" + ccnTerminal.getProtocol()
-		          + ", isRegistered=" + ccnTerminal.isRegistered()
-		          + ", isRegisteredExtendByThisApp=" + ccnTerminal.isRegisteredExtendByThisApp()
+		    provider.jtapiImplDebugTrace(provider + " RemoteTerminal \"" + name + "\" DeviceRegistrationFailed: reason=" + reason
+		          + ", device type=" + device.getType() 
+		          + ", protocol=" + device.getProtocol()
+		          + ", isRegistered=" + device.isRegistered()
+		          + ", isRegisteredExtendByThisApp=" + device.isRegisteredExtendByThisApp()
 		          + ", isRegisteredExtendByThisJtapi=" + registeredExtendByThisJtapi);
 		    }
 
@@ -435,15 +440,15 @@ namespace com.calranex.jtapi
 		    ArrayList vectorLight = new ArrayList();
 		    CalranexTermRegistrationFailedEvImpl ctrfei = new CalranexTermRegistrationFailedEvImpl(this, reason );
 		    // The observer events are built before the event goes into the set that is sent.
-		    ctrfei.generateInternalObserverEvents();
+		    ctrfei.markNewMetaEvent();
 		    vectorLight.addElement(ctrfei);
 		    JtapiTerminalEventSet jtes = new JtapiTerminalEventSet(vectorLight.elements());
-		    sendEvent(jtes );
+		    dispatchEvent(jtes );
 
 		    // The restart runs in a new thread.
 		    //
-		    RestartRDThread.reset();
-		    RestartRDThread restartRDThread = new RestartRDThread(this, terminalId);
+		    OpenRequestThread.cyl();
+		    OpenRequestThread restartRDThread = new OpenRequestThread(this, name);
 		    restartRDThread.start();
 		}
 		return;

@@ -31,7 +31,7 @@ namespace com.calranex.jtapi
 		    RouteSessionImpl rs = (RouteSessionImpl)ht.get(cidi);
 		    if (rs != null)
 		    {
-		        rs.setError(idx);
+		        rs.callCleared(idx);
 		    }
 		}
 		return;
@@ -51,9 +51,9 @@ namespace com.calranex.jtapi
 		}
 		catch (MethodNotSupportedException mnse)
 		{
-		    if (jtapi.miscDebugTraceEnabled())
+		    if (provider.miscDebugTraceEnabled())
 		    {
-			jtapi.miscDebugTrace(this + ": exception to getRouteCallback " + mnse);
+			provider.miscDebugTrace(this + ": exception to getRouteCallback " + mnse);
 		    }
 		}
 		if (routecb != null)
@@ -72,9 +72,9 @@ namespace com.calranex.jtapi
 			}
 		    }
 		}
-		else if (jtapi.miscDebugTraceEnabled())
+		else if (provider.miscDebugTraceEnabled())
 		{
-		    jtapi.miscDebugTrace(this + ": no callback registered for Routing");
+		    provider.miscDebugTrace(this + ": no callback registered for Routing");
 		}
 		return;
 	    }
@@ -84,7 +84,7 @@ namespace com.calranex.jtapi
 	    {
 		get
 		{
-		    return (RouteAddressImpl)parentAddress;
+		    return (RouteAddressImpl)address;
 		}
 	    }
 
@@ -107,35 +107,35 @@ namespace com.calranex.jtapi
 	    public sealed override void callStateChanged(ICCNCall iccnCall, ICCNCallInfo iccnci, int currstate, int cause, string cad, int magic)
 	    {
 		CCNGlobalCallID gcid = iccnCall.getGlobalCallID();
-		// Calls that can't be added are passed to handleUnknownCall and are not reported to the
+		// A call with no CallImpl has its alias dropped through removeAlias and is not reported to the
 		// CallManager.
-		ConnectionIDImpl cidi = ccnob.addNewCall(gcid);
-		if (cidi == null)
+		CallImpl callImpl = callFactory.findCall(gcid);
+		if (callImpl == null)
 		{
-		    ccnob.handleUnknownCall(gcid);
+		    callFactory.removeAlias(gcid);
 		    return;
 		}
 		
 		CallManager jtapiCallManager = getCallManager(iccnCall);    
 		// The CallManager must update its state first, because the session creation below reads
 		// its current call and connection.
-		jtapiCallManager.callStateChanged(
+		jtapiCallManager.I(
 				iccnCall,
 				currstate, cause,
-			    (AddressImpl)parentAddress, cad,
-				new JTAPICallInfo(iccnci, jtapi),
+			    (AddressImpl)address, cad,
+				new JTAPICallInfo(iccnci, provider),
 				magic);
 		// State 2 starts a route session, and state 1 clears it with the call info's reason.
 		if (currstate == 2)
 		{
 		    CallImpl newcallimpl = jtapiCallManager.getCall();
 		    addRouteSession(newcallimpl, 
-			jtapiCallManager.getInternalConnection((AddressImpl)parentAddress), 
+			jtapiCallManager.getInternalConnection((AddressImpl)address), 
 			iccnCall);
 		}
 		else if (currstate == 1)
 		{
-		    ConnectionIDImpl cidi2 = new ConnectionIDImpl(iccnCall.getCallID(),jtapiCallManager.getInternalConnection((AddressImpl)parentAddress));   
+		    ConnectionIDImpl cidi2 = new ConnectionIDImpl(iccnCall.getCallID(),jtapiCallManager.getInternalConnection((AddressImpl)address));   
 		    callCleared(cidi2, iccnci.getReason());
 		}
 	    }
@@ -147,11 +147,11 @@ namespace com.calranex.jtapi
 		// session is not cleared.
 		if (jtapiCallManager == null)
 		{
-		    jtapi.jtapiImplDebugTrace("RouteAddressCallObserver.callClosed(): CallManager not found");
+		    provider.jtapiImplDebugTrace("RouteAddressCallObserver.callClosed(): CallManager not found");
 		    return;
 		}
-		jtapiCallManager.callClosed(iccnCall, (AddressImpl)parentAddress, cause);	
-		ConnectionIDImpl cidi = new ConnectionIDImpl(iccnCall.getCallID(),jtapiCallManager.getInternalConnection((AddressImpl)parentAddress));   
+		jtapiCallManager.I(iccnCall, (AddressImpl)address, cause);	
+		ConnectionIDImpl cidi = new ConnectionIDImpl(iccnCall.getCallID(),jtapiCallManager.getInternalConnection((AddressImpl)address));   
 		callCleared(cidi, cause);
 	    }
 	    
@@ -189,7 +189,7 @@ namespace com.calranex.jtapi
 		    while (e.hasMoreElements())
 		    {
 			RouteSessionImpl rsi = (RouteSessionImpl)e.nextElement();
-			rsi.endRouteCallback();
+			rsi.routeCallbackEnded();
 			// Sessions are removed while ht.elements() is still being enumerated.
 			removeRouteSession(rsi);
 		    }

@@ -62,7 +62,7 @@ namespace com.calranex.jtapi
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal override sealed AddressCallObserver Z()
+        internal override sealed AddressCallObserver createCallObserver()
         {
             // Keeps a reference to the observer it creates so that active route sessions can later
             // be listed and ended through it. Until this runs, those methods return null or do
@@ -72,13 +72,13 @@ namespace com.calranex.jtapi
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal override sealed bool B()
+        internal override sealed bool hasCallObservers()
         {
             lock (elements)
             {
                 // Reports true when any route callback is registered, even if the base condition
                 // alone would be false.
-                if ((!elements.isEmpty()) || (base.B()))
+                if ((!elements.isEmpty()) || (base.hasCallObservers()))
                 {
                     return true;
                 }
@@ -87,14 +87,14 @@ namespace com.calranex.jtapi
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal override sealed bool F()
+        internal override sealed bool shouldCloseLines()
         {
             lock (elements)
             {
                 // Reports true only when no route callback remains and the base condition also
                 // holds. The callback list is checked first, so the base check is skipped while
                 // callbacks exist.
-                if (elements.isEmpty() && base.F())
+                if (elements.isEmpty() && base.shouldCloseLines())
                 {
                     return true;
                 }
@@ -106,9 +106,9 @@ namespace com.calranex.jtapi
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void registerRouteCallback(javax.telephony.callcenter.RouteCallback rc)
         {
-            if (cki.jtapiDebugTraceEnabled())
+            if (provider.jtapiDebugTraceEnabled())
             {
-                cki.traceRequest((new java.lang.StringBuffer())
+                provider.traceRequest((new java.lang.StringBuffer())
                     .append("[").append((object)this)
                     .append("]Request: registerRouteCallback(").append((object)rc)
                     .append(")")
@@ -132,22 +132,22 @@ namespace com.calranex.jtapi
                 }
                 elements.addElement((object)rc);
             }
-            cki.miscDebugTrace("External RouteCallback added");
+            provider.miscDebugTrace("External RouteCallback added");
 
             // Runs after the callback has been added and outside the list lock. A failure in these
             // steps is only traced and not rethrown, so the callback stays registered.
             try
             {
-                A();
-                for (java.util.Enumeration terminals = cum.elements(); terminals.hasMoreElements(); )
+                openAllLines();
+                for (java.util.Enumeration terminals = lineTerminals.elements(); terminals.hasMoreElements(); )
                 {
                     TerminalImpl terminalImpl = (TerminalImpl)terminals.nextElement();
-                    if (terminalImpl.A())
+                    if (terminalImpl.needsEventFilterEnabled())
                     {
-                        terminalImpl.Q();
+                        terminalImpl.enableEventFilter();
                     }
                 }
-                M();
+                enableCallEvents();
             }
             catch (System.Exception theException)
             {
@@ -159,9 +159,9 @@ namespace com.calranex.jtapi
                     throw;
                 }
 
-                if (cki.jtapiDebugTraceEnabled())
+                if (provider.jtapiDebugTraceEnabled())
                 {
-                    cki.traceRequest((new java.lang.StringBuffer())
+                    provider.traceRequest((new java.lang.StringBuffer())
                         .append("[").append((object)this)
                         .append("]")
                         .append((object)exception)
@@ -183,9 +183,9 @@ namespace com.calranex.jtapi
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void cancelRouteCallback(javax.telephony.callcenter.RouteCallback rc)
         {
-            if (cki.jtapiDebugTraceEnabled())
+            if (provider.jtapiDebugTraceEnabled())
             {
-                cki.traceRequest((new java.lang.StringBuffer())
+                provider.traceRequest((new java.lang.StringBuffer())
                   .append("[").append((object)toPrintString())
                   .append("]Request: cancelRouteCallback(").append((object)rc)
                   .append(")")
@@ -197,29 +197,29 @@ namespace com.calranex.jtapi
                 lock (elements)
                 {
                     elements.removeElement((object)rc);
-                    cki.miscDebugTrace("External RouteCallback removed");
+                    provider.miscDebugTrace("External RouteCallback removed");
                     if (elements.size() == 0)
                     {
-                        cki.miscDebugTrace("Internal RouteCallObserver removed");
+                        provider.miscDebugTrace("Internal RouteCallObserver removed");
                     }
                 }
             }
             // Runs even when the list still holds other callbacks. The per-terminal and final
             // steps decide for themselves whether anything applies.
-            E();
+            closeLinesIfUnobserved();
 
-            for (java.util.Enumeration terminals = cum.elements(); terminals.hasMoreElements(); )
+            for (java.util.Enumeration terminals = lineTerminals.elements(); terminals.hasMoreElements(); )
             {
                 TerminalImpl terminalImpl = (TerminalImpl)terminals.nextElement();
-                if (terminalImpl.S())
+                if (terminalImpl.needsEventFilterDisabled())
                 {
-                    terminalImpl.R();
+                    terminalImpl.disableEventFilter();
                 }
             }
 
-            if (J())
+            if (needsCallEventsDisabled())
             {
-                N();
+                disableCallEvents();
             }
         }
 
@@ -256,9 +256,9 @@ namespace com.calranex.jtapi
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void endRouteSession(RouteSessionImpl rsi)
         {
-            if (cki.jtapiDebugTraceEnabled())
+            if (provider.jtapiDebugTraceEnabled())
             {
-                cki.traceRequest((new java.lang.StringBuffer())
+                provider.traceRequest((new java.lang.StringBuffer())
                     .append("[").append((object)toPrintString())
                     .append("]Request: endRouteSession(").append((object)rsi)
                     .append(")")
@@ -276,7 +276,7 @@ namespace com.calranex.jtapi
         public override sealed javax.telephony.capabilities.AddressCapabilities getCapabilities()
         {
             // Builds a fresh capabilities object on every call.
-            return new bk(this);
+            return new RouteAddressCapabilitiesImpl(this);
         }
     }
 }

@@ -130,6 +130,15 @@ namespace com.calranex.jtapi
     [SourceFile("CTQF")]
     public sealed class RouteCallbackEndedEventImpl : RouteSessionEventImpl, javax.telephony.callcenter.events.RouteCallbackEndedEvent
     {
+        // Takes the route address from the session when the event is built, as RouteEventImpl
+        // does.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal RouteCallbackEndedEventImpl(RouteSessionImpl rs)
+            : base(rs)
+        {
+            routeAddress = rs.getRouteAddress();
+        }
+
         //@@  <summary>
         //@@       * Obtain the Route Address the event pertains to.
         //@@       *
@@ -147,8 +156,6 @@ namespace com.calranex.jtapi
             return "RouteCallbackEndedEvent";
         }
 
-        // No constructor here sets this field, so it stays null unless assigned from elsewhere in
-        // the assembly.
         internal RouteAddress routeAddress;
     }
 

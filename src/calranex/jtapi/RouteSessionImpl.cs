@@ -82,8 +82,8 @@ namespace com.calranex.jtapi
 			this.cause = 100;
 			this.active = true;
 			this.routeSelected = false;
-			this.callingPartyIpAddr = connectionImpl.C().getCallInfo().getCallingPartyIpAddr();
-			this.callingPartyIpAddrV6 = connectionImpl.C().getCallInfo().getCallingPartyIpAddr_v6();
+			this.callingPartyIpAddr = connectionImpl.getActiveCall().getCallInfo().getCallingPartyIpAddr();
+			this.callingPartyIpAddrV6 = connectionImpl.getActiveCall().getCallInfo().getCallingPartyIpAddr_v6();
 		}
 
 		public string getName()
@@ -893,7 +893,7 @@ namespace com.calranex.jtapi
 			}
 			// The timer starts before the route event, so a callback that never selects a route
 			// still ends in selectRouteTimeout.
-			this.timer = new RouteSessionTimerThread(this, this);
+			this.timer = new RouteSessionTimer(this, this);
 			this.timer.start();
 			this.timer.startTimerSession();
 			if (this.routeCallbacks != null)
@@ -1041,7 +1041,7 @@ namespace com.calranex.jtapi
 
 		internal bool routeSelected;
 
-		internal RouteSessionTimerThread timer;
+		internal RouteSessionTimer timer;
 
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
 		private object waitLock;

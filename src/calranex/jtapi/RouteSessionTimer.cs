@@ -23,6 +23,14 @@ namespace com.calranex.jtapi
         private RouteSessionImpl ownerSession;
         internal RouteSessionImpl routeSession;
 
+        internal RouteSessionTimer(RouteSessionImpl ownerSession, RouteSessionImpl routeSession)
+        {
+            this.ownerSession = ownerSession;
+            this.routeSession = routeSession;
+            this.routeSelectTimerLock = new java.lang.Object();
+            setName(toString());
+        }
+
         //@@  <comment>
         //  *  Waits on the timer lock while the session is active and
         //  *  invokes the session's timeout handling when the timed wait ends.
@@ -32,16 +40,16 @@ namespace com.calranex.jtapi
         public override sealed void run()
         {
 
-            if (ownerSession.cxf.jtapiImplDebugTraceEnabled())
+            if (ownerSession.provider.jtapiImplDebugTraceEnabled())
             {
-                ownerSession.cxf.jtapiImplDebugTrace(
+                ownerSession.provider.jtapiImplDebugTrace(
                   (new StringBuffer())
                     .append("[").append((object)this)
                     .append("] started ").toString());
             }
             // Keeps looping while the session flag stays true. Each pass waits either with no time
             // limit or for one timeout period.
-            while (routeSession.C)
+            while (routeSession.active)
             {
                 lock (routeSelectTimerLock)
                 {
@@ -49,9 +57,9 @@ namespace com.calranex.jtapi
                     {
                         if (!timerArmed)
                         {
-                            if (ownerSession.cxf.jtapiImplDebugTraceEnabled())
+                            if (ownerSession.provider.jtapiImplDebugTraceEnabled())
                             {
-                                ownerSession.cxf.jtapiImplDebugTrace(
+                                ownerSession.provider.jtapiImplDebugTrace(
                                   new StringBuffer()
                                     .append("[").append((object)this)
                                     .append("] going to wait for inifinite time ").toString());
@@ -61,9 +69,9 @@ namespace com.calranex.jtapi
                             // interrupted by stop or reset.
                             Object.instancehelper_wait(routeSelectTimerLock);
 
-                            if (ownerSession.cxf.jtapiImplDebugTraceEnabled())
+                            if (ownerSession.provider.jtapiImplDebugTraceEnabled())
                             {
-                                ownerSession.cxf.jtapiImplDebugTrace(
+                                ownerSession.provider.jtapiImplDebugTrace(
                                   new StringBuffer()
                                     .append("[").append((object)this)
                                     .append("] has been waken from wait() method ").toString());
@@ -71,9 +79,9 @@ namespace com.calranex.jtapi
                         }
                         else
                         {
-                            if (ownerSession.cxf.jtapiImplDebugTraceEnabled())
+                            if (ownerSession.provider.jtapiImplDebugTraceEnabled())
                             {
-                                ownerSession.cxf.jtapiImplDebugTrace(
+                                ownerSession.provider.jtapiImplDebugTrace(
                                   new StringBuffer()
                                     .append("[").append((object)this)
                                     .append("] going to wait for specifed timeout ").toString());
@@ -82,10 +90,10 @@ namespace com.calranex.jtapi
                             // milliseconds as Java's Object.wait expects. An interrupt from stop
                             // or reset jumps to the catch block and skips the timeout handling
                             // below. A notifyAll ends the wait early, and the handling still runs.
-                            Object.instancehelper_wait(routeSelectTimerLock, ownerSession.cxf.getRouteSelectTimeout());
-                            if (ownerSession.cxf.jtapiImplDebugTraceEnabled())
+                            Object.instancehelper_wait(routeSelectTimerLock, ownerSession.provider.getRouteSelectTimeout());
+                            if (ownerSession.provider.jtapiImplDebugTraceEnabled())
                             {
-                                ownerSession.cxf.jtapiImplDebugTrace(
+                                ownerSession.provider.jtapiImplDebugTrace(
                                   new StringBuffer()
                                     .append("[").append((object)this)
                                     .append("] has been waken from wait( specified time ) method ").toString());
@@ -94,7 +102,7 @@ namespace com.calranex.jtapi
                             // Disarms the timer before running the timeout handling, so the next
                             // pass waits with no time limit unless the timer is started again.
                             timerArmed = false;
-                            routeSession.I();
+                            routeSession.selectRouteTimeout();
                         }
                     }
                     catch (InterruptedException theException)
@@ -103,9 +111,9 @@ namespace com.calranex.jtapi
                         // timeout, so it is only traced. The loop then re-reads timerArmed: false
                         // after a stop, true after a reset, which starts a fresh full timeout.
                         InterruptedException interruptedexception = ByteCodeHelper.MapException<InterruptedException>(theException, ByteCodeHelper.MapFlags.NoRemapping);
-                        if (ownerSession.cxf.jtapiImplDebugTraceEnabled())
+                        if (ownerSession.provider.jtapiImplDebugTraceEnabled())
                         {
-                            ownerSession.cxf.jtapiImplDebugTrace(
+                            ownerSession.provider.jtapiImplDebugTrace(
                               (new StringBuffer())
                                 .append("[").append((object)this)
                                 .append("] interrupted ").append(Throwable.instancehelper_toString(interruptedexception)).toString());
@@ -113,9 +121,9 @@ namespace com.calranex.jtapi
                     }
                 }
             }
-            if (ownerSession.cxf.jtapiImplDebugTraceEnabled())
+            if (ownerSession.provider.jtapiImplDebugTraceEnabled())
             {
-                ownerSession.cxf.jtapiImplDebugTrace(
+                ownerSession.provider.jtapiImplDebugTrace(
                   (new StringBuffer())
                     .append("[").append((object)this)
                     .append("] Thread Exiting").toString());
@@ -135,9 +143,9 @@ namespace com.calranex.jtapi
                 // Arms the timer and wakes a timer thread that is waiting with no time limit, so
                 // it starts the timed wait.
                 timerArmed = true;
-                if (ownerSession.cxf.jtapiImplDebugTraceEnabled())
+                if (ownerSession.provider.jtapiImplDebugTraceEnabled())
                 {
-                    ownerSession.cxf.jtapiImplDebugTrace(
+                    ownerSession.provider.jtapiImplDebugTrace(
                       new StringBuffer()
                         .append("[").append((object)this)
                         .append("] notifying routeSelectTimerLock waiting threads ").toString());
@@ -164,9 +172,9 @@ namespace com.calranex.jtapi
                     // Disarms the timer before interrupting, so the woken thread returns to
                     // waiting with no time limit instead of firing.
                     timerArmed = false;
-                    if (ownerSession.cxf.jtapiImplDebugTraceEnabled())
+                    if (ownerSession.provider.jtapiImplDebugTraceEnabled())
                     {
-                        ownerSession.cxf.jtapiImplDebugTrace(
+                        ownerSession.provider.jtapiImplDebugTrace(
                           new StringBuffer()
                             .append("[").append((object)this)
                             .append("] interrupting routeSelectTimerLock waiting threads ").toString());
@@ -191,9 +199,9 @@ namespace com.calranex.jtapi
                     // Stays armed before interrupting, so the loop begins a new full timeout
                     // period instead of continuing the old one.
                     timerArmed = true;
-                    if (ownerSession.cxf.jtapiImplDebugTraceEnabled())
+                    if (ownerSession.provider.jtapiImplDebugTraceEnabled())
                     {
-                        ownerSession.cxf.jtapiImplDebugTrace(
+                        ownerSession.provider.jtapiImplDebugTrace(
                           new StringBuffer()
                             .append("[").append((object)this)
                             .append("] interrupting and resetting routeSelectTimerLock waiting threads ").toString());

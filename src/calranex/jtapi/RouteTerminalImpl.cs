@@ -2,19 +2,23 @@ namespace com.calranex.jtapi
 {
 	/// <summary>
 	/// Route terminal registration that only supplies media capabilities; every overload passes no
-	/// call-control capabilities to the base registration.
+	/// RTP addresses (IPv4 or IPv6) to the base registration.
 	/// </summary>
 	[global::IKVM.Attributes.Implements(new string[] { "com.calranex.jtapi.extensions.CalranexRouteTerminal" })]
 	[global::IKVM.Attributes.SourceFile("CTQF")]
 	public sealed class RouteTerminalImpl : global::com.calranex.jtapi.BaseMediaTerminalImpl, global::com.calranex.jtapi.extensions.CalranexRouteTerminal, global::com.calranex.jtapi.extensions.CalranexTerminal, global::javax.telephony.Terminal, global::com.calranex.jtapi.extensions.CalranexObjectContainer
 	{
+		internal RouteTerminalImpl(global::com.calranex.jtapi.ProviderImpl provider, string name, bool inProviderDomain, bool notify)
+			: base(provider, name, inProviderDomain, notify)
+		{
+		}
+
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Throws(new string[] { "com.calranex.jtapi.extensions.CalranexRegistrationException" })]
 		public void register(global::com.calranex.jtapi.extensions.CalranexMediaCapability[] cmcarr, int i)
 		{
-			// No extra int array and no call-control capabilities are supplied, and the trailing
-			// int is 0.
-			base.register(null, 0, cmcarr, i, (int[])null, (global::com.calranex.jtapi.extensions.CalranexCallControlCapability[])null, 0);
+			// No extra int array and no IPv6 address are supplied, and the trailing int is 0.
+			base.register(null, 0, cmcarr, i, (int[])null, (global::java.net.InetAddress)null, 0);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -23,7 +27,7 @@ namespace com.calranex.jtapi
 		{
 			// Same as the two-argument form but forwards the int array, which is why
 			// PrivilegeViolationException can also be thrown.
-			base.register(null, 0, cmcarr, i, iarr, (global::com.calranex.jtapi.extensions.CalranexCallControlCapability[])null, 0);
+			base.register(null, 0, cmcarr, i, iarr, (global::java.net.InetAddress)null, 0);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -32,7 +36,7 @@ namespace com.calranex.jtapi
 		{
 			// The last argument is forwarded in the final base slot that the shorter overloads
 			// fill with 0.
-			base.register(null, 0, cmcarr, i1, iarr, (global::com.calranex.jtapi.extensions.CalranexCallControlCapability[])null, i2);
+			base.register(null, 0, cmcarr, i1, iarr, (global::java.net.InetAddress)null, i2);
 		}
 
 	}

@@ -27,7 +27,7 @@ namespace com.calranex.jtapi
 			call = (global::com.calranex.jtapi.CallImpl)routeSession.getCall();
 			// The provider is taken from the call, so the call must be set when the event is
 			// built.
-			provider = call.cln;
+			provider = call.m_provider;
 			routeName = name;
 			selectedIndex = index;
 		}
@@ -37,7 +37,7 @@ namespace com.calranex.jtapi
 		{
 			// The Address is looked up from the stored route name on every call rather than kept
 			// on the event.
-			return call.clr.I(routeName, (string)null, -1);
+			return call.m_callManager.I(routeName, (string)null, -1);
 		}
 
 		public int getRouteSelectedIndex()
@@ -62,7 +62,7 @@ namespace com.calranex.jtapi
 		{
 			// The Assert is checked before anything else; the provider must be in state 16 for the
 			// rest of the check.
-			global::com.calranex.jtapi.Assert.I(routeSession, call.getProvider().getState() == 16, "Provider In Service", provider);
+			global::com.calranex.jtapi.Assert.preCondition(routeSession, call.getProvider().getState() == 16, "Provider In Service", provider);
 			// Only a session in state 2 is looked at; any other state gives false without asking
 			// the provider.
 			if (routeSession.getState() == 2)

@@ -26,19 +26,19 @@ namespace com.calranex.jtapi
 		{
 			// With no connection this returns true, meaning the capability is reported in general
 			// rather than for one connection.
-			return terminalConnection == null || terminalConnection.Z();
+			return terminalConnection == null || terminalConnection.isRinging();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool canHold()
 		{
-			return terminalConnection == null || terminalConnection.C();
+			return terminalConnection == null || terminalConnection.isTalking();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool canUnhold()
 		{
-			return terminalConnection == null || terminalConnection.B();
+			return terminalConnection == null || terminalConnection.isHeld();
 		}
 
 		public bool canJoin()
@@ -86,13 +86,13 @@ namespace com.calranex.jtapi
 		{
 			// Recording needs a real connection, so the null case returns false, unlike answer and
 			// hold.
-			return terminalConnection != null && terminalConnection.F();
+			return terminalConnection != null && terminalConnection.canStartRecording();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool canStopRecording()
 		{
-			return terminalConnection != null && terminalConnection.J();
+			return terminalConnection != null && terminalConnection.canStopRecording();
 		}
 
 		// DTMF detection and generation are always reported, whatever the connection.

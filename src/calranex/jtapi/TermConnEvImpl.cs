@@ -28,7 +28,7 @@ namespace com.calranex.jtapi
 		internal TermConnEvImpl(string eventName, global::javax.telephony.TerminalConnection connection, int cause, int metaCode, int eventSource, int callControlCause) : base(new java.lang.StringBuffer().append(eventName).append(" ").append(connection.getTerminal().getName()).toString(), connection, cause, metaCode, 136, eventSource, callControlCause)
 		{
 			terminalConnection = connection;
-			H = callControlCause;
+			this.callControlCause = callControlCause;
 		}
 
 		public virtual global::javax.telephony.TerminalConnection getTerminalConnection()
@@ -36,16 +36,16 @@ namespace com.calranex.jtapi
 			return terminalConnection;
 		}
 
-		// Returns H, which only the six-argument constructor sets here.
+		// Returns callControlCause, which only the six-argument constructor sets here.
 		public int getCallCtlCause()
 		{
-			return H;
+			return callControlCause;
 		}
 
 		[global::IKVM.Attributes.HideFromJava]
 		static TermConnEvImpl()
 		{
-			global::com.calranex.jtapi.CallEvImpl.clm();
+			global::com.calranex.jtapi.CallEvImpl.ctx();
 		}
 	}
 }

@@ -33,7 +33,7 @@ namespace com.calranex.jtapi
 		static TermConnPassiveEvImpl()
 		{
 			// Makes sure the base event class is initialized before this subclass is used.
-			TermConnEvImpl.InitializeClass();
+			TermConnEvImpl.cxq();
 		}
 	}
 }

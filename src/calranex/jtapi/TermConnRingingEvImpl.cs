@@ -34,7 +34,7 @@ namespace com.calranex.jtapi
 		static TermConnRingingEvImpl()
 		{
 			// Makes sure the base event class is initialized before this subclass is used.
-			TermConnEvImpl.InitializeClass();
+			TermConnEvImpl.cxq();
 		}
 	}
 }

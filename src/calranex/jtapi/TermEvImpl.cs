@@ -20,11 +20,11 @@ namespace com.calranex.jtapi
 		/// With debug tracing on, the name becomes "(providerID) [terminalName] name".
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal TermEvImpl(string name, TerminalImpl terminal, int cause) : base(!terminal.Trace.jtapiDebugTraceEnabled() ? name : new global::java.lang.StringBuffer().append("(").append(((ProviderImpl)terminal.getProvider()).getProviderID()).append(") [").append(terminal.getName()).append("] ").append(name).toString(), cause)
+		internal TermEvImpl(string name, TerminalImpl terminal, int cause) : base(!terminal.provider.jtapiDebugTraceEnabled() ? name : new global::java.lang.StringBuffer().append("(").append(((ProviderImpl)terminal.getProvider()).getProviderID()).append(") [").append(terminal.getName()).append("] ").append(name).toString(), cause)
 		{
 			append = terminal;
 			// Runs after the terminal is stored, so the printed event can refer to it.
-			printEvent(terminal.Trace);
+			printEvent(terminal.provider);
 		}
 
 		public global::javax.telephony.Terminal getTerminal()
@@ -35,7 +35,7 @@ namespace com.calranex.jtapi
 		[HideFromJava]
 		static TermEvImpl()
 		{
-			EvImpl.InitializeClass();
+			EvImpl.ctx();
 		}
 	}
 }

@@ -15,6 +15,10 @@ namespace com.calranex.jtapi
 		{
 		}
 
+		internal TerminalCapabilitiesImpl(bool observable) : base(observable)
+		{
+		}
+
 		public bool canGetDoNotDisturb()
 		{
 			// Do-not-disturb cannot be read on a terminal, so callers should not query it.

@@ -209,10 +209,10 @@ namespace com.calranex.jtapi
 							{
 								tcTalkingSemaphore.set();
 							}
-							terminal.B((CallImpl) connection.getCall());
-							terminal.C(this);
-							terminal.F((CallImpl) connection.getCall());
-							terminal.F(this);
+							terminal.setPrimaryCall((CallImpl) connection.getCall());
+							terminal.setPrimaryTerminalConnection(this);
+							terminal.removeHeldCall((CallImpl) connection.getCall());
+							terminal.removeHeldTerminalConnection(this);
 							return true;
 						}
 						break;
@@ -226,10 +226,10 @@ namespace com.calranex.jtapi
 							{
 								tcHeldSemaphore.set();
 							}
-							terminal.C((CallImpl) connection.getCall());
-							terminal.Z(this);
-							terminal.D((CallImpl) connection.getCall());
-							terminal.D(this);
+							terminal.setSecondaryCall((CallImpl) connection.getCall());
+							terminal.setSecondaryTerminalConnection(this);
+							terminal.addHeldCall((CallImpl) connection.getCall());
+							terminal.addHeldTerminalConnection(this);
 							return true;
 						}
 						break;
@@ -277,29 +277,29 @@ namespace com.calranex.jtapi
 				if (ccnCalls.isEmpty())
 				{
 					callControlState = a;
-					connection.Z(this);
-					terminal.B(this);
+					connection.removeTerminalConnection(this);
+					terminal.removeTerminalConnection(this);
 					// The terminal is detached from the call only when it has no other terminal
 					// connection on that call.
 					if (hasNoTerminalConnectionOnCall(connection, terminal))
 					{
-						((CallImpl) connection.getCall()).Z((object) terminal);
+						((CallImpl) connection.getCall()).addPendingObservationEnded((object) terminal);
 					}
-					if (terminal.L() != null && java.lang.Object.instancehelper_equals(terminal.L(), connection.getCall()))
+					if (terminal.getSecondaryCall() != null && java.lang.Object.instancehelper_equals(terminal.getSecondaryCall(), connection.getCall()))
 					{
-						terminal.C((CallImpl) null);
+						terminal.setSecondaryCall((CallImpl) null);
 					}
-					if (terminal.N() != null && java.lang.Object.instancehelper_equals(terminal.N(), this))
+					if (terminal.getSecondaryTerminalConnection() != null && java.lang.Object.instancehelper_equals(terminal.getSecondaryTerminalConnection(), this))
 					{
-						terminal.Z((javax.telephony.TerminalConnection) null);
+						terminal.setSecondaryTerminalConnection((javax.telephony.TerminalConnection) null);
 					}
-					if (terminal.M() != null && java.lang.Object.instancehelper_equals(terminal.M(), connection.getCall()))
+					if (terminal.getPrimaryCall() != null && java.lang.Object.instancehelper_equals(terminal.getPrimaryCall(), connection.getCall()))
 					{
-						terminal.B((CallImpl) null);
+						terminal.setPrimaryCall((CallImpl) null);
 					}
-					if (terminal.O() != null && java.lang.Object.instancehelper_equals(terminal.O(), this))
+					if (terminal.getPrimaryTerminalConnection() != null && java.lang.Object.instancehelper_equals(terminal.getPrimaryTerminalConnection(), this))
 					{
-						terminal.C((javax.telephony.TerminalConnection) null);
+						terminal.setPrimaryTerminalConnection((javax.telephony.TerminalConnection) null);
 					}
 					// Interrupts any request thread still waiting, so that hold, unhold or answer
 					// do not wait out the full timeout after a drop. Each interrupt is caught on
@@ -361,9 +361,9 @@ namespace com.calranex.jtapi
 							}
 						}
 					}
-					terminal.Z((CallImpl) connection.getCall());
-					terminal.F((CallImpl) connection.getCall());
-					terminal.F(this);
+					terminal.removeCallTerminalConnection((CallImpl) connection.getCall());
+					terminal.removeHeldCall((CallImpl) connection.getCall());
+					terminal.removeHeldTerminalConnection(this);
 					return true;
 				}
 				else if (!b.isRemoteInUse() && !hasOtherLocalCallLeg(b))
@@ -461,12 +461,12 @@ namespace com.calranex.jtapi
 			terminal = (TerminalImpl) c;
 			// Registers this object with the connection, the terminal and the call. Other objects
 			// can therefore reach it before the constructor returns.
-			connection.I(this);
-			terminal.I(this);
+			connection.addTerminalConnection(this);
+			terminal.addTerminalConnection(this);
 			addCallLeg(d);
-			terminal.I((CallImpl) b.getCall(), this);
-			((CallImpl) b.getCall()).I(this);
-			((CallImpl) b.getCall()).I((object) c);
+			terminal.putCallTerminalConnection((CallImpl) b.getCall(), this);
+			((CallImpl) b.getCall()).signalTermConnAdded(this);
+			((CallImpl) b.getCall()).observationStarted((object) c);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -666,59 +666,59 @@ namespace com.calranex.jtapi
 						// The cases are linked by goto, so one hresult reports to the handler in
 						// sequence from its case down to default.
 						case -1932787708: 
-							connection.G();
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), "Illegal Handle.", hresult));
+							connection.clearConnection();
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), "Illegal Handle.", hresult));
 							goto case -1932787707;
 						
 						case -1932787707: 
 						case -1932787536: 
-							provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(0, "Unable to record the call. ", hresult));
+							provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, "Unable to record the call. ", hresult));
 							goto case -1932787703;
 						
 						case -1932787703: 
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, 91, "Connection is not in a valid state. ", hresult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, 91, "Connection is not in a valid state. ", hresult));
 							goto case -1932787532;
 						
 						case -1932787532: 
-							provider.getExHandler().I(this, new InvalidArgumentExceptionImpl("Invalid playtoneDirection or invocationType used"));
+							provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("Invalid playtoneDirection or invocationType used"));
 							goto case -1932787476;
 						
 						case -1932787476: 
-							provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(0, "Built in bridge not configured. ", hresult));
+							provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, "Built in bridge not configured. ", hresult));
 							goto case -1932787483;
 						
 						case -1932787483: 
-							provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(4, "pending start recording request", hresult));
+							provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(4, "pending start recording request", hresult));
 							goto case -1932787477;
 						
 						case -1932787477: 
-							provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(0, "Invalid recording configuration on address", hresult));
+							provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, "Invalid recording configuration on address", hresult));
 							goto case -1932787480;
 						
 						case -1932787480: 
-							provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(4, "recording already in progress", hresult));
+							provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(4, "recording already in progress", hresult));
 							goto case -1932787481;
 						
 						case -1932787481: 
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Start Recording request failed: ").Append(ex).ToString(), hresult));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Start Recording request failed: ").Append(ex).ToString(), hresult));
 							goto case -1932787559;
 						
 						case -1932787559: 
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Target device doesn't support this feature ").Append(ex).ToString(), hresult));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Target device doesn't support this feature ").Append(ex).ToString(), hresult));
 							goto case -1932787450;
 						
 						case -1932787450: 
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), "Request failed because the call is currently playing an early announcement", hresult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), "Request failed because the call is currently playing an early announcement", hresult));
 							goto default;
 						
 						default: 
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Recording request failed: ").Append(ex).ToString(), hresult));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Recording request failed: ").Append(ex).ToString(), hresult));
 							break;
 						}
 				}
 				else
 				{
-					provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
+					provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
 				}
 			}
 		}
@@ -758,46 +758,46 @@ namespace com.calranex.jtapi
 					switch (hresult)
 					{
 						case -1932787708: 
-							connection.G();
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), "Illegal Handle.", hresult));
+							connection.clearConnection();
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), "Illegal Handle.", hresult));
 							goto case -1932787478;
 						
 						case -1932787478: 
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), "Request failed because the recording session is inactive.", hresult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), "Request failed because the recording session is inactive.", hresult));
 							goto case -1932787479;
 						
 						case -1932787479: 
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), "Request failed because there is no recording session.", hresult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), "Request failed because there is no recording session.", hresult));
 							goto case -1932787482;
 						
 						case -1932787482: 
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), "Request failed because there is a pending stop recording request.", hresult));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), "Request failed because there is a pending stop recording request.", hresult));
 							goto case -1879048192;
 						
 						case -1879048192: 
-							provider.getExHandler().I(this, new InvalidArgumentExceptionImpl("Invalid invocationType used"));
+							provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("Invalid invocationType used"));
 							goto case -1932787477;
 						
 						case -1932787477: 
-							provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(0, "Recording configuration does not match.", hresult));
+							provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, "Recording configuration does not match.", hresult));
 							goto case -1932787415;
 						
 						case -1932787415: 
-							provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+							provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
 							goto case -1932787555;
 						
 						case -1932787555: 
-							provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+							provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
 							goto default;
 						
 						default: 
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Recording request failed: ").Append(ex).ToString(), hresult));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Recording request failed: ").Append(ex).ToString(), hresult));
 							break;
 						}
 				}
 				else
 				{
-					provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
+					provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
 				}
 			}
 		}
@@ -838,17 +838,17 @@ namespace com.calranex.jtapi
 								case -1932787703: 
 								case -1932787702: 
 								case -1932787643: 
-									provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+									provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
 									goto default;
 								
 								default: 
-									provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+									provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
 									break;
 							}
 						}
 						else
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
 						}
 					}
 					tcActiveSemaphore.waitTrue(postConditionTimeout);
@@ -868,7 +868,7 @@ namespace com.calranex.jtapi
 			}
 			else
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, state, "Request did not meet pre-conditions."));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, state, "Request did not meet pre-conditions."));
 				return ;
 			}
 		}
@@ -924,27 +924,27 @@ namespace com.calranex.jtapi
 								case -1932787707: 
 								case -1932787704: 
 								case -1932787697: 
-									provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+									provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
 									goto case -1932787708;
 								
 								case -1932787708: 
-									connection.G();
+									connection.clearConnection();
 									goto case -1932787703;
 								
 								case -1932787703: 
 								case -1932787453: 
 								case -1932787450: 
-									provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+									provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
 									goto default;
 								
 								default: 
-									provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+									provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
 									break;
 							}
 						}
 						else
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
 						}
 					}
 					tcHeldSemaphore.waitTrue(postConditionTimeout);
@@ -959,7 +959,7 @@ namespace com.calranex.jtapi
 						// quietly.
 						if (tcHeldSemaphore.getCause() != CountedCondition.INITIAL_CAUSE)
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of hold()"));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of hold()"));
 						}
 					}
 				}
@@ -970,7 +970,7 @@ namespace com.calranex.jtapi
 			}
 			else
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, callControlState, "Request did not meet pre-conditions."));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, callControlState, "Request did not meet pre-conditions."));
 				return ;
 			}
 		}
@@ -1008,33 +1008,33 @@ namespace com.calranex.jtapi
 								case -1932787707: 
 								case -1932787704: 
 								case -1932787695: 
-									provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
+									provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(hresult), hresult));
 									goto case -1932787708;
 								
 								case -1932787708: 
-									connection.G();
+									connection.clearConnection();
 									goto case -1932787703;
 								
 								case -1932787703: 
 								case -1932787643: 
 								case -1932787450: 
-									provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+									provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
 									goto default;
 								
 								default: 
-									provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+									provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
 									break;
 							}
 						}
 						else
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
 						}
 					}
 					tcTalkingSemaphore.waitTrue(postConditionTimeout);
 					if (!tcTalkingSemaphore.test())
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of tc.unhold()"));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of tc.unhold()"));
 					}
 				}
 				finally
@@ -1044,7 +1044,7 @@ namespace com.calranex.jtapi
 			}
 			else
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, callControlState, "Request did not meet pre-conditions."));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, callControlState, "Request did not meet pre-conditions."));
 				return ;
 			}
 		}
@@ -1057,7 +1057,7 @@ namespace com.calranex.jtapi
 			// sends a talk-back request. Every other address ends in MethodNotSupported.
 			if (!isPassiveBridged())
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getCallControlState(), "TerminalConnection state not valid to be held. ", 0));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getCallControlState(), "TerminalConnection state not valid to be held. ", 0));
 			}
 			if (getConnection().getAddress() is com.calranex.jtapi.extensions.CalranexIntercomAddress)
 			{
@@ -1078,14 +1078,14 @@ namespace com.calranex.jtapi
 						switch (i1)
 						{
 							case -1932787555: 
-								provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, 0, JTAPIDecoder.getErrorDescription(i1), i1));
+								provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, 0, JTAPIDecoder.getErrorDescription(i1), i1));
 								break;
 							}
-						provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(i1), i1));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(i1), i1));
 					}
 					else
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
 					}
 				}
 				return ;
@@ -1202,10 +1202,10 @@ namespace com.calranex.jtapi
 			Condition dtmfSemaphore = null;
 			try
 			{
-				if (terminal.D())
+				if (terminal.isInService())
 				{
 					dtmfSemaphore = new Condition();
-					((CallImpl) connection.getCall()).clx = dtmfSemaphore;
+					((CallImpl) connection.getCall()).m_conditionConnRemove = dtmfSemaphore;
 					try
 					{
 						activeCallLeg.PlayDTMF(str, 0, 0);
@@ -1223,29 +1223,29 @@ namespace com.calranex.jtapi
 							switch (j)
 							{
 								case -1932787708: 
-									connection.G();
-									provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(0, new System.Text.StringBuilder().Append("Illegal handle - clearing connection. (0x").Append(java.lang.Integer.toHexString(j)).Append(")").ToString()));
+									connection.clearConnection();
+									provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, new System.Text.StringBuilder().Append("Illegal handle - clearing connection. (0x").Append(java.lang.Integer.toHexString(j)).Append(")").ToString()));
 									goto case -1932787707;
 								
 								case -1932787707: 
 								case -1932787704: 
 								case -1932787695: 
-									provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(j), j));
+									provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(j), j));
 									goto case -1932787703;
 								
 								case -1932787703: 
 								case -1932787450: 
-									provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(j), j));
+									provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(j), j));
 									goto default;
 								
 								default: 
-									provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(j), j));
+									provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(j), j));
 									break;
 							}
 						}
 						else
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException: ").Append(ex).ToString()));
 						}
 					}
 					dtmfSemaphore.waitTrue(postConditionTimeout);
@@ -1256,26 +1256,26 @@ namespace com.calranex.jtapi
 						if (dtmfSemaphore.interrupted())
 						{
 							int cause = dtmfSemaphore.getCause();
-							provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of generateDtmf()", cause));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of generateDtmf()", cause));
 						}
 						else
 						{
-							provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of generateDtmf()"));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of generateDtmf()"));
 						}
 					}
 				}
 				else
 				{
-					provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, callControlState, "Request did not meet pre-conditions."));
+					provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, callControlState, "Request did not meet pre-conditions."));
 				}
 			}
 			finally
 			{
-				// clx is cleared only if it still holds this request's semaphore, so a newer
-				// generateDtmf on the same call keeps its own.
-				if (dtmfSemaphore != null && java.lang.Object.instancehelper_equals(dtmfSemaphore, ((CallImpl) connection.getCall()).clx))
+				// m_conditionConnRemove is cleared only if it still holds this request's semaphore,
+				// so a newer generateDtmf on the same call keeps its own.
+				if (dtmfSemaphore != null && java.lang.Object.instancehelper_equals(dtmfSemaphore, ((CallImpl) connection.getCall()).m_conditionConnRemove))
 				{
-					((CallImpl) connection.getCall()).clx = null;
+					((CallImpl) connection.getCall()).m_conditionConnRemove = null;
 				}
 			}
 		}
@@ -1298,9 +1298,9 @@ namespace com.calranex.jtapi
 		[Throws(new string[] { "javax.telephony.PrivilegeViolationException" })]
 		public void assertValidTerminal()
 		{
-			if (!terminal.C())
+			if (!terminal.isInProviderDomain())
 			{
-				provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(0, "TerminalConnection terminal is not in the Provider's domain."));
+				provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, "TerminalConnection terminal is not in the Provider's domain."));
 			}
 		}
 		
@@ -1324,7 +1324,7 @@ namespace com.calranex.jtapi
 				}
 				if (ex is javax.telephony.PrivilegeViolationException)
 				{
-					provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("No privileges to start recording ").Append(ex).ToString()));
+					provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("No privileges to start recording ").Append(ex).ToString()));
 				}
 				else if (ex is javax.telephony.ResourceUnavailableException)
 				{
@@ -1370,7 +1370,7 @@ namespace com.calranex.jtapi
 			{
 				return null;
 			}
-			CallManager callmanager1 = ((CallImpl) connection.getCall()).clr;
+			CallManager callmanager1 = ((CallImpl) connection.getCall()).m_callManager;
 			AddressImpl addressimpl1 = callmanager1.I(ccncallattributeinfo1.number, ccncallattributeinfo1.partition, 0);
 			recorderInfo = new CalranexRecorderInfoImpl(addressimpl1, ccncallattributeinfo1.deviceName, ccncallattributeinfo1.callRecordingType);
 			return recorderInfo;
@@ -1388,7 +1388,7 @@ namespace com.calranex.jtapi
 			{
 				return null;
 			}
-			CallManager callmanager1 = ((CallImpl) connection.getCall()).clr;
+			CallManager callmanager1 = ((CallImpl) connection.getCall()).m_callManager;
 			AddressImpl addressimpl1 = callmanager1.I(ccncallattributeinfo1.number, ccncallattributeinfo1.partition, 1);
 			int i1 = 1;
 			// Maps attribute type 1 to 1 and 4 to 2. Any other type stays 1.
@@ -1420,7 +1420,7 @@ namespace com.calranex.jtapi
 			}
 			// Unlike the initiator info, the address is resolved through the provider, not through
 			// the call's manager.
-			AddressImpl addressimpl1 = provider.C(ccncallattributeinfo1.number, ccncallattributeinfo1.partition, 5);
+			AddressImpl addressimpl1 = provider.findMonitoringAddress(ccncallattributeinfo1.number, ccncallattributeinfo1.partition, 5);
 			int i1 = 1;
 			// Maps attribute type 2 to 1 and 5 to 2. Any other type stays 1.
 			switch (ccncallattributeinfo1.callAttributeType)
@@ -1447,7 +1447,7 @@ namespace com.calranex.jtapi
 			}
 			if (str1 == null)
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), "streamDN is null during a request to addMediaStream", -1932787532));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), "streamDN is null during a request to addMediaStream", -1932787532));
 			}
 			// A missing calling party number is sent as an empty string.
 			if (str2 == null)
@@ -1472,7 +1472,7 @@ namespace com.calranex.jtapi
 					{
 						case -1932787536: 
 						case -1932787476: 
-							provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(i1), i1));
+							provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(i1), i1));
 							goto case -1932787471;
 						
 						case -1932787471: 
@@ -1481,17 +1481,17 @@ namespace com.calranex.jtapi
 						case -1932787447: 
 						case -1932787446: 
 						case -1932787439: 
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(i1), i1));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(i1), i1));
 							goto default;
 						
 						default: 
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append(JTAPIDecoder.getErrorDescription(i1)).Append(ex).ToString(), i1));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append(JTAPIDecoder.getErrorDescription(i1)).Append(ex).ToString(), i1));
 							break;
 						}
 				}
 				else
 				{
-					provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException while trying to add Media Stream: ").Append(ex).ToString()));
+					provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException while trying to add Media Stream: ").Append(ex).ToString()));
 				}
 			}
 		}
@@ -1522,7 +1522,7 @@ namespace com.calranex.jtapi
 					{
 						case -1932787536: 
 						case -1932787476: 
-							provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(i1), i1));
+							provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(i1), i1));
 							goto case -1932787471;
 						
 						case -1932787471: 
@@ -1530,17 +1530,17 @@ namespace com.calranex.jtapi
 						case -1932787447: 
 						case -1932787445: 
 						case -1932787440: 
-							provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(i1), i1));
+							provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(i1), i1));
 							goto default;
 						
 						default: 
-							provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append(JTAPIDecoder.getErrorDescription(i1)).Append(ex).ToString(), i1));
+							provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append(JTAPIDecoder.getErrorDescription(i1)).Append(ex).ToString(), i1));
 							break;
 						}
 				}
 				else
 				{
-					provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException while trying to add Media Stream: ").Append(ex).ToString()));
+					provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("Exception other than CCNException while trying to add Media Stream: ").Append(ex).ToString()));
 				}
 			}
 		}
@@ -1562,7 +1562,7 @@ namespace com.calranex.jtapi
 			// active leg.
 			if (getConnection().getCall().getState() != 33)
 			{
-				provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 1, getConnection().getCall().getState(), "Did not meet pre-conditions. Call is not ACTIVE"));
+				provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 1, getConnection().getCall().getState(), "Did not meet pre-conditions. Call is not ACTIVE"));
 			}
 			if (activeCallLeg != null)
 			{
@@ -1583,7 +1583,7 @@ namespace com.calranex.jtapi
 						switch (i3)
 						{
 							case -1932787708: 
-								connection.G();
+								connection.clearConnection();
 								goto case -1932787703;
 							
 							case -1932787703: 
@@ -1591,52 +1591,52 @@ namespace com.calranex.jtapi
 							case -1932787470: 
 							case -1932787447: 
 							case -1932787443: 
-								provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(i3), i3));
+								provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, getState(), JTAPIDecoder.getErrorDescription(i3), i3));
 								goto case -1932787536;
 							
 							case -1932787536: 
 							case -1932787489: 
 							case -1932787476: 
-								provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(i3), i3));
+								provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, JTAPIDecoder.getErrorDescription(i3), i3));
 								goto case -1932787599;
 							
 							case -1932787599: 
 							case -1932787444: 
-								provider.getExHandler().I(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(i3), i3));
+								provider.getExHandler().handle(this, new InvalidPartyExceptionImpl(0, JTAPIDecoder.getErrorDescription(i3), i3));
 								goto case -1932787473;
 							
 							case -1932787473: 
 							case -1932787435: 
 							case -1879048192: 
-								provider.getExHandler().I(this, new InvalidArgumentExceptionImpl(JTAPIDecoder.getErrorDescription(i3)));
+								provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(JTAPIDecoder.getErrorDescription(i3)));
 								goto case -1932787518;
 							
 							case -1932787518: 
 							case -1932787452: 
-								provider.getExHandler().I(this, new PrivilegeViolationExceptionImpl(0, JTAPIDecoder.getErrorDescription(i3), i3));
+								provider.getExHandler().handle(this, new PrivilegeViolationExceptionImpl(0, JTAPIDecoder.getErrorDescription(i3), i3));
 								goto case -1932787564;
 							
 							case -1932787564: 
 							case -1932787442: 
 							case -1932787441: 
 							case -1932787438: 
-								provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(i3), i3));
+								provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(i3), i3));
 								goto default;
 							
 							default: 
-								provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append(JTAPIDecoder.getErrorDescription(i3)).Append(ex).ToString(), i3));
+								provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append(JTAPIDecoder.getErrorDescription(i3)).Append(ex).ToString(), i3));
 								break;
 							}
 					}
 					else
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("updateMonitorType request failed: ").Append(ex).ToString()));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("updateMonitorType request failed: ").Append(ex).ToString()));
 					}
 				}
 			}
 			else
 			{
-				provider.getExHandler().I(this, new PlatformExceptionImpl("updateMonitorType request failed: activeCallLeg is null"));
+				provider.getExHandler().handle(this, new PlatformExceptionImpl("updateMonitorType request failed: activeCallLeg is null"));
 			}
 		}
 		
@@ -1657,13 +1657,13 @@ namespace com.calranex.jtapi
 			// With no active leg, the method returns without doing anything.
 			if (i2 != 0 && i2 != 1)
 			{
-				provider.getExHandler().I(this, new InvalidArgumentExceptionImpl("Unsupported toneDirection"));
+				provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl("Unsupported toneDirection"));
 			}
 			if (i2 == 0)
 			{
 				if (getTerminal() is com.calranex.jtapi.extensions.CalranexMediaTerminal || getTerminal() is com.calranex.jtapi.extensions.CalranexRouteTerminal)
 				{
-					provider.getExHandler().I(this, new PlatformExceptionImpl("Tone cannot be played locally on CalranexMediaTerminal or CalranexRouteTerminal"));
+					provider.getExHandler().handle(this, new PlatformExceptionImpl("Tone cannot be played locally on CalranexMediaTerminal or CalranexRouteTerminal"));
 				}
 			}
 			if (activeCallLeg != null)
@@ -1685,29 +1685,29 @@ namespace com.calranex.jtapi
 						switch (i3)
 						{
 							case -1932787708: 
-								connection.G();
-								provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(i3), i3));
+								connection.clearConnection();
+								provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(i3), i3));
 								goto case -1932787435;
 							
 							case -1932787435: 
-								provider.getExHandler().I(this, new InvalidArgumentExceptionImpl(JTAPIDecoder.getErrorDescription(i3)));
+								provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(JTAPIDecoder.getErrorDescription(i3)));
 								goto case -1932787703;
 							
 							case -1932787703: 
 							case -1932787674: 
 							case -1932787564: 
 							case -1879048192: 
-								provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(i3), i3));
+								provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(i3), i3));
 								goto default;
 							
 							default: 
-								provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append(JTAPIDecoder.getErrorDescription(i3)).Append(ex).ToString(), i3));
+								provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append(JTAPIDecoder.getErrorDescription(i3)).Append(ex).ToString(), i3));
 								break;
 							}
 					}
 					else
 					{
-						provider.getExHandler().I(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("playTone request failed: ").Append(ex).ToString()));
+						provider.getExHandler().handle(this, new PlatformExceptionImpl(new System.Text.StringBuilder().Append("playTone request failed: ").Append(ex).ToString()));
 					}
 				}
 				return ;

@@ -93,7 +93,7 @@ namespace com.calranex.jtapi
         {
             if (!isInService())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, 0));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, 0));
             }
         }
 
@@ -110,7 +110,7 @@ namespace com.calranex.jtapi
                 while (iterator.hasMoreElements())
                 {
                     IntraProviderAddress address = (IntraProviderAddress)iterator.nextElement();
-                    if (address.D())
+                    if (address.hasAddressObservers())
                     {
                         return true;
                     }
@@ -132,7 +132,7 @@ namespace com.calranex.jtapi
                 while (iterator.hasMoreElements())
                 {
                     IntraProviderAddress address = (IntraProviderAddress)iterator.nextElement();
-                    if (address.B())
+                    if (address.hasCallObservers())
                     {
                         return true;
                     }
@@ -154,9 +154,9 @@ namespace com.calranex.jtapi
                 while (iterator.hasMoreElements())
                 {
                     IntraProviderAddress address = (IntraProviderAddress)iterator.nextElement();
-                    // An address whose C() is true but F() false keeps its line, and blocks
+                    // An address whose isAnyLineOpen() is true but shouldCloseLines() false keeps its line, and blocks
                     // closing the terminal.
-                    if (address.C() && !address.F())
+                    if (address.isAnyLineOpen() && !address.shouldCloseLines())
                     {
                         return false;
                     }
@@ -226,7 +226,7 @@ namespace com.calranex.jtapi
             // The && binds tighter than ||. The method returns when the terminal is closed, or
             // when no call observer, no call-observed address and no observed address needs this
             // line.
-            if (!isOpen() || !hasCallObservers() && !isCallObserved(address) && !address.D())
+            if (!isOpen() || !hasCallObservers() && !isCallObserved(address) && !address.hasAddressObservers())
             {
                 return;
             }
@@ -234,7 +234,7 @@ namespace com.calranex.jtapi
             java.lang.Exception failure = null;
             try
             {
-                address.I(this, address);
+                address.openLine(this, address);
                 opened = true;
                 provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append(this).append(" openLines(addr): addr.openLine on ").append(address.getName()).append(".").toString());
             }
@@ -268,7 +268,7 @@ namespace com.calranex.jtapi
 
         private bool isCallObserved(IntraProviderAddress address)
         {
-            if (address != null && address.B())
+            if (address != null && address.hasCallObservers())
             {
                 return true;
             }
@@ -283,7 +283,7 @@ namespace com.calranex.jtapi
                 while (iterator.hasMoreElements())
                 {
                     IntraProviderAddress address = (IntraProviderAddress)iterator.nextElement();
-                    address.C(this);
+                    address.closeLine(this);
                 }
             }
         }
@@ -338,7 +338,7 @@ namespace com.calranex.jtapi
             string partition = line.getPartition();
             string lineName = line.getName();
             provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append("Partition Support ").append(lineName).append(" in partition").append(partition).toString());
-            IntraProviderAddress address = provider.I(lineName, partition);
+            IntraProviderAddress address = provider.findInternalAddress(lineName, partition);
             bool created = false;
             bool lineChanged = false;
             if (address == null)
@@ -369,21 +369,21 @@ namespace com.calranex.jtapi
             }
             // Compare the line already bound to this terminal with the new one. No binding, or a
             // different line object, counts as a change.
-            com.calranex.cti.client.ICCNLine previousLine = address.I((javax.telephony.Terminal)this);
+            com.calranex.cti.client.ICCNLine previousLine = address.getLine((javax.telephony.Terminal)this);
             if (previousLine == null || !previousLine.Equals(line))
             {
                 lineChanged = true;
             }
             // Bind first and add the address second. The provider notification below then sees the
             // address already on this terminal.
-            address.I(this, line);
+            address.addLine(this, line);
             addAddress(address);
             // A newly created address is announced and its line opened. An existing address is
             // re-announced only when its line changed, and then goes through openAddress, which
             // may open the device as well.
             if (created)
             {
-                provider.I(address, notify, reason);
+                provider.addInternalAddress(address, notify, reason);
                 try
                 {
                     openLines(address);
@@ -407,7 +407,7 @@ namespace com.calranex.jtapi
                         provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append("(").append(providerId).append(")").append(" ").append(this).append(" Updating Intercom line for address = ").append(address).append(" line=").append(line).toString());
                     }
                 }
-                provider.I(address, this, notify, reason);
+                provider.addToTerminal(address, this, notify, reason);
                 try
                 {
                     openAddress(address);
@@ -510,7 +510,7 @@ namespace com.calranex.jtapi
         private void openLines()
         {
             // Callers must have opened the device first.
-            Assert.I(this, isOpen(), "isOpen()", provider);
+            Assert.preCondition(this, isOpen(), "isOpen()", provider);
             bool opened = false;
             java.lang.Exception failure = null;
             com.calranex.cti.util.Iterator iterator = addresses.elements();
@@ -519,9 +519,9 @@ namespace com.calranex.jtapi
                 IntraProviderAddress address = (IntraProviderAddress)iterator.nextElement();
                 try
                 {
-                    if (hasCallObservers() || address.B() || address.D())
+                    if (hasCallObservers() || address.hasCallObservers() || address.hasAddressObservers())
                     {
-                        address.Z(this);
+                        address.openLine(this);
                         opened = true;
                     }
                 }
@@ -572,7 +572,7 @@ namespace com.calranex.jtapi
             // that proxy alone.
             ArrayList events = new ArrayList();
             CalranexTermOutOfServiceEvImpl outOfServiceEvent = new CalranexTermOutOfServiceEvImpl(this, cause);
-            outOfServiceEvent.I();
+            outOfServiceEvent.markNewMetaEvent();
             events.addElement(outOfServiceEvent);
             JtapiTerminalEventSet eventSet = new JtapiTerminalEventSet(events.elements());
             if (proxy == null)
@@ -595,7 +595,7 @@ namespace com.calranex.jtapi
                     while (iterator.hasMoreElements())
                     {
                         ObserverProxy proxy = (ObserverProxy)iterator.nextElement();
-                        proxy.I((JtapiEventSet)eventSet);
+                        proxy.queueEvents((JtapiEventSet)eventSet);
                     }
                 }
             }
@@ -605,7 +605,7 @@ namespace com.calranex.jtapi
         {
             if (eventSet != null && proxy != null)
             {
-                proxy.I(eventSet);
+                proxy.queueEvents(eventSet);
             }
         }
 
@@ -616,9 +616,9 @@ namespace com.calranex.jtapi
                 provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append(provider).append(" Terminal \"").append(name).append("\" in service").toString());
             }
             ArrayList events = new ArrayList();
-            CalranexTermInServiceEvImpl.csg();
+            CalranexTermInServiceEvImpl.InitializeClass();
             CalranexTermInServiceEvImpl inServiceEvent = new CalranexTermInServiceEvImpl(this, locale, supportedEncoding, dndStatus, dndOption);
-            inServiceEvent.I();
+            inServiceEvent.markNewMetaEvent();
             events.addElement(inServiceEvent);
             JtapiTerminalEventSet eventSet = new JtapiTerminalEventSet(events.elements());
             if (proxy == null)
@@ -688,7 +688,7 @@ namespace com.calranex.jtapi
                     {
                         // The proxy is registered before the open attempt. The initial in-service,
                         // state or out-of-service events then go to this new observer alone.
-                        ObserverProxy proxy = provider.I((object)observer, (object)this);
+                        ObserverProxy proxy = provider.getObserverProxy((object)observer, (object)this);
                         terminalObserverProxies.addElement(proxy);
                         terminalObservers.addElement(observer);
                         try
@@ -808,7 +808,7 @@ namespace com.calranex.jtapi
                     if (getDeviceStateActiveEventFilter())
                     {
                         CalranexTermDeviceStateActiveEvImpl stateEvent = new CalranexTermDeviceStateActiveEvImpl(this);
-                        stateEvent.I();
+                        stateEvent.markNewMetaEvent();
                         com.calranex.cti.util.ArrayList events = new com.calranex.cti.util.ArrayList();
                         events.addElement(stateEvent);
                         deliverEvent(new JtapiTerminalEventSet(events.elements()), proxy);
@@ -821,7 +821,7 @@ namespace com.calranex.jtapi
                     if (getDeviceStateHeldEventFilter())
                     {
                         CalranexTermDeviceStateHeldEvImpl stateEvent = new CalranexTermDeviceStateHeldEvImpl(this);
-                        stateEvent.I();
+                        stateEvent.markNewMetaEvent();
                         com.calranex.cti.util.ArrayList events = new com.calranex.cti.util.ArrayList();
                         events.addElement(stateEvent);
                         deliverEvent(new JtapiTerminalEventSet(events.elements()), proxy);
@@ -834,7 +834,7 @@ namespace com.calranex.jtapi
                     if (getDeviceStateAlertingEventFilter())
                     {
                         CalranexTermDeviceStateAlertingEvImpl stateEvent = new CalranexTermDeviceStateAlertingEvImpl(this);
-                        stateEvent.I();
+                        stateEvent.markNewMetaEvent();
                         com.calranex.cti.util.ArrayList events = new com.calranex.cti.util.ArrayList();
                         events.addElement(stateEvent);
                         deliverEvent(new JtapiTerminalEventSet(events.elements()), proxy);
@@ -847,7 +847,7 @@ namespace com.calranex.jtapi
                     if (getDeviceStateIdleEventFilter())
                     {
                         CalranexTermDeviceStateIdleEvImpl stateEvent = new CalranexTermDeviceStateIdleEvImpl(this);
-                        stateEvent.I();
+                        stateEvent.markNewMetaEvent();
                         com.calranex.cti.util.ArrayList events = new com.calranex.cti.util.ArrayList();
                         events.addElement(stateEvent);
                         deliverEvent(new JtapiTerminalEventSet(events.elements()), proxy);
@@ -860,7 +860,7 @@ namespace com.calranex.jtapi
                     if (getDeviceStateWhisperEventFilter())
                     {
                         CalranexTermDeviceStateWhisperEvImpl stateEvent = new CalranexTermDeviceStateWhisperEvImpl(this);
-                        stateEvent.I();
+                        stateEvent.markNewMetaEvent();
                         com.calranex.cti.util.ArrayList events = new com.calranex.cti.util.ArrayList();
                         events.addElement(stateEvent);
                         deliverEvent(new JtapiTerminalEventSet(events.elements()), proxy);
@@ -889,9 +889,9 @@ namespace com.calranex.jtapi
                     if (terminalObservers.contains(observer))
                     {
                         terminalObservers.removeElement(observer);
-                        ObserverProxy proxy = provider.I((object)observer);
+                        ObserverProxy proxy = provider.getExistingObserverProxy((object)observer);
                         terminalObserverProxies.removeElement(proxy);
-                        provider.C(proxy.C(), (object)this);
+                        provider.removeObserverProxy(proxy.getObserver(), (object)this);
                     }
                 }
             }
@@ -922,7 +922,7 @@ namespace com.calranex.jtapi
                 {
                     if (!callObservers.contains(observer))
                     {
-                        ObserverProxy proxy = provider.Z((object)observer, (object)this);
+                        ObserverProxy proxy = provider.getCallObserverProxy((object)observer, (object)this);
                         callObserverProxies.addElement(proxy);
                         callObservers.addElement(observer);
                         // Existing calls are replayed to the new proxy, so the observer learns
@@ -935,7 +935,7 @@ namespace com.calranex.jtapi
                                 javax.telephony.Connection connection = connections[index].getConnection();
                                 if (connection != null)
                                 {
-                                    ((CallImpl)connection.getCall()).I((object)this, proxy);
+                                    ((CallImpl)connection.getCall()).deliverEvent((object)this, proxy);
                                 }
                             }
                         }
@@ -1002,9 +1002,9 @@ namespace com.calranex.jtapi
                 while (iterator.hasMoreElements())
                 {
                     IntraProviderAddress address = (IntraProviderAddress)iterator.nextElement();
-                    if (address.S())
+                    if (address.needsCallEventsEnabled())
                     {
-                        address.M();
+                        address.enableCallEvents();
                     }
                 }
             }
@@ -1019,8 +1019,8 @@ namespace com.calranex.jtapi
                     if (callObservers.contains(observer))
                     {
                         callObservers.removeElement(observer);
-                        callObserverProxies.removeElement(provider.I((object)observer));
-                        provider.B((object)observer, (object)this);
+                        callObserverProxies.removeElement(provider.getExistingObserverProxy((object)observer));
+                        provider.removeCallObserverProxy((object)observer, (object)this);
                     }
                 }
             }
@@ -1073,10 +1073,10 @@ namespace com.calranex.jtapi
                 while (iterator.hasMoreElements())
                 {
                     IntraProviderAddress address = (IntraProviderAddress)iterator.nextElement();
-                    // Only lines that C() and F() both allow are closed; the others stay open.
-                    if (address.C() && address.F())
+                    // Only lines that isAnyLineOpen() and shouldCloseLines() both allow are closed; the others stay open.
+                    if (address.isAnyLineOpen() && address.shouldCloseLines())
                     {
-                        address.C(this);
+                        address.closeLine(this);
                     }
                 }
             }
@@ -1090,9 +1090,9 @@ namespace com.calranex.jtapi
                 while (iterator.hasMoreElements())
                 {
                     IntraProviderAddress address = (IntraProviderAddress)iterator.nextElement();
-                    if (address.J())
+                    if (address.needsCallEventsDisabled())
                     {
-                        address.N();
+                        address.disableCallEvents();
                     }
                 }
             }
@@ -1127,13 +1127,13 @@ namespace com.calranex.jtapi
                     // JTAPIDecoder.
                     if (hresult == -1932787686 || hresult == -1932787593)
                     {
-                        provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, 0));
+                        provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, 0));
                     }
-                    provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                 }
                 else
                 {
-                    provider.getExHandler().I(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
                 }
             }
             return response;
@@ -1153,9 +1153,9 @@ namespace com.calranex.jtapi
                         provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append("Terminal \"").append(name).append("\" SnapShot event due to filter enabling").toString());
                     }
                     ArrayList events = new ArrayList();
-                    CalranexTermDNDStatusChangedEvImpl.cro();
+                    CalranexTermDNDStatusChangedEvImpl.InitializeClass();
                     CalranexTermDNDStatusChangedEvImpl dndEvent = new CalranexTermDNDStatusChangedEvImpl(this, 110, dndStatus);
-                    dndEvent.I();
+                    dndEvent.markNewMetaEvent();
                     events.addElement(dndEvent);
                     JtapiTerminalEventSet eventSet = new JtapiTerminalEventSet(events.elements());
                     dispatchEvent(eventSet);
@@ -1266,12 +1266,12 @@ namespace com.calranex.jtapi
             {
                 ArrayList events = new ArrayList();
                 CalranexTermRegistrationFailedEvImpl failedEvent = new CalranexTermRegistrationFailedEvImpl(this, reason);
-                failedEvent.I();
+                failedEvent.markNewMetaEvent();
                 events.addElement(failedEvent);
                 JtapiTerminalEventSet eventSet = new JtapiTerminalEventSet(events.elements());
                 dispatchEvent(eventSet);
-                bm.cyl();
-                bm registrationThread = new bm(this, name);
+                OpenRequestThread.cyl();
+                OpenRequestThread registrationThread = new OpenRequestThread(this, name);
                 registrationThread.start();
             }
         }
@@ -1318,9 +1318,9 @@ namespace com.calranex.jtapi
                 provider.jtapiImplDebugTrace(new java.lang.StringBuffer().append("Terminal \"").append(name).append("\" SnapShot event after in service").toString());
             }
             ArrayList events = new ArrayList();
-            CalranexTermDNDStatusChangedEvImpl.cro();
+            CalranexTermDNDStatusChangedEvImpl.InitializeClass();
             CalranexTermDNDStatusChangedEvImpl dndEvent = new CalranexTermDNDStatusChangedEvImpl(this, 110, dndStatus);
-            dndEvent.I();
+            dndEvent.markNewMetaEvent();
             events.addElement(dndEvent);
             JtapiTerminalEventSet eventSet = new JtapiTerminalEventSet(events.elements());
             dispatchEvent(eventSet);
@@ -1374,15 +1374,15 @@ namespace com.calranex.jtapi
                 IntraProviderAddress intraAddress = (IntraProviderAddress)address;
                 // Pickup needs this terminal's own line for the address. A missing line is
                 // reported before the request is made.
-                com.calranex.cti.client.ICCNLine line = intraAddress.I((javax.telephony.Terminal)this);
+                com.calranex.cti.client.ICCNLine line = intraAddress.getLine((javax.telephony.Terminal)this);
                 if (line == null)
                 {
-                    provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), new java.lang.StringBuffer().append("Unable to pickup. No line for address '").append(intraAddress).append("' was found on this Terminal.").toString()));
+                    provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), new java.lang.StringBuffer().append("Unable to pickup. No line for address '").append(intraAddress).append("' was found on this Terminal.").toString()));
                 }
                 try
                 {
                     com.calranex.cti.client.CCNGlobalCallID globalCallId = line.Pickup(pickupType, target);
-                    CallImpl call = provider.Z().C(globalCallId);
+                    CallImpl call = provider.Get_callFactory().getCall(globalCallId);
                     return call;
                 }
                 catch (com.calranex.cti.client.CCNException e)
@@ -1392,14 +1392,14 @@ namespace com.calranex.jtapi
                     // code becomes a platform exception with its decoded description.
                     if (hresult == -1932787643 || hresult == -1932787633 || hresult == -1932787463 || hresult == -1932787462 || hresult == -1932787461 || hresult == -1932787460 || hresult == -1932787458 || hresult == -1932787455)
                     {
-                        provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                        provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                     }
-                    provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                 }
             }
             else
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), new java.lang.StringBuffer().append("The address '").append(address).append("' is not observed and cannot invoke pickup.").toString()));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), new java.lang.StringBuffer().append("The address '").append(address).append("' is not observed and cannot invoke pickup.").toString()));
             }
             return null;
         }
@@ -1408,7 +1408,7 @@ namespace com.calranex.jtapi
         {
             if (!isInService())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, 0, "Unable to pickup. Terminal is not in service."));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, 0, "Unable to pickup. Terminal is not in service."));
             }
         }
 
@@ -1416,7 +1416,7 @@ namespace com.calranex.jtapi
         {
             if (!isRegistered())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, 0, "Terminal is not Registered"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, 0, "Terminal is not Registered"));
             }
         }
 
@@ -1488,8 +1488,8 @@ namespace com.calranex.jtapi
 
         internal void startReregistration()
         {
-            bm.cyl();
-            bm registrationThread = new bm(this, name);
+            OpenRequestThread.cyl();
+            OpenRequestThread registrationThread = new OpenRequestThread(this, name);
             registrationThread.start();
         }
 
@@ -1500,17 +1500,17 @@ namespace com.calranex.jtapi
 
         public virtual void LineRemoved(com.calranex.cti.client.ICCNDevice ccnDevice, com.calranex.cti.client.ICCNLine line, int reason)
         {
-            // The provider lookup by name and partition must find the address here; the Z call's
+            // The provider lookup by name and partition must find the address here; the removeLine call's
             // result decides which provider removal is used. The address always leaves this
             // terminal's list afterwards.
-            IntraProviderAddress address = provider.I(line.getName(), line.getPartition());
-            if (address.Z(this, line))
+            IntraProviderAddress address = provider.findInternalAddress(line.getName(), line.getPartition());
+            if (address.removeLine(this, line))
             {
-                provider.I((javax.telephony.Address)address, this, reason);
+                provider.removeInternalAddress((javax.telephony.Address)address, this, reason);
             }
             else
             {
-                provider.I(address, this, reason);
+                provider.removeFromTerminal(address, this, reason);
             }
             removeAddress(address);
         }
@@ -1612,7 +1612,7 @@ namespace com.calranex.jtapi
             {
                 for (int index = 0; index < connections.Length; index++)
                 {
-                    com.calranex.cti.client.ICCNCall connectionCall = ((TerminalConnectionImpl)connections[index]).I();
+                    com.calranex.cti.client.ICCNCall connectionCall = ((TerminalConnectionImpl)connections[index]).getActiveCallLeg();
                     if (connectionCall != null && connectionCall.Equals(ccnCall))
                     {
                         result = connections[index];
@@ -1644,7 +1644,7 @@ namespace com.calranex.jtapi
                         // Terminals with shared lines serialize on the provider-wide shared-line
                         // lock, the others on their own device lock. The same choice is made in
                         // the remove methods.
-                        lock (provider.I().getSharedlineLock())
+                        lock (provider.getICCNProvider().getSharedlineLock())
                         {
                             addTerminalObserver(observer);
                         }
@@ -1662,7 +1662,7 @@ namespace com.calranex.jtapi
             {
                 // Terminals outside the provider domain have no device, so observers are refused
                 // here.
-                provider.getExHandler().I(this, new PlatformExceptionImpl("Terminal is not in the Provider's domain."));
+                provider.getExHandler().handle(this, new PlatformExceptionImpl("Terminal is not in the Provider's domain."));
             }
         }
 
@@ -1694,7 +1694,7 @@ namespace com.calranex.jtapi
             {
                 if (hasSharedLines())
                 {
-                    lock (provider.I().getSharedlineLock())
+                    lock (provider.getICCNProvider().getSharedlineLock())
                     {
                         removeTerminalObserver(observer);
                         closeIfUnused();
@@ -1727,7 +1727,7 @@ namespace com.calranex.jtapi
                 {
                     if (hasSharedLines())
                     {
-                        lock (provider.I().getSharedlineLock())
+                        lock (provider.getICCNProvider().getSharedlineLock())
                         {
                             addCallObserverInternal(observer);
                         }
@@ -1743,7 +1743,7 @@ namespace com.calranex.jtapi
             }
             else
             {
-                provider.getExHandler().I(this, new PlatformExceptionImpl("Terminal is not in Provider's domain."));
+                provider.getExHandler().handle(this, new PlatformExceptionImpl("Terminal is not in Provider's domain."));
             }
         }
 
@@ -1775,7 +1775,7 @@ namespace com.calranex.jtapi
             {
                 if (hasSharedLines())
                 {
-                    lock (provider.I().getSharedlineLock())
+                    lock (provider.getICCNProvider().getSharedlineLock())
                     {
                         removeCallObserverInternal(observer);
                         releaseAfterCallObserverRemoved();
@@ -1827,7 +1827,7 @@ namespace com.calranex.jtapi
             updateDNDFilter(newFilter);
             if (filter != null && !filter.Equals((object)newFilter))
             {
-                filter.I(newFilter);
+                filter.copyFrom(newFilter);
                 // The device filter is pushed only while the device is open; a closed terminal
                 // keeps the change locally.
                 if (isOpen())
@@ -1874,13 +1874,13 @@ namespace com.calranex.jtapi
                         int hresult = ((com.calranex.cti.client.CCNException)e).getHResult();
                         if (hresult == -1932787686 || hresult == -1932787593)
                         {
-                            provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, 0));
+                            provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, 0));
                         }
-                        provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                        provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                     }
                     else
                     {
-                        provider.getExHandler().I(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
+                        provider.getExHandler().handle(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
                     }
                 }
                 requested = true;
@@ -1902,7 +1902,7 @@ namespace com.calranex.jtapi
                 snapshotCondition.waitTrue(provider.getJtapiPostConditionTimeoutMillis());
                 if (!snapshotCondition.test())
                 {
-                    provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of createSnapshot()"));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of createSnapshot()"));
                 }
             }
             finally
@@ -2043,7 +2043,7 @@ namespace com.calranex.jtapi
             }
             ArrayList events = new ArrayList();
             CalranexTermDataEvImpl dataEvent = new CalranexTermDataEvImpl(this, data);
-            dataEvent.I();
+            dataEvent.markNewMetaEvent();
             events.addElement(dataEvent);
             JtapiTerminalEventSet eventSet = new JtapiTerminalEventSet(events.elements());
             dispatchEvent(eventSet);
@@ -2071,7 +2071,7 @@ namespace com.calranex.jtapi
             }
             ArrayList events = new ArrayList();
             CalranexTermButtonPressedEvImpl buttonEvent = new CalranexTermButtonPressedEvImpl(this, key);
-            buttonEvent.I();
+            buttonEvent.markNewMetaEvent();
             events.addElement(buttonEvent);
             JtapiTerminalEventSet eventSet = new JtapiTerminalEventSet(events.elements());
             dispatchEvent(eventSet);
@@ -2218,7 +2218,7 @@ namespace com.calranex.jtapi
             }
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexMediaOpenLogicalChannelEvImpl channelEvent = new CalranexMediaOpenLogicalChannelEvImpl(this, handle, payloadType, packetSize, mediaConnectionMode, ipAddressingMode, rtpRequired);
-            channelEvent.I();
+            channelEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(channelEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2236,7 +2236,7 @@ namespace com.calranex.jtapi
             }
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexMediaOpenIPPortEvImpl portEvent = new CalranexMediaOpenIPPortEvImpl(this, handle, ipAddressingMode);
-            portEvent.I();
+            portEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(portEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2251,7 +2251,7 @@ namespace com.calranex.jtapi
             com.calranex.jtapi.extensions.CalranexCallID calranexCallId = null;
             if (ccnCall != null)
             {
-                CallImpl call = provider.Z().C(ccnCall.getGlobalCallID());
+                CallImpl call = provider.Get_callFactory().getCall(ccnCall.getGlobalCallID());
                 if (call != null)
                 {
                     calranexCallId = call.getCallID();
@@ -2272,7 +2272,7 @@ namespace com.calranex.jtapi
             rtpOutputProperties = new RTPOutputProperties(address, port, packetSize, payloadType, precedence, silenceSuppression, maxFramesPerPacket, bitRate);
             CalranexRTPOutputStartedEvImpl.cqx();
             CalranexRTPOutputStartedEvImpl startedEvent = new CalranexRTPOutputStartedEvImpl(this, rtpOutputProperties, calranexCallId, handle, mediaConnectionMode);
-            startedEvent.I();
+            startedEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(startedEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2287,7 +2287,7 @@ namespace com.calranex.jtapi
             com.calranex.jtapi.extensions.CalranexCallID calranexCallId = null;
             if (ccnCall != null)
             {
-                CallImpl call = provider.Z().C(ccnCall.getGlobalCallID());
+                CallImpl call = provider.Get_callFactory().getCall(ccnCall.getGlobalCallID());
                 if (call != null)
                 {
                     calranexCallId = call.getCallID();
@@ -2295,7 +2295,7 @@ namespace com.calranex.jtapi
             }
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexRTPOutputStoppedEvImpl stoppedEvent = new CalranexRTPOutputStoppedEvImpl(this, calranexCallId, handle, mediaConnectionMode);
-            stoppedEvent.I();
+            stoppedEvent.markNewMetaEvent();
             // Clearing the properties makes getRTPOutputProperties report no active connection
             // until transmission starts again.
             rtpOutputProperties = null;
@@ -2313,7 +2313,7 @@ namespace com.calranex.jtapi
             com.calranex.jtapi.extensions.CalranexCallID calranexCallId = null;
             if (ccnCall != null)
             {
-                CallImpl call = provider.Z().C(ccnCall.getGlobalCallID());
+                CallImpl call = provider.Get_callFactory().getCall(ccnCall.getGlobalCallID());
                 if (call != null)
                 {
                     calranexCallId = call.getCallID();
@@ -2332,7 +2332,7 @@ namespace com.calranex.jtapi
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexRTPInputStartedEvImpl.cqu();
             CalranexRTPInputStartedEvImpl startedEvent = new CalranexRTPInputStartedEvImpl(this, rtpInputProperties, calranexCallId, handle, mediaConnectionMode);
-            startedEvent.I();
+            startedEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(startedEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2347,7 +2347,7 @@ namespace com.calranex.jtapi
             com.calranex.jtapi.extensions.CalranexCallID calranexCallId = null;
             if (ccnCall != null)
             {
-                CallImpl call = provider.Z().C(ccnCall.getGlobalCallID());
+                CallImpl call = provider.Get_callFactory().getCall(ccnCall.getGlobalCallID());
                 if (call != null)
                 {
                     calranexCallId = call.getCallID();
@@ -2355,7 +2355,7 @@ namespace com.calranex.jtapi
             }
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexRTPInputStoppedEvImpl stoppedEvent = new CalranexRTPInputStoppedEvImpl(this, calranexCallId, handle, mediaConnectionMode);
-            stoppedEvent.I();
+            stoppedEvent.markNewMetaEvent();
             // Clearing the properties makes getRTPInputProperties report no active connection
             // until reception starts again.
             rtpInputProperties = null;
@@ -2373,7 +2373,7 @@ namespace com.calranex.jtapi
             com.calranex.jtapi.extensions.CalranexCallID calranexCallId = null;
             if (ccnCall != null)
             {
-                CallImpl call = provider.Z().C(ccnCall.getGlobalCallID());
+                CallImpl call = provider.Get_callFactory().getCall(ccnCall.getGlobalCallID());
                 if (call != null)
                 {
                     calranexCallId = call.getCallID();
@@ -2388,7 +2388,7 @@ namespace com.calranex.jtapi
             }
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexRTPOutputKeyEvImpl keyEvent = new CalranexRTPOutputKeyEvImpl(this, calranexCallId, handle, result, encryptionKeyInfo);
-            keyEvent.I();
+            keyEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(keyEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2403,7 +2403,7 @@ namespace com.calranex.jtapi
             com.calranex.jtapi.extensions.CalranexCallID calranexCallId = null;
             if (ccnCall != null)
             {
-                CallImpl call = provider.Z().C(ccnCall.getGlobalCallID());
+                CallImpl call = provider.Get_callFactory().getCall(ccnCall.getGlobalCallID());
                 if (call != null)
                 {
                     calranexCallId = call.getCallID();
@@ -2416,7 +2416,7 @@ namespace com.calranex.jtapi
             }
             RTPHandleImpl handle = new RTPHandleImpl(callId, ccnCall, this);
             CalranexRTPInputKeyEvImpl keyEvent = new CalranexRTPInputKeyEvImpl(this, calranexCallId, handle, result, encryptionKeyInfo);
-            keyEvent.I();
+            keyEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(keyEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2443,7 +2443,7 @@ namespace com.calranex.jtapi
                     com.calranex.cti.client.ICCNCall ccnCall = ccnIndicators[index].getCCNCall();
                     if (ccnCall != null)
                     {
-                        CallImpl call = provider.Z().C(ccnCall.getGlobalCallID());
+                        CallImpl call = provider.Get_callFactory().getCall(ccnCall.getGlobalCallID());
                         if (call != null)
                         {
                             calranexCallId = call.getCallID();
@@ -2453,7 +2453,7 @@ namespace com.calranex.jtapi
                 }
             }
             CalranexTermSnapshotEvImpl snapshotEvent = new CalranexTermSnapshotEvImpl(this, indicators);
-            snapshotEvent.I();
+            snapshotEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(snapshotEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2472,7 +2472,7 @@ namespace com.calranex.jtapi
                 snapshotCondition.set();
             }
             CalranexTermSnapshotCompletedEvImpl completedEvent = new CalranexTermSnapshotCompletedEvImpl(this);
-            completedEvent.I();
+            completedEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(completedEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2553,10 +2553,10 @@ namespace com.calranex.jtapi
                 {
                     // A failure while creating the global call ID is reported as a
                     // resource-unavailable exception.
-                    globalCallId = provider.I().CreateGlobalCallID();
-                    call = provider.Z().B(globalCallId);
-                    call.clu = condition;
-                    call.L = this;
+                    globalCallId = provider.getICCNProvider().CreateGlobalCallID();
+                    call = provider.Get_callFactory().createCall(globalCallId);
+                    call.m_conditionTermConnsReady = condition;
+                    call.m_consultInitiatorTerminal = this;
                 }
                 catch (System.Exception ex)
                 {
@@ -2565,15 +2565,15 @@ namespace com.calranex.jtapi
                     {
                         throw;
                     }
-                    provider.getExHandler().I(this, new ResourceUnavailableExceptionImpl(0, new java.lang.StringBuffer().append("Caught exception while creating GlobalCallID in unPark(): ").append(e).toString()));
+                    provider.getExHandler().handle(this, new ResourceUnavailableExceptionImpl(0, new java.lang.StringBuffer().append("Caught exception while creating GlobalCallID in unPark(): ").append(e).toString()));
                 }
                 try
                 {
                     IntraProviderAddress intraAddress = (IntraProviderAddress)address;
-                    com.calranex.cti.client.ICCNLine line = intraAddress.I((javax.telephony.Terminal)this);
+                    com.calranex.cti.client.ICCNLine line = intraAddress.getLine((javax.telephony.Terminal)this);
                     if (line == null)
                     {
-                        provider.getExHandler().I(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append(intraAddress.getName()).append(":").append(intraAddress.getPartition()).append(" not on terminal").append(getName()).toString()));
+                        provider.getExHandler().handle(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append(intraAddress.getName()).append(":").append(intraAddress.getPartition()).append(" not on terminal").append(getName()).toString()));
                     }
                     line.UnPark(globalCallId, line.getName(), parkedNumber);
                 }
@@ -2592,17 +2592,17 @@ namespace com.calranex.jtapi
                         bool invalidState = hresult == -1932787707 || hresult == -1932787703 || hresult == -1932787643;
                         if (invalidState)
                         {
-                            provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hresult)));
+                            provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 2, getState(), JTAPIDecoder.getErrorDescription(hresult)));
                         }
                         if (invalidState || hresult == -1932787467)
                         {
-                            provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                            provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                         }
-                        provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                        provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                     }
                     else
                     {
-                        provider.getExHandler().I(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
+                        provider.getExHandler().handle(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
                     }
                 }
                 long timeout = provider.getJtapiPostConditionTimeoutMillis();
@@ -2622,9 +2622,9 @@ namespace com.calranex.jtapi
                         {
                             return null;
                         }
-                        provider.getExHandler().I(this, new PlatformExceptionImpl("Timeout - Could not meet post conditions of unPark()"));
+                        provider.getExHandler().handle(this, new PlatformExceptionImpl("Timeout - Could not meet post conditions of unPark()"));
                     }
-                    provider.getExHandler().I(this, new PlatformExceptionImpl("Timeout - Could not meet post conditions of unPark()"));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl("Timeout - Could not meet post conditions of unPark()"));
                 }
                 javax.telephony.TerminalConnection[] connections = getTerminalConnections();
                 // The result is the terminal connection whose call is the one created above. It is
@@ -2642,19 +2642,19 @@ namespace com.calranex.jtapi
                     }
                     return found;
                 }
-                provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of unPark()"));
+                provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of unPark()"));
                 return null;
             }
             finally
             {
-                if (call != null && condition.Equals(call.clu))
+                if (call != null && condition.Equals(call.m_conditionTermConnsReady))
                 {
-                    call.clu = null;
-                    call.L = null;
+                    call.m_conditionTermConnsReady = null;
+                    call.m_consultInitiatorTerminal = null;
                     // A call still in state 32 when the wait ends is moved to state 34.
                     if (call.getState() == 32)
                     {
-                        call.I(34);
+                        call.setState(34);
                     }
                 }
             }
@@ -2739,7 +2739,7 @@ namespace com.calranex.jtapi
             }
             deviceState = 1;
             CalranexTermDeviceStateActiveEvImpl stateEvent = new CalranexTermDeviceStateActiveEvImpl(this);
-            stateEvent.I();
+            stateEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(stateEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2753,7 +2753,7 @@ namespace com.calranex.jtapi
             }
             deviceState = 3;
             CalranexTermDeviceStateHeldEvImpl stateEvent = new CalranexTermDeviceStateHeldEvImpl(this);
-            stateEvent.I();
+            stateEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(stateEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2767,7 +2767,7 @@ namespace com.calranex.jtapi
             }
             deviceState = 2;
             CalranexTermDeviceStateAlertingEvImpl stateEvent = new CalranexTermDeviceStateAlertingEvImpl(this);
-            stateEvent.I();
+            stateEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(stateEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2781,7 +2781,7 @@ namespace com.calranex.jtapi
             }
             deviceState = 0;
             CalranexTermDeviceStateIdleEvImpl stateEvent = new CalranexTermDeviceStateIdleEvImpl(this);
-            stateEvent.I();
+            stateEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(stateEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2795,7 +2795,7 @@ namespace com.calranex.jtapi
             }
             deviceState = 5;
             CalranexTermDeviceStateWhisperEvImpl stateEvent = new CalranexTermDeviceStateWhisperEvImpl(this);
-            stateEvent.I();
+            stateEvent.markNewMetaEvent();
             ArrayList events = new ArrayList();
             events.addElement(stateEvent);
             dispatchEvent(new JtapiTerminalEventSet(events.elements()));
@@ -2826,13 +2826,13 @@ namespace com.calranex.jtapi
                     int hresult = ((com.calranex.cti.client.CCNException)e).getHResult();
                     if (hresult == -1932787686 || hresult == -1932787593)
                     {
-                        provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, 0));
+                        provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, 0));
                     }
-                    provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                 }
                 else
                 {
-                    provider.getExHandler().I(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
                 }
             }
             return deviceState;
@@ -2848,7 +2848,7 @@ namespace com.calranex.jtapi
             // runs.
             if (this is com.calranex.jtapi.extensions.CalranexRouteTerminal)
             {
-                provider.getExHandler().I(this, new PlatformExceptionImpl(" Feature not implemented on this device"));
+                provider.getExHandler().handle(this, new PlatformExceptionImpl(" Feature not implemented on this device"));
             }
             assertInService();
             try
@@ -2862,7 +2862,7 @@ namespace com.calranex.jtapi
                 }
                 else
                 {
-                    provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), new java.lang.StringBuffer().append("DND status with value ").append(enable).append(" is already set").toString()));
+                    provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), new java.lang.StringBuffer().append("DND status with value ").append(enable).append(" is already set").toString()));
                 }
             }
             catch (System.Exception ex)
@@ -2877,13 +2877,13 @@ namespace com.calranex.jtapi
                     int hresult = ((com.calranex.cti.client.CCNException)e).getHResult();
                     if (hresult == -1932787686 || hresult == -1932787593)
                     {
-                        provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, 0));
+                        provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, 0));
                     }
-                    provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                 }
                 else
                 {
-                    provider.getExHandler().I(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
                 }
             }
             long timeout = provider.getJtapiPostConditionTimeoutMillis();
@@ -2905,12 +2905,12 @@ namespace com.calranex.jtapi
                     // is reported with that cause attached.
                     if (dndCondition.getCause() != com.calranex.cti.util.CountedCondition.INITIAL_CAUSE)
                     {
-                        provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of setDNDStatus()", dndCondition.getCause()));
+                        provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of setDNDStatus()", dndCondition.getCause()));
                     }
                 }
                 else
                 {
-                    provider.getExHandler().I(this, new PlatformExceptionImpl("Could not meet post conditions of setDNDStatus()"));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl("Could not meet post conditions of setDNDStatus()"));
                 }
             }
         }
@@ -2919,7 +2919,7 @@ namespace com.calranex.jtapi
         {
             if (this is com.calranex.jtapi.extensions.CalranexRouteTerminal)
             {
-                provider.getExHandler().I(this, new PlatformExceptionImpl(" Feature not implemented on this device"));
+                provider.getExHandler().handle(this, new PlatformExceptionImpl(" Feature not implemented on this device"));
             }
             assertInService();
             dndStatus = device.GetDNDStatus();
@@ -2934,7 +2934,7 @@ namespace com.calranex.jtapi
         {
             if (this is com.calranex.jtapi.extensions.CalranexRouteTerminal)
             {
-                provider.getExHandler().I(this, new PlatformExceptionImpl(" Feature not implemented on this device"));
+                provider.getExHandler().handle(this, new PlatformExceptionImpl(" Feature not implemented on this device"));
             }
             assertInService();
             try
@@ -2960,17 +2960,17 @@ namespace com.calranex.jtapi
                     bool notInService = hresult == -1932787686 || hresult == -1932787593;
                     if (hresult != -1932787708 && notInService)
                     {
-                        provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, 0));
+                        provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, 0));
                     }
                     if (hresult == -1932787708 || notInService)
                     {
-                        provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
+                        provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), JTAPIDecoder.getErrorDescription(hresult), hresult));
                     }
-                    provider.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                 }
                 else
                 {
-                    provider.getExHandler().I(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(new java.lang.StringBuffer().append("Exception other than CCNException: ").append(e).toString()));
                 }
             }
             return dndOption;
@@ -2995,7 +2995,7 @@ namespace com.calranex.jtapi
                 {
                     ArrayList events = new ArrayList();
                     CalranexTermDNDStatusChangedEvImpl dndEvent = new CalranexTermDNDStatusChangedEvImpl(this, dnd);
-                    dndEvent.I();
+                    dndEvent.markNewMetaEvent();
                     events.addElement(dndEvent);
                     JtapiTerminalEventSet eventSet = new JtapiTerminalEventSet(events.elements());
                     dispatchEvent(eventSet);
@@ -3014,7 +3014,7 @@ namespace com.calranex.jtapi
             dndOption = option;
             ArrayList events = new ArrayList();
             CalranexTermDNDOptionChangedEvImpl optionEvent = new CalranexTermDNDOptionChangedEvImpl(this, option);
-            optionEvent.I();
+            optionEvent.markNewMetaEvent();
             events.addElement(optionEvent);
             JtapiTerminalEventSet eventSet = new JtapiTerminalEventSet(events.elements());
             dispatchEvent(eventSet);
@@ -3071,11 +3071,11 @@ namespace com.calranex.jtapi
             }
             if (isRestricted())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
             }
             if (!isRegistered())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
             }
             return device.getIPV4Address();
         }
@@ -3089,11 +3089,11 @@ namespace com.calranex.jtapi
             }
             if (isRestricted())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
             }
             if (!isRegistered())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
             }
             return device.getIPV6Address();
         }
@@ -3103,11 +3103,11 @@ namespace com.calranex.jtapi
             provider.assertValidState();
             if (isRestricted())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
             }
             if (!isRegistered())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
             }
             return device.canConsultCallRollOver(option);
         }
@@ -3117,11 +3117,11 @@ namespace com.calranex.jtapi
             provider.assertValidState();
             if (isRestricted())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
             }
             if (!isRegistered())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
             }
             return device.canConsultCallRollOver(option);
         }
@@ -3131,11 +3131,11 @@ namespace com.calranex.jtapi
             provider.assertValidState();
             if (isRestricted())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
             }
             if (!isRegistered())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
             }
             return device.canDirectTransferAcrossLines(option);
         }
@@ -3145,11 +3145,11 @@ namespace com.calranex.jtapi
             provider.assertValidState();
             if (isRestricted())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
             }
             if (!isRegistered())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
             }
             return device.canDirectTransferOnSameLine(option);
         }
@@ -3159,11 +3159,11 @@ namespace com.calranex.jtapi
             provider.assertValidState();
             if (isRestricted())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
             }
             if (!isRegistered())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
             }
             return device.canJoinAcrossLines(option);
         }
@@ -3173,11 +3173,11 @@ namespace com.calranex.jtapi
             provider.assertValidState();
             if (isRestricted())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
             }
             if (!isRegistered())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
             }
             return device.canJoinOnSameLine(option);
         }
@@ -3187,11 +3187,11 @@ namespace com.calranex.jtapi
             provider.assertValidState();
             if (isRestricted())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is restricted"));
             }
             if (!isRegistered())
             {
-                provider.getExHandler().I(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
+                provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
             }
             return device.getRoleOverMode();
         }
@@ -3271,11 +3271,11 @@ namespace com.calranex.jtapi
                     if (e is com.calranex.cti.client.CCNException)
                     {
                         int hresult = ((com.calranex.cti.client.CCNException)e).getHResult();
-                        provider.getExHandler().I(this, new CalranexRegistrationExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
+                        provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(JTAPIDecoder.getErrorDescription(hresult), hresult));
                     }
                     else
                     {
-                        provider.getExHandler().I(this, new CalranexRegistrationExceptionImpl(new java.lang.StringBuffer().append("Caught CalranexRegistrationException, exception: ").append(e).toString()));
+                        provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(new java.lang.StringBuffer().append("Caught CalranexRegistrationException, exception: ").append(e).toString()));
                     }
                 }
             }

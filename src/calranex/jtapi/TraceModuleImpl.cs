@@ -103,6 +103,11 @@ namespace com.calranex.jtapi
 			this.logFileTraceWriter.setMaxFileSize(jtapip.getTraceFileSize());
 		}
 		
+		internal void setJTAPIProperties(global::com.calranex.jtapi.JTAPIProperties properties)
+		{
+			this.properties = properties;
+		}
+
 		internal void jtapiImplTrace(string message)  
 		{
 			this.jtapiImplTracer.println(message);

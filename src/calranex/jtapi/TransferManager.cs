@@ -67,7 +67,7 @@ namespace com.calranex.jtapi{
 		internal CCNCallID consultCallID; //CALLID PASSED IN THE START EVENT FOR THE CONSULT CALL
 		[IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final)]
 		private System.Object transferTimerLock = new System.Object();
-		private bn huntTimer;
+		private TransferTimerThread huntTimer;
 		internal bool deliverTransferEvents = true;
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -80,7 +80,7 @@ namespace com.calranex.jtapi{
 			// transfer that needs no start event.
 			if (!transferStarted)
 			{
-				finalCall = callFactory.C(iccnc.getGlobalCallID());
+				finalCall = callFactory.findCall(iccnc.getGlobalCallID());
 				if (k == 2)
 				{
 					if (finalCall == null)
@@ -89,20 +89,20 @@ namespace com.calranex.jtapi{
 						return ;
 					}
 					
-					transferControllerAddress = finalCall.clr.I(jtapiccnparticipantinfo.number, jtapiccnparticipantinfo.partition, 1);
+					transferControllerAddress = finalCall.m_callManager.I(jtapiccnparticipantinfo.number, jtapiccnparticipantinfo.partition, 1);
 					
-					ICCNCall ctrlLine = finalCall.Z(transferControllerAddress);
+					ICCNCall ctrlLine = finalCall.getCCNCall(transferControllerAddress);
 					
 					if (ctrlLine != null)
 					{
-						controllerTerminal = provider.Z(ctrlLine.getDeviceName());
+						controllerTerminal = provider.findExisting(ctrlLine.getDeviceName());
 					}
 					else
 					{
 						provider.jtapiImplDebugTrace("TransferManager: Controller CCNCall in FinalCall is null, possible Error !!");
 					}
 					
-					ConnectionImpl ctrlConn = (ConnectionImpl) finalCall.C(transferControllerAddress);
+					ConnectionImpl ctrlConn = (ConnectionImpl) finalCall.getConnection(transferControllerAddress);
 					
 					if (ctrlConn != null)
 					{
@@ -114,24 +114,24 @@ namespace com.calranex.jtapi{
 					}
 					
 					// Remove observers from CallImpl non-tran. callid
-					finalCall.clr.I(true, this);
-					finalCall.I(this);
-					AddressImpl[] addrArray = finalCall.A();
+					finalCall.m_callManager.transferManagerFlag(true, this);
+					finalCall.setTransferManager(this);
+					AddressImpl[] addrArray = finalCall.getConnectedAddresses();
 					
 					int noOfCallsInConf = 0;
 					for (int z = 0; addrArray != null && z < addrArray.Length; z++)
 					{
-						if (addrArray[z] != null && addrArray[z].I())
+						if (addrArray[z] != null && addrArray[z].isPartyInfoUpdatable())
 						{
 							IntraProviderAddress _addr = (IntraProviderAddress) addrArray[z];
 							
-							com.calranex.cti.util.Iterator lineVEnum = _addr.K();
+							com.calranex.cti.util.Iterator lineVEnum = _addr.getLinesCallFilterEnabledElements();
 							while (lineVEnum.hasMoreElements())
 							{
 								ICCNLine conLine = (ICCNLine) lineVEnum.nextElement();
 								addLineToHash(conLine, confLineCounts, 1);
 							}
-							noOfCallsInConf += _addr.H();
+							noOfCallsInConf += _addr.getLineCallFilterEnabledSize();
 						}
 					}
 					numOfConfStChgEvForPtyAdd = noOfCallsInConf;
@@ -142,11 +142,11 @@ namespace com.calranex.jtapi{
 					
 					if (finalCall != null)
 					{
-						conConnAddr = finalCall.clr.I(jtapiccnparticipantinfo.number, jtapiccnparticipantinfo.partition, 1);
+						conConnAddr = finalCall.m_callManager.I(jtapiccnparticipantinfo.number, jtapiccnparticipantinfo.partition, 1);
 					}
 					else if (consultCall != null)
 					{
-						conConnAddr = consultCall.clr.I(jtapiccnparticipantinfo.number, jtapiccnparticipantinfo.partition, 1);
+						conConnAddr = consultCall.m_callManager.I(jtapiccnparticipantinfo.number, jtapiccnparticipantinfo.partition, 1);
 					}
 					
 					//Park scenario
@@ -158,8 +158,8 @@ namespace com.calranex.jtapi{
 						if (finalCall != null)
 						{
 							// Remove observers from CallImpl non-tran. callid
-							finalCall.clr.I(true, this);
-							finalCall.I(this);
+							finalCall.m_callManager.transferManagerFlag(true, this);
+							finalCall.setTransferManager(this);
 						}
 					}
 					else
@@ -167,9 +167,9 @@ namespace com.calranex.jtapi{
 						// The start event is sent here only when neither the participant's address
 						// nor the controller address is internal to the provider. Otherwise one
 						// end event is still expected.
-						if (conConnAddr == null || !conConnAddr.I())
+						if (conConnAddr == null || !conConnAddr.isPartyInfoUpdatable())
 						{
-							if (transferControllerAddress == null || !transferControllerAddress.I())
+							if (transferControllerAddress == null || !transferControllerAddress.isPartyInfoUpdatable())
 							{
 								provider.jtapiImplDebugTrace("TransferManager.ConferenceStateChangedEv: Sending TransferStartedEv  TransactioID=" + transactionID + " transferEnded=" + transferEnded + " txStartEndCount=" + txStartEndCount + " numOfConfStChgEvForPtyAdd=" + numOfConfStChgEvForPtyAdd);
 								sendTransferStartEvent();
@@ -207,16 +207,16 @@ namespace com.calranex.jtapi{
 			{
 				if (finalCall != null)
 				{
-					if (finalCall.clv != null)
+					if (finalCall.m_conditionTransferDone != null)
 					{
-						finalCall.clv.set();
+						finalCall.m_conditionTransferDone.set();
 					}
 				}
 				if (consultCall != null)
 				{
-					if (consultCall.clv != null)
+					if (consultCall.m_conditionTransferDone != null)
 					{
-						consultCall.clv.set();
+						consultCall.m_conditionTransferDone.set();
 					}
 				}
 				release();
@@ -273,8 +273,8 @@ namespace com.calranex.jtapi{
 				finalCallID = ccncid1;
 				consultCallID = ccncid2;
 			}
-			consultCall = callFactory.C(ccngcid2);
-			finalCall = callFactory.C(ccngcid1);
+			consultCall = callFactory.findCall(ccngcid2);
+			finalCall = callFactory.findCall(ccngcid1);
 			// A conference chain only counts start events against end events. No controller
 			// lookup, start event or end event is produced for it.
 			conferenceChain = isConferenceChainScenario(i2, i3, finalCall, consultCall);
@@ -287,15 +287,15 @@ namespace com.calranex.jtapi{
 				if (finalCall != null)
 				{
 					// Remove observers from CallImpl non-tran. callid
-					finalCall.clr.I(true, this);
-					finalCall.I(this);
+					finalCall.m_callManager.transferManagerFlag(true, this);
+					finalCall.setTransferManager(this);
 				}
 				
 				if (consultCall != null)
 				{
 					// Remove observers from CallImpl non-tran. callid
-					consultCall.clr.I(true, this);
-					consultCall.I(this);
+					consultCall.m_callManager.transferManagerFlag(true, this);
+					consultCall.setTransferManager(this);
 				}
 				controllerTerminalName = str4;
 				return ;
@@ -304,7 +304,7 @@ namespace com.calranex.jtapi{
 			controllerTerminalName = str4;
 			if (finalCall != null)
 			{
-				Enumeration ctcVector = finalCall.clr.C();
+				Enumeration ctcVector = finalCall.m_callManager.C();
 				
 				while (ctcVector != null && ctcVector.hasMoreElements())
 				{
@@ -312,9 +312,9 @@ namespace com.calranex.jtapi{
 					System.String termName = actCtc.getTerminal().getName();
 					
 					// The controller is the final call's terminal connection on the terminal named
-					// in str4, compared without regard to case, skipping connections whose cyb is
-					// 66. If none matches, the address is looked up from str1 and str3.
-					if (termName != null && termName.Equals(str4, StringComparison.OrdinalIgnoreCase) && actCtc.cyb != 66)
+					// in str4, compared without regard to case, skipping connections whose state is
+					// 66 (PASSIVE). If none matches, the address is looked up from str1 and str3.
+					if (termName != null && termName.Equals(str4, StringComparison.OrdinalIgnoreCase) && actCtc.state != 66)
 					{
 						_addressimpl = (AddressImpl) actCtc.getConnection().getAddress();
 						break;
@@ -327,11 +327,11 @@ namespace com.calranex.jtapi{
 			{
 				if (finalCall != null)
 				{
-					transferControllerAddress = finalCall.clr.I(str1, str3, 1);
+					transferControllerAddress = finalCall.m_callManager.I(str1, str3, 1);
 				}
 				else if (consultCall != null)
 				{
-					transferControllerAddress = consultCall.clr.I(str1, str3, 1);
+					transferControllerAddress = consultCall.m_callManager.I(str1, str3, 1);
 				}
 			}
 			else
@@ -341,7 +341,7 @@ namespace com.calranex.jtapi{
 			
 			if (finalCall != null)
 			{
-				ConnectionImpl connectionimpl = (ConnectionImpl) finalCall.C(transferControllerAddress);
+				ConnectionImpl connectionimpl = (ConnectionImpl) finalCall.getConnection(transferControllerAddress);
 				if (connectionimpl != null)
 				{
 					transferControllerConnections = connectionimpl.getTerminalConnections();
@@ -364,13 +364,13 @@ namespace com.calranex.jtapi{
 					// restored. This lets callFactory create the final call before the start event
 					// is sent.
 					AddressImpl observedAddr = aco.getAddress();
-					ICCNCall consultCCNCall = consultCall.Z(observedAddr);
+					ICCNCall consultCCNCall = consultCall.getCCNCall(observedAddr);
 					if (consultCCNCall != null)
 					{
 						consultCCNCall.setGlobalCallID(ccngcid1);
 						ICCNCallInfo callInfo = consultCCNCall.getCallInfo();
 						aco.newCall(consultCCNCall, callInfo, consultCCNCall.getState(), consultCCNCall.getUserData(), consultCCNCall.getDestinationCallManagerID(), consultCCNCall.getDestinationType(), 2);
-						finalCall = callFactory.C(ccngcid1);
+						finalCall = callFactory.findCall(ccngcid1);
 						if (finalCall != null)
 						{
 							finalCall.setTempFeatureCallObject(true);
@@ -405,17 +405,17 @@ namespace com.calranex.jtapi{
 					transferred = 1;
 				}
 				
-				AddressImpl[] _finalAddr = finalCall.A();
+				AddressImpl[] _finalAddr = finalCall.getConnectedAddresses();
 				for (int counter = 0; _finalAddr != null && counter < _finalAddr.Length; counter++)
 				{
-					if (_finalAddr[counter] != null && _finalAddr[counter].I())
+					if (_finalAddr[counter] != null && _finalAddr[counter].isPartyInfoUpdatable())
 					{
 						javax.telephony.Connection[] conn = _finalAddr[counter].getConnections();
 						for (int i = 0; conn != null && i < conn.Length; i++)
 						{
-							if (conn[i].getCall() != null && conn[i].getCall().Equals(finalCall) && !((ConnectionImpl) conn[i]).I())
+							if (conn[i].getCall() != null && conn[i].getCall().Equals(finalCall) && !((ConnectionImpl) conn[i]).isExternal())
 							{
-								ICCNCall[] ccnCall = ((ConnectionImpl) conn[i]).Z();
+								ICCNCall[] ccnCall = ((ConnectionImpl) conn[i]).getCCNCalls();
 								for (int j = 0; j < ccnCall.Length; j ++)
 								{
 									iccnl = ccnCall[j].getLine();
@@ -448,17 +448,17 @@ namespace com.calranex.jtapi{
 			
 			if (consultCall != null)
 			{
-				AddressImpl[] _consultAddr = consultCall.A();
+				AddressImpl[] _consultAddr = consultCall.getConnectedAddresses();
 				for (int k = 0; _consultAddr != null && k < _consultAddr.Length; k++)
 				{
-					if (_consultAddr[k] != null && _consultAddr[k].I())
+					if (_consultAddr[k] != null && _consultAddr[k].isPartyInfoUpdatable())
 					{
 						javax.telephony.Connection[] consultConn = _consultAddr[k].getConnections();
 						for (int k2 = 0; consultConn != null && k2 < consultConn.Length; k2++)
 						{
-							if (consultConn[k2].getCall() != null && consultConn[k2].getCall().Equals(consultCall) && !((ConnectionImpl) consultConn[k2]).I())
+							if (consultConn[k2].getCall() != null && consultConn[k2].getCall().Equals(consultCall) && !((ConnectionImpl) consultConn[k2]).isExternal())
 							{
-								ICCNCall[] ccnCall = ((ConnectionImpl) consultConn[k2]).Z();
+								ICCNCall[] ccnCall = ((ConnectionImpl) consultConn[k2]).getCCNCalls();
 								for (int j = 0; ccnCall != null && j < ccnCall.Length; j ++)
 								{
 									iccnl = ccnCall[j].getLine();
@@ -503,21 +503,21 @@ namespace com.calranex.jtapi{
 				// the Consult Call.
 				if (consultCall != null)
 				{
-					AddressImpl[] _consultAddr = consultCall.A();
+					AddressImpl[] _consultAddr = consultCall.getConnectedAddresses();
 					txStartEndCount = 0;
 					
 					for (int k = 0; _consultAddr != null && k < _consultAddr.Length; k++)
 					{
-						if (_consultAddr[k] != null && _consultAddr[k].I())
+						if (_consultAddr[k] != null && _consultAddr[k].isPartyInfoUpdatable())
 						{
-							txStartEndCount += ((IntraProviderAddress) _consultAddr[k]).H();
+							txStartEndCount += ((IntraProviderAddress) _consultAddr[k]).getLineCallFilterEnabledSize();
 						}
 					}
 				}
 				else
 				{
 					// Consult call is the active call (Active Consult Call and SST)
-					txStartEndCount = (transferControllerAddress.I())?1:0;
+					txStartEndCount = (transferControllerAddress.isPartyInfoUpdatable())?1:0;
 				}
 				clearExceptedActualTxEnds();
 			}
@@ -531,14 +531,14 @@ namespace com.calranex.jtapi{
 			if (consultCall != null)
 			{
 				// Remove observers from CallImpl non-tran. callid
-				consultCall.clr.I(true, this);
-				consultCall.I(this);
+				consultCall.m_callManager.transferManagerFlag(true, this);
+				consultCall.setTransferManager(this);
 			}
 			if (finalCall != null)
 			{
 				// Remove observers from CallImpl non-tran. callid
-				finalCall.clr.I(true, this);
-				finalCall.I(this);
+				finalCall.m_callManager.transferManagerFlag(true, this);
+				finalCall.setTransferManager(this);
 			}
 			
 			// If the transfer destination was an external provider address,
@@ -566,7 +566,7 @@ namespace com.calranex.jtapi{
 			// In the hunt list case the final call did not exist at start time; its global call id
 			// was kept so the call can be looked up now that it may have been created.
 			if (finalCall == null)
-				finalCall = callFactory.C(pendingFinalGlobalCallID);
+				finalCall = callFactory.findCall(pendingFinalGlobalCallID);
 			if (txStartLines.contains(iccnl))
 			{
 				txStartLines.removeElement(iccnl);
@@ -593,16 +593,16 @@ namespace com.calranex.jtapi{
 			{
 				if (finalCall != null)
 				{
-					if (finalCall.clv != null)
+					if (finalCall.m_conditionTransferDone != null)
 					{
-						finalCall.clv.set();
+						finalCall.m_conditionTransferDone.set();
 					}
 				}
 				if (consultCall != null)
 				{
-					if (consultCall.clv != null)
+					if (consultCall.m_conditionTransferDone != null)
 					{
-						consultCall.clv.set();
+						consultCall.m_conditionTransferDone.set();
 					}
 				}
 				release();
@@ -762,7 +762,7 @@ namespace com.calranex.jtapi{
 			provider = providerImpl;
 			transactionID = id;
 			transferFactory = factory;
-			callFactory = providerImpl.Z();
+			callFactory = providerImpl.Get_callFactory();
 			txStartEndCount = 0;
 		}
 		
@@ -798,25 +798,25 @@ namespace com.calranex.jtapi{
 				{
 					provider.jtapiImplDebugTrace("TransferManager:sendTransferEndEvent " + " Clearing the finalCall as no GCIDChangedEv is " + " received");
 				}
-				finalCall.clr.I(12);
+				finalCall.m_callManager.I(12);
 			}
-			else if (finalCall.clr.cne.size() != 0)
+			else if (finalCall.m_callManager.cne.size() != 0)
 			{
 				int l = 0;
-				for (Enumeration enumeration = finalCall.clr.cne.elements(); enumeration.hasMoreElements(); )
+				for (Enumeration enumeration = finalCall.m_callManager.cne.elements(); enumeration.hasMoreElements(); )
 				{
 					ConnectionImpl connectionimpl = (ConnectionImpl) enumeration.nextElement();
-					ICCNCall[] ccnCall = connectionimpl.Z();
+					ICCNCall[] ccnCall = connectionimpl.getCCNCalls();
 					l = (ccnCall != null) ? ccnCall.Length : 0;
 					for (int i = 0; i < l; i++)
 					{
 						// Skips calls whose state is 1 and calls already on the final global call
 						// id.
-						if (ccnCall[i] == null || ccnCall[i].getState() == 1 || ccnCall[i].getGlobalCallID().Equals(finalCall.H))
+						if (ccnCall[i] == null || ccnCall[i].getState() == 1 || ccnCall[i].getGlobalCallID().Equals(finalCall.m_globalCallID))
 						{
 							continue;
 						}
-						finalCall.clr.I(ccnCall[i], 1, 100, (AddressImpl) connectionimpl.getAddress(), null, 9, finalCall.clr.I(ccnCall[i]));
+						finalCall.m_callManager.I(ccnCall[i], 1, 100, (AddressImpl) connectionimpl.getAddress(), null, 9, finalCall.m_callManager.getJTAPICallInfo(ccnCall[i]));
 					}
 				}
 			}
@@ -827,7 +827,7 @@ namespace com.calranex.jtapi{
 				EventVector eventvector = new EventVector();
 				eventvector.addElement(new CalranexTransferEndEvImpl(finalCall, 100, 129, consultCall, transferControllerConnections, transferControllerAddress, transferControllerTermConn,
 				j != 0));
-				((EvImpl) eventvector.firstElement()).I();
+				((EvImpl) eventvector.firstElement()).markNewMetaEvent();
 				transferredConnIDs = null;
 				// deliver event: CalranexTranferEndEvent to the call observers
 				if (finalCall != null)
@@ -839,16 +839,16 @@ namespace com.calranex.jtapi{
 				}
 				if (finalCall != null)
 				{
-					if (finalCall.clv != null)
+					if (finalCall.m_conditionTransferDone != null)
 					{
-						finalCall.clv.set();
+						finalCall.m_conditionTransferDone.set();
 					}
 				}
 				if (consultCall != null)
 				{
-					if (consultCall.clv != null)
+					if (consultCall.m_conditionTransferDone != null)
 					{
-						consultCall.clv.set();
+						consultCall.m_conditionTransferDone.set();
 					}
 				}
 			}
@@ -857,7 +857,7 @@ namespace com.calranex.jtapi{
 			{
 				// Observers that still watch the final call keep receiving its events. Only the
 				// rest are sent observation ended.
-				ProxyMap proxymap = finalCall.clq;
+				ProxyMap proxymap = finalCall.m_observers;
 				
 				ArrayList vectorlight = new ArrayList();
 				for (com.calranex.cti.util.Iterator j1 = eventObservers.elements(); j1.hasMoreElements(); )
@@ -881,24 +881,24 @@ namespace com.calranex.jtapi{
 		{
 			if (huntTimer != null)
 			{
-				if (huntTimer.I != null)
+				if (huntTimer.condition != null)
 				{
-					huntTimer.I.set();
+					huntTimer.condition.set();
 				}
 			}
 			if (consultCall != null)
 			{
-				consultCall.clr.I(false, null);
-				consultCall.I(null);
+				consultCall.m_callManager.transferManagerFlag(false, null);
+				consultCall.setTransferManager(null);
 			}
 			if (finalCall != null)
 			{
-				finalCall.clr.I(false, null);
-				finalCall.I(null);
+				finalCall.m_callManager.transferManagerFlag(false, null);
+				finalCall.setTransferManager(null);
 			}
 			// Removes this manager from its factory by transaction id. Per-call references to this
 			// manager are cleared first.
-			transferFactory.Z(transactionID);
+			transferFactory.removeTransferManager(transactionID);
 		}
 		
 		/// <summary> Determines whether the global call ids of a transfer start event
@@ -1079,7 +1079,7 @@ namespace com.calranex.jtapi{
 					deliverTransferEvents = false;
 					if (huntTimer == null)
 					{
-						huntTimer = new bn(this, 3);
+						huntTimer = new TransferTimerThread(this, 3);
 						huntTimer.start();
 					}
 				}
@@ -1096,7 +1096,7 @@ namespace com.calranex.jtapi{
 					deliverTransferEvents = false;
 					if (huntTimer == null)
 					{
-						huntTimer = new bn(this, 3);
+						huntTimer = new TransferTimerThread(this, 3);
 						huntTimer.start();
 					}
 				}
@@ -1110,18 +1110,18 @@ namespace com.calranex.jtapi{
 			// delivered even when it is empty.
 			if (deliverTransferEvents)
 			{
-				((EvImpl) v.firstElement()).I();
+				((EvImpl) v.firstElement()).markNewMetaEvent();
 			}
 
 			// The observers captured here are the ones that later receive the end event and
 			// observation ended.
 			if (consultCall != null)
 			{
-				eventObservers.addConditionally(consultCall.clq.keys());
+				eventObservers.addConditionally(consultCall.m_observers.keys());
 			}
 			if (finalCall != null)
 			{
-				eventObservers.addConditionally(finalCall.clq.keys());
+				eventObservers.addConditionally(finalCall.m_observers.keys());
 			}
 
 			// The consult call's connection ids are recorded before the start event is delivered,
@@ -1156,7 +1156,7 @@ namespace com.calranex.jtapi{
 							int portCount = 0;
 							while (portCount < aterminalconnection.Length)
 							{
-								if (((TerminalConnectionImpl) aterminalconnection[portCount]).cyd != null)
+								if (((TerminalConnectionImpl) aterminalconnection[portCount]).tcActiveSemaphore != null)
 								{
 									provider.jtapiDebugTrace("TransferManager.java: Releasing thread for answer request");
 									((TerminalConnectionImpl) aterminalconnection[portCount]).releaseAnswerThread();
@@ -1178,10 +1178,10 @@ namespace com.calranex.jtapi{
 		{
 			if (consultCall != null)
 			{
-				AddressImpl[] _consultAddr = consultCall.A();
+				AddressImpl[] _consultAddr = consultCall.getConnectedAddresses();
 				for (int k = 0; _consultAddr != null && k < _consultAddr.Length; k++)
 				{
-					ConnectionImpl c = (ConnectionImpl) consultCall.C(_consultAddr[k]);
+					ConnectionImpl c = (ConnectionImpl) consultCall.getConnection(_consultAddr[k]);
 					if (c != null)
 					{
 						transferredConnIDs.put(_consultAddr[k], c.getConnectionID());
@@ -1206,12 +1206,12 @@ namespace com.calranex.jtapi{
 				for (int i = 0; aconn != null && i < aconn.Length; i++)
 				{
 					AddressImpl address = (AddressImpl) aconn[i].getAddress();
-					if (!((ConnectionImpl) aconn[i]).I() && address != null && address.I())
+					if (!((ConnectionImpl) aconn[i]).isExternal() && address != null && address.isPartyInfoUpdatable())
 					{
 						javax.telephony.TerminalConnection[] atc = aconn[i].getTerminalConnections();
 						for (int j = 0; atc != null && j < atc.Length; j++)
 						{
-							CCNCallID callID = ((TerminalConnectionImpl) atc[j]).I().getCallID();
+							CCNCallID callID = ((TerminalConnectionImpl) atc[j]).getActiveCallLeg().getCallID();
 							// Any call id other than the final, consult or given call's id means
 							// another internal party is present, so dropping is not allowed. iccnc
 							// must be non-null.

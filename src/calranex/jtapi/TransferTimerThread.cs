@@ -27,16 +27,16 @@ namespace com.calranex.jtapi
 		
 		public override sealed void run()  
 		{
-			if (this.transferManager.dae.jtapiImplDebugTraceEnabled())
+			if (this.transferManager.provider.jtapiImplDebugTraceEnabled())
 				{
-				this.transferManager.dae.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append(this).append(" starting up").toString());
+				this.transferManager.provider.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append(this).append(" starting up").toString());
 			}
 			
 			try
 			{
-				if (this.transferManager.dae.jtapiImplDebugTraceEnabled())
+				if (this.transferManager.provider.jtapiImplDebugTraceEnabled())
 					{
-					this.transferManager.dae.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append(this).append(" waiting until notified").toString());
+					this.transferManager.provider.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append(this).append(" waiting until notified").toString());
 				}
 				
 				this.condition.waitTrue(this.timeoutMillis);
@@ -48,15 +48,15 @@ namespace com.calranex.jtapi
 					// finished, an interrupt means the timer was cancelled.
 					if (!this.condition.test() && !this.condition.interrupted())
 						{
-						if (this.transferManager.dae.jtapiImplDebugTraceEnabled())
+						if (this.transferManager.provider.jtapiImplDebugTraceEnabled())
 							{
-							this.transferManager.dae.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append(this).append(" TxMgr timer expired; clearing TxMgr").toString());
+							this.transferManager.provider.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append(this).append(" TxMgr timer expired; clearing TxMgr").toString());
 						}
 						
 						// The end event is sent with true, then the manager is cleared; both run
 						// while still holding the timer lock.
 						this.transferManager.sendTransferEndEvent(true);
-						this.transferManager.I();
+						this.transferManager.release();
 					}
 					
 				}
@@ -64,17 +64,17 @@ namespace com.calranex.jtapi
 			}
 			catch (global::java.lang.Exception exception)
 			{
-				if (this.transferManager.dae.jtapiImplDebugTraceEnabled())
+				if (this.transferManager.provider.jtapiImplDebugTraceEnabled())
 					{
-					this.transferManager.dae.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append(this).append(" caught Exception: ").append((object) exception).toString());
+					this.transferManager.provider.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append(this).append(" caught Exception: ").append((object) exception).toString());
 				}
 				
 			}
 			finally
 			{
-				if (this.transferManager.dae.jtapiImplDebugTraceEnabled())
+				if (this.transferManager.provider.jtapiImplDebugTraceEnabled())
 					{
-					this.transferManager.dae.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append(this).append(" exiting").toString());
+					this.transferManager.provider.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append(this).append(" exiting").toString());
 				}
 				
 			}

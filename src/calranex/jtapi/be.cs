@@ -247,7 +247,7 @@ namespace com.calranex.jtapi
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected internal sealed override void finalize()
+		protected sealed override void finalize()
 		{
 			try
 			{

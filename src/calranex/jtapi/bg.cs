@@ -11,10 +11,10 @@ namespace com.calranex.jtapi
     "javax.telephony.capabilities.AddressCapabilities",
     "javax.telephony.callcontrol.capabilities.CallControlAddressCapabilities"})]
     [SourceFile("CTQF")]
-    internal class bg : java.lang.Object, javax.telephony.capabilities.AddressCapabilities, javax.telephony.callcontrol.capabilities.CallControlAddressCapabilities
+    internal class AddressCapabilitiesImpl : java.lang.Object, javax.telephony.capabilities.AddressCapabilities, javax.telephony.callcontrol.capabilities.CallControlAddressCapabilities
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bg()
+        internal AddressCapabilitiesImpl()
         {
         }
 

@@ -28,11 +28,11 @@ namespace com.calranex.jtapi {
 		    java.util.Enumeration enumeration;
 		    try
 		    {
-		        enumeration = ProviderImpl.I(provider).EnumerateDevices();
+		        enumeration = ProviderImpl.accessCcnProvider(provider).EnumerateDevices();
 		    }
 		    catch (CCNException ccnexception)
 		    {
-		        provider.cwb.B(new java.lang.StringBuffer().append("Caught exception enumerating devices").append((object)ccnexception).toString());
+		        provider.traceModule.miscTrace(new java.lang.StringBuffer().append("Caught exception enumerating devices").append((object)ccnexception).toString());
 		        return;
 		    }
 		    string s;
@@ -40,9 +40,9 @@ namespace com.calranex.jtapi {
 		    while (enumeration.hasMoreElements())
 		    {
 		        ICCNDevice device = (ICCNDevice)enumeration.nextElement();
-		        Assert.Z(this, device != null, "device != null", EnumerateDevices);
+		        Assert.postCondition(this, device != null, "device != null", EnumerateDevices);
 		        s = device.getName();
-		        terminalimpl = provider.I(s);
+		        terminalimpl = provider.findTerminal(s);
 		        // Devices that already have a terminal are skipped, so a repeated name is created
 		        // only once.
 		        if (terminalimpl == null)
@@ -52,64 +52,64 @@ namespace com.calranex.jtapi {
 		            switch (device.getType())
 		            {
 		            case 72:
-		                provider.I(s, new MediaTerminalImpl(provider, s, true, CTQF), CTQF, 0);
+		                provider.addTerminal(s, new MediaTerminalImpl(provider, s, true, CTQF), CTQF, 0);
 		                break;
 		            case 73:
-		                provider.I(s, new RouteTerminalImpl(provider, s, true, CTQF), CTQF, 0);
+		                provider.addTerminal(s, new RouteTerminalImpl(provider, s, true, CTQF), CTQF, 0);
 		                break;
 		            case 635:
-		                provider.I(s, new RemoteTerminalImpl(provider, s, true, CTQF), CTQF, 0);
+		                provider.addTerminal(s, new RemoteTerminalImpl(provider, s, true, CTQF), CTQF, 0);
 		                break;
 		            case 503:
 		                if (device.getProtocol() == 3)
 		                {
-		                    provider.I(s, new RemoteTerminalImpl(provider, s, true, CTQF), CTQF, 0);
+		                    provider.addTerminal(s, new RemoteTerminalImpl(provider, s, true, CTQF), CTQF, 0);
 		                }
 		                else
 		                {
-		                    provider.I(s, new TerminalImpl(provider, s, true, CTQF, 0), CTQF, 0);
+		                    provider.addTerminal(s, new TerminalImpl(provider, s, true, CTQF, 0), CTQF, 0);
 		                }
 		                break;
 		            default:
-		                provider.I(s, new TerminalImpl(provider, s, true, CTQF, 0), CTQF, 0);
+		                provider.addTerminal(s, new TerminalImpl(provider, s, true, CTQF, 0), CTQF, 0);
 		                break;
 		            }
 		        }
 		    }
 		    // Login users are applied after all terminals exist so every name in the table can be
 		    // resolved; names with no terminal are ignored.
-		    java.util.Enumeration enumeration1 = ProviderImpl.Z(provider).keys();
+		    java.util.Enumeration enumeration1 = ProviderImpl.accessCapabilitiesTable(provider).keys();
 		    while (enumeration1.hasMoreElements())
 		    {
 		        s = (string)enumeration1.nextElement();
-		        terminalimpl = provider.I(s);
+		        terminalimpl = provider.findTerminal(s);
 		        if (terminalimpl != null)
 		        {
-		            terminalimpl.setEMLoginUsername((string)ProviderImpl.Z(provider).@get(s));
+		            terminalimpl.setEMLoginUsername((string)ProviderImpl.accessCapabilitiesTable(provider).@get(s));
 		            // Registration events go to every observer, one new event each, only when the
 		            // flag is set and the terminal is not restricted.
-		            if (ProviderImpl.C(provider) && !terminalimpl.isRestricted())
+		            if (ProviderImpl.accessDeviceRegisteredFlag(provider) && !terminalimpl.isRestricted())
 		            {
 		                javax.telephony.ProviderObserver[] observers = provider.getObservers();
 		                for (int j = 0; j < observers.Length; j++)
 		                {
-		                    ObserverProxy observerProxy = provider.I((object)observers[j]);
+		                    ObserverProxy observerProxy = provider.getExistingObserverProxy((object)observers[j]);
 		                    ProviderImpl providerimpl1 = provider;
 		                    CalranexProvTerminalRegisteredEvImpl.cqp();
-		                    ProviderImpl.I(providerimpl1, (ProvEvImpl)new CalranexProvTerminalRegisteredEvImpl(provider, 1235, terminalimpl), observerProxy, false);
+		                    ProviderImpl.accessSendEvent(providerimpl1, (ProvEvImpl)new CalranexProvTerminalRegisteredEvImpl(provider, 1235, terminalimpl), observerProxy, false);
 		                }
 		            }
 		        }
 		    }
 		    // The login table is cleared after use, then state 16 (in service) is raised, so
 		    // observers see registrations before the in-service event.
-		    ProviderImpl.Z(provider).clear();
-		    ProviderImpl.I(provider, 16);
-		    if (provider.cwb.B())
+		    ProviderImpl.accessCapabilitiesTable(provider).clear();
+		    ProviderImpl.accessSetState(provider, 16);
+		    if (provider.traceModule.miscTraceEnabled())
 		    {
 		        // The logged total is the sum of the three counts, e.g. 10 regular, 2 media and 3
 		        // remote logs 15.
-		        provider.cwb.B(new java.lang.StringBuffer().append("Provider ").append(ProviderImpl.B(provider)).append(" initialized ").append(ProviderImpl.D(provider).size() + ProviderImpl.F(provider).size() + ProviderImpl.J(provider).size()).append(" devices (RegularTerminals:").append(ProviderImpl.D(provider).size()).append(", MediaTerminals:").append(ProviderImpl.F(provider).size()).append(", RemoteTerminals:").append(ProviderImpl.J(provider).size()).append(").").toString());
+		        provider.traceModule.miscTrace(new java.lang.StringBuffer().append("Provider ").append(ProviderImpl.accessSystemName(provider)).append(" initialized ").append(ProviderImpl.accessMediaDevices(provider).size() + ProviderImpl.accessExtXMediaDevices(provider).size() + ProviderImpl.accessRemoteDevices(provider).size()).append(" devices (RegularTerminals:").append(ProviderImpl.accessMediaDevices(provider).size()).append(", MediaTerminals:").append(ProviderImpl.accessExtXMediaDevices(provider).size()).append(", RemoteTerminals:").append(ProviderImpl.accessRemoteDevices(provider).size()).append(").").toString());
 		    }
 		}
 	}

@@ -25,6 +25,10 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
     
     internal global::java.net.InetAddress registeredAddressV6;
     
+    [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal BaseMediaTerminalImpl(global::com.calranex.jtapi.ProviderImpl provider, string name, bool inProviderDomain, bool notify) : base(provider, name, inProviderDomain, notify, 0) {
+    }
+    
     private bool isRegisteredByApp() {
         return this.registeredByThisApp;
     }
@@ -63,25 +67,25 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
                 // Inet6Address in rtpAddressV6. So mode 2 needs both.
                 if (ipAddressingMode == 0 || ipAddressingMode == 2) {
                     if (rtpAddress == null) {
-                        cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(@"InetAddress for inbound IPv4 RTP stream cannot be null"));
+                        provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(@"InetAddress for inbound IPv4 RTP stream cannot be null"));
                     }
                     else if (rtpAddress is global::java.net.Inet4Address) {
                         ipv4Text = rtpAddress.getHostAddress();
                     }
                     else {
-                        cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(@"CTIERR_IPADDRMODE_MISMATCH", -1932787469));
+                        provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(@"CTIERR_IPADDRMODE_MISMATCH", -1932787469));
                     }
                 }
                 
                 if (ipAddressingMode == 1 || ipAddressingMode == 2) {
                     if (rtpAddressV6 == null) {
-                        cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(@"InetAddress for inbound IPv6 RTP stream cannot be null"));
+                        provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(@"InetAddress for inbound IPv6 RTP stream cannot be null"));
                     }
                     else if (rtpAddressV6 is global::java.net.Inet6Address) {
                         ipv6Text = rtpAddressV6.getHostAddress();
                     }
                     else {
-                        cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(@"CTIERR_IPADDRMODE_MISMATCH", -1932787469));
+                        provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(@"CTIERR_IPADDRMODE_MISMATCH", -1932787469));
                     }
                 }
             }
@@ -89,12 +93,12 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
             // Nothing is recorded until RegisterDevice returns, so a call that fails never records
             // the new address, port or capabilities.
             try {
-                // G() runs before RegisterDevice whenever B() holds. Keep that order.
-                if (this.B()) {
-                    this.G();
+                // close() runs before RegisterDevice whenever isOpen() holds. Keep that order.
+                if (this.isOpen()) {
+                    this.close();
                 }
                 
-                global::com.calranex.cti.client.ICCNDevice device = cyn.getCCNDevice(this.cyo);
+                global::com.calranex.cti.client.ICCNDevice device = provider.getCCNDevice(this.name);
                 // The port is narrowed to 16 bits. A port above 32767 keeps its bits but is
                 // negative as a short: 40000 becomes -25536.
                 device.RegisterDevice(this, ipv4Text, (short) (rtpPort), ccnCapabilities, registrationType, 0, algorithmIds, ipv6Text, ipAddressingMode);
@@ -119,14 +123,14 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
                 // JTAPIDecoder.
                 if (mapped is global::com.calranex.cti.client.CCNException) {
                     int hr = ((global::com.calranex.cti.client.CCNException) mapped).getHResult();
-                    cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(JTAPIDecoder.getErrorDescription(hr), hr));
+                    provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(JTAPIDecoder.getErrorDescription(hr), hr));
                 }
                 else {
-                    cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(new global::java.lang.StringBuffer().append("Caught ").append(mapped).toString()));
+                    provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(new global::java.lang.StringBuffer().append("Caught ").append(mapped).toString()));
                 }
             }
             
-            this.I(this.cym);
+            this.deviceOpened(this.device);
         } catch (global::com.calranex.jtapi.extensions.CalranexRegistrationException) {
             try {
                 this.registered = false;
@@ -136,17 +140,17 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
                 this.registeredCapabilities = null;
                 this.registeredAddressV6 = null;
                 this.activeRegistrationType = -1;
-                // A failure inside E() is only traced, so the caller still gets the registration
+                // A failure inside tryOpen() is only traced, so the caller still gets the registration
                 // exception and not this one.
-                this.E();
+                this.tryOpen();
             } catch (global::System.Exception caught) {
                 global::java.lang.Exception mapped = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(caught, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
                 if (mapped == null) {
                     throw;
                 }
                 
-                if (cyn.jtapiDebugTraceEnabled()) {
-                    cyn.traceRequest(new global::java.lang.StringBuffer().append("exception in tryOpen in Base media terminal ").append(mapped).toString());
+                if (provider.jtapiDebugTraceEnabled()) {
+                    provider.traceRequest(new global::java.lang.StringBuffer().append("exception in tryOpen in Base media terminal ").append(mapped).toString());
                 }
             }
             
@@ -157,10 +161,10 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
     private void unregisterDevice() {
-        // Cleared before G() runs, so the terminal no longer counts as registered by this
+        // Cleared before close() runs, so the terminal no longer counts as registered by this
         // application while the rest is torn down.
         this.registeredByThisApp = false;
-        this.G();
+        this.close();
         this.registered = false;
         this.activeRegistrationType = -1;
         this.registeredAddress = null;
@@ -168,16 +172,16 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
         this.registeredCapabilities = null;
         this.registeredAddressV6 = null;
         try {
-            // Errors from E() are traced and swallowed, so unregistration still finishes with the
+            // Errors from tryOpen() are traced and swallowed, so unregistration still finishes with the
             // fields cleared.
-            this.E();
+            this.tryOpen();
         } catch (global::System.Exception caught) {
             global::java.lang.Exception mapped = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(caught, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
             if (mapped == null) {
                 throw;
             }
             else {
-                cyn.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append("Exception in unRegisterDevice").append(mapped).toString());
+                provider.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append("Exception in unRegisterDevice").append(mapped).toString());
             }
             
         }
@@ -200,10 +204,10 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
     }
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal sealed override bool I() {
+    internal sealed override bool canClose() {
         // True only when the terminal is not registered, this application has not registered it,
-        // and base.I() is true.
-        return (this.isRegistered() || this.isRegisteredByApp() || !base.I() ? 0 : 1) != 0;
+        // and base.canClose() is true.
+        return (this.isRegistered() || this.isRegisteredByApp() || !base.canClose() ? 0 : 1) != 0;
     }
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -238,14 +242,14 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
             global::com.calranex.cti.util.ArrayList vectorlight = new global::com.calranex.cti.util.ArrayList();
             global::com.calranex.jtapi.CalranexTermRegistrationFailedEvImpl failedEvent = new global::com.calranex.jtapi.CalranexTermRegistrationFailedEvImpl(this, reason);
             // The event is prepared before it is placed in the set and dispatched through
-            // I(eventSet).
-            failedEvent.I();
+            // dispatchEvent(eventSet).
+            failedEvent.markNewMetaEvent();
             vectorlight.addElement(failedEvent);
             global::com.calranex.jtapi.JtapiTerminalEventSet eventSet = new global::com.calranex.jtapi.JtapiTerminalEventSet(vectorlight.elements());
-            this.I(eventSet);
-            // bm.cyl() runs before a new bm is started for this terminal and cyo.
-            bm.cyl();
-            bm retry = new bm(this, this.cyo);
+            this.dispatchEvent(eventSet);
+            // OpenRequestThread.cyl() runs before a new OpenRequestThread is started for this terminal and name.
+            OpenRequestThread.cyl();
+            OpenRequestThread retry = new OpenRequestThread(this, this.name);
             retry.start();
         }
         
@@ -259,22 +263,22 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
         // Type 0 skips all capability and algorithm checks and sends null capabilities to the
         // server.
         if (registrationType == 0) {
-            if (cyn.jtapiDebugTraceEnabled()) {
-                cyn.traceRequest(new global::java.lang.StringBuffer().append("[").append(this).append("]Request: register( ").append("capabilities: ").append(capabilities).append(", registrationType").append(registrationType).append(")").toString());
+            if (provider.jtapiDebugTraceEnabled()) {
+                provider.traceRequest(new global::java.lang.StringBuffer().append("[").append(this).append("]Request: register( ").append("capabilities: ").append(capabilities).append(", registrationType").append(registrationType).append(")").toString());
             }
             
         }
         else {
             // An empty array is rejected here, before the conversion loop below.
             if (capabilities == null || capabilities.Length == 0) {
-                cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(@"At least one media capability must be specified"));
+                provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(@"At least one media capability must be specified"));
             }
             
             // A null algorithm array is allowed and traced as "null". A non-null one must pass
             // isValidAlgorithmIDsArray.
             if (algorithmIds != null) {
                 if (!this.isValidAlgorithmIDsArray(algorithmIds)) {
-                    cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(@"Invalid AlgorithmIDs"));
+                    provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(@"Invalid AlgorithmIDs"));
                 }
                 else {
                     algorithmText.append("{");
@@ -300,7 +304,7 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
             for (int i = 0; i < capabilities.Length; i++) {
                 global::com.calranex.jtapi.extensions.CalranexMediaCapability capability = capabilities[i];
                 if (capability == null) {
-                    cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(@"null media capability cannot be specified"));
+                    provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(@"null media capability cannot be specified"));
                 }
                 
                 // Unsupported capabilities still go to the server. The request is rejected only
@@ -327,13 +331,13 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
             // Example: two capabilities, both unsupported, gives a count of 2, which equals the
             // length, so the request fails.
             if (unsupportedCount == capabilities.Length) {
-                cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(@"Unsupported Capabilities"));
+                provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(@"Unsupported Capabilities"));
             }
             
             // Drops the trailing ", " from the last entry, so "a", "b", becomes "a", "b".
             capabilityText.setLength(capabilityText.length() - ", ".Length);
-            if (cyn.jtapiDebugTraceEnabled()) {
-                cyn.traceRequest(new global::java.lang.StringBuffer().append("[").append(this).append("]Request: register( ").append(rtpAddress).append(", ").append(rtpPort).append(", capabilities: ").append(capabilityText.toString()).append(", algorithmIDs: ").append(algorithmText.toString()).append(", IPv6 address: ").append(rtpAddressV6).append(")").toString());
+            if (provider.jtapiDebugTraceEnabled()) {
+                provider.traceRequest(new global::java.lang.StringBuffer().append("[").append(this).append("]Request: register( ").append(rtpAddress).append(", ").append(rtpPort).append(", capabilities: ").append(capabilityText.toString()).append(", algorithmIDs: ").append(algorithmText.toString()).append(", IPv6 address: ").append(rtpAddressV6).append(")").toString());
             }
             
         }
@@ -341,9 +345,9 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
         try {
             // An invalid provider state is reported as a registration exception, not as
             // InvalidStateException.
-            cyn.assertValidState();
+            provider.assertValidState();
         } catch (global::javax.telephony.InvalidStateException ex) {
-            cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(new global::java.lang.StringBuffer().append("Caught ").append(ex.getMessage()).toString()));
+            provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(new global::java.lang.StringBuffer().append("Caught ").append(ex.getMessage()).toString()));
         }
         
         if (this.registrationLock == null) {
@@ -356,19 +360,19 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
             // A second register from the same application is rejected until unregister or a
             // failure clears the flag.
             if (this.isRegisteredByApp()) {
-                cyn.getExHandler().I(this, new CalranexRegistrationExceptionImpl(@" Terminal Already registered by this application "));
+                provider.getExHandler().handle(this, new CalranexRegistrationExceptionImpl(@" Terminal Already registered by this application "));
             }
             
             // Terminals with shared lines take the provider's shared-line lock, so registration
             // cannot interleave with shared-line handling. Others take only this terminal's device
             // lock.
             if (this.hasSharedLines()) {
-                lock (cyn.I().getSharedlineLock()) {
+                lock (provider.getICCNProvider().getSharedlineLock()) {
                     this.termRegister(rtpAddress, rtpPort, ccnCapabilities, registrationType, capabilities, algorithmIds, rtpAddressV6, ipAddressingMode);
                 }
             }
             else {
-                lock (this.cym.getDeviceLock()) {
+                lock (this.device.getDeviceLock()) {
                     this.termRegister(rtpAddress, rtpPort, ccnCapabilities, registrationType, capabilities, algorithmIds, rtpAddressV6, ipAddressingMode);
                 }
             }
@@ -380,21 +384,21 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [global::IKVM.Attributes.ThrowsAttribute(new string[]{@"javax.telephony.InvalidStateException", "javax.telephony.InvalidArgumentException", "javax.telephony.PrivilegeViolationException"})]
     public virtual void setRTPParams(global::com.calranex.jtapi.extensions.CalranexRTPHandle rtpHandle, global::com.calranex.jtapi.extensions.CalranexRTPParams rtpParams) {
-        if (cyn.jtapiDebugTraceEnabled()) {
-            cyn.traceRequest(new global::java.lang.StringBuffer().append("[").append(this).append("]Request: setRTPParams(").append(rtpParams).append(")").toString());
+        if (provider.jtapiDebugTraceEnabled()) {
+            provider.traceRequest(new global::java.lang.StringBuffer().append("[").append(this).append("]Request: setRTPParams(").append(rtpParams).append(")").toString());
         }
         
-        cyn.assertValidState();
+        provider.assertValidState();
         // Both arguments are required. The handle must be an RTPHandleImpl, because it is cast
         // below.
         if (rtpParams == null || rtpHandle == null) {
-            cyn.getExHandler().I(this, new InvalidArgumentExceptionImpl(new global::java.lang.StringBuffer().append(this).append("invalid rtpParams or handle").toString(), -1932787630));
+            provider.getExHandler().handle(this, new InvalidArgumentExceptionImpl(new global::java.lang.StringBuffer().append(this).append("invalid rtpParams or handle").toString(), -1932787630));
         }
         
         global::com.calranex.jtapi.RTPHandleImpl handle = (global::com.calranex.jtapi.RTPHandleImpl) rtpHandle;
         try {
             // The server receives the address as bytes from rtpParams, together with the port.
-            this.F().SetRTPParams(handle.I(), rtpParams.getRTPByteAddress(), rtpParams.getRTPPort());
+            this.getDevice().SetRTPParams(handle.getNotifyId(), rtpParams.getRTPByteAddress(), rtpParams.getRTPPort());
         } catch (global::System.Exception caught) {
             global::java.lang.Exception mapped = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(caught, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
             if (mapped == null) {
@@ -404,10 +408,10 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
                 // Server failures become PlatformException, keeping the HRESULT when there is one.
                 if (mapped is global::com.calranex.cti.client.CCNException) {
                     int hr = ((global::com.calranex.cti.client.CCNException) mapped).getHResult();
-                    cyn.getExHandler().I(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hr), hr));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(JTAPIDecoder.getErrorDescription(hr), hr));
                 }
                 else {
-                    cyn.getExHandler().I(this, new PlatformExceptionImpl(new global::java.lang.StringBuffer().append(" Exception other than CCNException ").append(mapped).toString()));
+                    provider.getExHandler().handle(this, new PlatformExceptionImpl(new global::java.lang.StringBuffer().append(" Exception other than CCNException ").append(mapped).toString()));
                 }
                 
             }
@@ -419,25 +423,25 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining | global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     [global::IKVM.Attributes.ThrowsAttribute(new string[]{@"com.calranex.jtapi.extensions.CalranexUnregistrationException"})]
     public override void unregister() {
-        if (cyn.jtapiDebugTraceEnabled()) {
-            cyn.traceRequest(new global::java.lang.StringBuffer().append("[").append(this).append("]Request: unregister()").toString());
+        if (provider.jtapiDebugTraceEnabled()) {
+            provider.traceRequest(new global::java.lang.StringBuffer().append("[").append(this).append("]Request: unregister()").toString());
         }
         
         try {
-            cyn.assertValidState();
+            provider.assertValidState();
         } catch (global::javax.telephony.InvalidStateException ex) {
-            cyn.getExHandler().I(this, new CalranexUnregistrationExceptionImpl(new global::java.lang.StringBuffer().append("Caught ").append(ex.getMessage()).toString()));
+            provider.getExHandler().handle(this, new CalranexUnregistrationExceptionImpl(new global::java.lang.StringBuffer().append("Caught ").append(ex.getMessage()).toString()));
         }
         
         // Only the application that registered may unregister. An out-of-service terminal still
         // qualifies.
         if (!this.isRegisteredByApp()) {
-            cyn.getExHandler().I(this, new CalranexUnregistrationExceptionImpl(@"terminal not registered by this App"));
+            provider.getExHandler().handle(this, new CalranexUnregistrationExceptionImpl(@"terminal not registered by this App"));
         }
         
         // Uses the same shared-line lock as register, so the two cannot overlap on shared lines.
         if (this.hasSharedLines()) {
-            lock (cyn.I().getSharedlineLock()) {
+            lock (provider.getICCNProvider().getSharedlineLock()) {
                 this.unregisterDevice();
             }
         }
@@ -454,9 +458,9 @@ public class BaseMediaTerminalImpl : global::com.calranex.jtapi.TerminalImpl, gl
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public virtual int getRegistrationType() {
-        // Read from cym, not from activeRegistrationType, so it can differ from the type recorded
+        // Read from device, not from activeRegistrationType, so it can differ from the type recorded
         // here.
-        return this.cym.getRegistrationType();
+        return this.device.getRegistrationType();
     }
     
     public override bool getDeviceOpenMediaPortForCallEnabled() {
@@ -493,7 +497,7 @@ public class CallActiveEvImpl : global::com.calranex.jtapi.CallEvImpl, global::j
     
     [global::IKVM.Attributes.HideFromJavaAttribute]
     static CallActiveEvImpl() {
-        global::com.calranex.jtapi.CallEvImpl.clm();
+        global::com.calranex.jtapi.CallEvImpl.ctx();
     }
 }
 
@@ -524,7 +528,7 @@ public sealed class CallCapabilitiesImpl : Capabilities, global::javax.telephony
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool canTransfer(global::javax.telephony.Call otherCall) {
         // otherCall is not consulted. The answer depends only on this call.
-        return this.call == null || this.call.C();
+        return this.call == null || this.call.isTransferControllable();
     }
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -535,12 +539,12 @@ public sealed class CallCapabilitiesImpl : Capabilities, global::javax.telephony
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool canConnect() {
-        return this.call == null || this.call.I(this.terminal, this.address);
+        return this.call == null || this.call.assertValidCalledAddressAndTerminal(this.terminal, this.address);
     }
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool canDrop() {
-        return this.call == null || this.call.F();
+        return this.call == null || this.call.IsConferenceActive();
     }
     
     public bool canOffHook() {
@@ -573,7 +577,7 @@ public sealed class CallCapabilitiesImpl : Capabilities, global::javax.telephony
                     throw;
                 }
                 else {
-                    this.call.cln.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append("caught exception in canSetConferenceEnable ").append(mapped.toString()).toString());
+                    this.call.m_provider.jtapiImplDebugTrace(new global::java.lang.StringBuffer().append("caught exception in canSetConferenceEnable ").append(mapped.toString()).toString());
                     return false;
                 }
                 
@@ -591,12 +595,12 @@ public sealed class CallCapabilitiesImpl : Capabilities, global::javax.telephony
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool canTransfer(string destination) {
-        return this.call == null || this.call.C();
+        return this.call == null || this.call.isTransferControllable();
     }
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool canConference() {
-        return this.call != null && this.call.B();
+        return this.call != null && this.call.validateCallIsConference();
     }
     
     // Adding a party is never offered.
@@ -606,17 +610,17 @@ public sealed class CallCapabilitiesImpl : Capabilities, global::javax.telephony
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool canConsult() {
-        return this.call == null || this.call.D();
+        return this.call == null || this.call.isIdle();
     }
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool canConsult(global::javax.telephony.TerminalConnection terminalConnection, string destination) {
-        return this.call == null || this.call.D();
+        return this.call == null || this.call.isIdle();
     }
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool canConsult(global::javax.telephony.TerminalConnection terminalConnection) {
-        return this.call == null || this.call.D();
+        return this.call == null || this.call.isIdle();
     }
 }
 

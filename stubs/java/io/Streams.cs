@@ -139,12 +139,15 @@ namespace java.io
 
 	public class FileInputStream : NativeInputStream
 	{
+		/// <summary>Java locks no file: a stream left open doesn't keep others from reading or writing it.</summary>
+		internal const global::System.IO.FileShare JavaShare = global::System.IO.FileShare.ReadWrite | global::System.IO.FileShare.Delete;
+
 		public FileInputStream(string name) : base(Open(name)) { }
 		public FileInputStream(File file) : this(file.getPath()) { }
 
 		private static global::System.IO.Stream Open(string name)
 		{
-			try { return new global::System.IO.FileStream(name, global::System.IO.FileMode.Open, global::System.IO.FileAccess.Read); }
+			try { return new global::System.IO.FileStream(name, global::System.IO.FileMode.Open, global::System.IO.FileAccess.Read, JavaShare); }
 			catch (global::System.Exception e) when (e is global::System.IO.IOException || e is global::System.UnauthorizedAccessException)
 			{
 				throw new FileNotFoundException(name + " (" + e.Message + ")");
@@ -158,7 +161,7 @@ namespace java.io
 
 		private static global::System.IO.Stream Open(string name)
 		{
-			try { return new global::System.IO.FileStream(name, global::System.IO.FileMode.Create, global::System.IO.FileAccess.Write); }
+			try { return new global::System.IO.FileStream(name, global::System.IO.FileMode.Create, global::System.IO.FileAccess.Write, FileInputStream.JavaShare); }
 			catch (global::System.Exception e) when (e is global::System.IO.IOException || e is global::System.UnauthorizedAccessException)
 			{
 				throw new FileNotFoundException(name + " (" + e.Message + ")");

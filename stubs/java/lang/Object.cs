@@ -113,6 +113,31 @@ namespace java.lang
 		}
 	}
 
+	/// <summary>
+	/// The system class loader's resources. The class path is the application's directory (that of
+	/// java.exe): "NAME.class" is the class NAME inside its assembly, as a jar:file: URL like a
+	/// class in a jar; any other name is a file in that directory.
+	/// </summary>
+	public abstract class ClassLoader : Object
+	{
+		public static net.URL getSystemResource(string name)
+		{
+			if (name.EndsWith(".class"))
+			{
+				global::System.Type t = JavaLauncher.FindType(name.Substring(0, name.Length - 6).Replace('/', '.'));
+				return t == null ? null : new net.URL("jar:file:" + t.Assembly.Location.Replace('\\', '/') + "!/" + name);
+			}
+			string path = global::System.IO.Path.Combine(global::System.AppDomain.CurrentDomain.BaseDirectory, name);
+			return global::System.IO.File.Exists(path) ? new net.URL("file:" + path.Replace('\\', '/')) : null;
+		}
+
+		public static io.InputStream getSystemResourceAsStream(string name)
+		{
+			string path = global::System.IO.Path.Combine(global::System.AppDomain.CurrentDomain.BaseDirectory, name);
+			return global::System.IO.File.Exists(path) ? new io.FileInputStream(path) : null;
+		}
+	}
+
 	public interface Runnable
 	{
 		void run();

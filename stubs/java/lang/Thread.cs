@@ -65,9 +65,10 @@ namespace java.lang
 			{
 				run();
 			}
-			catch (global::System.Exception e)
+			catch (global::System.Exception e) when (!(e is ThreadAbortException))
 			{
-				// As in Java, an uncaught exception ends only this thread.
+				// As in Java, an uncaught exception ends only this thread. An abort is the runtime
+				// ending the thread as the process exits.
 				System.err.println("Exception in thread \"" + name + "\" " + String.valueOf(e));
 			}
 			finally

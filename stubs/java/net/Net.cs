@@ -29,6 +29,16 @@ namespace java.net
 		public MalformedURLException(string message) : base(message) { }
 	}
 
+	public sealed class Inet4Address : InetAddress
+	{
+		internal Inet4Address(IPAddress address, string hostName) : base(address, hostName) { }
+	}
+
+	public sealed class Inet6Address : InetAddress
+	{
+		internal Inet6Address(IPAddress address, string hostName) : base(address, hostName) { }
+	}
+
 	public class InetAddress : lang.Object
 	{
 		internal readonly IPAddress address;
@@ -40,15 +50,21 @@ namespace java.net
 			this.hostName = hostName;
 		}
 
+		/// <summary>An Inet6Address for an IPv6 address, else an Inet4Address, as Java makes them.</summary>
+		internal static InetAddress of(IPAddress address, string hostName)
+		{
+			return address.AddressFamily == AddressFamily.InterNetworkV6 ? new Inet6Address(address, hostName) : (InetAddress)new Inet4Address(address, hostName);
+		}
+
 		public static InetAddress getByName(string host)
 		{
-			if (host == null || host.Length == 0) return new InetAddress(IPAddress.Loopback, "localhost");
-			if (IPAddress.TryParse(host, out IPAddress ip)) return new InetAddress(ip, null);
+			if (host == null || host.Length == 0) return InetAddress.of(IPAddress.Loopback, "localhost");
+			if (IPAddress.TryParse(host, out IPAddress ip)) return InetAddress.of(ip, null);
 			try
 			{
 				IPAddress[] list = Dns.GetHostAddresses(host);
-				foreach (IPAddress a in list) if (a.AddressFamily == AddressFamily.InterNetwork) return new InetAddress(a, host);
-				if (list.Length > 0) return new InetAddress(list[0], host);
+				foreach (IPAddress a in list) if (a.AddressFamily == AddressFamily.InterNetwork) return InetAddress.of(a, host);
+				if (list.Length > 0) return InetAddress.of(list[0], host);
 			}
 			catch (global::System.Exception) { }
 			throw new UnknownHostException(host);
@@ -57,15 +73,15 @@ namespace java.net
 		public static InetAddress getByAddress(byte[] addr)
 		{
 			if (addr == null || (addr.Length != 4 && addr.Length != 16)) throw new UnknownHostException("addr is of illegal length");
-			return new InetAddress(new IPAddress(addr), null);
+			return InetAddress.of(new IPAddress(addr), null);
 		}
 
 		/// <summary>This machine's name and address, as Java's getLocalHost gives them.</summary>
 		public static InetAddress getLocalHost()
 		{
 			string name = Dns.GetHostName();
-			try { return new InetAddress(getByName(name).address, name); }
-			catch (UnknownHostException) { return new InetAddress(IPAddress.Loopback, name); }
+			try { return InetAddress.of(getByName(name).address, name); }
+			catch (UnknownHostException) { return InetAddress.of(IPAddress.Loopback, name); }
 		}
 
 		public byte[] getAddress() => address.GetAddressBytes();
@@ -173,7 +189,7 @@ namespace java.net
 			int length = global::System.Math.Min(n, p.bufLength);
 			global::System.Array.Copy(data, 0, p.buf, 0, length);
 			p.length = length;
-			p.address = new InetAddress(((IPEndPoint)from).Address, null);
+			p.address = InetAddress.of(((IPEndPoint)from).Address, null);
 			p.port = ((IPEndPoint)from).Port;
 		}
 

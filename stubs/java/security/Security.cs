@@ -1,4 +1,4 @@
-// Stand-in for java.security (keys, key pairs, key factory, secure random, signatures, key stores,
+// Stand-in for java.security (providers, keys, key pairs, key factory, secure random, signatures, key stores,
 // X.509 certificates), javax.crypto.Cipher, javax.security.auth.x500.X500Principal and
 // java.math.BigInteger of the Java class library: the members that the CAPF client and the
 // provider's TLS path call, over BouncyCastle. RSA is the only key algorithm. A key store is a
@@ -154,6 +154,23 @@ namespace java.security
 		public void update(byte[] data, int offset, int length) => signer.BlockUpdate(data, offset, length);
 		public byte[] sign() => signer.GenerateSignature();
 		public bool verify(byte[] signature) => signer.VerifySignature(signature);
+	}
+
+	/// <summary>A named provider of security algorithms.</summary>
+	public class Provider : lang.Object
+	{
+		private readonly string name;
+		internal Provider(string name) { this.name = name; }
+		public string getName() => name;
+	}
+
+	/// <summary>The installed providers: one, "SUN", standing for the algorithms of this stand-in.</summary>
+	public static class Security
+	{
+		private static readonly List<Provider> providers = new List<Provider> { new Provider("SUN") };
+
+		public static Provider[] getProviders() { lock (providers) return providers.ToArray(); }
+		public static void removeProvider(string name) { lock (providers) providers.RemoveAll(p => p.getName() == name); }
 	}
 
 	/// <summary>Key entries (private key and certificate chain) and certificate entries, kept in PKCS#12 form.</summary>

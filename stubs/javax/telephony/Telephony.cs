@@ -146,10 +146,12 @@ namespace javax.telephony
 		void callChangedEvent(CallEv[] eventList);
 	}
 
-	/// <summary>The peer a JtapiPeerFactory hands out. The class that implements it (the repo's
-	/// CalranexJtapiPeerImpl) is not in the repo yet and no code calls it, so it has no members here.</summary>
+	/// <summary>The peer a JtapiPeerFactory hands out (the repo's CalranexJtapiPeerImpl).</summary>
 	public interface JtapiPeer
 	{
+		string getName();
+		string[] getServices();
+		Provider getProvider(string providerString);
 	}
 
 	public class JtapiPeerFactory : java.lang.Object

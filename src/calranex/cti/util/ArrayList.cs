@@ -3,7 +3,7 @@ using System;
 namespace com.calranex.cti.util
 {
 	[global::IKVM.Attributes.SourceFile("CTQF")]
-	public sealed class ArrayList : global::java.lang.Object
+	public class ArrayList : global::java.lang.Object
 	{
 		
 		private object[] elementData;
@@ -173,6 +173,15 @@ namespace com.calranex.cti.util
 			}
 		}
 
+		/// <summary>A list of the array's elements, in its order.</summary>
+		public ArrayList(object[] objarr) : this(10)
+		{
+			for (int i = 0; i < objarr.Length; i++)
+			{
+				addElement(objarr[i]);
+			}
+		}
+
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void addElement(object obj)
 		{
@@ -184,6 +193,28 @@ namespace com.calranex.cti.util
 			int index = elementCount;
 			elementData[index] = obj;
 			elementCount = index + 1;
+		}
+
+		/// <summary>Appends every element of list, in its order.</summary>
+		public void add(global::com.calranex.cti.util.ArrayList list)
+		{
+			for (int i = 0; i < list.elementCount; i++)
+			{
+				addElement(list.elementData[i]);
+			}
+		}
+
+		/// <summary>Appends each element of enumeration that the list doesn't hold yet.</summary>
+		public void addConditionally(global::java.util.Enumeration enumeration)
+		{
+			while (enumeration.hasMoreElements())
+			{
+				object obj = enumeration.nextElement();
+				if (!contains(obj))
+				{
+					addElement(obj);
+				}
+			}
 		}
 
 		public void copyInto(object[] objarr)

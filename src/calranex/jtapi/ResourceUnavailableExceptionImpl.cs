@@ -1,0 +1,37 @@
+using System.Runtime.CompilerServices;
+using IKVM.Attributes;
+
+namespace com.calranex.jtapi
+{
+	/// <summary>
+	/// The ResourceUnavailableException this implementation throws, with its type; it keeps the
+	/// CTI error code it is given (0 when none) for getErrorCode.
+	/// </summary>
+	[Implements(new string[] { "com.calranex.jtapi.extensions.CalranexJtapiException" })]
+	[SourceFile("CTQF")]
+	public class ResourceUnavailableExceptionImpl : javax.telephony.ResourceUnavailableException, com.calranex.jtapi.extensions.CalranexJtapiException
+	{
+		private int errorCode;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ResourceUnavailableExceptionImpl(int type) : base(type)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ResourceUnavailableExceptionImpl(int type, string message) : base(type, message)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ResourceUnavailableExceptionImpl(int type, string message, int errorCode) : base(type, message)
+		{
+			this.errorCode = errorCode;
+		}
+
+		public virtual int getErrorCode()
+		{
+			return this.errorCode;
+		}
+	}
+}
