@@ -24,8 +24,10 @@ namespace CtiManager
 		internal string remote => line.dn == calling ? called : calling;
 	}
 
+	/// <summary>A call, by the global call ID its first request gave it (node, id).</summary>
 	internal sealed class GlobalCall
 	{
+		internal int node = CtiManagerServer.NODE;
 		internal int id;
 		internal readonly List<Leg> legs = new List<Leg>();
 	}
@@ -103,13 +105,13 @@ namespace CtiManager
 				{
 					session.fail(request, UNDEFINED_LINE, "No line has the number " + make.destination);
 				}
-				else if (callById(make.globalCallID) != null)
+				else if (callById(make.globalCallManagerID, make.globalCallID) != null)
 				{
 					session.fail(request, CALL_ALREADY_EXISTS, "Call " + make.globalCallID + " exists");
 				}
 				else
 				{
-					Leg caller = makeCall(make.globalCallID, line, make.destination, destination);
+					Leg caller = makeCall(make.globalCallManagerID, make.globalCallID, line, make.destination, destination);
 					var response = Session.answer<LineMakeCallResponse>(request);
 					response.callCallManagerID = CtiManagerServer.NODE;
 					response.callLegID = caller.id;
@@ -183,7 +185,7 @@ namespace CtiManager
 					return true;
 				}
 				var response = Session.answer<LinePickupResponse>(request);
-				response.globalCallManagerID = CtiManagerServer.NODE;
+				response.globalCallManagerID = ringing.call.node;
 				response.globalCallID = ringing.call.id;
 				session.send(response);
 				GlobalCall call = ringing.call;
@@ -301,17 +303,19 @@ namespace CtiManager
 			}
 			else if (request is CallSetupTransferRequest setupTransfer)
 			{
-				setUpConsult(session, request, leg, setupTransfer.globalCallID, setupTransfer.destination, Session.answer<CallSetupTransferResponse>(request), r => { r.consultLineDN = leg.line.dn; r.consultLinePartition = leg.line.partition; });
+				setUpConsult(session, request, leg, setupTransfer.globalCallManagerID, setupTransfer.globalCallID, setupTransfer.destination, Session.answer<CallSetupTransferResponse>(request), r => { r.consultLineDN = leg.line.dn; r.consultLinePartition = leg.line.partition; });
 			}
 			else if (request is CallSetupConferenceRequest setupConference)
 			{
-				setUpConsult(session, request, leg, setupConference.globalCallID, setupConference.destination, Session.answer<CallSetupConferenceResponse>(request), r => { r.consultLineDN = leg.line.dn; r.consultLinePartition = leg.line.partition; });
+				setUpConsult(session, request, leg, setupConference.globalCallManagerID, setupConference.globalCallID, setupConference.destination, Session.answer<CallSetupConferenceResponse>(request), r => { r.consultLineDN = leg.line.dn; r.consultLinePartition = leg.line.partition; });
 			}
-			else if (request is CallCompleteTransferRequest completeTransfer)
+			else if (request is CallCompleteTransferRequest || request is CallDirectTransferRequest)
 			{
-				Leg consult = consultLeg(session, request, leg, completeTransfer.consultCallLegID);
+				// A direct transfer joins two calls of the line the same way a consult transfer
+				// completes.
+				Leg consult = consultLeg(session, request, leg, request is CallDirectTransferRequest direct ? direct.otherCallLegID : ((CallCompleteTransferRequest)request).consultCallLegID);
 				if (consult == null) return true;
-				session.send(Session.answer<CallCompleteTransferResponse>(request));
+				session.send(request is CallDirectTransferRequest ? (Response)Session.answer<CallDirectTransferResponse>(request) : Session.answer<CallCompleteTransferResponse>(request));
 				GlobalCall call = leg.call;
 				GlobalCall consultCall = consult.call;
 				end(leg, 0);
@@ -326,6 +330,20 @@ namespace CtiManager
 				GlobalCall consultCall = consult.call;
 				end(consult, 0);
 				moveAll(consultCall, leg.call);
+				state(leg, CONNECTED, 0);
+			}
+			else if (request is CallJoinRequest join)
+			{
+				// Each other call of the line joins this one, as a consult call does at a conference.
+				Leg[] others = join.calls.Select(h => consultLeg(session, request, leg, h.callLegID)).ToArray();
+				if (others.Contains(null)) return true;
+				session.send(Session.answer<CallJoinResponse>(request));
+				foreach (Leg other in others)
+				{
+					GlobalCall otherCall = other.call;
+					end(other, 0);
+					moveAll(otherCall, leg.call);
+				}
 				state(leg, CONNECTED, 0);
 			}
 			else if (request is CallParkRequest)
@@ -380,9 +398,9 @@ namespace CtiManager
 			return line;
 		}
 
-		private GlobalCall callById(int id)
+		private GlobalCall callById(int node, int id)
 		{
-			return legs.Values.Select(l => l.call).FirstOrDefault(c => c.id == id);
+			return legs.Values.Select(l => l.call).FirstOrDefault(c => c.node == node && c.id == id);
 		}
 
 		private static CtiForwardInfo[] forwarding(LineEntry line)
@@ -394,9 +412,9 @@ namespace CtiManager
 		/// A call from line to the number dialed, which rings at destination: the caller goes through
 		/// dial tone, dialing and proceeding to ringback, the destination is offered the call and rings.
 		/// </summary>
-		private Leg makeCall(int globalCallId, LineEntry line, string dialed, LineEntry destination)
+		private Leg makeCall(int globalCallNode, int globalCallId, LineEntry line, string dialed, LineEntry destination)
 		{
-			var call = new GlobalCall { id = globalCallId };
+			var call = new GlobalCall { node = globalCallNode, id = globalCallId };
 			Leg caller = newLeg(call, line, DIALTONE, line.dn, dialed, null, null);
 			state(caller, DIALING, 0);
 			state(caller, PROCEEDING, 0);
@@ -466,7 +484,7 @@ namespace CtiManager
 		}
 
 		/// <summary>Holds the call and makes a consult call from the same line under the given global call ID.</summary>
-		private void setUpConsult<T>(Session session, Request request, Leg leg, int globalCallId, string dialed, T response, System.Action<T> fill) where T : Response
+		private void setUpConsult<T>(Session session, Request request, Leg leg, int globalCallNode, int globalCallId, string dialed, T response, System.Action<T> fill) where T : Response
 		{
 			LineEntry destination = route(dialed);
 			if (destination == null)
@@ -478,7 +496,7 @@ namespace CtiManager
 			fill(response);
 			session.send(response);
 			state(leg, ONHOLD, 0);
-			makeCall(globalCallId, leg.line, dialed, destination);
+			makeCall(globalCallNode, globalCallId, leg.line, dialed, destination);
 		}
 
 		private Leg consultLeg(Session session, Request request, Leg leg, int consultLegId)
@@ -499,7 +517,7 @@ namespace CtiManager
 				from.legs.Remove(moved);
 				moved.call = to;
 				to.legs.Add(moved);
-				var e = new GlobalCallHandleChangedEvent { globalCallManagerID = CtiManagerServer.NODE, globalCallID = to.id };
+				var e = new GlobalCallHandleChangedEvent { globalCallManagerID = to.node, globalCallID = to.id, uniqueProtocolCallReference = reference(moved) };
 				fillParties(moved, e);
 				send(moved, e);
 			}
@@ -522,7 +540,7 @@ namespace CtiManager
 				callCallManagerID = CtiManagerServer.NODE,
 				callLegID = leg.id,
 				state = state,
-				globalCallManagerID = CtiManagerServer.NODE,
+				globalCallManagerID = call.node,
 				globalCallID = call.id,
 				deviceName = line.device.name,
 				callingParty = calling,
@@ -533,11 +551,23 @@ namespace CtiManager
 				calledPartyDNInfo = party(called),
 				originalCalledPartyDNInfo = party(originalCalled),
 				lastRedirectingPartyDNInfo = party(lastRedirecting),
+				unModifiedCallingParty = calling,
+				unModifiedCalledParty = called,
+				unModifiedOriginalCalledParty = originalCalled,
+				unModifiedLastRedirectingParty = lastRedirecting,
+				callingPartyName = display(calling),
+				calledPartyName = display(called),
+				originalPartyName = display(originalCalled),
+				lastRedirectingPartyName = display(lastRedirecting),
 				unicodeCallingPartyName = name(calling),
 				unicodeCalledPartyName = name(called),
 				unicodeOriginalCalledPartyName = name(originalCalled),
 				unicodelastRedirectingPartyName = name(lastRedirecting),
-				farEndpointCallManagerID = CtiManagerServer.NODE
+				farEndpointCallManagerID = CtiManagerServer.NODE,
+				// 1: the far end is a line of this CTI manager.
+				farEndpointType = 1,
+				callPresentable = true,
+				uniqueProtocolCallReference = reference(leg)
 			};
 			server.toLine(line, e);
 			return leg;
@@ -589,7 +619,7 @@ namespace CtiManager
 			{
 				leg.calling = remote;
 			}
-			var e = new CallPartyInfoChangedEvent();
+			var e = new CallPartyInfoChangedEvent { farEndPointType = 1 };
 			fillParties(leg, e);
 			send(leg, e);
 		}
@@ -604,7 +634,7 @@ namespace CtiManager
 			server.toLine(leg.line, e);
 		}
 
-		private static void fillParties(Leg leg, CallPartyInfoChangedEvent e)
+		private void fillParties(Leg leg, CallPartyInfoChangedEvent e)
 		{
 			e.callingParty = leg.calling;
 			e.calledParty = leg.called;
@@ -614,13 +644,21 @@ namespace CtiManager
 			e.calledPartyDNInfo = party(leg.called);
 			e.originalCalledPartyDNInfo = party(leg.originalCalled);
 			e.lastRedirectingPartyDNInfo = party(leg.lastRedirecting);
+			e.unModifiedCallingParty = leg.calling;
+			e.unModifiedCalledParty = leg.called;
+			e.unModifiedOriginalCalledParty = leg.originalCalled;
+			e.unModifiedLastRedirectingParty = leg.lastRedirecting;
+			e.callingPartyName = display(leg.calling);
+			e.calledPartyName = display(leg.called);
+			e.originalCalledPartyName = display(leg.originalCalled);
+			e.lastRedirectingPartyName = display(leg.lastRedirecting);
 			e.unicodeCallingPartyName = name(leg.calling);
 			e.unicodeCalledPartyName = name(leg.called);
 			e.unicodeOriginalCalledPartyName = name(leg.originalCalled);
 			e.unicodelastRedirectingPartyName = name(leg.lastRedirecting);
 		}
 
-		private static void fillParties(Leg leg, GlobalCallHandleChangedEvent e)
+		private void fillParties(Leg leg, GlobalCallHandleChangedEvent e)
 		{
 			e.callingParty = leg.calling;
 			e.calledParty = leg.called;
@@ -629,13 +667,21 @@ namespace CtiManager
 			e.calledPartyDNInfo = party(leg.called);
 			e.originalCalledPartyDNInfo = party(leg.originalCalled);
 			e.lastRedirectingPartyDNInfo = party(leg.lastRedirecting);
+			e.unModifiedCallingParty = leg.calling;
+			e.unModifiedCalledParty = leg.called;
+			e.unModifiedOriginalCalledParty = leg.originalCalled;
+			e.unModifiedLastRedirectingParty = leg.lastRedirecting;
+			e.callingPartyName = display(leg.calling);
+			e.calledPartyName = display(leg.called);
+			e.originalPartyName = display(leg.originalCalled);
+			e.lastRedirectingPartyName = display(leg.lastRedirecting);
 			e.unicodeCallingPartyName = name(leg.calling);
 			e.unicodeCalledPartyName = name(leg.called);
 			e.unicodeOriginalCalledPartyName = name(leg.originalCalled);
 			e.unicodelastRedirectingPartyName = name(leg.lastRedirecting);
 		}
 
-		private static CallGetInfoResponse info(Request request, Leg leg)
+		private CallGetInfoResponse info(Request request, Leg leg)
 		{
 			var response = Session.answer<CallGetInfoResponse>(request);
 			response.deviceName = leg.line.device.name;
@@ -647,6 +693,14 @@ namespace CtiManager
 			response.calledPartyDNInfo = party(leg.called);
 			response.originalCalledPartyDNInfo = party(leg.originalCalled);
 			response.lastRedirectingPartyDNInfo = party(leg.lastRedirecting);
+			response.unModifiedCallingParty = leg.calling;
+			response.unModifiedCalledParty = leg.called;
+			response.unModifiedOriginalCalledParty = leg.originalCalled;
+			response.unModifiedLastRedirectingParty = leg.lastRedirecting;
+			response.callingPartyName = display(leg.calling);
+			response.calledPartyName = display(leg.called);
+			response.originalPartyName = display(leg.originalCalled);
+			response.lastRedirectingPartyName = display(leg.lastRedirecting);
 			response.unicodeCallingPartyName = name(leg.calling);
 			response.unicodeCalledPartyName = name(leg.called);
 			response.unicodeOriginalCalledPartyName = name(leg.originalCalled);
@@ -654,10 +708,18 @@ namespace CtiManager
 			return response;
 		}
 
-		private static PartyDNInfo party(string dn)
+		/// <summary>A party's number, with the partition of its line when it has one here.</summary>
+		private PartyDNInfo party(string dn)
 		{
-			return new PartyDNInfo { sipUrl = new SipUrl { user = dn }, unModifiedsipUrl = new SipUrl { user = dn }, partition = "" };
+			string partition = dn == null ? "" : server.lineByDN(dn)?.partition ?? "";
+			return new PartyDNInfo { sipUrl = new SipUrl { user = dn }, unModifiedsipUrl = new SipUrl { user = dn }, partition = partition, voiceMailbox = "" };
 		}
+
+		/// <summary>The leg's unique protocol call reference.</summary>
+		private static string reference(Leg leg) => "CTI-" + leg.id;
+
+		/// <summary>A party's display name: its number, or empty when there is no such party.</summary>
+		private static string display(string dn) => dn ?? "";
 
 		private static UnicodeString name(string dn)
 		{

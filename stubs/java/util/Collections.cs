@@ -74,7 +74,7 @@ namespace java.util
 
 		public virtual object put(object key, object value)
 		{
-			if (key == null || value == null) throw new lang.NullPointerException();
+			if (key == null || (value == null && !(this is HashMap))) throw new lang.NullPointerException();
 			lock (map)
 			{
 				map.TryGetValue(key, out object old);
@@ -108,7 +108,7 @@ namespace java.util
 
 		public virtual bool contains(object value)
 		{
-			if (value == null) throw new lang.NullPointerException();
+			if (value == null && !(this is HashMap)) throw new lang.NullPointerException();
 			lock (map) return map.ContainsValue(value);
 		}
 

@@ -1,0 +1,209 @@
+// The README's call jobs: a JTAPI application that opens a provider, observes the addresses it is
+// given, runs one job on them and prints each event an address's call observer gets, as
+// "ADDRESS: EVENT", with "> STEP" before each step it takes.
+//   mono bin/java.exe JtapiCalls SERVER LOGIN PASSWORD JOB ADDRESS...
+using javax.telephony;
+using javax.telephony.callcontrol;
+using javax.telephony.events;
+using System.Collections.Generic;
+
+public class JtapiCalls : java.lang.Object
+{
+	private static readonly List<string> lines = new List<string>();
+
+	/// <summary>Prints, and keeps, the address and call events of one address.</summary>
+	private sealed class Observer : java.lang.Object, CallControlCallObserver, AddressObserver
+	{
+		private readonly string name;
+
+		internal Observer(string name) { this.name = name; }
+
+		public void callChangedEvent(CallEv[] events)
+		{
+			foreach (CallEv ev in events)
+			{
+				print(name + ": " + ev);
+			}
+		}
+
+		public void addressChangedEvent(AddrEv[] events)
+		{
+			foreach (AddrEv ev in events)
+			{
+				print(name + ": " + ev);
+			}
+		}
+	}
+
+	private static void print(string line)
+	{
+		lock (lines)
+		{
+			java.lang.System.@out.println(line);
+			lines.Add(line);
+			java.lang.Object.instancehelper_notifyAll(lines);
+		}
+	}
+
+	/// <summary>Waits until address gets an event whose text holds text (10 s at most).</summary>
+	private static void waitFor(string address, string text)
+	{
+		lock (lines)
+		{
+			long end = java.lang.System.currentTimeMillis() + 10000;
+			while (!lines.Exists(l => l.StartsWith(address + ": ") && l.Contains(text)))
+			{
+				if (java.lang.System.currentTimeMillis() >= end)
+				{
+					throw new java.lang.IllegalStateException(address + " got no " + text);
+				}
+				java.lang.Object.instancehelper_wait(lines, end - java.lang.System.currentTimeMillis());
+			}
+		}
+	}
+
+	private static Provider provider;
+
+	private static Terminal terminal(string address) => provider.getAddress(address).getTerminals()[0];
+
+	/// <summary>The terminal connection of address's terminal on call.</summary>
+	private static CallControlTerminalConnection tc(Call call, string address)
+	{
+		foreach (Connection connection in call.getConnections())
+		{
+			if (connection.getAddress().getName() == address)
+			{
+				return (CallControlTerminalConnection)connection.getTerminalConnections()[0];
+			}
+		}
+		throw new java.lang.IllegalStateException(address + " is not on the call");
+	}
+
+	private static Connection connection(Call call, string address) => tc(call, address).getConnection();
+
+	/// <summary>from calls to; to answers.</summary>
+	private static Call call(string from, string to)
+	{
+		print("> " + from + " calls " + to);
+		Call call = provider.createCall();
+		call.connect(terminal(from), provider.getAddress(from), to);
+		waitFor(to, "TermConnRingingEv");
+		print("> " + to + " answers");
+		tc(call, to).answer();
+		waitFor(from, "ConnConnectedEv " + to);
+		return call;
+	}
+
+	public static void main(string[] args)
+	{
+		if (args.Length < 5)
+		{
+			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|wrongstate ADDRESS...");
+			return;
+		}
+		lines.Clear();
+		provider = JtapiPeerFactory.getJtapiPeer(null).getProvider(args[0] + ";login=" + args[1] + ";passwd=" + args[2]);
+		for (int i = 0; provider.getState() != Provider.IN_SERVICE && i < 100; i++)
+		{
+			java.lang.Thread.sleep(100);
+		}
+		string a = args[4], b = args.Length > 5 ? args[5] : null, c = args.Length > 6 ? args[6] : null;
+		for (int i = 4; i < args.Length; i++)
+		{
+			var observer = new Observer(args[i]);
+			provider.getAddress(args[i]).addObserver(observer);
+			provider.getAddress(args[i]).addCallObserver(observer);
+			waitFor(args[i], "CalranexAddrInServiceEv");
+		}
+		try
+		{
+			run(args[3], a, b, c);
+		}
+		finally
+		{
+			java.lang.Thread.sleep(500);
+			provider.shutdown();
+		}
+	}
+
+	private static void run(string job, string a, string b, string c)
+	{
+		Call first;
+		switch (job)
+		{
+		case "call":
+			first = call(a, b);
+			print("> " + a + " drops the call");
+			((CallControlCall)first).drop();
+			waitFor(b, "CallInvalidEv");
+			break;
+		case "hold":
+			first = call(a, b);
+			print("> " + a + " holds");
+			tc(first, a).hold();
+			waitFor(a, "CallCtlTermConnHeldEv");
+			print("> " + a + " unholds");
+			tc(first, a).unhold();
+			waitFor(a, "CallCtlTermConnTalkingEv " + terminal(a).getName());
+			connection(first, a).disconnect();
+			waitFor(b, "CallInvalidEv");
+			break;
+		case "transfer":
+		case "conference":
+			first = call(a, b);
+			print("> " + a + " consults " + c);
+			CallControlCall consult = (CallControlCall)provider.createCall();
+			consult.consult(tc(first, a), c);
+			waitFor(c, "TermConnRingingEv");
+			print("> " + c + " answers");
+			tc(consult, c).answer();
+			waitFor(a, "ConnConnectedEv " + c);
+			if (job == "transfer")
+			{
+				print("> " + a + " transfers");
+				((CallControlCall)first).transfer(consult);
+				waitFor(a, "CallObservationEndedEv");
+				print("> " + b + " hangs up");
+			}
+			else
+			{
+				print("> " + a + " conferences");
+				((CallControlCall)first).conference(consult);
+				waitFor(c, "ConnConnectedEv " + b);
+				print("> " + a + " leaves, then " + b + " hangs up");
+				connection(first, a).disconnect();
+			}
+			connection(first, b).disconnect();
+			waitFor(c, "CallInvalidEv");
+			break;
+		case "redirect":
+			print("> " + a + " calls " + b);
+			first = provider.createCall();
+			first.connect(terminal(a), provider.getAddress(a), b);
+			waitFor(b, "TermConnRingingEv");
+			print("> " + b + " redirects to " + c);
+			((CallControlConnection)connection(first, b)).redirect(c);
+			waitFor(c, "TermConnRingingEv");
+			print("> " + c + " answers");
+			tc(first, c).answer();
+			waitFor(a, "ConnConnectedEv " + c);
+			((CallControlCall)first).drop();
+			break;
+		case "wrongstate":
+			first = call(a, b);
+			print("> " + b + " answers again");
+			try
+			{
+				tc(first, b).answer();
+			}
+			catch (InvalidStateException e)
+			{
+				print("InvalidStateException: " + e.getMessage());
+			}
+			((CallControlCall)first).drop();
+			break;
+		default:
+			throw new java.lang.IllegalArgumentException("no job " + job);
+		}
+	}
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using Xunit;
+using Assert = Xunit.Assert;
+
+namespace Calranex.Tests
+{
+	/// <summary>The call jobs of the JtapiCalls application on the stand-in CTI manager.</summary>
+	[Collection("CTI manager")]
+	public class JtapiCallTests : CtiManagerTest
+	{
+		public JtapiCallTests() : base("SEP000000000001 7 1001:Internal/G1\nSEP000000000002 7 2001:Internal/G1\nSEP000000000003 7 3001:Internal/G1\npark 7001 7002\n")
+		{
+		}
+
+		private static string[] Run(params string[] job)
+		{
+			return Program.Run("JtapiCalls", new[] { "127.0.0.1", "alice", "secret" }.Concat(job).ToArray()).TrimEnd().Split('\n');
+		}
+
+		/// <summary>The lines address got, each cut to the event's name and what it names, in order.</summary>
+		private static string[] Events(string[] lines, string address)
+		{
+			return lines.Where(l => l.StartsWith(address + ": ")).Select(l => l.Substring(address.Length + 2)).ToArray();
+		}
+
+		/// <summary>expected appear in lines in that order, others may come between.</summary>
+		private static void InOrder(string[] lines, params string[] expected)
+		{
+			int next = 0;
+			foreach (string line in lines)
+			{
+				if (next < expected.Length && line == expected[next]) next++;
+			}
+			Assert.True(next == expected.Length, "missing \"" + (next < expected.Length ? expected[next] : "") + "\" in order in:\n" + string.Join("\n", lines));
+		}
+
+		[Fact]
+		public void CallIsAnsweredAndDroppedWithTheEventsInOrder()
+		{
+			string[] lines = Run("call", "1001", "2001");
+			InOrder(Events(lines, "1001"), "CallActiveEv", "ConnCreatedEv 1001:Internal:1", "TermConnActiveEv SEP000000000001", "ConnConnectedEv 1001:Internal:1",
+				"ConnCreatedEv 2001:Internal:1", "ConnAlertingEv 2001:Internal:1", "TermConnRingingEv SEP000000000002", "ConnConnectedEv 2001:Internal:1",
+				"TermConnActiveEv SEP000000000002", "TermConnDroppedEv SEP000000000001", "ConnDisconnectedEv 1001:Internal:1", "CallObservationEndedEv");
+			InOrder(Events(lines, "2001"), "CallActiveEv", "TermConnRingingEv SEP000000000002", "CallCtlTermConnRingingEvImpl SEP000000000002", "ConnConnectedEv 2001:Internal:1",
+				"CallCtlTermConnTalkingEv SEP000000000002", "ConnDisconnectedEv 1001:Internal:1", "TermConnDroppedEv SEP000000000002", "ConnDisconnectedEv 2001:Internal:1", "CallInvalidEv");
+		}
+
+		[Fact]
+		public void HoldAndUnhold()
+		{
+			string[] lines = Run("hold", "1001", "2001");
+			InOrder(Events(lines, "2001"), "CallCtlTermConnTalkingEv SEP000000000001", "CallCtlTermConnHeldEv SEP000000000001", "CallCtlTermConnTalkingEv SEP000000000001", "CallInvalidEv");
+		}
+
+		[Fact]
+		public void AnswerOnAConnectedTerminalConnectionIsAnInvalidState()
+		{
+			Assert.Contains("InvalidStateException: Request did not meet pre-conditions.", Run("wrongstate", "1001", "2001"));
+		}
+	}
+}
