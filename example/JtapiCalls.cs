@@ -2,17 +2,22 @@
 // given, runs one job on them and prints each event an address's call observer gets, as
 // "ADDRESS: EVENT", with "> STEP" before each step it takes.
 //   mono bin/java.exe JtapiCalls SERVER LOGIN PASSWORD JOB ADDRESS...
+using com.calranex.jtapi;
 using javax.telephony;
 using javax.telephony.callcontrol;
 using javax.telephony.events;
 using System.Collections.Generic;
+using System.Linq;
 
 public class JtapiCalls : java.lang.Object
 {
 	private static readonly List<string> lines = new List<string>();
 
+	/// <summary>Where the lines of the current step begin: waitFor looks at those.</summary>
+	private static int step;
+
 	/// <summary>Prints, and keeps, the address and call events of one address.</summary>
-	private sealed class Observer : java.lang.Object, CallControlCallObserver, AddressObserver
+	private sealed class Observer : java.lang.Object, CallControlCallObserver, CallControlAddressObserver
 	{
 		private readonly string name;
 
@@ -40,18 +45,22 @@ public class JtapiCalls : java.lang.Object
 		lock (lines)
 		{
 			java.lang.System.@out.println(line);
+			if (line.StartsWith("> "))
+			{
+				step = lines.Count;
+			}
 			lines.Add(line);
 			java.lang.Object.instancehelper_notifyAll(lines);
 		}
 	}
 
-	/// <summary>Waits until address gets an event whose text holds text (10 s at most).</summary>
+	/// <summary>Waits until address gets an event whose text holds text in this step (10 s at most).</summary>
 	private static void waitFor(string address, string text)
 	{
 		lock (lines)
 		{
 			long end = java.lang.System.currentTimeMillis() + 10000;
-			while (!lines.Exists(l => l.StartsWith(address + ": ") && l.Contains(text)))
+			while (!lines.Skip(step).Any(l => l.StartsWith(address + ": ") && l.Contains(text)))
 			{
 				if (java.lang.System.currentTimeMillis() >= end)
 				{
@@ -98,10 +107,11 @@ public class JtapiCalls : java.lang.Object
 	{
 		if (args.Length < 5)
 		{
-			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|wrongstate ADDRESS...");
+			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|features|wrongstate ADDRESS...");
 			return;
 		}
 		lines.Clear();
+		step = 0;
 		provider = JtapiPeerFactory.getJtapiPeer(null).getProvider(args[0] + ";login=" + args[1] + ";passwd=" + args[2]);
 		for (int i = 0; provider.getState() != Provider.IN_SERVICE && i < 100; i++)
 		{
@@ -188,6 +198,60 @@ public class JtapiCalls : java.lang.Object
 			tc(first, c).answer();
 			waitFor(a, "ConnConnectedEv " + c);
 			((CallControlCall)first).drop();
+			break;
+		case "park":
+			first = call(a, b);
+			print("> " + b + " parks the call");
+			string parkedAt = ((ConnectionImpl)connection(first, b)).park();
+			print("parked at " + parkedAt);
+			waitFor(b, "CallObservationEndedEv");
+			print("> " + c + " unparks it");
+			TerminalConnection unparked = ((TerminalImpl)terminal(c)).unPark(provider.getAddress(c), parkedAt);
+			waitFor(a, "ConnConnectedEv " + c);
+			((CallControlCall)unparked.getConnection().getCall()).drop();
+			waitFor(a, "ConnDisconnectedEv " + a);
+			break;
+		case "pickup":
+			print("> " + a + " calls " + b);
+			first = provider.createCall();
+			first.connect(terminal(a), provider.getAddress(a), b);
+			waitFor(b, "TermConnRingingEv");
+			print("> " + c + " picks it up");
+			Call picked = ((TerminalImpl)terminal(c)).pickup(provider.getAddress(c));
+			waitFor(a, "ConnConnectedEv " + c);
+			((CallControlCall)picked).drop();
+			waitFor(a, "ConnDisconnectedEv " + a);
+			break;
+		case "forward":
+			print("> " + b + " forwards all calls to " + c);
+			((CallControlAddress)provider.getAddress(b)).setForwarding(new[] { new CallControlForwarding(c, CallControlForwarding.FORWARD_UNCONDITIONALLY) });
+			waitFor(b, "CallCtlAddrFwdEv");
+			print("> " + a + " calls " + b);
+			first = provider.createCall();
+			first.connect(terminal(a), provider.getAddress(a), b);
+			waitFor(c, "TermConnRingingEv");
+			print("> " + c + " answers");
+			tc(first, c).answer();
+			waitFor(a, "ConnConnectedEv " + c);
+			((CallControlCall)first).drop();
+			waitFor(a, "ConnDisconnectedEv " + a);
+			print("> " + b + " cancels forwarding");
+			((CallControlAddress)provider.getAddress(b)).cancelForwarding();
+			waitFor(b, "CallCtlAddrFwdEv");
+			print("forwarding of " + b + ": " + (((CallControlAddress)provider.getAddress(b)).getForwarding() == null ? "none" : "on"));
+			break;
+		case "features":
+			var address = (CallControlAddress)provider.getAddress(a);
+			// Do not disturb is a terminal's (the address answers MethodNotSupported).
+			print("> " + a + "'s terminal sets do not disturb");
+			((TerminalImpl)terminal(a)).setDNDStatus(true);
+			print("do not disturb: " + ((TerminalImpl)terminal(a)).getDNDStatus());
+			// The lamp is set and cleared; the address doesn't report it (getMessageWaiting is
+			// MethodNotSupported).
+			print("> " + a + " sets message waiting, then clears it");
+			address.setMessageWaiting(true);
+			address.setMessageWaiting(false);
+			print("message waiting set and cleared");
 			break;
 		case "wrongstate":
 			first = call(a, b);

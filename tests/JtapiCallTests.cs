@@ -54,6 +54,40 @@ namespace Calranex.Tests
 		}
 
 		[Fact]
+		public void ConsultThenTransferOrConferenceJoinsTheCalls()
+		{
+			string[] lines = Run("transfer", "1001", "2001", "3001");
+			InOrder(Events(lines, "2001"), "CalranexTransferStartEv", "ConnDisconnectedEv 1001:Internal:1", "ConnCreatedEv 3001:Internal:1", "ConnConnectedEv 3001:Internal:1", "CalranexTransferEndEv");
+			InOrder(Events(lines, "3001"), "CalranexTransferStartEv", "ConnConnectedEv 2001:Internal:1", "ConnDisconnectedEv 2001:Internal:1", "CallInvalidEv");
+			lines = Run("conference", "1001", "2001", "3001");
+			InOrder(Events(lines, "2001"), "CalranexConferenceStartEv", "ConnCreatedEv 3001:Internal:1", "ConnConnectedEv 3001:Internal:1", "CalranexConferenceEndEv", "ConnDisconnectedEv 1001:Internal:1");
+			InOrder(Events(lines, "3001"), "CalranexConferenceEndEv", "ConnDisconnectedEv 1001:Internal:1", "ConnDisconnectedEv 2001:Internal:1", "CallInvalidEv");
+		}
+
+		[Fact]
+		public void RedirectParkAndPickupMoveTheCallToAnotherAddress()
+		{
+			InOrder(Events(Run("redirect", "1001", "2001", "3001"), "1001"), "TermConnRingingEv SEP000000000002", "ConnDisconnectedEv 2001:Internal:1", "ConnAlertingEv 3001:Internal:1", "ConnConnectedEv 3001:Internal:1");
+			string[] lines = Run("park", "1001", "2001", "3001");
+			Assert.Contains("parked at 7001", lines);
+			InOrder(Events(lines, "1001"), "ConnConnectedEv 2001:Internal:1", "ConnDisconnectedEv 2001:Internal:1", "ConnConnectedEv 3001:Internal:1");
+			InOrder(Events(Run("pickup", "1001", "2001", "3001"), "1001"), "TermConnRingingEv SEP000000000002", "ConnDisconnectedEv 2001:Internal:1", "ConnConnectedEv 3001:Internal:1");
+		}
+
+		[Fact]
+		public void ForwardingDoNotDisturbAndMessageWaiting()
+		{
+			string[] lines = Run("forward", "1001", "2001", "3001");
+			InOrder(Events(lines, "2001"), "CallCtlAddrFwdEvImpl", "CallCtlAddrFwdEvImpl");
+			InOrder(Events(lines, "1001"), "ConnAlertingEv 3001:Internal:1", "ConnConnectedEv 3001:Internal:1");
+			Assert.DoesNotContain("1001: ConnCreatedEv 2001:Internal:1", lines);
+			Assert.Contains("forwarding of 2001: none", lines);
+			lines = Run("features", "1001");
+			Assert.Contains("do not disturb: True", lines);
+			Assert.Contains("message waiting set and cleared", lines);
+		}
+
+		[Fact]
 		public void AnswerOnAConnectedTerminalConnectionIsAnInvalidState()
 		{
 			Assert.Contains("InvalidStateException: Request did not meet pre-conditions.", Run("wrongstate", "1001", "2001"));

@@ -61,6 +61,7 @@ namespace CtiManager
 		private readonly Dictionary<string, GlobalCall> parked = new Dictionary<string, GlobalCall>();
 		private int lastLegId;
 		private int lastCallId = 100000;
+		private int lastTransactionId;
 
 		internal CallTable(CtiManagerServer server)
 		{
@@ -174,7 +175,12 @@ namespace CtiManager
 				}
 				parked.Remove(unpark.parkedNumber);
 				session.send(Session.answer<LineUnParkResponse>(request));
-				join(call, line, call.legs.Count > 0 ? call.legs[0].line.dn : null);
+				// The line starts the call the request names, connected, and the parked parties move
+				// into it.
+				var unparked = new GlobalCall { node = unpark.globalCallManagerID, id = unpark.globalCallID };
+				Leg unparker = newLeg(unparked, line, CONNECTED, call.legs.Count > 0 ? call.legs[0].line.dn : null, line.dn, null, null);
+				state(unparker, CONNECTED, 0);
+				moveAll(call, unparked);
 			}
 			else if (request is LinePickupRequest pickup)
 			{
@@ -318,19 +324,29 @@ namespace CtiManager
 				session.send(request is CallDirectTransferRequest ? (Response)Session.answer<CallDirectTransferResponse>(request) : Session.answer<CallCompleteTransferResponse>(request));
 				GlobalCall call = leg.call;
 				GlobalCall consultCall = consult.call;
+				// The lines of both calls hear the transfer start, then its end with the
+				// controller's two legs idle.
+				int transaction = ++lastTransactionId;
+				LineEntry[] involved = call.legs.Concat(consultCall.legs).Select(l => l.line).Distinct().ToArray();
+				foreach (LineEntry line in involved)
+				{
+					server.toLine(line, transferStarted(transaction, line, leg, consult));
+				}
 				end(leg, 0);
 				end(consult, 0);
 				moveAll(consultCall, call);
+				foreach (LineEntry line in involved)
+				{
+					CtiCallHandle[] idle = line == leg.line ? new[] { new CtiCallHandle { callManagerID = CtiManagerServer.NODE, callLegID = leg.id }, new CtiCallHandle { callManagerID = CtiManagerServer.NODE, callLegID = consult.id } } : new CtiCallHandle[0];
+					server.toLine(line, new LineTransferEndedEvent { lineCallManagerID = CtiManagerServer.NODE, lineID = line.id, transactionID = transaction, bSuccess = true, idleCalls = idle });
+				}
 			}
 			else if (request is CallCompleteConferenceRequest completeConference)
 			{
 				Leg consult = consultLeg(session, request, leg, completeConference.consultCallLegID);
 				if (consult == null) return true;
 				session.send(Session.answer<CallCompleteConferenceResponse>(request));
-				GlobalCall consultCall = consult.call;
-				end(consult, 0);
-				moveAll(consultCall, leg.call);
-				state(leg, CONNECTED, 0);
+				conference(leg, new[] { consult });
 			}
 			else if (request is CallJoinRequest join)
 			{
@@ -338,13 +354,7 @@ namespace CtiManager
 				Leg[] others = join.calls.Select(h => consultLeg(session, request, leg, h.callLegID)).ToArray();
 				if (others.Contains(null)) return true;
 				session.send(Session.answer<CallJoinResponse>(request));
-				foreach (Leg other in others)
-				{
-					GlobalCall otherCall = other.call;
-					end(other, 0);
-					moveAll(otherCall, leg.call);
-				}
-				state(leg, CONNECTED, 0);
+				conference(leg, others);
 			}
 			else if (request is CallParkRequest)
 			{
@@ -405,7 +415,7 @@ namespace CtiManager
 
 		private static CtiForwardInfo[] forwarding(LineEntry line)
 		{
-			return line.forwardAll == null ? new CtiForwardInfo[0] : new[] { new CtiForwardInfo { fwdType = FORWARD_ALL_ON, fwdDestination = line.forwardAll, fwdPartition = "" } };
+			return new[] { line.forwardAll == null ? new CtiForwardInfo { fwdType = 0, fwdDestination = "", fwdPartition = "" } : new CtiForwardInfo { fwdType = FORWARD_ALL_ON, fwdDestination = line.forwardAll, fwdPartition = "" } };
 		}
 
 		/// <summary>
@@ -470,6 +480,7 @@ namespace CtiManager
 		private void join(GlobalCall call, LineEntry line, string calling)
 		{
 			Leg joined = newLeg(call, line, CONNECTED, calling, line.dn, null, null);
+			state(joined, CONNECTED, 0);
 			foreach (Leg other in call.legs.ToArray())
 			{
 				if (other != joined)
@@ -497,6 +508,73 @@ namespace CtiManager
 			session.send(response);
 			state(leg, ONHOLD, 0);
 			makeCall(globalCallNode, globalCallId, leg.line, dialed, destination);
+		}
+
+		/// <summary>
+		/// The controller's other calls join its call: the lines of all of them hear the conference
+		/// start, the parties move, and the lines hear its end with the controller's other legs idle.
+		/// </summary>
+		private void conference(Leg controller, Leg[] others)
+		{
+			int transaction = ++lastTransactionId;
+			LineEntry[] involved = controller.call.legs.Concat(others.SelectMany(o => o.call.legs)).Select(l => l.line).Distinct().ToArray();
+			foreach (LineEntry line in involved)
+			{
+				server.toLine(line, new LineConferenceStartedEvent
+				{
+					lineCallManagerID = CtiManagerServer.NODE,
+					lineID = line.id,
+					transactionID = transaction,
+					controllerDN = controller.line.dn,
+					controllerPartition = controller.line.partition,
+					controllerName = controller.line.dn,
+					controllerDeviceName = controller.line.device.name,
+					requestorDN = controller.line.dn,
+					requestorName = controller.line.dn,
+					requestorDeviceName = controller.line.device.name,
+					requestorDNInfo = party(controller.line.dn),
+					finalGlobalCallManagerID = controller.call.node,
+					finalGlobalCallID = controller.call.id,
+					otherGlobalCallManagerIDs = others.Select(o => o.call.node).ToArray(),
+					otherGlobalCallIDs = others.Select(o => o.call.id).ToArray(),
+					otherCallTypes = new int[others.Length]
+				});
+			}
+			foreach (Leg other in others)
+			{
+				GlobalCall otherCall = other.call;
+				end(other, 0);
+				moveAll(otherCall, controller.call);
+			}
+			state(controller, CONNECTED, 0);
+			foreach (LineEntry line in involved)
+			{
+				CtiCallHandle[] idle = line == controller.line ? others.Select(o => new CtiCallHandle { callManagerID = CtiManagerServer.NODE, callLegID = o.id }).ToArray() : new CtiCallHandle[0];
+				server.toLine(line, new LineConferenceEndedEvent { lineCallManagerID = CtiManagerServer.NODE, lineID = line.id, transactionID = transaction, bSuccess = true, idleCalls = idle });
+			}
+		}
+
+		/// <summary>The start of a transfer by controller of its call (the final call) and other's call, for line.</summary>
+		private static LineTransferStartedEvent transferStarted(int transaction, LineEntry line, Leg controller, Leg other)
+		{
+			return new LineTransferStartedEvent
+			{
+				lineCallManagerID = CtiManagerServer.NODE,
+				lineID = line.id,
+				transactionID = transaction,
+				controllerDN = controller.line.dn,
+				controllerPartition = controller.line.partition,
+				controllerName = controller.line.dn,
+				controllerDeviceName = controller.line.device.name,
+				finalGlobalCallManagerID = controller.call.node,
+				finalGlobalCallID = controller.call.id,
+				finalCallCallManagerID = CtiManagerServer.NODE,
+				finalCallLegID = controller.id,
+				otherGlobalCallManagerID = other.call.node,
+				otherGlobalCallID = other.call.id,
+				otherCallCallManagerID = CtiManagerServer.NODE,
+				otherCallLegID = other.id
+			};
 		}
 
 		private Leg consultLeg(Session session, Request request, Leg leg, int consultLegId)

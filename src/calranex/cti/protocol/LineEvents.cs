@@ -313,4 +313,76 @@ namespace com.calranex.cti.protocol
 		public int globalCallManagerID;
 		public int globalCallID;
 	}
+
+	/// <summary>
+	/// A transfer begins on the line: its transaction, its controller and the two calls it joins
+	/// (the final call, which survives, and the other call), each with its type (0 a plain call,
+	/// 1 a conference) and the controller's leg on it.
+	/// </summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class LineTransferStartedEvent : LineEvent
+	{
+		public int transactionID;
+		public string controllerDN;
+		public string controllerPartition;
+		public string controllerName;
+		public string controllerDeviceName;
+		public bool bRemoteInUse;
+		public int finalGlobalCallManagerID;
+		public int finalGlobalCallID;
+		public int finalCallType;
+		public int finalCallCallManagerID;
+		public int finalCallLegID;
+		public int otherGlobalCallManagerID;
+		public int otherGlobalCallID;
+		public int otherCallType;
+		public int otherCallCallManagerID;
+		public int otherCallLegID;
+	}
+
+	/// <summary>The transfer of the transaction has ended on the line, done or not; the line's calls it left idle.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class LineTransferEndedEvent : LineEvent
+	{
+		public int transactionID;
+		public bool bSuccess;
+		public bool bRemoteInUse;
+		public CtiCallHandle[] idleCalls;
+	}
+
+	/// <summary>
+	/// A conference begins on the line: its transaction, its controller, the requestor who asked
+	/// for it (with the requestor's number information), the final call that survives and the
+	/// other calls that join it, each with its type (0 a plain call, 1 a conference).
+	/// </summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class LineConferenceStartedEvent : LineEvent
+	{
+		public int transactionID;
+		public string controllerDN;
+		public string controllerPartition;
+		public string controllerName;
+		public string controllerDeviceName;
+		public string requestorDN;
+		public string requestorName;
+		public string requestorDeviceName;
+		public PartyDNInfo requestorDNInfo;
+		public bool bRemoteInUse;
+		public int finalGlobalCallManagerID;
+		public int finalGlobalCallID;
+		public int finalCallType;
+		public int[] otherGlobalCallManagerIDs;
+		public int[] otherGlobalCallIDs;
+		public int[] otherCallTypes;
+	}
+
+	/// <summary>The conference of the transaction has ended on the line, done or not; the line's calls it left idle.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class LineConferenceEndedEvent : LineEvent
+	{
+		public int transactionID;
+		public bool bSuccess;
+		public bool bRemoteInUse;
+		public CtiCallHandle[] idleCalls;
+	}
 }

@@ -225,6 +225,43 @@ namespace com.calranex.cti.client.implementation
 					events.LineCallForwardChanged(this, forwarding);
 				}
 			}
+			else if (lineEvent is LineTransferStartedEvent)
+			{
+				LineTransferStartedEvent e = (LineTransferStartedEvent)lineEvent;
+				if (events != null && events.getTransferStartedEventEnabled())
+				{
+					events.LineTransferStartedEvent(this, e.transactionID, e.controllerDN, e.controllerName, new CCNGlobalCallID(e.finalGlobalCallManagerID, e.finalGlobalCallID), new CCNGlobalCallID(e.otherGlobalCallManagerID, e.otherGlobalCallID), e.finalCallType, e.otherCallType, e.bRemoteInUse, e.controllerName, 0, e.controllerPartition, e.controllerDeviceName, null, null, new CCNCallID(e.finalCallCallManagerID, e.finalCallLegID), new CCNCallID(e.otherCallCallManagerID, e.otherCallLegID));
+				}
+			}
+			else if (lineEvent is LineTransferEndedEvent)
+			{
+				LineTransferEndedEvent e = (LineTransferEndedEvent)lineEvent;
+				if (events != null && events.getTransferEndedEventEnabled())
+				{
+					events.LineTransferEndedEvent(this, e.transactionID, e.bSuccess, e.bRemoteInUse, callsOf(e.lineCallManagerID, e.lineID, e.idleCalls));
+				}
+			}
+			else if (lineEvent is LineConferenceStartedEvent)
+			{
+				LineConferenceStartedEvent e = (LineConferenceStartedEvent)lineEvent;
+				if (events != null && events.getConferenceStartedEventEnabled())
+				{
+					CCNGlobalCallID[] others = new CCNGlobalCallID[e.otherGlobalCallIDs.Length];
+					for (int i = 0; i < others.Length; i++)
+					{
+						others[i] = new CCNGlobalCallID(e.otherGlobalCallManagerIDs[i], e.otherGlobalCallIDs[i]);
+					}
+					events.LineConferenceStartedEvent(this, e.transactionID, e.controllerDN, e.controllerName, new CCNGlobalCallID(e.finalGlobalCallManagerID, e.finalGlobalCallID), others, e.bRemoteInUse, e.controllerName, 0, e.controllerPartition, e.requestorDN, e.requestorName, e.finalCallType, e.otherCallTypes, null, 0, new CCNPartyDnInfo(e.requestorDNInfo), e.controllerDeviceName, e.requestorDeviceName, null, null, null, null);
+				}
+			}
+			else if (lineEvent is LineConferenceEndedEvent)
+			{
+				LineConferenceEndedEvent e = (LineConferenceEndedEvent)lineEvent;
+				if (events != null && events.getConferenceEndedEventEnabled())
+				{
+					events.LineConferenceEndedEvent(this, e.transactionID, e.bSuccess, e.bRemoteInUse, callsOf(e.lineCallManagerID, e.lineID, e.idleCalls), null, null, null, null);
+				}
+			}
 			else if (lineEvent is LineAutoAcceptStatusChangedEvent)
 			{
 				autoAcceptStatus = ((LineAutoAcceptStatusChangedEvent)lineEvent).autoAcceptStatus;
@@ -281,6 +318,23 @@ namespace com.calranex.cti.client.implementation
 			LineHandle current = openHandle();
 			int[] counts = { flag ? 1 : 0, j, k, flag1 ? 1 : 0, l, i1, flag2 ? 1 : 0, j1, k1, flag3 ? 1 : 0, l1, i2 };
 			provider.invoke(new LineSetMessageWaitingRequest(provider.getRequestID(), current.session, current.lineId, str, i, counts), "LineSetMessageWaitingResponse");
+		}
+
+		/// <summary>The calls of this line that the handles name and that the provider still knows.</summary>
+		private ICCNCall[] callsOf(int lineCallManagerID, int lineID, CtiCallHandle[] handles)
+		{
+			com.calranex.cti.util.ArrayList found = new com.calranex.cti.util.ArrayList();
+			for (int i = 0; handles != null && i < handles.Length; i++)
+			{
+				Call call = provider.I(lineCallManagerID, lineID, handles[i].callManagerID, handles[i].callLegID);
+				if (call != null)
+				{
+					found.addElement(call);
+				}
+			}
+			ICCNCall[] result = new ICCNCall[found.size()];
+			found.copyInto(result);
+			return result;
 		}
 
 		public Enumeration EnumerateCalls()
