@@ -4,6 +4,8 @@
 //   mono bin/java.exe JtapiCalls SERVER LOGIN PASSWORD JOB ADDRESS...
 using com.calranex.jtapi;
 using javax.telephony;
+using javax.telephony.callcenter;
+using javax.telephony.callcenter.events;
 using javax.telephony.callcontrol;
 using javax.telephony.events;
 using System.Collections.Generic;
@@ -38,6 +40,25 @@ public class JtapiCalls : java.lang.Object
 				print(name + ": " + ev);
 			}
 		}
+	}
+
+	/// <summary>Routes each call offered at its route point to one number, and prints the route events.</summary>
+	private sealed class Router : java.lang.Object, RouteCallback
+	{
+		private readonly string name;
+		private readonly string target;
+
+		internal Router(string name, string target) { this.name = name; this.target = target; }
+
+		public void routeEvent(RouteEvent ev)
+		{
+			print(name + ": RouteEvent from " + ev.getCallingAddress().getName());
+			ev.getRouteSession().selectRoute(new[] { target });
+		}
+
+		public void reRouteEvent(ReRouteEvent ev) => print(name + ": ReRouteEvent");
+		public void routeUsedEvent(RouteUsedEvent ev) => print(name + ": RouteUsedEvent " + ev.getRouteUsed().getName());
+		public void routeEndEvent(RouteEndEvent ev) => print(name + ": RouteEndEvent");
 	}
 
 	private static void print(string line)
@@ -107,7 +128,7 @@ public class JtapiCalls : java.lang.Object
 	{
 		if (args.Length < 5)
 		{
-			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|features|wrongstate ADDRESS...");
+			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|features|route|wrongstate ADDRESS...");
 			return;
 		}
 		lines.Clear();
@@ -252,6 +273,25 @@ public class JtapiCalls : java.lang.Object
 			address.setMessageWaiting(true);
 			address.setMessageWaiting(false);
 			print("message waiting set and cleared");
+			break;
+		case "route":
+			// b is a route point: its callback sends each call on to c.
+			var routePoint = (RouteAddress)provider.getAddress(b);
+			var router = new Router(b, c);
+			routePoint.registerRouteCallback(router);
+			print("> " + a + " calls the route point " + b);
+			first = provider.createCall();
+			first.connect(terminal(a), provider.getAddress(a), b);
+			waitFor(c, "TermConnRingingEv");
+			print("> " + c + " answers");
+			tc(first, c).answer();
+			waitFor(a, "ConnConnectedEv " + c);
+			((CallControlCall)first).drop();
+			waitFor(a, "ConnDisconnectedEv " + a);
+			waitFor(b, "RouteEndEvent");
+			print("> " + b + " cancels its route callback");
+			routePoint.cancelRouteCallback(router);
+			print("route callbacks: " + (routePoint.getRouteCallback() == null ? 0 : routePoint.getRouteCallback().Length));
 			break;
 		case "wrongstate":
 			first = call(a, b);

@@ -62,7 +62,7 @@ namespace Calranex.Tests
 			rb.WaitFor("Ring");
 			WaitState(ra, 6);
 			Assert.Equal("4 5 9 6", States(ra));
-			Assert.Equal("2 3", States(rb));
+			Assert.Equal("2 2 3", States(rb));
 
 			Call(b).Answer("", 0);
 			WaitState(ra, 8);
@@ -73,7 +73,7 @@ namespace Calranex.Tests
 			ra.WaitFor("CallClosed");
 			rb.WaitFor("CallClosed");
 			Assert.Equal("4 5 9 6 8 1", States(ra));
-			Assert.Equal("2 3 8 1", States(rb));
+			Assert.Equal("2 2 3 8 1", States(rb));
 			Assert.Null(Call(a));
 			Assert.False(provider.EnumerateCalls().hasMoreElements());
 
@@ -128,7 +128,7 @@ namespace Calranex.Tests
 			rc.WaitFor("Ring");
 			Call(c).Answer("", 0);
 			WaitState(rb, 8, 2);
-			Assert.Equal("2 3 8 6 8", States(rb));
+			Assert.Equal("2 2 3 8 6 8", States(rb));
 			Assert.Equal(Call(b).getGlobalCallID(), Call(c).getGlobalCallID());
 		}
 

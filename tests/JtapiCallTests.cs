@@ -9,7 +9,7 @@ namespace Calranex.Tests
 	[Collection("CTI manager")]
 	public class JtapiCallTests : CtiManagerTest
 	{
-		public JtapiCallTests() : base("SEP000000000001 7 1001:Internal/G1\nSEP000000000002 7 2001:Internal/G1\nSEP000000000003 7 3001:Internal/G1\npark 7001 7002\n")
+		public JtapiCallTests() : base("SEP000000000001 7 1001:Internal/G1\nSEP000000000002 7 2001:Internal/G1\nSEP000000000003 7 3001:Internal/G1\nRP1 73 4001:Internal\npark 7001 7002\n")
 		{
 		}
 
@@ -85,6 +85,14 @@ namespace Calranex.Tests
 			lines = Run("features", "1001");
 			Assert.Contains("do not disturb: True", lines);
 			Assert.Contains("message waiting set and cleared", lines);
+		}
+
+		[Fact]
+		public void RoutePointCallbackRoutesTheCall()
+		{
+			string[] lines = Run("route", "1001", "4001", "2001");
+			InOrder(lines, "4001: RouteEvent from 1001", "4001: RouteUsedEvent 2001", "4001: RouteEndEvent", "route callbacks: 0");
+			InOrder(Events(lines, "1001"), "ConnCreatedEv 4001:Internal:1", "ConnDisconnectedEv 4001:Internal:1", "ConnConnectedEv 2001:Internal:1");
 		}
 
 		[Fact]

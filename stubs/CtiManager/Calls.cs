@@ -60,6 +60,10 @@ namespace CtiManager
 		private readonly Dictionary<int, Leg> legs = new Dictionary<int, Leg>();
 		private readonly Dictionary<string, GlobalCall> parked = new Dictionary<string, GlobalCall>();
 		private int lastLegId;
+		// the call reason of a redirect
+		private const int REASON_REDIRECT = 6;
+		// DEVICETYPE of a CTI route point
+		private const int ROUTE_POINT = 73;
 		private int lastCallId = 100000;
 		private int lastTransactionId;
 
@@ -274,7 +278,7 @@ namespace CtiManager
 				}
 				session.send(Session.answer<CallRedirectResponse>(request));
 				GlobalCall call = leg.call;
-				end(leg, 0);
+				end(leg, REASON_REDIRECT);
 				offer(call, destination, leg.calling, redirect.destination, leg.originalCalled ?? leg.called, leg.line.dn);
 			}
 			else if (request is CallBlindTransferRequest blind)
@@ -442,8 +446,13 @@ namespace CtiManager
 				lastRedirecting = lastRedirecting ?? dialed;
 			}
 			Leg offered = newLeg(call, destination, OFFERING, calling, destination.dn, originalCalled, lastRedirecting);
-			state(offered, ACCEPTED, 0);
-			ring(offered);
+			state(offered, OFFERING, 0);
+			// A route point keeps the call offered until its application redirects it.
+			if (destination.device.type != ROUTE_POINT)
+			{
+				state(offered, ACCEPTED, 0);
+				ring(offered);
+			}
 		}
 
 		/// <summary>The line's party answers: it and every party that hears ringback are connected.</summary>
