@@ -3,6 +3,7 @@
 // "ADDRESS: EVENT", with "> STEP" before each step it takes.
 //   mono bin/java.exe JtapiCalls SERVER LOGIN PASSWORD JOB ADDRESS...
 using com.calranex.jtapi;
+using com.calranex.jtapi.extensions;
 using javax.telephony;
 using javax.telephony.callcenter;
 using javax.telephony.callcenter.events;
@@ -38,6 +39,30 @@ public class JtapiCalls : java.lang.Object
 			foreach (AddrEv ev in events)
 			{
 				print(name + ": " + ev);
+			}
+		}
+	}
+
+	/// <summary>Prints the terminal events of one terminal, the media events among them.</summary>
+	private sealed class TerminalEvents : java.lang.Object, CalranexTerminalObserver
+	{
+		private readonly string name;
+
+		internal TerminalEvents(string name) { this.name = name; }
+
+		public void terminalChangedEvent(TermEv[] events)
+		{
+			foreach (TermEv ev in events)
+			{
+				print(name + ": " + ev);
+				if (ev is CalranexRTPOutputStartedEv output)
+				{
+					print(name + ": RTP out to " + output.getRTPOutputProperties().getRemoteAddress().getHostAddress() + ":" + output.getRTPOutputProperties().getRemotePort());
+				}
+				else if (ev is CalranexRTPInputStartedEv input)
+				{
+					print(name + ": RTP in at " + input.getRTPInputProperties().getLocalAddress().getHostAddress() + ":" + input.getRTPInputProperties().getLocalPort());
+				}
 			}
 		}
 	}
@@ -128,7 +153,7 @@ public class JtapiCalls : java.lang.Object
 	{
 		if (args.Length < 5)
 		{
-			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|features|route|wrongstate ADDRESS...");
+			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|features|route|media|wrongstate ADDRESS...");
 			return;
 		}
 		lines.Clear();
@@ -292,6 +317,21 @@ public class JtapiCalls : java.lang.Object
 			print("> " + b + " cancels its route callback");
 			routePoint.cancelRouteCallback(router);
 			print("route callbacks: " + (routePoint.getRouteCallback() == null ? 0 : routePoint.getRouteCallback().Length));
+			break;
+		case "media":
+			// b is a CTI port: it registers where it takes RTP, a's call to it is answered and
+			// its media starts and stops.
+			var ctiPort = (BaseMediaTerminalImpl)terminal(b);
+			ctiPort.addObserver(new TerminalEvents(b));
+			print("> " + b + " registers 127.0.0.1:4000 with G.711");
+			ctiPort.register(java.net.InetAddress.getByName("127.0.0.1"), 4000, new CalranexMediaCapability[] { new CalranexG711MediaCapability() }, 1, null, null, 0);
+			waitFor(b, "CalranexTermInServiceEv");
+			first = call(a, b);
+			waitFor(b, "RTP in at");
+			((CallControlCall)first).drop();
+			waitFor(b, "CalranexRTPInputStoppedEv");
+			print("> " + b + " unregisters");
+			ctiPort.unregister();
 			break;
 		case "wrongstate":
 			first = call(a, b);

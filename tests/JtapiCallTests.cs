@@ -9,7 +9,7 @@ namespace Calranex.Tests
 	[Collection("CTI manager")]
 	public class JtapiCallTests : CtiManagerTest
 	{
-		public JtapiCallTests() : base("SEP000000000001 7 1001:Internal/G1\nSEP000000000002 7 2001:Internal/G1\nSEP000000000003 7 3001:Internal/G1\nRP1 73 4001:Internal\npark 7001 7002\n")
+		public JtapiCallTests() : base("SEP000000000001 7 1001:Internal/G1\nSEP000000000002 7 2001:Internal/G1\nSEP000000000003 7 3001:Internal/G1\nRP1 73 4001:Internal\nCTIPORT1 72 5001:Internal\npark 7001 7002\n")
 		{
 		}
 
@@ -93,6 +93,14 @@ namespace Calranex.Tests
 			string[] lines = Run("route", "1001", "4001", "2001");
 			InOrder(lines, "4001: RouteEvent from 1001", "4001: RouteUsedEvent 2001", "4001: RouteEndEvent", "route callbacks: 0");
 			InOrder(Events(lines, "1001"), "ConnCreatedEv 4001:Internal:1", "ConnDisconnectedEv 4001:Internal:1", "ConnConnectedEv 2001:Internal:1");
+		}
+
+		[Fact]
+		public void CtiPortRegistersAndGetsTheRtpAddressesOfItsCall()
+		{
+			string[] lines = Run("media", "1001", "5001");
+			InOrder(lines, "5001: CalranexTermInServiceEv", "5001: CalranexRTPOutputStartedEv", "5001: RTP out to 127.0.0.1:20002", "5001: CalranexRTPInputStartedEv",
+				"5001: RTP in at 127.0.0.1:4000", "5001: CalranexRTPOutputStoppedEv", "5001: CalranexRTPInputStoppedEv", "> 5001 unregisters");
 		}
 
 		[Fact]

@@ -19,6 +19,9 @@ namespace CtiManager
 		internal string called;
 		internal string originalCalled;
 		internal string lastRedirecting;
+		// Where the leg's RTP goes while its registered device sends media; null when it doesn't.
+		internal string mediaRemoteAddress;
+		internal int mediaRemotePort;
 
 		/// <summary>The number of the far end: the called party for the caller, else the caller.</summary>
 		internal string remote => line.dn == calling ? called : calling;
@@ -664,6 +667,39 @@ namespace CtiManager
 		{
 			leg.state = newState;
 			send(leg, new CallStateChangedEvent_V2 { state = newState, reason = reason, fwdDestinationPartyDNInfo = new PartyDNInfo_V2 { sipUrl = new SipUrl(), partition = "" } });
+			foreach (Leg l in leg.call.legs.Contains(leg) ? leg.call.legs.ToArray() : leg.call.legs.Append(leg).ToArray())
+			{
+				media(l);
+			}
+		}
+
+		/// <summary>
+		/// A device that registered its media hears where a connected call's RTP goes and comes
+		/// from once another party is connected too: its own registered address, and the other
+		/// party's (a phone's is 127.0.0.1, port 20000 + twice its device ID). It hears the media
+		/// stop as the leg or the other party leaves the connected state.
+		/// </summary>
+		private void media(Leg leg)
+		{
+			DeviceEntry device = leg.line.device;
+			Leg other = leg.state == CONNECTED && leg.call.legs.Contains(leg) ? leg.call.legs.FirstOrDefault(l => l != leg && l.state == CONNECTED) : null;
+			if (device.rtpAddress == null || (other == null) == (leg.mediaRemoteAddress == null))
+			{
+				return;
+			}
+			if (other != null)
+			{
+				leg.mediaRemoteAddress = other.line.device.rtpAddress ?? "127.0.0.1";
+				leg.mediaRemotePort = other.line.device.rtpAddress != null ? other.line.device.rtpPort : 20000 + 2 * other.line.device.id;
+				server.toDevice(device, new DeviceStartTransmissionEvent { deviceCallManagerID = CtiManagerServer.NODE, deviceID = device.id, lineCallManagerID = CtiManagerServer.NODE, lineID = leg.line.id, callCallManagerID = CtiManagerServer.NODE, callLegID = leg.id, remoteAddress = leg.mediaRemoteAddress, remotePort = leg.mediaRemotePort, packetSize = 20, payloadType = device.payloadType, maxFramesPerPacket = 1, bitRate = 64, localAddress = device.rtpAddress, localPort = device.rtpPort });
+				server.toDevice(device, new DeviceStartReceptionEvent { deviceCallManagerID = CtiManagerServer.NODE, deviceID = device.id, lineCallManagerID = CtiManagerServer.NODE, lineID = leg.line.id, callCallManagerID = CtiManagerServer.NODE, callLegID = leg.id, localAddress = device.rtpAddress, localPort = device.rtpPort, packetSize = 20, payloadType = device.payloadType, bitRate = 64, remoteAddress = leg.mediaRemoteAddress, remotePort = leg.mediaRemotePort });
+			}
+			else
+			{
+				server.toDevice(device, new DeviceStopTransmissionEvent { deviceCallManagerID = CtiManagerServer.NODE, deviceID = device.id, lineCallManagerID = CtiManagerServer.NODE, lineID = leg.line.id, callCallManagerID = CtiManagerServer.NODE, callLegID = leg.id, address = leg.mediaRemoteAddress, port = leg.mediaRemotePort });
+				server.toDevice(device, new DeviceStopReceptionEvent { deviceCallManagerID = CtiManagerServer.NODE, deviceID = device.id, lineCallManagerID = CtiManagerServer.NODE, lineID = leg.line.id, callCallManagerID = CtiManagerServer.NODE, callLegID = leg.id, address = device.rtpAddress, port = device.rtpPort });
+				leg.mediaRemoteAddress = null;
+			}
 		}
 
 		/// <summary>The leg leaves its call: it goes idle, which ends it at the provider.</summary>

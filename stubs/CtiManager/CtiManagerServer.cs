@@ -26,6 +26,10 @@ namespace CtiManager
 		internal int type;
 		internal int id;
 		internal bool dnd;
+		// Where a device that registered its media (a CTI port) takes RTP, and its first payload type.
+		internal string rtpAddress;
+		internal int rtpPort;
+		internal int payloadType;
 		internal readonly List<LineEntry> lines = new List<LineEntry>();
 		internal readonly List<Session> openedBy = new List<Session>();
 	}
@@ -442,6 +446,9 @@ namespace CtiManager
 			{
 				openDevices.Remove(device);
 			}
+			// A device that registered its media gives the registration up as it closes.
+			device.rtpAddress = null;
+			device.rtpPort = 0;
 			lock (device.openedBy)
 			{
 				device.openedBy.Remove(this);
@@ -520,6 +527,31 @@ namespace CtiManager
 					device.openedBy.Add(this);
 				}
 				var response = answer<DeviceOpenResponse>(request);
+				response.deviceCallManagerID = CtiManagerServer.NODE;
+				response.deviceID = device.id;
+				send(response);
+				send(new DeviceInServiceEvent { deviceCallManagerID = CtiManagerServer.NODE, deviceID = device.id, locale = 1, dndStatus = device.dnd });
+			}
+			else if (request is DeviceRegisterRequest register)
+			{
+				DeviceEntry device = server.device(register.deviceName);
+				if (device == null)
+				{
+					fail(request, CtiManagerServer.CANNOT_OPEN_DEVICE, "No device " + register.deviceName);
+					return;
+				}
+				lock (openDevices)
+				{
+					openDevices.Add(device);
+				}
+				lock (device.openedBy)
+				{
+					device.openedBy.Add(this);
+				}
+				device.rtpAddress = register.ipV4Address;
+				device.rtpPort = register.rtpPort;
+				device.payloadType = register.mediaCapabilities != null && register.mediaCapabilities.Length > 0 ? register.mediaCapabilities[0].payloadType : 4;
+				var response = answer<DeviceRegisterResponse>(request);
 				response.deviceCallManagerID = CtiManagerServer.NODE;
 				response.deviceID = device.id;
 				send(response);

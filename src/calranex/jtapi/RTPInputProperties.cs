@@ -39,5 +39,15 @@ namespace com.calranex.jtapi
 		internal RTPInputProperties(RTPInputProperties other) : this(other.localAddress, other.localPort, other.packetSize, other.payloadType, other.silenceSuppression, other.bitRate)
 		{
 		}
+
+		public java.net.InetAddress getLocalAddress()
+		{
+			return this.localAddress;
+		}
+
+		public int getLocalPort()
+		{
+			return this.localPort;
+		}
 	}
 }

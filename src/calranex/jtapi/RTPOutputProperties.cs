@@ -45,5 +45,15 @@ namespace com.calranex.jtapi
 		internal RTPOutputProperties(RTPOutputProperties other) : this(other.remoteAddress, other.remotePort, other.packetSize, other.payloadType, other.precedence, other.silenceSuppression, other.maxFramesPerPacket, other.bitRate)
 		{
 		}
+
+		public java.net.InetAddress getRemoteAddress()
+		{
+			return this.remoteAddress;
+		}
+
+		public int getRemotePort()
+		{
+			return this.remotePort;
+		}
 	}
 }

@@ -294,4 +294,73 @@ namespace com.calranex.cti.protocol
 
 	[global::IKVM.Attributes.SourceFile("CTQF")]
 	public class DeviceSnapshotCompletedEvent : DeviceEvent { }
+
+	/// <summary>
+	/// The device starts sending a call's media: to the remote address and port, from its local
+	/// ones, in the format given. The call is the leg of the line of this handle.
+	/// </summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class DeviceStartTransmissionEvent : DeviceEvent
+	{
+		public int lineCallManagerID;
+		public int lineID;
+		public int callCallManagerID;
+		public int callLegID;
+		public string remoteAddress;
+		public int remotePort;
+		public int packetSize;
+		public int payloadType;
+		public int precedence;
+		public bool bSilenceSuppression;
+		public int maxFramesPerPacket;
+		public int bitRate;
+		public string localAddress;
+		public int localPort;
+		public int mediaConnectionMode;
+	}
+
+	/// <summary>The device starts receiving a call's media on its local address and port, from the remote ones.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class DeviceStartReceptionEvent : DeviceEvent
+	{
+		public int lineCallManagerID;
+		public int lineID;
+		public int callCallManagerID;
+		public int callLegID;
+		public string localAddress;
+		public int localPort;
+		public int packetSize;
+		public int payloadType;
+		public bool bSilenceSuppression;
+		public int bitRate;
+		public string remoteAddress;
+		public int remotePort;
+		public int mediaConnectionMode;
+	}
+
+	/// <summary>The device stops sending a call's media to the address and port.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class DeviceStopTransmissionEvent : DeviceEvent
+	{
+		public int lineCallManagerID;
+		public int lineID;
+		public int callCallManagerID;
+		public int callLegID;
+		public string address;
+		public int port;
+		public int mediaConnectionMode;
+	}
+
+	/// <summary>The device stops receiving a call's media on the address and port.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class DeviceStopReceptionEvent : DeviceEvent
+	{
+		public int lineCallManagerID;
+		public int lineID;
+		public int callCallManagerID;
+		public int callLegID;
+		public string address;
+		public int port;
+		public int mediaConnectionMode;
+	}
 }

@@ -6,5 +6,8 @@ namespace com.calranex.jtapi.extensions
 	[global::IKVM.Attributes.SourceFileAttribute("CalranexRTPInputProperties.java")]
 	public interface CalranexRTPInputProperties
 	{
+		java.net.InetAddress getLocalAddress();
+
+		int getLocalPort();
 	}
 }

@@ -6,5 +6,8 @@ namespace com.calranex.jtapi.extensions
 	[global::IKVM.Attributes.SourceFileAttribute("CalranexRTPOutputProperties.java")]
 	public interface CalranexRTPOutputProperties
 	{
+		java.net.InetAddress getRemoteAddress();
+
+		int getRemotePort();
 	}
 }

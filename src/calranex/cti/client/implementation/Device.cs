@@ -454,6 +454,38 @@ namespace com.calranex.cti.client.implementation
 					events.SnapshotCompletedEvent(this);
 				}
 			}
+			else if (deviceEvent is DeviceStartTransmissionEvent)
+			{
+				DeviceStartTransmissionEvent e = (DeviceStartTransmissionEvent)deviceEvent;
+				if (events.getStartTransmissionEnabled())
+				{
+					events.StartTransmission(this, e.remoteAddress, e.remotePort, e.packetSize, e.payloadType, e.precedence, e.bSilenceSuppression, e.maxFramesPerPacket, e.bitRate, provider.I(e.lineCallManagerID, e.lineID, e.callCallManagerID, e.callLegID), e.localAddress, e.localPort, new CCNCallID(e.callCallManagerID, e.callLegID), e.mediaConnectionMode);
+				}
+			}
+			else if (deviceEvent is DeviceStartReceptionEvent)
+			{
+				DeviceStartReceptionEvent e = (DeviceStartReceptionEvent)deviceEvent;
+				if (events.getStartReceptionEnabled())
+				{
+					events.StartReception(this, e.localAddress, e.localPort, e.packetSize, e.payloadType, e.bSilenceSuppression, e.bitRate, provider.I(e.lineCallManagerID, e.lineID, e.callCallManagerID, e.callLegID), e.remoteAddress, e.remotePort, new CCNCallID(e.callCallManagerID, e.callLegID), e.mediaConnectionMode);
+				}
+			}
+			else if (deviceEvent is DeviceStopTransmissionEvent)
+			{
+				DeviceStopTransmissionEvent e = (DeviceStopTransmissionEvent)deviceEvent;
+				if (events.getStopTransmissionEnabled())
+				{
+					events.StopTransmission(this, provider.I(e.lineCallManagerID, e.lineID, e.callCallManagerID, e.callLegID), e.address, e.port, new CCNCallID(e.callCallManagerID, e.callLegID), e.mediaConnectionMode);
+				}
+			}
+			else if (deviceEvent is DeviceStopReceptionEvent)
+			{
+				DeviceStopReceptionEvent e = (DeviceStopReceptionEvent)deviceEvent;
+				if (events.getStopReceptionEnabled())
+				{
+					events.StopReception(this, provider.I(e.lineCallManagerID, e.lineID, e.callCallManagerID, e.callLegID), e.address, e.port, new CCNCallID(e.callCallManagerID, e.callLegID), e.mediaConnectionMode);
+				}
+			}
 		}
 
 		public ICCNProvider getProvider()
