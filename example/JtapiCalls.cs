@@ -67,6 +67,18 @@ public class JtapiCalls : java.lang.Object
 		}
 	}
 
+	/// <summary>Prints the provider events.</summary>
+	private sealed class ProviderEvents : java.lang.Object, ProviderObserver
+	{
+		public void providerChangedEvent(ProvEv[] events)
+		{
+			foreach (ProvEv ev in events)
+			{
+				print("provider: " + ev);
+			}
+		}
+	}
+
 	/// <summary>Routes each call offered at its route point to one number, and prints the route events.</summary>
 	private sealed class Router : java.lang.Object, RouteCallback
 	{
@@ -134,6 +146,14 @@ public class JtapiCalls : java.lang.Object
 		throw new java.lang.IllegalStateException(address + " is not on the call");
 	}
 
+	private static void printDestinations(RemoteTerminalImpl mobile)
+	{
+		foreach (CalranexRemoteDestinationInfo info in mobile.getAllRemoteDestinations())
+		{
+			print("remote destination " + info.getRemoteDestinationName() + " " + info.getRemoteDestinationNumber() + " active " + info.getIsActiveRD());
+		}
+	}
+
 	private static Connection connection(Call call, string address) => tc(call, address).getConnection();
 
 	/// <summary>from calls to; to answers.</summary>
@@ -153,7 +173,7 @@ public class JtapiCalls : java.lang.Object
 	{
 		if (args.Length < 5)
 		{
-			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|features|route|media|wrongstate ADDRESS...");
+			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|features|route|media|recording|device|remote|intercom|monitor|wrongstate ADDRESS...");
 			return;
 		}
 		lines.Clear();
@@ -164,7 +184,8 @@ public class JtapiCalls : java.lang.Object
 			java.lang.Thread.sleep(100);
 		}
 		string a = args[4], b = args.Length > 5 ? args[5] : null, c = args.Length > 6 ? args[6] : null;
-		for (int i = 4; i < args.Length; i++)
+		// The addresses are observed; the remote job is given a terminal instead.
+		for (int i = 4; i < args.Length && args[3] != "remote"; i++)
 		{
 			var observer = new Observer(args[i]);
 			provider.getAddress(args[i]).addObserver(observer);
@@ -322,8 +343,8 @@ public class JtapiCalls : java.lang.Object
 			// b is a CTI port: it registers where it takes RTP, a's call to it is answered and
 			// its media starts and stops.
 			var ctiPort = (BaseMediaTerminalImpl)terminal(b);
-			ctiPort.addObserver(new TerminalEvents(b));
 			print("> " + b + " registers 127.0.0.1:4000 with G.711");
+			ctiPort.addObserver(new TerminalEvents(b));
 			ctiPort.register(java.net.InetAddress.getByName("127.0.0.1"), 4000, new CalranexMediaCapability[] { new CalranexG711MediaCapability() }, 1, null, null, 0);
 			waitFor(b, "CalranexTermInServiceEv");
 			first = call(a, b);
@@ -332,6 +353,78 @@ public class JtapiCalls : java.lang.Object
 			waitFor(b, "CalranexRTPInputStoppedEv");
 			print("> " + b + " unregisters");
 			ctiPort.unregister();
+			break;
+		case "recording":
+			first = call(a, b);
+			print("> " + a + " starts recording");
+			((TerminalConnectionImpl)tc(first, a)).startRecording();
+			waitFor(a, "CalranexTermConnRecordingStartEv");
+			print("> " + a + " stops recording");
+			((TerminalConnectionImpl)tc(first, a)).stopRecording();
+			waitFor(a, "CalranexTermConnRecordingEndEv");
+			((CallControlCall)first).drop();
+			waitFor(b, "CallInvalidEv");
+			break;
+		case "device":
+			var phone = (TerminalImpl)terminal(a);
+			phone.addObserver(new TerminalEvents(a));
+			// The terminal reports snapshots only while its filter takes them.
+			var filter = new CalranexTermEvFilterImpl();
+			filter.setSnapshotEnabled(true);
+			phone.setFilter(filter);
+			print("> " + a + " is sent data");
+			print("reply: " + phone.sendData("<Text>hello</Text>"));
+			print("> " + a + " takes a snapshot");
+			phone.createSnapshot();
+			waitFor(a, "CalranexTermSnapshotCompletedEv");
+			break;
+		case "remote":
+			// a is the name of a remote terminal (a mobile), whose remote destinations change.
+			var mobile = (RemoteTerminalImpl)provider.getTerminal(a);
+			provider.addObserver(new ProviderEvents());
+			print("> " + a + " adds the remote destination 5551234 (cell), active");
+			// The call returns once the provider has the new list; a first destination is not
+			// announced to observers, later changes are.
+			mobile.addRemoteDestination("5551234", "cell", true);
+			printDestinations(mobile);
+			print("> " + a + " makes it inactive");
+			mobile.setActiveRemoteDestination("5551234", false);
+			waitFor("provider", "CalranexProvTerminalRemoteDestinationChangedEv");
+			printDestinations(mobile);
+			print("> " + a + " removes it");
+			mobile.removeRemoteDestination("5551234");
+			waitFor("provider", "CalranexProvTerminalRemoteDestinationChangedEv");
+			print("remote destinations: " + (mobile.getAllRemoteDestinations() == null ? 0 : mobile.getAllRemoteDestinations().Length));
+			break;
+		case "intercom":
+			// a and b are intercom lines; a's target becomes b, a calls it and b answers at once.
+			var intercom = (CalranexIntercomAddressImpl)provider.getAddress(a);
+			print("> " + a + " sets its intercom target to " + b);
+			intercom.setIntercomTarget(b, b, b);
+			waitFor(a, "IntercomInfoChanged");
+			print("intercom target of " + a + ": " + intercom.getIntercomTargetNumber());
+			print("> " + a + " calls its intercom target");
+			Connection[] intercomCall = intercom.connectIntercom(terminal(a), b);
+			waitFor(a, "ConnConnectedEv " + b);
+			((CallControlCall)intercomCall[0].getCall()).drop();
+			waitFor(a, "ConnDisconnectedEv " + a);
+			print("> " + a + " resets its intercom target");
+			intercom.resetIntercomTarget();
+			waitFor(a, "IntercomInfoChanged");
+			print("intercom target of " + a + ": " + intercom.getIntercomTargetNumber());
+			break;
+		case "monitor":
+			// c monitors b's call with a, silently, and then hangs up.
+			first = call(a, b);
+			print("> " + c + " monitors " + b + "'s call");
+			Call monitorCall = provider.createCall();
+			((CallImpl)monitorCall).startMonitor(terminal(c), provider.getAddress(c), tc(first, b), 1, 2);
+			waitFor(b, "CalranexTermConnMonitoringStart");
+			print("> " + c + " stops monitoring");
+			((CallControlCall)monitorCall).drop();
+			waitFor(b, "CalranexTermConnMonitoringEndEv");
+			((CallControlCall)first).drop();
+			waitFor(a, "ConnDisconnectedEv " + a);
 			break;
 		case "wrongstate":
 			first = call(a, b);

@@ -9,7 +9,8 @@ namespace Calranex.Tests
 	[Collection("CTI manager")]
 	public class JtapiCallTests : CtiManagerTest
 	{
-		public JtapiCallTests() : base("SEP000000000001 7 1001:Internal/G1\nSEP000000000002 7 2001:Internal/G1\nSEP000000000003 7 3001:Internal/G1\nRP1 73 4001:Internal\nCTIPORT1 72 5001:Internal\npark 7001 7002\n")
+		public JtapiCallTests() : base("SEP000000000001 7 1001:Internal/G1 8001:Internal>8003\nSEP000000000002 7 2001:Internal/G1 8002:Internal>8001\nSEP000000000003 7 3001:Internal/G1\n" +
+			"RP1 73 4001:Internal\nCTIPORT1 72 5001:Internal\nRDP1 635 6001:Internal\npark 7001 7002\n")
 		{
 		}
 
@@ -101,6 +102,19 @@ namespace Calranex.Tests
 			string[] lines = Run("media", "1001", "5001");
 			InOrder(lines, "5001: CalranexTermInServiceEv", "5001: CalranexRTPOutputStartedEv", "5001: RTP out to 127.0.0.1:20002", "5001: CalranexRTPInputStartedEv",
 				"5001: RTP in at 127.0.0.1:4000", "5001: CalranexRTPOutputStoppedEv", "5001: CalranexRTPInputStoppedEv", "> 5001 unregisters");
+		}
+
+		[Fact]
+		public void RecordingMonitoringDeviceDataRemoteDestinationsAndIntercom()
+		{
+			InOrder(Run("recording", "1001", "2001"), "2001: CalranexTermConnRecordingStartEv SEP000000000001", "2001: CalranexTermConnRecordingEndEv SEP000000000001");
+			InOrder(Events(Run("monitor", "1001", "2001", "3001"), "2001"), "CalranexTermConnMonitoringStartEv SEP000000000002", "CalranexTermConnMonitoringEndEv SEP000000000002");
+			InOrder(Run("device", "1001"), "reply: <Text>hello</Text>", "1001: CalranexTermSnapshotCompletedEv");
+			InOrder(Run("remote", "RDP1"), "remote destination cell 5551234 active True", "provider: CalranexProvTerminalRemoteDestinationChangedEv",
+				"remote destination cell 5551234 active False", "provider: CalranexProvTerminalRemoteDestinationChangedEv", "remote destinations: 0");
+			string[] lines = Run("intercom", "8001", "8002");
+			InOrder(lines, "intercom target of 8001: 8002", "8001: ConnConnectedEv 8002:Internal:1", "intercom target of 8001: 8003");
+			Assert.DoesNotContain("8002: TermConnRingingEv SEP000000000002", lines);
 		}
 
 		[Fact]

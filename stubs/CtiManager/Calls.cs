@@ -22,6 +22,10 @@ namespace CtiManager
 		// Where the leg's RTP goes while its registered device sends media; null when it doesn't.
 		internal string mediaRemoteAddress;
 		internal int mediaRemotePort;
+		// For a supervisor's leg, the leg it monitors, the monitor type and the transaction.
+		internal Leg monitored;
+		internal int monitorType;
+		internal int monitorTransaction;
 
 		/// <summary>The number of the far end: the called party for the caller, else the caller.</summary>
 		internal string remote => line.dn == calling ? called : calling;
@@ -125,6 +129,29 @@ namespace CtiManager
 					response.callLegID = caller.id;
 					session.send(response);
 				}
+			}
+			else if (request is LineStartMonitorRequest monitor)
+			{
+				// The supervisor's line gets a call of its own whose far end is the monitored line,
+				// named "Monitoring"; the monitored leg hears that monitoring started.
+				if (!legs.TryGetValue(monitor.targetCallID, out Leg target) || target.line.dn != monitor.targetDN || target.state != CONNECTED)
+				{
+					session.fail(request, ILLEGAL_CALLSTATE, "No connected call " + monitor.targetCallID + " on " + monitor.targetDN);
+					return true;
+				}
+				session.send(Session.answer<LineStartMonitorResponse>(request));
+				var monitorCall = new GlobalCall { node = monitor.globalCallManagerID, id = monitor.globalCallID };
+				Leg supervisor = newLeg(monitorCall, line, CONNECTED, line.dn, target.line.dn, null, null, target);
+				supervisor.monitorType = monitor.monitorMode;
+				supervisor.monitorTransaction = ++lastTransactionId;
+				state(supervisor, CONNECTED, 0);
+				send(target, new CallMonitoringStartedEvent { monitorType = supervisor.monitorType, transactionID = supervisor.monitorTransaction });
+			}
+			else if (request is LineSetIntercomTargetRequest intercom)
+			{
+				line.intercomTarget = intercom.targetNumber;
+				session.send(Session.answer<LineSetIntercomTargetResponse>(request));
+				server.toLine(line, new LineIntercomTargetChangedEvent { lineCallManagerID = CtiManagerServer.NODE, lineID = line.id, targetNumber = intercom.targetNumber, asciiLabel = intercom.asciiLabel, unicodeLabel = intercom.unicodeLabel });
 			}
 			else if (request is LineSetCallForwardRequest forward)
 			{
@@ -363,6 +390,17 @@ namespace CtiManager
 				session.send(Session.answer<CallJoinResponse>(request));
 				conference(leg, others);
 			}
+			else if (request is CallStartRecordingRequest)
+			{
+				if (!require(session, request, leg, ILLEGAL_CALLSTATE, CONNECTED)) return true;
+				session.send(Session.answer<CallStartRecordingResponse>(request));
+				send(leg, new CallRecordingStartedEvent());
+			}
+			else if (request is CallStopRecordingRequest)
+			{
+				session.send(Session.answer<CallStopRecordingResponse>(request));
+				send(leg, new CallRecordingEndedEvent { cause = 100, reason = 12 });
+			}
 			else if (request is CallParkRequest)
 			{
 				if (!require(session, request, leg, ILLEGAL_CALLSTATE, CONNECTED)) return true;
@@ -450,8 +488,13 @@ namespace CtiManager
 			}
 			Leg offered = newLeg(call, destination, OFFERING, calling, destination.dn, originalCalled, lastRedirecting);
 			state(offered, OFFERING, 0);
-			// A route point keeps the call offered until its application redirects it.
-			if (destination.device.type != ROUTE_POINT)
+			// A route point keeps the call offered until its application redirects it; an intercom
+			// line answers at once, without ringing.
+			if (destination.defaultIntercomTarget != null)
+			{
+				connect(offered);
+			}
+			else if (destination.device.type != ROUTE_POINT)
 			{
 				state(offered, ACCEPTED, 0);
 				ring(offered);
@@ -618,9 +661,9 @@ namespace CtiManager
 			}
 		}
 
-		private Leg newLeg(GlobalCall call, LineEntry line, int state, string calling, string called, string originalCalled, string lastRedirecting)
+		private Leg newLeg(GlobalCall call, LineEntry line, int state, string calling, string called, string originalCalled, string lastRedirecting, Leg monitored = null)
 		{
-			var leg = new Leg { id = ++lastLegId, line = line, call = call, state = state, calling = calling, called = called, originalCalled = originalCalled, lastRedirecting = lastRedirecting };
+			var leg = new Leg { id = ++lastLegId, line = line, call = call, state = state, calling = calling, called = called, originalCalled = originalCalled, lastRedirecting = lastRedirecting, monitored = monitored };
 			legs[leg.id] = leg;
 			call.legs.Add(leg);
 			var e = new NewCallEvent
@@ -646,7 +689,10 @@ namespace CtiManager
 				unModifiedOriginalCalledParty = originalCalled,
 				unModifiedLastRedirectingParty = lastRedirecting,
 				callingPartyName = display(calling),
-				calledPartyName = display(called),
+				// A supervisor's far end is named "Monitoring" and given as the far-end line.
+				calledPartyName = monitored == null ? display(called) : "Monitoring",
+				farEndLineIdDN = monitored?.line.dn,
+				farEndLineIdPartition = monitored?.line.partition,
 				originalPartyName = display(originalCalled),
 				lastRedirectingPartyName = display(lastRedirecting),
 				unicodeCallingPartyName = name(calling),
@@ -708,6 +754,16 @@ namespace CtiManager
 			leg.call.legs.Remove(leg);
 			legs.Remove(leg.id);
 			state(leg, IDLE, reason);
+			// A supervisor that leaves ends the monitoring; a monitored leg that leaves ends the
+			// supervisor's call.
+			if (leg.monitored != null && legs.ContainsKey(leg.monitored.id))
+			{
+				send(leg.monitored, new CallMonitoringEndedEvent { monitorType = leg.monitorType, eventCause = 100, cause = 100, transactionID = leg.monitorTransaction });
+			}
+			foreach (Leg supervisor in legs.Values.Where(l => l.monitored == leg).ToArray())
+			{
+				end(supervisor, reason);
+			}
 		}
 
 		private void ring(Leg leg)

@@ -30,6 +30,8 @@ namespace CtiManager
 		internal string rtpAddress;
 		internal int rtpPort;
 		internal int payloadType;
+		// A remote device's (a mobile's) remote destinations, in the order they were added.
+		internal readonly List<RemoteDestinationInfo> remoteDestinations = new List<RemoteDestinationInfo>();
 		internal readonly List<LineEntry> lines = new List<LineEntry>();
 		internal readonly List<Session> openedBy = new List<Session>();
 	}
@@ -48,6 +50,9 @@ namespace CtiManager
 		internal int id;
 		internal string forwardAll;
 		internal int messageWaitingLamp = 1;
+		// An intercom line's configured target, and the target it calls now; null for other lines.
+		internal string defaultIntercomTarget;
+		internal string intercomTarget;
 		internal readonly List<Session> openedBy = new List<Session>();
 	}
 
@@ -55,6 +60,8 @@ namespace CtiManager
 	{
 		/// <summary>The node ID the stand-in gives every handle.</summary>
 		internal const int NODE = 1;
+		// DEVICETYPE of a remote device, whose remote destinations the devices file leaves empty
+		internal const int REMOTE_DEVICE = 635;
 
 		// Failure results: the first is the one the provider maps to a failed login.
 		internal const int LOGIN_FAILED = -1932787616;
@@ -96,8 +103,9 @@ namespace CtiManager
 				var device = new DeviceEntry { name = fields[0], type = int.Parse(fields[1]), id = devices.Count + 1 };
 				for (int i = 2; i < fields.Length; i++)
 				{
-					// DN[:PARTITION][/PICKUPGROUP]
-					string[] dnAndGroup = fields[i].Split('/');
+					// DN[:PARTITION][/PICKUPGROUP][>INTERCOMTARGET]
+					string[] lineAndTarget = fields[i].Split('>');
+					string[] dnAndGroup = lineAndTarget[0].Split('/');
 					string[] dnAndPartition = dnAndGroup[0].Split(':');
 					device.lines.Add(new LineEntry
 					{
@@ -105,6 +113,8 @@ namespace CtiManager
 						dn = dnAndPartition[0],
 						partition = dnAndPartition.Length > 1 ? dnAndPartition[1] : "",
 						pickupGroup = dnAndGroup.Length > 1 ? dnAndGroup[1] : null,
+						defaultIntercomTarget = lineAndTarget.Length > 1 ? lineAndTarget[1] : null,
+						intercomTarget = lineAndTarget.Length > 1 ? lineAndTarget[1] : null,
 						instance = i - 1,
 						id = ++lineId
 					});
@@ -276,6 +286,20 @@ namespace CtiManager
 				sessions = line.openedBy.ToArray();
 			}
 			foreach (Session session in sessions)
+			{
+				session.sendEvent(e);
+			}
+		}
+
+		/// <summary>Sends an event to every provider.</summary>
+		internal void toAll(Event e)
+		{
+			Session[] all;
+			lock (sessions)
+			{
+				all = sessions.ToArray();
+			}
+			foreach (Session session in all)
 			{
 				session.sendEvent(e);
 			}
@@ -532,6 +556,46 @@ namespace CtiManager
 				send(response);
 				send(new DeviceInServiceEvent { deviceCallManagerID = CtiManagerServer.NODE, deviceID = device.id, locale = 1, dndStatus = device.dnd });
 			}
+			else if (request is DeviceRemoteDestinationRequest destination)
+			{
+				DeviceEntry device = server.device(destination.deviceName);
+				if (device == null)
+				{
+					fail(request, CtiManagerServer.CANNOT_OPEN_DEVICE, "No device " + destination.deviceName);
+					return;
+				}
+				// 1 add, 2 remove, 3 update (name, number, active), 4 set active; the others are
+				// found by number.
+				lock (device.remoteDestinations)
+				{
+					RemoteDestinationInfo found = device.remoteDestinations.Find(d => d.remoteDestinationNumber == destination.number);
+					if (destination.operation == 1)
+					{
+						device.remoteDestinations.Add(new RemoteDestinationInfo { remoteDestinationName = new UnicodeString { unicodedisplayName = destination.name }, remoteDestinationNumber = destination.number, isActiveRD = destination.active });
+					}
+					else if (found == null)
+					{
+						fail(request, CtiManagerServer.UNDEFINED_LINE, "No remote destination " + destination.number + " on " + destination.deviceName);
+						return;
+					}
+					else if (destination.operation == 2)
+					{
+						device.remoteDestinations.Remove(found);
+					}
+					else
+					{
+						if (destination.operation == 3)
+						{
+							found.remoteDestinationName = new UnicodeString { unicodedisplayName = destination.newName ?? found.remoteDestinationName.unicodedisplayName };
+							found.remoteDestinationNumber = destination.newNumber ?? found.remoteDestinationNumber;
+						}
+						found.isActiveRD = destination.active;
+					}
+				}
+				send(answer<DeviceRemoteDestinationResponse>(request));
+				// Every provider hears the device's new destinations.
+				server.toAll(deviceLineInfo(device, 1));
+			}
 			else if (request is DeviceRegisterRequest register)
 			{
 				DeviceEntry device = server.device(register.deviceName);
@@ -568,6 +632,18 @@ namespace CtiManager
 				{
 					close(device);
 					send(answer<DeviceCloseResponse>(request));
+				}
+				else if (request is DeviceDataPassThroughRequest data)
+				{
+					// The phone answers the data it was sent with the same bytes.
+					var response = answer<DeviceDataPassThroughResponse>(request);
+					response.data = data.data;
+					send(response);
+				}
+				else if (request is DeviceSnapshotRequest)
+				{
+					send(answer<DeviceSnapshotResponse>(request));
+					send(new DeviceSnapshotCompletedEvent { deviceCallManagerID = CtiManagerServer.NODE, deviceID = device.id });
 				}
 				else if (request is DeviceSetDNDRequest dnd)
 				{
@@ -672,18 +748,20 @@ namespace CtiManager
 			for (int i = 0; i < lines.Length; i++)
 			{
 				LineEntry line = device.lines[i];
-				lines[i] = new LineInfo { name = line.dn, partition = line.partition, instance = line.instance, displayName = line.dn, asciiLabel = line.dn, maxCalls = 4, busyTrigger = 2, pickupGroupNumber = line.pickupGroup };
+				lines[i] = new LineInfo { name = line.dn, partition = line.partition, instance = line.instance, displayName = line.dn, asciiLabel = line.dn, maxCalls = 4, busyTrigger = 2, pickupGroupNumber = line.pickupGroup, isIntercom = line.defaultIntercomTarget != null, intercomTargetNumber = line.defaultIntercomTarget, intercomTargetAsciiLabel = line.defaultIntercomTarget, intercomTargetUnicodeLabel = line.defaultIntercomTarget };
 			}
 			return new DeviceLineInfoEvent
 			{
 				deviceName = device.name,
-				eventContent = 3,
+				// 1 device and 2 line information, 16 the remote destinations of a remote device
+				eventContent = device.type == CtiManagerServer.REMOTE_DEVICE ? 3 | 16 : 3,
 				controlModeBitMap = controlModeBitMap,
 				deviceRegistrationStatus = 1,
 				deviceInfoStatic = new DeviceInfoStatic { deviceType = device.type, deviceId = device.id, deviceTypeName = device.type.ToString() },
 				deviceInfoDynamic = new DeviceInfoDynamic { locale = 1, altScript = "" },
 				deviceRegistrationInfo = new DeviceRegistrationInfo { ipV4Addr = 0x0100007f, mediaTermination = 1, CtiControllable = 1, unicodeLoginUserID = new UnicodeString { unicodedisplayName = "" } },
-				lineInfo = lines
+				lineInfo = lines,
+				remoteDestinationsInfo = device.remoteDestinations.Count == 0 ? null : device.remoteDestinations.ToArray()
 			};
 		}
 	}

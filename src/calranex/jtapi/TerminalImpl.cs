@@ -1894,11 +1894,10 @@ namespace com.calranex.jtapi
             }
             try
             {
-                // A fresh condition is installed before waiting, and the wait is bounded by the
+                // The wait is on the condition set up before the request, bounded by the
                 // provider's post-condition timeout. An unmet condition is reported as a platform
                 // exception. The finally block always removes the condition so later completions
                 // are not counted.
-                snapshotCondition = new com.calranex.cti.util.Condition();
                 snapshotCondition.waitTrue(provider.getJtapiPostConditionTimeoutMillis());
                 if (!snapshotCondition.test())
                 {

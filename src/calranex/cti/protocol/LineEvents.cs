@@ -385,4 +385,36 @@ namespace com.calranex.cti.protocol
 		public bool bRemoteInUse;
 		public CtiCallHandle[] idleCalls;
 	}
+
+	/// <summary>Recording of the call leg has started.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallRecordingStartedEvent : CallEvent
+	{
+	}
+
+	/// <summary>Recording of the call leg has ended, for the cause and reason given.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallRecordingEndedEvent : CallEvent
+	{
+		public int cause;
+		public int reason;
+	}
+
+	/// <summary>Another line has started to monitor the call leg, in the monitor type given.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallMonitoringStartedEvent : CallEvent
+	{
+		public int monitorType;
+		public int transactionID;
+	}
+
+	/// <summary>The monitoring of the call leg has ended, for the cause given.</summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallMonitoringEndedEvent : CallEvent
+	{
+		public int monitorType;
+		public int eventCause;
+		public int cause;
+		public int transactionID;
+	}
 }

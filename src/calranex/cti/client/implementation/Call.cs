@@ -161,6 +161,37 @@ namespace com.calranex.cti.client.implementation
 					events.DTMF(this, ((CallDTMFEvent)callEvent).digit);
 				}
 			}
+			else if (callEvent is CallRecordingStartedEvent)
+			{
+				if (events != null)
+				{
+					events.CallRecordingStartedEvent(this);
+				}
+			}
+			else if (callEvent is CallRecordingEndedEvent)
+			{
+				CallRecordingEndedEvent e = (CallRecordingEndedEvent)callEvent;
+				if (events != null)
+				{
+					events.CallRecordingEndedEvent(this, e.cause, e.reason);
+				}
+			}
+			else if (callEvent is CallMonitoringStartedEvent)
+			{
+				CallMonitoringStartedEvent e = (CallMonitoringStartedEvent)callEvent;
+				if (events != null)
+				{
+					events.CallMonitoringStartedEvent(this, e.monitorType, e.transactionID);
+				}
+			}
+			else if (callEvent is CallMonitoringEndedEvent)
+			{
+				CallMonitoringEndedEvent e = (CallMonitoringEndedEvent)callEvent;
+				if (events != null)
+				{
+					events.CallMonitoringEndedEvent(this, e.monitorType, e.eventCause, e.cause, e.transactionID);
+				}
+			}
 			else if (callEvent is CallPlayDTMFCompleteEvent)
 			{
 				CallPlayDTMFCompleteEvent e = (CallPlayDTMFCompleteEvent)callEvent;

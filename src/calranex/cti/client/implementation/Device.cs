@@ -894,9 +894,10 @@ namespace com.calranex.cti.client.implementation
 			myAppLastToSetActiveRD = b;
 		}
 
+		/// <summary>Adds the destination of number str1 and name str2.</summary>
 		public void addRemoteDestination(string str1, string str2, bool b)
 		{
-			changeRemoteDestinations(1, str1, str2, null, null, b);
+			changeRemoteDestinations(1, str2, str1, null, null, b);
 		}
 
 		public void removeRemoteDestination(string str)
@@ -925,7 +926,8 @@ namespace com.calranex.cti.client.implementation
 
 		public void updateRemoteDestination(string str1, string str2, string str3, bool b)
 		{
-			changeRemoteDestinations(3, null, str1, str2, str3, b);
+			// str1 the old number, str2 the new number, str3 the new name
+			changeRemoteDestinations(3, null, str1, str3, str2, b);
 		}
 
 		public bool isRegisteredExtendByThisApp()
