@@ -90,7 +90,11 @@ public class JtapiCalls : java.lang.Object
 		public void routeEvent(RouteEvent ev)
 		{
 			print(name + ": RouteEvent from " + ev.getCallingAddress().getName());
-			ev.getRouteSession().selectRoute(new[] { target });
+			// Without a target the session is left to time out.
+			if (target != null)
+			{
+				ev.getRouteSession().selectRoute(new[] { target });
+			}
 		}
 
 		public void reRouteEvent(ReRouteEvent ev) => print(name + ": ReRouteEvent");
@@ -173,7 +177,7 @@ public class JtapiCalls : java.lang.Object
 	{
 		if (args.Length < 5)
 		{
-			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|features|route|media|recording|device|remote|intercom|monitor|wrongstate ADDRESS...");
+			java.lang.System.@out.println("Usage: JtapiCalls SERVER LOGIN PASSWORD call|hold|transfer|conference|redirect|park|pickup|forward|features|route|media|recording|device|remote|intercom|monitor|routetimeout|wrongstate ADDRESS...");
 			return;
 		}
 		lines.Clear();
@@ -426,6 +430,17 @@ public class JtapiCalls : java.lang.Object
 			((CallControlCall)first).drop();
 			waitFor(a, "ConnDisconnectedEv " + a);
 			break;
+		case "routetimeout":
+			// b is a route point whose callback selects no route: the session ends when the
+			// route select timeout runs out.
+			((RouteAddress)provider.getAddress(b)).registerRouteCallback(new Router(b, null));
+			print("> " + a + " calls the route point " + b + ", which selects no route");
+			first = provider.createCall();
+			first.connect(terminal(a), provider.getAddress(a), b);
+			waitFor(b, "RouteEvent");
+			waitFor(b, "RouteEndEvent");
+			((CallControlCall)first).drop();
+			break;
 		case "wrongstate":
 			first = call(a, b);
 			print("> " + b + " answers again");
@@ -437,7 +452,26 @@ public class JtapiCalls : java.lang.Object
 			{
 				print("InvalidStateException: " + e.getMessage());
 			}
+			print("> " + a + " transfers the call to a call that has no parties");
+			try
+			{
+				((CallControlCall)first).transfer(provider.createCall());
+			}
+			catch (PlatformException e)
+			{
+				print("PlatformException: " + e.getMessage());
+			}
 			((CallControlCall)first).drop();
+			waitFor(a, "ConnDisconnectedEv " + a);
+			print("> " + a + " calls 9999, which no line has");
+			try
+			{
+				provider.createCall().connect(terminal(a), provider.getAddress(a), "9999");
+			}
+			catch (InvalidPartyException e)
+			{
+				print("InvalidPartyException: " + e.getMessage());
+			}
 			break;
 		default:
 			throw new java.lang.IllegalArgumentException("no job " + job);

@@ -118,9 +118,20 @@ namespace Calranex.Tests
 		}
 
 		[Fact]
-		public void AnswerOnAConnectedTerminalConnectionIsAnInvalidState()
+		public void RequestsInTheWrongStateOrToAnUnknownPartyFail()
 		{
-			Assert.Contains("InvalidStateException: Request did not meet pre-conditions.", Run("wrongstate", "1001", "2001"));
+			string[] lines = Run("wrongstate", "1001", "2001");
+			Assert.Contains("InvalidStateException: Request did not meet pre-conditions.", lines);
+			Assert.Contains("PlatformException: Transfer controller is not set and could not find a suitable TerminalConnection.", lines);
+			Assert.Contains("InvalidPartyException: Line that was specified, is not found on the device", lines);
+		}
+
+		[Fact]
+		public void RouteSessionEndsWhenItsCallbackSelectsNoRouteInTime()
+		{
+			string[] lines = Run("routetimeout", "1001", "4001");
+			InOrder(lines, "4001: RouteEvent from 1001", "4001: RouteEndEvent");
+			Assert.DoesNotContain(lines, l => l.StartsWith("4001: RouteUsedEvent"));
 		}
 	}
 }
