@@ -39,7 +39,7 @@ namespace Calranex.Tests
 			Directory.Delete(folder, true);
 		}
 
-		private static int FreePort()
+		internal static int FreePort()
 		{
 			var probe = new TcpListener(IPAddress.Loopback, 0);
 			probe.Start();

@@ -1,5 +1,5 @@
-// Stand-in for java.net of the Java class library: addresses, TCP and UDP sockets and URL, over
-// System.Net. Socket failures surface as java.net / java.io exceptions, as the code catches them.
+// Stand-in for java.net of the Java class library: addresses, TCP and UDP sockets, URL and its HTTP
+// connection, over System.Net. Socket failures surface as java.net / java.io exceptions, as the code catches them.
 using System.Net;
 using System.Net.Sockets;
 
@@ -322,5 +322,45 @@ namespace java.net
 		}
 
 		public override string toString() => spec;
+
+		/// <summary>A connection to the resource; only http: URLs are served.</summary>
+		public URLConnection openConnection()
+		{
+			if (!spec.StartsWith("http:")) throw new MalformedURLException("unknown protocol: " + spec.Substring(0, spec.IndexOf(':')));
+			return new HttpURLConnection(this);
+		}
+	}
+
+	public abstract class URLConnection : lang.Object
+	{
+		protected readonly URL url;
+
+		protected URLConnection(URL url) { this.url = url; }
+
+		public abstract io.InputStream getInputStream();
+	}
+
+	/// <summary>A GET of the URL; a status other than 2xx is an IOException (FileNotFoundException for 404), as in Java.</summary>
+	public class HttpURLConnection : URLConnection
+	{
+		private HttpWebResponse response;
+
+		internal HttpURLConnection(URL url) : base(url) { }
+
+		public override io.InputStream getInputStream()
+		{
+			try
+			{
+				response = (HttpWebResponse)WebRequest.Create(url.toString()).GetResponse();
+				return new io.NativeInputStream(response.GetResponseStream());
+			}
+			catch (WebException e)
+			{
+				if ((e.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.NotFound) throw new io.FileNotFoundException(url.toString());
+				throw new io.IOException(e.Message, e);
+			}
+		}
+
+		public void disconnect() => response?.Close();
 	}
 }

@@ -3,81 +3,81 @@ namespace com.calranex.services.jtprefs
     public partial class jtprefsFrame : javax.swing.JFrame
     {
         /// <summary>
-        /// Mouse handler for the ten trace fields: exactly one field ends up grey and dfa holds its
-        /// position, 0 for dfz through 9 for dga.
+        /// Mouse handler for the ten CallManager rows: exactly one field ends up grey and intValue1 holds its
+        /// position, 0 for textField1 through 9 for textField2.
         /// </summary>
         private void addItemListener(java.awt.@event.MouseEvent e)
         {
             // Every field is reset to white first, so a field selected earlier loses its highlight
             // before the clicked one is greyed.
-            dfz.setBackground(new java.awt.Color(255, 255, 255));
-            dgb.setBackground(new java.awt.Color(255, 255, 255));
-            dgc.setBackground(new java.awt.Color(255, 255, 255));
-            dgd.setBackground(new java.awt.Color(255, 255, 255));
-            dge.setBackground(new java.awt.Color(255, 255, 255));
-            dgf.setBackground(new java.awt.Color(255, 255, 255));
-            dgg.setBackground(new java.awt.Color(255, 255, 255));
-            dgh.setBackground(new java.awt.Color(255, 255, 255));
-            dgi.setBackground(new java.awt.Color(255, 255, 255));
-            dga.setBackground(new java.awt.Color(255, 255, 255));
-            // A source that matches none of the ten fields leaves all of them white and dfa
+            textField1.setBackground(new java.awt.Color(255, 255, 255));
+            textField3.setBackground(new java.awt.Color(255, 255, 255));
+            textField4.setBackground(new java.awt.Color(255, 255, 255));
+            textField5.setBackground(new java.awt.Color(255, 255, 255));
+            textField6.setBackground(new java.awt.Color(255, 255, 255));
+            textField7.setBackground(new java.awt.Color(255, 255, 255));
+            textField8.setBackground(new java.awt.Color(255, 255, 255));
+            textField9.setBackground(new java.awt.Color(255, 255, 255));
+            textField10.setBackground(new java.awt.Color(255, 255, 255));
+            textField2.setBackground(new java.awt.Color(255, 255, 255));
+            // A source that matches none of the ten fields leaves all of them white and intValue1
             // unchanged.
-            if (e.getSource().Equals(dfz))
+            if (e.getSource().Equals(textField1))
             {
-                dfz.setBackground(new java.awt.Color(200, 200, 200));
-                dfa = 0;
+                textField1.setBackground(new java.awt.Color(200, 200, 200));
+                intValue1 = 0;
             }
-            if (e.getSource().Equals(dgb))
+            if (e.getSource().Equals(textField3))
             {
-                dgb.setBackground(new java.awt.Color(200, 200, 200));
-                dfa = 1;
+                textField3.setBackground(new java.awt.Color(200, 200, 200));
+                intValue1 = 1;
             }
-            if (e.getSource().Equals(dgc))
+            if (e.getSource().Equals(textField4))
             {
-                dgc.setBackground(new java.awt.Color(200, 200, 200));
-                dfa = 2;
+                textField4.setBackground(new java.awt.Color(200, 200, 200));
+                intValue1 = 2;
             }
-            if (e.getSource().Equals(dgd))
+            if (e.getSource().Equals(textField5))
             {
-                dgd.setBackground(new java.awt.Color(200, 200, 200));
-                dfa = 3;
+                textField5.setBackground(new java.awt.Color(200, 200, 200));
+                intValue1 = 3;
             }
-            if (e.getSource().Equals(dge))
+            if (e.getSource().Equals(textField6))
             {
-                dge.setBackground(new java.awt.Color(200, 200, 200));
-                dfa = 4;
+                textField6.setBackground(new java.awt.Color(200, 200, 200));
+                intValue1 = 4;
             }
-            if (e.getSource().Equals(dgf))
+            if (e.getSource().Equals(textField7))
             {
-                dgf.setBackground(new java.awt.Color(200, 200, 200));
-                dfa = 5;
+                textField7.setBackground(new java.awt.Color(200, 200, 200));
+                intValue1 = 5;
             }
-            if (e.getSource().Equals(dgg))
+            if (e.getSource().Equals(textField8))
             {
-                dgg.setBackground(new java.awt.Color(200, 200, 200));
-                dfa = 6;
+                textField8.setBackground(new java.awt.Color(200, 200, 200));
+                intValue1 = 6;
             }
-            if (e.getSource().Equals(dgh))
+            if (e.getSource().Equals(textField9))
             {
-                dgh.setBackground(new java.awt.Color(200, 200, 200));
-                dfa = 7;
+                textField9.setBackground(new java.awt.Color(200, 200, 200));
+                intValue1 = 7;
             }
-            if (e.getSource().Equals(dgi))
+            if (e.getSource().Equals(textField10))
             {
-                dgi.setBackground(new java.awt.Color(200, 200, 200));
-                dfa = 8;
+                textField10.setBackground(new java.awt.Color(200, 200, 200));
+                intValue1 = 8;
             }
-            if (e.getSource().Equals(dga))
+            if (e.getSource().Equals(textField2))
             {
-                dga.setBackground(new java.awt.Color(200, 200, 200));
-                dfa = 9;
+                textField2.setBackground(new java.awt.Color(200, 200, 200));
+                intValue1 = 9;
             }
         }
 
         private void getDebuggingValue(java.awt.@event.ComponentEvent e)
         {
-            dfx.setEnabled(true);
-            dfy.setEnabled(true);
+            button3.setEnabled(true);
+            button4.setEnabled(true);
         }
 
         private void addItem(java.awt.@event.ActionEvent e)
@@ -90,25 +90,25 @@ namespace com.calranex.services.jtprefs
 
         /// <summary>
         /// Shows the warning once per focus cycle: the first gain after a loss shows the dialog,
-        /// and later gains stay silent until another loss sets dfr again.
+        /// and later gains stay silent until another loss sets boolValue1 again.
         /// </summary>
         private void addKeyListener(java.awt.@event.FocusEvent e)
         {
             if (e.getID() == java.awt.@event.FocusEvent.FOCUS_GAINED)
             {
-                if (dfr)
+                if (boolValue1)
                 {
-                    string message = dff.getString("KEY_MSG_BODY");
-                    string title = dff.getString("KEY_WARNING");
+                    string message = localeProperties.getString("KEY_MSG_BODY");
+                    string title = localeProperties.getString("KEY_WARNING");
                     // A null parent centres the dialog on the screen instead of on this frame.
                     javax.swing.JOptionPane.showMessageDialog(null, message, title, javax.swing.JOptionPane.ERROR_MESSAGE);
-                    dfr = false;
+                    boolValue1 = false;
                 }
             }
             else
             {
                 // Any focus event other than FOCUS_GAINED re-arms the warning for the next gain.
-                dfr = true;
+                boolValue1 = true;
             }
         }
 
@@ -129,14 +129,14 @@ namespace com.calranex.services.jtprefs
 
         private void getCtiRequestTimeout(java.awt.@event.ComponentEvent e)
         {
-            dfx.setEnabled(false);
-            dfy.setEnabled(false);
+            button3.setEnabled(false);
+            button4.setEnabled(false);
         }
 
         private void getDebuggingNames(java.awt.@event.ComponentEvent e)
         {
-            dfx.setEnabled(false);
-            dfy.setEnabled(false);
+            button3.setEnabled(false);
+            button4.setEnabled(false);
         }
 
         private void getFileNameExtension(java.awt.@event.WindowEvent e)
@@ -150,7 +150,7 @@ namespace com.calranex.services.jtprefs
         /// </summary>
         private bool getString()
         {
-            java.io.File currentFile = new java.io.File(dfs);
+            java.io.File currentFile = new java.io.File(stringValue2);
             // byteBuffer is reused for every read, so only an address of up to 100 bytes that
             // arrives in one read is decoded intact; nRead can exceed the buffer for longer input.
             byte[] byteBuffer = new byte[100];
@@ -160,9 +160,9 @@ namespace com.calranex.services.jtprefs
             {
                 try
                 {
-                    java.io.FileInputStream inStream = new java.io.FileInputStream(dfs);
-                    // The bytes are also copied to dft, so that file is overwritten on every call.
-                    java.io.FileOutputStream outStream = new java.io.FileOutputStream(dft);
+                    java.io.FileInputStream inStream = new java.io.FileInputStream(stringValue2);
+                    // The bytes are also copied to stringValue3, so that file is overwritten on every call.
+                    java.io.FileOutputStream outStream = new java.io.FileOutputStream(stringValue3);
                     try
                     {
                         int nLen;
@@ -187,7 +187,7 @@ namespace com.calranex.services.jtprefs
                     }
 
                     string currentIP = java.lang.String.newhelper(byteBuffer, 0, nRead);
-                    dex.setLanguageTFTPServerIP(currentIP);
+                    jtapiProperties.setLanguageTFTPServerIP(currentIP);
                 }
                 catch (java.lang.Exception e)
                 {
@@ -207,30 +207,30 @@ namespace com.calranex.services.jtprefs
         {
             try
             {
-                // If loading fails, dff keeps its earlier value, and the lookups below use
-                // whatever dff was before.
-                dff = new JTAPILocaleProperties(getJTPrefsDefaultPath());
+                // If loading fails, localeProperties keeps its earlier value, and the lookups below use
+                // whatever localeProperties was before.
+                localeProperties = new JTAPILocaleProperties(getJTPrefsDefaultPath());
             }
             catch (java.lang.Exception e)
             {
                 java.lang.System.@out.println("Could Not Find Language Name Properties File : Please Check Path" + e.getMessage());
                 e.printStackTrace();
             }
-            // dfd holds three level labels in the order warning, informational, debug; index
+            // stringArray1 holds three level labels in the order warning, informational, debug; index
             // positions matter to whatever reads them.
-            dfd = new string[3];
-            dfd[0] = dff.getString("KEY_WARNING");
-            dfd[1] = dff.getString("KEY_INFORMATIONAL");
-            dfd[2] = dff.getString("KEY_DEBUG");
-            // dfe holds the six debugging category labels in a fixed order that callers index by
+            stringArray1 = new string[3];
+            stringArray1[0] = localeProperties.getString("KEY_WARNING");
+            stringArray1[1] = localeProperties.getString("KEY_INFORMATIONAL");
+            stringArray1[2] = localeProperties.getString("KEY_DEBUG");
+            // stringArray2 holds the six debugging category labels in a fixed order that callers index by
             // position.
-            dfe = new string[6];
-            dfe[0] = dff.getString("KEY_JTAPI_DEBUGGING");
-            dfe[1] = dff.getString("KEY_JTAPIIMPL_DEBUGGING");
-            dfe[2] = dff.getString("KEY_CTI_DEBUGGING");
-            dfe[3] = dff.getString("KEY_CTIIMPL_DEBUGGING");
-            dfe[4] = dff.getString("KEY_PROTOCOL_DEBUGGING");
-            dfe[5] = dff.getString("KEY_MISC_DEBUGGING");
+            stringArray2 = new string[6];
+            stringArray2[0] = localeProperties.getString("KEY_JTAPI_DEBUGGING");
+            stringArray2[1] = localeProperties.getString("KEY_JTAPIIMPL_DEBUGGING");
+            stringArray2[2] = localeProperties.getString("KEY_CTI_DEBUGGING");
+            stringArray2[3] = localeProperties.getString("KEY_CTIIMPL_DEBUGGING");
+            stringArray2[4] = localeProperties.getString("KEY_PROTOCOL_DEBUGGING");
+            stringArray2[5] = localeProperties.getString("KEY_MISC_DEBUGGING");
         }
     }
 }

@@ -15,7 +15,7 @@ namespace com.calranex.services.jtprefs
 	public partial class jtprefsFrame : JFrame
 	{
 		/// <summary>
-		/// Copies every control into dex, writes the properties file, notifies a running client and
+		/// Copies every control into jtapiProperties, writes the properties file, notifies a running client and
 		/// then exits the process. Any parse failure leaves the window open with an error dialog.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -26,21 +26,21 @@ namespace com.calranex.services.jtprefs
 				int num = 0;
 				while (true)
 				{
-					if (num >= dfl.Length)
+					if (num >= stringArray4.Length)
 					{
 						break;
 					}
-					dex.setTraceValue(dfl[num], ((AbstractButton)dfj[num]).isSelected());
+					jtapiProperties.setTraceValue(stringArray4[num], ((AbstractButton)traceCheckBoxes[num]).isSelected());
 					num++;
 				}
 				num = 0;
 				while (true)
 				{
-					if (num >= dfm.Length)
+					if (num >= stringArray5.Length)
 					{
 						break;
 					}
-					dex.setDebuggingValue(dfm[num], ((AbstractButton)dfh[num]).isSelected());
+					jtapiProperties.setDebuggingValue(stringArray5[num], ((AbstractButton)debugCheckBoxes[num]).isSelected());
 					num++;
 				}
 				num = 0;
@@ -52,51 +52,51 @@ namespace com.calranex.services.jtprefs
 					}
 					// Only the first 10 service slots are checked; any entry shorter than 7
 					// characters is blanked so it is stored as empty rather than as a partial
-					// value. dfk must hold at least 10 entries or this loop throws.
-					if (String.instancehelper_length(dfk[num]) < 7)
+					// value. stringArray3 must hold at least 10 entries or this loop throws.
+					if (String.instancehelper_length(stringArray3[num]) < 7)
 					{
-						dfk[num] = "";
+						stringArray3[num] = "";
 					}
 					num++;
 				}
-				dex.setServices(dfk);
-				dex.setUseJavaConsoleTrace(((AbstractButton)dgp).isSelected());
-				dex.setUseFileTrace(((AbstractButton)dgn).isSelected());
+				jtapiProperties.setServices(stringArray3);
+				jtapiProperties.setUseJavaConsoleTrace(((AbstractButton)checkBox7).isSelected());
+				jtapiProperties.setUseFileTrace(((AbstractButton)checkBox5).isSelected());
 				// The field is read in megabytes and stored in bytes, so "5" becomes 5 * 1024 *
 				// 1024 = 5242880. Non-numeric text throws here, which skips the save and shows the
 				// error dialog.
-				dex.setTraceFileSize(Integer.parseInt(((JTextComponent)load).getText(), 10) * 1024 * 1024);
+				jtapiProperties.setTraceFileSize(Integer.parseInt(((JTextComponent)textField39).getText(), 10) * 1024 * 1024);
 				// The trace file count is clamped to the range 2..1000: "0" is stored as 2 and
 				// "5000" as 1000.
-				if (Integer.parseInt(((JTextComponent)length).getText(), 10) > 1000)
+				if (Integer.parseInt(((JTextComponent)textField38).getText(), 10) > 1000)
 				{
-					dex.setNumTraceFiles(1000);
+					jtapiProperties.setNumTraceFiles(1000);
 				}
-				else if (Integer.parseInt(((JTextComponent)length).getText(), 10) < 2)
+				else if (Integer.parseInt(((JTextComponent)textField38).getText(), 10) < 2)
 				{
-					dex.setNumTraceFiles(2);
+					jtapiProperties.setNumTraceFiles(2);
 				}
 				else
 				{
-					dex.setNumTraceFiles(Integer.parseInt(((JTextComponent)length).getText(), 10));
+					jtapiProperties.setNumTraceFiles(Integer.parseInt(((JTextComponent)textField38).getText(), 10));
 				}
-				dex.setUseSameDir(((AbstractButton)dgo).isSelected());
-				dex.setTracePath(((JTextComponent)ipady).getText());
-				dex.setTraceDirectory(((JTextComponent)isEmpty).getText());
-				dex.setFileNameBase(((JTextComponent)isSelected).getText());
-				dex.setFileNameExtension(((JTextComponent)lastIndexOf).getText());
-				dex.setUseSyslog(((AbstractButton)dgm).isSelected());
-				dex.setSyslogCollector(((JTextComponent)insets).getText());
-				dex.setSyslogCollectorUDPPort(((JTextComponent)ipadx).getText());
-				dex.setJtapiPostConditionTimeout(Integer.parseInt(((JTextComponent)@out).getText()));
-				dex.setUseProgressAsDisconnectedCauses(((JTextComponent)printStackTrace).getText());
-				dex.setLanguageTFTPServerIP(((JTextComponent)setProviderOpenRequestTimeout).getText());
+				jtapiProperties.setUseSameDir(((AbstractButton)checkBox6).isSelected());
+				jtapiProperties.setTracePath(((JTextComponent)textField34).getText());
+				jtapiProperties.setTraceDirectory(((JTextComponent)textField35).getText());
+				jtapiProperties.setFileNameBase(((JTextComponent)textField36).getText());
+				jtapiProperties.setFileNameExtension(((JTextComponent)textField37).getText());
+				jtapiProperties.setUseSyslog(((AbstractButton)checkBox4).isSelected());
+				jtapiProperties.setSyslogCollector(((JTextComponent)textField32).getText());
+				jtapiProperties.setSyslogCollectorUDPPort(((JTextComponent)textField33).getText());
+				jtapiProperties.setJtapiPostConditionTimeout(Integer.parseInt(((JTextComponent)textField40).getText()));
+				jtapiProperties.setUseProgressAsDisconnectedCauses(((JTextComponent)textField42).getText());
+				jtapiProperties.setLanguageTFTPServerIP(((JTextComponent)textField62).getText());
 				getProviderRetryInterval();
 				getQueueSizeThreshold();
 				getProviderOpenRequestTimeout();
 				// The notification port is written back with its own current value, so it is kept
 				// in the saved settings unchanged.
-				dex.setJTAPINotificationPort(dex.getJTAPINotificationPort());
+				jtapiProperties.setJTAPINotificationPort(jtapiProperties.getJTAPINotificationPort());
 				StringBuffer stringBuffer = new StringBuffer();
 				Properties properties = java.lang.System.getProperties();
 				stringBuffer.append(properties.getProperty("os.name"));
@@ -104,13 +104,13 @@ namespace com.calranex.services.jtprefs
 				// Linux or SunOS it is prefixed with "/". On any other OS nothing is saved here.
 				if (String.instancehelper_indexOf(stringBuffer.toString(), "Windows") != -1)
 				{
-					dex.save(dey);
-					java.lang.System.@out.println(new StringBuffer().append("Properties Saved in ").append(dey).toString());
+					jtapiProperties.save(stringValue1);
+					java.lang.System.@out.println(new StringBuffer().append("Properties Saved in ").append(stringValue1).toString());
 				}
 				else if (String.instancehelper_indexOf(stringBuffer.toString(), "Linux") != -1 || String.instancehelper_indexOf(stringBuffer.toString(), "SunOS") != -1)
 				{
-					dex.save(new StringBuffer().append("/").append(dey).toString());
-					java.lang.System.@out.println(new StringBuffer().append("Properties Saved in /").append(dey).toString());
+					jtapiProperties.save(new StringBuffer().append("/").append(stringValue1).toString());
+					java.lang.System.@out.println(new StringBuffer().append("Properties Saved in /").append(stringValue1).toString());
 				}
 				// The saves above happen before these calls, and the process exits right after
 				// them, so the dialog closes only when every parse in this method succeeded.
@@ -129,8 +129,8 @@ namespace com.calranex.services.jtprefs
 					throw;
 				}
 				java.lang.System.@out.println(new StringBuffer().append("caught exception ").append(Throwable.instancehelper_toString(e)).toString());
-				string @string = dff.getString("KEY_ERROR_DATA");
-				string string2 = dff.getString("KEY_WARNING");
+				string @string = localeProperties.getString("KEY_ERROR_DATA");
+				string string2 = localeProperties.getString("KEY_WARNING");
 				JOptionPane.showMessageDialog(null, @string, string2, 0);
 			}
 		}
@@ -138,91 +138,91 @@ namespace com.calranex.services.jtprefs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getQueueStatsEnabled()
 		{
-			string @string = dff.getString("KEY_LANGUAGE");
+			string @string = localeProperties.getString("KEY_LANGUAGE");
 			// Nothing is rebuilt when the selected language already matches the current one.
-			if (!String.instancehelper_equalsIgnoreCase(@string, Object.instancehelper_toString(dgq.getSelectedItem())))
+			if (!String.instancehelper_equalsIgnoreCase(@string, Object.instancehelper_toString(comboBox1.getSelectedItem())))
 			{
 				int num = 0;
 				while (true)
 				{
-					if (num >= dfl.Length)
+					if (num >= stringArray4.Length)
 					{
 						break;
 					}
-					// The checkbox states are kept in dfp and dfq before the boxes are removed, so
+					// The checkbox states are kept in boolArray1 and boolArray2 before the boxes are removed, so
 					// the rebuilt boxes in the new language keep the user's choices.
-					dfp[num] = ((AbstractButton)dfj[num]).isSelected();
-					((Container)dhe).remove((Component)dfj[num]);
-					dfl[num] = "";
+					boolArray1[num] = ((AbstractButton)traceCheckBoxes[num]).isSelected();
+					((Container)panel7).remove((Component)traceCheckBoxes[num]);
+					stringArray4[num] = "";
 					num++;
 				}
 				num = 0;
 				while (true)
 				{
-					if (num >= dfm.Length)
+					if (num >= stringArray5.Length)
 					{
 						break;
 					}
-					dfq[num] = ((AbstractButton)dfh[num]).isSelected();
-					((Container)dhf).remove((Component)dfh[num]);
-					dfm[num] = "";
+					boolArray2[num] = ((AbstractButton)debugCheckBoxes[num]).isSelected();
+					((Container)panel8).remove((Component)debugCheckBoxes[num]);
+					stringArray5[num] = "";
 					num++;
 				}
-				@string = Object.instancehelper_toString(dgq.getSelectedItem());
-				dfc = dgq.getSelectedIndex();
+				@string = Object.instancehelper_toString(comboBox1.getSelectedItem());
+				intValue3 = comboBox1.getSelectedIndex();
 				// The new language is saved before the trace names and labels are reloaded, so the
 				// reload below uses the selected language.
-				dff.setLanguage(@string);
-				dff.save();
+				localeProperties.setLanguage(@string);
+				localeProperties.save();
 				getJtapiPostConditionTimeout();
 				getRouteSelectTimeout();
-				dfl = dex.getTraceNames();
+				stringArray4 = jtapiProperties.getTraceNames();
 				num = 0;
 				while (true)
 				{
-					if (num >= dfl.Length)
+					if (num >= stringArray4.Length)
 					{
 						break;
 					}
-					dfi.gridy = num;
-					JCheckBox[] array = dfj;
+					constraints2.gridy = num;
+					JCheckBox[] array = traceCheckBoxes;
 					int num2 = num;
-					array[num2] = new JCheckBox(dfd[num]);
-					((AbstractButton)dfj[num]).setSelected(dfp[num]);
-					((JComponent)dfj[num]).setBackground(new Color(255, 255, 255));
-					((Container)dhe).add((Component)dfj[num], (object)dfi);
+					array[num2] = new JCheckBox(stringArray1[num]);
+					((AbstractButton)traceCheckBoxes[num]).setSelected(boolArray1[num]);
+					((JComponent)traceCheckBoxes[num]).setBackground(new Color(255, 255, 255));
+					((Container)panel7).add((Component)traceCheckBoxes[num], (object)constraints2);
 					// The debug sub-options are recreated only under the trace entry whose label
 					// equals the localized KEY_DEBUG text. They are enabled only while that entry
 					// is checked.
-					if (String.instancehelper_equals(dfd[num], (object)dff.getString("KEY_DEBUG")))
+					if (String.instancehelper_equals(stringArray1[num], (object)localeProperties.getString("KEY_DEBUG")))
 					{
-						dez = num;
-						dfm = dex.getDebuggingNames();
-						dfh = new JCheckBox[dfm.Length];
-						((AbstractButton)dfj[dez]).setSelected(dfp[num]);
+						traceIndex = num;
+						stringArray5 = jtapiProperties.getDebuggingNames();
+						debugCheckBoxes = new JCheckBox[stringArray5.Length];
+						((AbstractButton)traceCheckBoxes[traceIndex]).setSelected(boolArray1[num]);
 						int num3 = 0;
 						while (true)
 						{
-							if (num3 >= dfm.Length)
+							if (num3 >= stringArray5.Length)
 							{
 								break;
 							}
-							dfg.gridy = num3;
-							JCheckBox[] array2 = dfh;
+							constraints1.gridy = num3;
+							JCheckBox[] array2 = debugCheckBoxes;
 							int num4 = num3;
-							array2[num4] = new JCheckBox(dfe[num3]);
-							((JComponent)dfh[num3]).setBackground(new Color(255, 255, 255));
-							((AbstractButton)dfh[num3]).setEnabled(dfp[dez]);
-							((AbstractButton)dfh[num3]).setSelected(dfq[num3]);
-							((Container)dhf).add((Component)dfh[num3], (object)dfg);
+							array2[num4] = new JCheckBox(stringArray2[num3]);
+							((JComponent)debugCheckBoxes[num3]).setBackground(new Color(255, 255, 255));
+							((AbstractButton)debugCheckBoxes[num3]).setEnabled(boolArray1[traceIndex]);
+							((AbstractButton)debugCheckBoxes[num3]).setSelected(boolArray2[num3]);
+							((Container)panel8).add((Component)debugCheckBoxes[num3], (object)constraints1);
 							num3++;
 						}
 					}
 					num++;
 				}
-				((AbstractButton)dfj[dez]).addItemListener((ItemListener)new dr(this));
+				((AbstractButton)traceCheckBoxes[traceIndex]).addItemListener((ItemListener)new dr(this));
 				// Security trace levels are cleared so they can be refilled in the new language.
-				setMaximumSize.removeAllItems();
+				comboBox2.removeAllItems();
 				getID();
 			}
 		}
@@ -230,124 +230,124 @@ namespace com.calranex.services.jtprefs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getProviderRetryInterval()
 		{
-			// Each value is parsed, set, read back and set again, so whatever dex stores after its
+			// Each value is parsed, set, read back and set again, so whatever jtapiProperties stores after its
 			// own handling is what is written. A value of -1 leaves the stored setting unchanged.
-			int num = (((AbstractButton)dgj).isSelected() ? 1 : 0);
-			dex.setPeriodicWakeupEnabled(num != 0);
+			int num = (((AbstractButton)checkBox1).isSelected() ? 1 : 0);
+			jtapiProperties.setPeriodicWakeupEnabled(num != 0);
 			int num2;
 			if (num != 0)
 			{
-				num2 = Integer.parseInt(((JTextComponent)parseInt).getText());
+				num2 = Integer.parseInt(((JTextComponent)textField41).getText());
 				if (num2 != -1)
 				{
-					dex.setPeriodicWakeupInterval(num2);
-					num2 = dex.getPeriodicWakeupInterval();
-					dex.setPeriodicWakeupInterval(num2);
+					jtapiProperties.setPeriodicWakeupInterval(num2);
+					num2 = jtapiProperties.getPeriodicWakeupInterval();
+					jtapiProperties.setPeriodicWakeupInterval(num2);
 				}
 			}
-			num = (((AbstractButton)dgk).isSelected() ? 1 : 0);
-			dex.setQueueStatsEnabled(num != 0);
+			num = (((AbstractButton)checkBox2).isSelected() ? 1 : 0);
+			jtapiProperties.setQueueStatsEnabled(num != 0);
 			if (num != 0)
 			{
 				// The queue threshold and the periodic wakeup interval are read only when their
 				// checkbox is on. When it is off, only the disabled flag is stored.
-				num2 = Integer.parseInt(((JTextComponent)println).getText(), 10);
+				num2 = Integer.parseInt(((JTextComponent)textField43).getText(), 10);
 				if (num2 != -1)
 				{
-					dex.setQueueSizeThreshold(num2);
-					num2 = dex.getQueueSizeThreshold();
-					dex.setQueueSizeThreshold(num2);
+					jtapiProperties.setQueueSizeThreshold(num2);
+					num2 = jtapiProperties.getQueueSizeThreshold();
+					jtapiProperties.setQueueSizeThreshold(num2);
 				}
 			}
-			num2 = Integer.parseInt(((JTextComponent)read).getText());
+			num2 = Integer.parseInt(((JTextComponent)textField44).getText());
 			if (num2 != -1)
 			{
-				dex.setCtiRequestTimeout(num2);
-				num2 = dex.getCtiRequestTimeout();
-				dex.setCtiRequestTimeout(num2);
+				jtapiProperties.setCtiRequestTimeout(num2);
+				num2 = jtapiProperties.getCtiRequestTimeout();
+				jtapiProperties.setCtiRequestTimeout(num2);
 			}
-			num2 = Integer.parseInt(((JTextComponent)@remove).getText());
+			num2 = Integer.parseInt(((JTextComponent)textField45).getText());
 			if (num2 != -1)
 			{
-				dex.setProviderOpenRequestTimeout(num2);
-				num2 = dex.getProviderOpenRequestTimeout();
-				dex.setProviderOpenRequestTimeout(num2);
+				jtapiProperties.setProviderOpenRequestTimeout(num2);
+				num2 = jtapiProperties.getProviderOpenRequestTimeout();
+				jtapiProperties.setProviderOpenRequestTimeout(num2);
 			}
-			num2 = Integer.parseInt(((JTextComponent)removeAllItems).getText());
+			num2 = Integer.parseInt(((JTextComponent)textField46).getText());
 			if (num2 != -1)
 			{
-				dex.setProviderRetryInterval(num2);
-				num2 = dex.getProviderRetryInterval();
-				dex.setProviderRetryInterval(num2);
+				jtapiProperties.setProviderRetryInterval(num2);
+				num2 = jtapiProperties.getProviderRetryInterval();
+				jtapiProperties.setProviderRetryInterval(num2);
 			}
-			num2 = Integer.parseInt(((JTextComponent)replaceAll).getText());
+			num2 = Integer.parseInt(((JTextComponent)textField47).getText());
 			if (num2 != -1)
 			{
-				dex.setDesiredServerHeartbeatInterval(num2);
-				num2 = dex.getDesiredServerHeartbeatInterval();
-				dex.setDesiredServerHeartbeatInterval(num2);
+				jtapiProperties.setDesiredServerHeartbeatInterval(num2);
+				num2 = jtapiProperties.getDesiredServerHeartbeatInterval();
+				jtapiProperties.setDesiredServerHeartbeatInterval(num2);
 			}
-			num2 = Integer.parseInt(((JTextComponent)save).getText());
+			num2 = Integer.parseInt(((JTextComponent)textField48).getText());
 			if (num2 != -1)
 			{
-				dex.setRouteSelectTimeout(num2);
-				num2 = dex.getRouteSelectTimeout();
-				dex.setRouteSelectTimeout(num2);
+				jtapiProperties.setRouteSelectTimeout(num2);
+				num2 = jtapiProperties.getRouteSelectTimeout();
+				jtapiProperties.setRouteSelectTimeout(num2);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getQueueSizeThreshold()
 		{
-			int num = (((AbstractButton)dgl).isSelected() ? 1 : 0);
-			dex.setUseAlarmService(num != 0);
+			int num = (((AbstractButton)checkBox3).isSelected() ? 1 : 0);
+			jtapiProperties.setUseAlarmService(num != 0);
 			// With the alarm service off, the port and host fields are not read, so invalid text
 			// there cannot cause an error.
 			if (num == 0)
 			{
 				return;
 			}
-			int num2 = Integer.parseInt(((JTextComponent)insertItemAt).getText());
+			int num2 = Integer.parseInt(((JTextComponent)textField31).getText());
 			if (num2 != -1)
 			{
-				dex.setAlarmServicePort(num2);
-				num2 = dex.getAlarmServicePort();
-				dex.setAlarmServicePort(num2);
+				jtapiProperties.setAlarmServicePort(num2);
+				num2 = jtapiProperties.getAlarmServicePort();
+				jtapiProperties.setAlarmServicePort(num2);
 			}
-			string text = ((JTextComponent)setAlarmServiceHostname).getText();
-			dex.setAlarmServiceHostname(text);
-			text = dex.getAlarmServiceHostname();
+			string text = ((JTextComponent)textField49).getText();
+			jtapiProperties.setAlarmServiceHostname(text);
+			text = jtapiProperties.getAlarmServiceHostname();
 			// The hostname is written again only when the read-back value is non-null.
 			if (text != null)
 			{
-				dex.setAlarmServiceHostname(text);
+				jtapiProperties.setAlarmServiceHostname(text);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getProviderOpenRequestTimeout()
 		{
-			dex.setSecurityTraceEnable(((AbstractButton)setMinimumSize).isSelected());
-			java.lang.System.@out.println(new StringBuffer().append("saving security enabled setting setting=").append(((AbstractButton)setMinimumSize).isSelected()).toString());
+			jtapiProperties.setSecurityTraceEnable(((AbstractButton)checkBox8).isSelected());
+			java.lang.System.@out.println(new StringBuffer().append("saving security enabled setting setting=").append(((AbstractButton)checkBox8).isSelected()).toString());
 			// The trace level is stored as its index in the combo box, so the order of the items
 			// is significant.
-			dex.setSecurityTracelevel(setMaximumSize.getSelectedIndex());
-			java.lang.System.@out.println(new StringBuffer().append("saving security enabled setting value=").append(setMaximumSize.getSelectedIndex()).toString());
-			int num = (((AbstractButton)setAlignmentX).isSelected() ? 1 : 0);
-			string text = ((JTextComponent)setCtiRequestTimeout).getText();
-			string text2 = ((JTextComponent)setDebuggingValue).getText();
-			string text3 = ((JTextComponent)setDesiredServerHeartbeatInterval).getText();
-			string text4 = ((JTextComponent)setDisabledTextColor).getText();
-			string text5 = ((JTextComponent)setEditable).getText();
-			string text6 = ((JTextComponent)setEnabled).getText();
-			string text7 = ((JTextComponent)setFileNameBase).getText();
-			string text8 = ((JTextComponent)setNumTraceFiles).getText();
-			string text9 = ((JTextComponent)setPeriodicWakeupInterval).getText();
-			int num2 = (((AbstractButton)setAlignmentY).isSelected() ? 1 : 0);
+			jtapiProperties.setSecurityTracelevel(comboBox2.getSelectedIndex());
+			java.lang.System.@out.println(new StringBuffer().append("saving security enabled setting value=").append(comboBox2.getSelectedIndex()).toString());
+			int num = (((AbstractButton)securityCheckBox).isSelected() ? 1 : 0);
+			string text = ((JTextComponent)userTextField).getText();
+			string text2 = ((JTextComponent)instanceIdTextField).getText();
+			string text3 = ((JTextComponent)authCodeTextField).getText();
+			string text4 = ((JTextComponent)tftpTextField).getText();
+			string text5 = ((JTextComponent)capfTextField).getText();
+			string text6 = ((JTextComponent)certPathTextField).getText();
+			string text7 = ((JTextComponent)textField51).getText();
+			string text8 = ((JTextComponent)capfPortTextField).getText();
+			string text9 = ((JTextComponent)tftpPortTextField).getText();
+			int num2 = (((AbstractButton)fipsCompliantCheckBox).isSelected() ? 1 : 0);
 			// The argument order differs from the order the fields are read in; for example text9
 			// comes fifth. Keep it aligned with the parameter list of
 			// setSecurityPropertyForInstance.
-			dex.setSecurityPropertyForInstance(text, text2, text3, text4, text9, text5, text8, text6, num != 0, text7, num2 != 0);
+			jtapiProperties.setSecurityPropertyForInstance(text, text2, text3, text4, text9, text5, text8, text6, num != 0, text7, num2 != 0);
 		}
 
 		/// <summary>
@@ -361,20 +361,20 @@ namespace com.calranex.services.jtprefs
 			stringBuffer.append(properties.getProperty("os.name"));
 			if (String.instancehelper_indexOf(stringBuffer.toString(), "Windows") != -1)
 			{
-				dex.save(dey);
-				java.lang.System.@out.println(new StringBuffer().append("Properties Saved in ").append(dey).toString());
+				jtapiProperties.save(stringValue1);
+				java.lang.System.@out.println(new StringBuffer().append("Properties Saved in ").append(stringValue1).toString());
 			}
 			else if (String.instancehelper_indexOf(stringBuffer.toString(), "Linux") != -1 || String.instancehelper_indexOf(stringBuffer.toString(), "SunOS") != -1)
 			{
-				dex.save(new StringBuffer().append("/").append(dey).toString());
-				java.lang.System.@out.println(new StringBuffer().append("Properties Saved in /").append(dey).toString());
+				jtapiProperties.save(new StringBuffer().append("/").append(stringValue1).toString());
+				java.lang.System.@out.println(new StringBuffer().append("Properties Saved in /").append(stringValue1).toString());
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getProperty()
 		{
-			int jTAPINotificationPort = dex.getJTAPINotificationPort();
+			int jTAPINotificationPort = jtapiProperties.getJTAPINotificationPort();
 			Socket socket = null;
 			OutputStream outputStream = null;
 			// A port of zero or less means no client is listening, so no connection is attempted.
@@ -430,7 +430,7 @@ namespace com.calranex.services.jtprefs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getSource()
 		{
-			dz dz2 = new dz(this, dex.getLanguageTFTPServerIP(), this);
+			dz dz2 = new dz(this, jtapiProperties.getLanguageTFTPServerIP(), this);
 			dz2.tryUploadingLocale(true, true);
 		}
 
@@ -439,11 +439,11 @@ namespace com.calranex.services.jtprefs
 		{
 			// The instance is identified by these four fields. The properties file is rewritten
 			// after the delete, so the removal persists.
-			string text = ((JTextComponent)setCtiRequestTimeout).getText();
-			string text2 = ((JTextComponent)setDebuggingValue).getText();
-			string text3 = ((JTextComponent)setEditable).getText();
-			string text4 = ((JTextComponent)setEnabled).getText();
-			dex.deleteSecurityPropertyForInstance(text, text2, text3, text4);
+			string text = ((JTextComponent)userTextField).getText();
+			string text2 = ((JTextComponent)instanceIdTextField).getText();
+			string text3 = ((JTextComponent)capfTextField).getText();
+			string text4 = ((JTextComponent)certPathTextField).getText();
+			jtapiProperties.deleteSecurityPropertyForInstance(text, text2, text3, text4);
 			equals();
 			getNumTraceFiles();
 		}
@@ -451,13 +451,13 @@ namespace com.calranex.services.jtprefs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getSyslogCollectorUDPPort()
 		{
-			// Security values are stored and saved before getOutputStream runs, so it works with
+			// Security values are stored and saved before showSecurityProperties runs, so it works with
 			// what was just written.
 			getProviderOpenRequestTimeout();
 			equals();
-			string text = ((JTextComponent)setCtiRequestTimeout).getText();
-			string text2 = ((JTextComponent)setDebuggingValue).getText();
-			getOutputStream(text, text2);
+			string text = ((JTextComponent)userTextField).getText();
+			string text2 = ((JTextComponent)instanceIdTextField).getText();
+			showSecurityProperties(text, text2);
 		}
 	}
 }

@@ -21,37 +21,37 @@ namespace com.calranex.services.jtprefs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getID()
 		{
-			setMaximumSize.removeAllItems();
-			setMaximumSize.insertItemAt(dff.getString("KEY_SEC_ERROR"), 0);
-			setMaximumSize.insertItemAt(dff.getString("KEY_SEC_DEBUG"), 1);
-			setMaximumSize.insertItemAt(dff.getString("KEY_SEC_DETAILED"), 2);
+			comboBox2.removeAllItems();
+			comboBox2.insertItemAt(localeProperties.getString("KEY_SEC_ERROR"), 0);
+			comboBox2.insertItemAt(localeProperties.getString("KEY_SEC_DEBUG"), 1);
+			comboBox2.insertItemAt(localeProperties.getString("KEY_SEC_DETAILED"), 2);
 			// The saved level is used directly as an index, so it must be 0, 1 or 2 to match the
 			// three items.
-			setMaximumSize.setSelectedIndex(dex.getSecurityTracelevel());
-			setMaximumSize.setVisible(true);
+			comboBox2.setSelectedIndex(jtapiProperties.getSecurityTracelevel());
+			comboBox2.setVisible(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getSecurityTracelevel()
 		{
-			int value = dgl.isSelected() ? 1 : 0;
-			setAlarmServiceHostname.setEnabled(value != 0);
-			insertItemAt.setEnabled(value != 0);
-			getTraceNames.setEnabled(value != 0);
-			getTracePath.setEnabled(value != 0);
-			dgr.setEnabled(value != 0);
+			int value = checkBox3.isSelected() ? 1 : 0;
+			textField49.setEnabled(value != 0);
+			textField31.setEnabled(value != 0);
+			textField17.setEnabled(value != 0);
+			textField18.setEnabled(value != 0);
+			label1.setEnabled(value != 0);
 			if (value == 0)
 			{
 				// Greys the border title to match the controls disabled above.
 				java.awt.Color titleColor = new java.awt.Color(102, 102, 103);
-				dfo = (javax.swing.border.TitledBorder)dgr.getBorder();
-				dfo.setTitleColor(titleColor);
+				titledBorder = (javax.swing.border.TitledBorder)label1.getBorder();
+				titledBorder.setTitleColor(titleColor);
 			}
 			else
 			{
 				java.awt.Color titleColor2 = new java.awt.Color(0, 0, 0);
-				dfo = (javax.swing.border.TitledBorder)dgr.getBorder();
-				dfo.setTitleColor(titleColor2);
+				titledBorder = (javax.swing.border.TitledBorder)label1.getBorder();
+				titledBorder.setTitleColor(titleColor2);
 			}
 		}
 
@@ -122,71 +122,71 @@ namespace com.calranex.services.jtprefs
 
 		public jtprefsFrame()
 		{
-			dex = new com.calranex.jtapi.JTAPIProperties();
-			dey = com.calranex.jtapi.JTAPIProperties.getDefaultPath();
-			dfa = -1;
-			dfb = 0;
-			dfc = 0;
-			dfr = true;
-			dfs = "InstallTFTPIPAddress";
-			dft = "UpgradeTFTPIPAddress";
-			dfu = false;
-			dfk = new string[10];
+			jtapiProperties = new com.calranex.jtapi.JTAPIProperties();
+			stringValue1 = com.calranex.jtapi.JTAPIProperties.getDefaultPath();
+			intValue1 = -1;
+			intValue2 = 0;
+			intValue3 = 0;
+			boolValue1 = true;
+			stringValue2 = "InstallTFTPIPAddress";
+			stringValue3 = "UpgradeTFTPIPAddress";
+			boolValue2 = false;
+			stringArray3 = new string[10];
 			// Ten slots, one per address field. Unused slots hold "" rather than null.
 			for (int i = 0; i < 10; i++)
 			{
-				dfk[i] = "";
+				stringArray3[i] = "";
 			}
 			// Preferences must be loaded before any getter below reads them.
-			dex.load();
-			dfu = getString();
+			jtapiProperties.load();
+			boolValue2 = getString();
 			getJtapiPostConditionTimeout();
-			dfn = dff.getAvailableLanguages();
-			CTQF();
-			dfg = new java.awt.GridBagConstraints();
-			dfi = new java.awt.GridBagConstraints();
-			dfg.gridx = 0;
-			dfg.gridwidth = 2;
-			dfg.ipadx = 269;
-			dfg.ipady = 0;
-			dfg.fill = 2;
-			dfg.insets = new java.awt.Insets(10, 50, 0, 50);
-			dfg.anchor = 13;
-			dfi.gridx = 0;
-			dfi.gridwidth = 2;
-			dfi.ipadx = 269;
-			dfi.ipady = 0;
-			dfi.fill = 2;
-			dfi.insets = new java.awt.Insets(10, 30, 0, 50);
-			dfi.anchor = 13;
-			dfl = dex.getTraceNames();
-			dfp = new bool[dfl.Length];
-			dfj = new javax.swing.JCheckBox[dfl.Length];
-			for (int i = 0; i < dfl.Length; i++)
+			stringArray6 = localeProperties.getAvailableLanguages();
+			buildWindow();
+			constraints1 = new java.awt.GridBagConstraints();
+			constraints2 = new java.awt.GridBagConstraints();
+			constraints1.gridx = 0;
+			constraints1.gridwidth = 2;
+			constraints1.ipadx = 269;
+			constraints1.ipady = 0;
+			constraints1.fill = 2;
+			constraints1.insets = new java.awt.Insets(10, 50, 0, 50);
+			constraints1.anchor = 13;
+			constraints2.gridx = 0;
+			constraints2.gridwidth = 2;
+			constraints2.ipadx = 269;
+			constraints2.ipady = 0;
+			constraints2.fill = 2;
+			constraints2.insets = new java.awt.Insets(10, 30, 0, 50);
+			constraints2.anchor = 13;
+			stringArray4 = jtapiProperties.getTraceNames();
+			boolArray1 = new bool[stringArray4.Length];
+			traceCheckBoxes = new javax.swing.JCheckBox[stringArray4.Length];
+			for (int i = 0; i < stringArray4.Length; i++)
 			{
-				dfi.gridy = i;
-				dfj[i] = new javax.swing.JCheckBox(dfd[i]);
-				dfj[i].setSelected(dex.getTraceValue(dfl[i]));
-				dfp[i] = dex.getTraceValue(dfl[i]);
-				dfj[i].setBackground(new java.awt.Color(255, 255, 255));
-				dhe.add(dfj[i], dfi);
+				constraints2.gridy = i;
+				traceCheckBoxes[i] = new javax.swing.JCheckBox(stringArray1[i]);
+				traceCheckBoxes[i].setSelected(jtapiProperties.getTraceValue(stringArray4[i]));
+				boolArray1[i] = jtapiProperties.getTraceValue(stringArray4[i]);
+				traceCheckBoxes[i].setBackground(new java.awt.Color(255, 255, 255));
+				panel7.add(traceCheckBoxes[i], constraints2);
 				// The debug row is found by its localized label, not by position. Its option boxes
 				// are enabled only while that row is ticked.
-				if (dfd[i].Equals(dff.getString("KEY_DEBUG")))
+				if (stringArray1[i].Equals(localeProperties.getString("KEY_DEBUG")))
 				{
-					dez = i;
-					dfm = dex.getDebuggingNames();
-					dfq = new bool[dfm.Length];
-					dfh = new javax.swing.JCheckBox[dfm.Length];
-					for (int i2 = 0; i2 < dfm.Length; i2++)
+					traceIndex = i;
+					stringArray5 = jtapiProperties.getDebuggingNames();
+					boolArray2 = new bool[stringArray5.Length];
+					debugCheckBoxes = new javax.swing.JCheckBox[stringArray5.Length];
+					for (int i2 = 0; i2 < stringArray5.Length; i2++)
 					{
-						dfg.gridy = i2;
-						dfh[i2] = new javax.swing.JCheckBox(dfm[i2]);
-						dfh[i2].setBackground(new java.awt.Color(255, 255, 255));
-						dfh[i2].setEnabled(dfj[dez].isSelected());
-						dfh[i2].setSelected(dex.getDebuggingValue(dfm[i2]));
-						dfq[i2] = dex.getDebuggingValue(dfm[i2]);
-						dhf.add(dfh[i2], dfg);
+						constraints1.gridy = i2;
+						debugCheckBoxes[i2] = new javax.swing.JCheckBox(stringArray5[i2]);
+						debugCheckBoxes[i2].setBackground(new java.awt.Color(255, 255, 255));
+						debugCheckBoxes[i2].setEnabled(traceCheckBoxes[traceIndex].isSelected());
+						debugCheckBoxes[i2].setSelected(jtapiProperties.getDebuggingValue(stringArray5[i2]));
+						boolArray2[i2] = jtapiProperties.getDebuggingValue(stringArray5[i2]);
+						panel8.add(debugCheckBoxes[i2], constraints1);
 					}
 				}
 			}
@@ -194,92 +194,92 @@ namespace com.calranex.services.jtprefs
 			getKeyCode();
 			getLanguageTFTPServerIP();
 			getPeriodicWakeupInterval();
-			string[] services = dex.getServices();
+			string[] services = jtapiProperties.getServices();
 			if (services.Length > 0)
 			{
 				for (int i = 0; i < services.Length; i++)
 				{
 					if (!services[i].Equals("null", StringComparison.OrdinalIgnoreCase))
 					{
-						dfk[i] = services[i];
+						stringArray3[i] = services[i];
 						// Counts only entries that are not the text "null".
-						dfb++;
+						intValue2++;
 					}
 					else
 					{
-						dfk[i] = "";
+						stringArray3[i] = "";
 					}
 					// A field holding fewer than 7 characters counts as free and takes the next
 					// address, so the fields fill in order.
-					if (dfz.getText().Length < 7)
+					if (textField1.getText().Length < 7)
 					{
-						dfz.setText(dfk[i]);
+						textField1.setText(stringArray3[i]);
 					}
-					else if (dgb.getText().Length < 7)
+					else if (textField3.getText().Length < 7)
 					{
-						dgb.setText(dfk[i]);
+						textField3.setText(stringArray3[i]);
 					}
-					else if (dgc.getText().Length < 7)
+					else if (textField4.getText().Length < 7)
 					{
-						dgc.setText(dfk[i]);
+						textField4.setText(stringArray3[i]);
 					}
-					else if (dgd.getText().Length < 7)
+					else if (textField5.getText().Length < 7)
 					{
-						dgd.setText(dfk[i]);
+						textField5.setText(stringArray3[i]);
 					}
-					else if (dge.getText().Length < 7)
+					else if (textField6.getText().Length < 7)
 					{
-						dge.setText(dfk[i]);
+						textField6.setText(stringArray3[i]);
 					}
-					else if (dgf.getText().Length < 7)
+					else if (textField7.getText().Length < 7)
 					{
-						dgf.setText(dfk[i]);
+						textField7.setText(stringArray3[i]);
 					}
-					else if (dgg.getText().Length < 7)
+					else if (textField8.getText().Length < 7)
 					{
-						dgg.setText(dfk[i]);
+						textField8.setText(stringArray3[i]);
 					}
-					else if (dgh.getText().Length < 7)
+					else if (textField9.getText().Length < 7)
 					{
-						dgh.setText(dfk[i]);
+						textField9.setText(stringArray3[i]);
 					}
-					else if (dgi.getText().Length < 7)
+					else if (textField10.getText().Length < 7)
 					{
-						dgi.setText(dfk[i]);
+						textField10.setText(stringArray3[i]);
 					}
-					else if (dga.getText().Length < 7)
+					else if (textField2.getText().Length < 7)
 					{
-						dga.setText(dfk[i]);
+						textField2.setText(stringArray3[i]);
 					}
 					else
 					{
 						java.lang.System.@out.println("No Space to Put CM IP");
 					}
-					dfz.setEnabled(dfz.getText().Length >= 7);
-					dgb.setEnabled(dgb.getText().Length >= 7);
-					dgc.setEnabled(dgc.getText().Length >= 7);
-					dgd.setEnabled(dgd.getText().Length >= 7);
-					dge.setEnabled(dge.getText().Length >= 7);
-					dgf.setEnabled(dgf.getText().Length >= 7);
-					dgg.setEnabled(dgg.getText().Length >= 7);
-					dgh.setEnabled(dgh.getText().Length >= 7);
-					dgi.setEnabled(dgi.getText().Length >= 7);
-					dga.setEnabled(dga.getText().Length >= 7);
+					textField1.setEnabled(textField1.getText().Length >= 7);
+					textField3.setEnabled(textField3.getText().Length >= 7);
+					textField4.setEnabled(textField4.getText().Length >= 7);
+					textField5.setEnabled(textField5.getText().Length >= 7);
+					textField6.setEnabled(textField6.getText().Length >= 7);
+					textField7.setEnabled(textField7.getText().Length >= 7);
+					textField8.setEnabled(textField8.getText().Length >= 7);
+					textField9.setEnabled(textField9.getText().Length >= 7);
+					textField10.setEnabled(textField10.getText().Length >= 7);
+					textField2.setEnabled(textField2.getText().Length >= 7);
 				}
 			}
 			getMessage();
 			getSecurityTraceEnable();
-			dgm.setSelected(dex.getUseSyslog());
-			insets.setText(dex.getSyslogCollector());
-			ipadx.setText(new java.lang.StringBuffer().append("").append(dex.getSyslogCollectorUDPPort()).toString());
-			dfo = (javax.swing.border.TitledBorder)dgs.getBorder();
-			dfo.setTitle(dff.getString("KEY_SYSLOG_SETTING"));
-			dfo = (javax.swing.border.TitledBorder)dgt.getBorder();
-			dfo.setTitle(dff.getString("KEY_LOG_FILE_SETTING"));
+			checkBox4.setSelected(jtapiProperties.getUseSyslog());
+			textField32.setText(jtapiProperties.getSyslogCollector());
+			textField33.setText(new java.lang.StringBuffer().append("").append(jtapiProperties.getSyslogCollectorUDPPort()).toString());
+			titledBorder = (javax.swing.border.TitledBorder)label2.getBorder();
+			titledBorder.setTitle(localeProperties.getString("KEY_SYSLOG_SETTING"));
+			titledBorder = (javax.swing.border.TitledBorder)label3.getBorder();
+			titledBorder.setTitle(localeProperties.getString("KEY_LOG_FILE_SETTING"));
 			getSelectedIndex();
-			dgp.setSelected(dex.getUseJavaConsoleTrace());
-			dgn.setSelected(dex.getUseFileTrace());
-			int numTraceFiles = dex.getNumTraceFiles();
+			checkBox7.setSelected(jtapiProperties.getUseJavaConsoleTrace());
+			checkBox5.setSelected(jtapiProperties.getUseFileTrace());
+			int numTraceFiles = jtapiProperties.getNumTraceFiles();
 			// Clamps the file count to the range 2 to 1000.
 			if (numTraceFiles < 2)
 			{
@@ -289,10 +289,10 @@ namespace com.calranex.services.jtprefs
 			{
 				numTraceFiles = 1000;
 			}
-			length.setText(java.lang.String.valueOf(numTraceFiles));
+			textField38.setText(java.lang.String.valueOf(numTraceFiles));
 			// Converts bytes to whole megabytes, e.g. 5242880 becomes 5. Anything under 1 MB gives
 			// 0, which is raised to 1 below.
-			int num6 = dex.getTraceFileSize() / 1048576;
+			int num6 = jtapiProperties.getTraceFileSize() / 1048576;
 			if (num6 < 1)
 			{
 				num6 = 1;
@@ -301,19 +301,19 @@ namespace com.calranex.services.jtprefs
 			{
 				num6 = 100;
 			}
-			load.setText(java.lang.String.valueOf(num6));
-			dgo.setSelected(dex.getUseSameDir());
-			ipady.setText(dex.getTracePath());
-			isEmpty.setText(dex.getTraceDirectory());
-			isSelected.setText(dex.getFileNameBase());
-			lastIndexOf.setText(dex.getFileNameExtension());
-			@out.setText(java.lang.Integer.toString(dex.getJtapiPostConditionTimeout()));
-			printStackTrace.setText(dex.getUseProgressAsDisconnectedCauses());
-			dfo = (javax.swing.border.TitledBorder)dgt.getBorder();
-			dfo.setTitle(dff.getString("KEY_LOG_FILE_SETTING"));
+			textField39.setText(java.lang.String.valueOf(num6));
+			checkBox6.setSelected(jtapiProperties.getUseSameDir());
+			textField34.setText(jtapiProperties.getTracePath());
+			textField35.setText(jtapiProperties.getTraceDirectory());
+			textField36.setText(jtapiProperties.getFileNameBase());
+			textField37.setText(jtapiProperties.getFileNameExtension());
+			textField40.setText(java.lang.Integer.toString(jtapiProperties.getJtapiPostConditionTimeout()));
+			textField42.setText(jtapiProperties.getUseProgressAsDisconnectedCauses());
+			titledBorder = (javax.swing.border.TitledBorder)label3.getBorder();
+			titledBorder.setTitle(localeProperties.getString("KEY_LOG_FILE_SETTING"));
 			getSelectedItem();
 			getNumTraceFiles();
-			setProviderOpenRequestTimeout.setText(dex.getLanguageTFTPServerIP());
+			textField62.setText(jtapiProperties.getLanguageTFTPServerIP());
 		}
 	}
 }
