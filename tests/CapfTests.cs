@@ -17,7 +17,7 @@ namespace Calranex.Tests
 	{
 		private readonly string folder = Path.Combine(Path.GetTempPath(), "capf-" + Guid.NewGuid().ToString("N"));
 		private readonly string certPath;
-		private readonly int capfPort = FreePort(), tftpPort;
+		private readonly int capfPort = FreePort(), tftpPort = FreeUdpPort();
 		private readonly CapfServer.CapfServer capf;
 		private readonly TftpServer.TftpServer tftp;
 
@@ -27,7 +27,6 @@ namespace Calranex.Tests
 			Directory.CreateDirectory(certPath);
 			capf = new CapfServer.CapfServer(Path.Combine(folder, "server"), "1234", capfPort);
 			capf.start();
-			using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) tftpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
 			tftp = new TftpServer.TftpServer(Path.Combine(folder, "server"), tftpPort);
 			tftp.start();
 		}
@@ -37,6 +36,11 @@ namespace Calranex.Tests
 			capf.stop();
 			tftp.stop();
 			Directory.Delete(folder, true);
+		}
+
+		internal static int FreeUdpPort()
+		{
+			using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) return ((IPEndPoint)probe.Client.LocalEndPoint).Port;
 		}
 
 		internal static int FreePort()

@@ -66,8 +66,7 @@ namespace Calranex.Tests
 		[Fact]
 		public void UpdateCertificateEnrolsFromTheCapfServerAndDeleteCertificateRemovesIt()
 		{
-			int capfPort = CapfTests.FreePort(), tftpPort;
-			using (var probe = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 0))) tftpPort = ((System.Net.IPEndPoint)probe.Client.LocalEndPoint).Port;
+			int capfPort = CapfTests.FreePort(), tftpPort = CapfTests.FreeUdpPort();
 			var capf = new CapfServer.CapfServer(Path.Combine(folder, "server"), "1234", capfPort);
 			capf.start();
 			var tftp = new TftpServer.TftpServer(Path.Combine(folder, "server"), tftpPort);

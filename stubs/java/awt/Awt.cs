@@ -14,41 +14,23 @@ namespace java.awt
 		public static readonly Color white = new Color(255, 255, 255);
 		internal readonly SD.Color color;
 
-		public Color(int r, int g, int b)
-		{
-			if ((uint)r > 255 || (uint)g > 255 || (uint)b > 255)
-				throw new lang.IllegalArgumentException("Color parameter outside of expected range: Red Green Blue");
-			color = SD.Color.FromArgb(r, g, b);
-		}
+		public Color(int r, int g, int b) { color = SD.Color.FromArgb(r, g, b); }
 	}
 
-	/// <summary>A font; sizes are pixels, as Java's 72-dpi points are. "Dialog" is the sans-serif face.</summary>
+	/// <summary>A font; sizes are pixels, as Java's 72-dpi points are. The code names only "Dialog", the
+	/// sans-serif face.</summary>
 	public class Font : lang.Object
 	{
 		public const int BOLD = 1;
 		// Metal's defaults: bold 12 for labels, buttons, check boxes, combo boxes and tabs; plain 12 for text.
-		internal static readonly SD.Font plain12 = make("Dialog", 0, 12);
-		internal static readonly SD.Font bold12 = make("Dialog", BOLD, 12);
+		internal static readonly SD.Font plain12 = make(0, 12);
+		internal static readonly SD.Font bold12 = make(BOLD, 12);
 		internal readonly SD.Font font;
 
-		public Font(string name, int style, int size) { font = make(name, style, size); }
+		public Font(string name, int style, int size) { font = make(style, size); }
 
-		private static SD.Font make(string name, int style, int size)
-		{
-			SD.FontFamily family;
-			switch (name)
-			{
-				case "Serif": family = SD.FontFamily.GenericSerif; break;
-				case "Monospaced": case "DialogInput": family = SD.FontFamily.GenericMonospace; break;
-				case "Dialog": case "SansSerif": case null: family = SD.FontFamily.GenericSansSerif; break;
-				default:
-					try { family = new SD.FontFamily(name); }
-					catch (System.ArgumentException) { family = SD.FontFamily.GenericSansSerif; }
-					break;
-			}
-			SD.FontStyle fs = ((style & 1) != 0 ? SD.FontStyle.Bold : 0) | ((style & 2) != 0 ? SD.FontStyle.Italic : 0);
-			return new SD.Font(family, size, fs, SD.GraphicsUnit.Pixel);
-		}
+		private static SD.Font make(int style, int size) =>
+			new SD.Font(SD.FontFamily.GenericSansSerif, size, (style & BOLD) != 0 ? SD.FontStyle.Bold : SD.FontStyle.Regular, SD.GraphicsUnit.Pixel);
 
 		/// <summary>Width and line height of one line of text in this font; (0, 0) for none.</summary>
 		internal static SD.Size measure(string text, SD.Font font) =>
@@ -175,12 +157,10 @@ namespace java.awt
 		{
 			SD.Size avail = parent.peer.ClientSize;
 			Insets ins = parent.getInsets();
-			bool preferred = true;
 			List<Cell> list = cells(parent, true, out int[] widths, out int[] heights);
 			int totalW = sum(widths, 0, widths.Length), totalH = sum(heights, 0, heights.Length);
 			if (avail.Width < totalW + ins.left + ins.right || avail.Height < totalH + ins.top + ins.bottom)
 			{
-				preferred = false;
 				list = cells(parent, false, out widths, out heights);
 				totalW = sum(widths, 0, widths.Length);
 				totalH = sum(heights, 0, heights.Length);
@@ -518,17 +498,8 @@ namespace java.awt.@event
 
 		public int getKeyCode() => keyCode;
 
-		/// <summary>Java's VK_ code: most WinForms key codes are the same number; Enter, Delete and Insert differ.</summary>
-		internal static int javaCode(WF.Keys key)
-		{
-			switch (key)
-			{
-				case WF.Keys.Enter: return 10;
-				case WF.Keys.Delete: return 127;
-				case WF.Keys.Insert: return 155;
-				default: return (int)key;
-			}
-		}
+		/// <summary>Java's VK_ code: the WinForms key code, but for Enter (10 in Java).</summary>
+		internal static int javaCode(WF.Keys key) => key == WF.Keys.Enter ? 10 : (int)key;
 	}
 
 	public class MouseEvent : ComponentEvent
@@ -540,8 +511,7 @@ namespace java.awt.@event
 
 	public class WindowEvent : ComponentEvent
 	{
-		internal const int WINDOW_OPENED = 200, WINDOW_CLOSING = 201, WINDOW_CLOSED = 202, WINDOW_ICONIFIED = 203,
-			WINDOW_DEICONIFIED = 204, WINDOW_ACTIVATED = 205, WINDOW_DEACTIVATED = 206;
+		internal const int WINDOW_CLOSING = 201;
 
 		internal WindowEvent(Component source, int id) : base(source, id) { }
 	}

@@ -10,7 +10,7 @@ namespace java.lang
 
 		public static Runtime getRuntime() => runtime;
 
-		/// <summary>Runs the command, split at white space as Java does, in dir; envp null keeps this environment.</summary>
+		/// <summary>Runs the command, split at white space as Java does, in dir; the code passes no envp.</summary>
 		public Process exec(string command, string[] envp, io.File dir)
 		{
 			string[] words = command.Split(new[] { ' ', '\t', '\n', '\r', '\f' }, global::System.StringSplitOptions.RemoveEmptyEntries);
@@ -19,14 +19,10 @@ namespace java.lang
 			{
 				start.WorkingDirectory = dir.getPath();
 			}
-			for (int i = 0; envp != null && i < envp.Length; i++)
-			{
-				int equals = envp[i].IndexOf('=');
-				start.EnvironmentVariables[envp[i].Substring(0, equals)] = envp[i].Substring(equals + 1);
-			}
 			try
 			{
-				return new Process(global::System.Diagnostics.Process.Start(start));
+				global::System.Diagnostics.Process.Start(start);
+				return new Process();
 			}
 			catch (global::System.ComponentModel.Win32Exception e)
 			{
@@ -35,10 +31,9 @@ namespace java.lang
 		}
 	}
 
+	/// <summary>The process started; the code keeps nothing of it.</summary>
 	public class Process : Object
 	{
-		private readonly global::System.Diagnostics.Process process;
-
-		internal Process(global::System.Diagnostics.Process process) { this.process = process; }
+		internal Process() { }
 	}
 }

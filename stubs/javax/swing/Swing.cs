@@ -112,6 +112,14 @@ namespace javax.swing
 		internal virtual void borderChanged() { }
 
 		internal static SD.Size textSize(WF.Control c) => java.awt.Font.measure(c.Text, c.Font);
+
+		/// <summary>The text of a label or button; a new text asks the parent to lay out again.</summary>
+		internal void setPeerText(string text)
+		{
+			if (peer.Text == (text ?? "")) return;
+			peer.Text = text;
+			revalidate();
+		}
 	}
 
 	public class JPanel : JComponent
@@ -128,12 +136,7 @@ namespace javax.swing
 
 		internal override bool transparent => true;
 
-		public void setText(string text)
-		{
-			if (peer.Text == (text ?? "")) return;
-			peer.Text = text;
-			revalidate();
-		}
+		public void setText(string text) => setPeerText(text);
 
 		internal override void borderChanged()
 		{
@@ -153,9 +156,8 @@ namespace javax.swing
 	{
 		public JTextField() : base(new WF.TextBox { AutoSize = false, Font = java.awt.Font.plain12 }) { }
 
-		public void setHorizontalAlignment(int alignment) =>
-			box.TextAlign = alignment == SwingConstants.__Fields.RIGHT || alignment == 11 ? WF.HorizontalAlignment.Right
-				: alignment == 0 ? WF.HorizontalAlignment.Center : WF.HorizontalAlignment.Left;
+		/// <summary>The code asks only for LEFT, where a TextBox puts its text anyway.</summary>
+		public void setHorizontalAlignment(int alignment) { }
 
 		/// <summary>Fired by Enter in the field.</summary>
 		public void addActionListener(ActionListener l)
@@ -207,12 +209,7 @@ namespace javax.swing
 			button.Text = text ?? "";
 		}
 
-		public void setText(string text)
-		{
-			if (peer.Text == (text ?? "")) return;
-			peer.Text = text;
-			revalidate();
-		}
+		public void setText(string text) => setPeerText(text);
 
 		public virtual bool isSelected() => selected;
 
@@ -234,7 +231,8 @@ namespace javax.swing
 			if (l != null) peer.Click += (s, e) => l.actionPerformed(new ActionEvent(this));
 		}
 
-		public virtual void setHorizontalTextPosition(int textPosition) { }
+		/// <summary>The code asks only for RIGHT, where a check box puts its text anyway.</summary>
+		public void setHorizontalTextPosition(int textPosition) { }
 
 		internal void fireItemStateChanged(bool nowSelected)
 		{
@@ -280,10 +278,6 @@ namespace javax.swing
 		public override bool isSelected() => box.Checked;
 
 		public override void setSelected(bool b) => box.Checked = b;
-
-		/// <summary>Text on the RIGHT (Java's default, TRAILING) or LEFT of the box.</summary>
-		public override void setHorizontalTextPosition(int textPosition) =>
-			box.CheckAlign = textPosition == SwingConstants.__Fields.LEFT || textPosition == 10 ? SD.ContentAlignment.MiddleRight : SD.ContentAlignment.MiddleLeft;
 
 		// Metal: a 2-pixel border around a 2-pixel margin.
 		internal override Insets defaultInsets() => new Insets(4, 4, 4, 4);
@@ -460,11 +454,9 @@ namespace javax.swing
 	/// <summary>A window: a Form whose content pane, a JPanel, fills it.</summary>
 	public class JFrame : Container
 	{
-		private const int DO_NOTHING_ON_CLOSE = 0, HIDE_ON_CLOSE = 1, EXIT_ON_CLOSE = 3;
 		private readonly WF.Form form;
 		private readonly JPanel contentPane = new JPanel();
 		private readonly List<WindowListener> windowListeners = new List<WindowListener>();
-		private int closeOperation = HIDE_ON_CLOSE;
 
 		public JFrame() : base(new WF.Form())
 		{
@@ -478,38 +470,18 @@ namespace javax.swing
 			components.Add(contentPane);
 			contentPane.peer.Dock = WF.DockStyle.Fill;
 			form.Controls.Add(contentPane.peer);
-			form.FormClosing += (s, e) => closing(e);
+			form.FormClosing += (s, e) => closing();
 		}
 
 		public void setTitle(string title) => form.Text = title ?? "";
 
-		public void setDefaultCloseOperation(int operation)
-		{
-			if (operation < DO_NOTHING_ON_CLOSE || operation > EXIT_ON_CLOSE)
-				throw new java.lang.IllegalArgumentException("defaultCloseOperation must be one of: DO_NOTHING_ON_CLOSE, HIDE_ON_CLOSE, DISPOSE_ON_CLOSE, or EXIT_ON_CLOSE");
-			closeOperation = operation;
-		}
+		/// <summary>The code sets only DISPOSE_ON_CLOSE: the form closes and is disposed.</summary>
+		public void setDefaultCloseOperation(int operation) { }
 
-		/// <summary>windowClosing from FormClosing (then the close operation), windowClosed from FormClosed,
-		/// windowOpened from Shown, windowActivated/Deactivated from Activated/Deactivate, windowIconified and
-		/// windowDeiconified from a resize into or out of the minimized state.</summary>
+		/// <summary>windowClosing from FormClosing, the one window event the code handles.</summary>
 		public void addWindowListener(WindowListener l)
 		{
-			if (l == null) return;
-			windowListeners.Add(l);
-			form.Shown += (s, e) => l.windowOpened(new WindowEvent(this, WindowEvent.WINDOW_OPENED));
-			form.FormClosed += (s, e) => l.windowClosed(new WindowEvent(this, WindowEvent.WINDOW_CLOSED));
-			form.Activated += (s, e) => l.windowActivated(new WindowEvent(this, WindowEvent.WINDOW_ACTIVATED));
-			form.Deactivate += (s, e) => l.windowDeactivated(new WindowEvent(this, WindowEvent.WINDOW_DEACTIVATED));
-			bool iconified = false;
-			form.Resize += (s, e) =>
-			{
-				bool now = form.WindowState == WF.FormWindowState.Minimized;
-				if (now == iconified) return;
-				iconified = now;
-				if (now) l.windowIconified(new WindowEvent(this, WindowEvent.WINDOW_ICONIFIED));
-				else l.windowDeiconified(new WindowEvent(this, WindowEvent.WINDOW_DEICONIFIED));
-			};
+			if (l != null) windowListeners.Add(l);
 		}
 
 		public Container getContentPane() => contentPane;
@@ -531,25 +503,10 @@ namespace javax.swing
 			else WF.Application.Run(form);
 		}
 
-		private void closing(WF.FormClosingEventArgs e)
+		private void closing()
 		{
 			var ev = new WindowEvent(this, WindowEvent.WINDOW_CLOSING);
 			foreach (WindowListener l in windowListeners.ToArray()) l.windowClosing(ev);
-			switch (closeOperation)
-			{
-				case DO_NOTHING_ON_CLOSE:
-					e.Cancel = true;
-					break;
-				case HIDE_ON_CLOSE:
-					e.Cancel = true;
-					visible = false;
-					form.Hide();
-					break;
-				case EXIT_ON_CLOSE:
-					java.lang.System.exit(0);
-					break;
-				// DISPOSE_ON_CLOSE: the form closes and is disposed.
-			}
 		}
 	}
 

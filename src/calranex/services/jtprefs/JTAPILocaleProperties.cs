@@ -99,12 +99,7 @@ namespace com.calranex.services.jtprefs
 			{
 				names.addElement(language);
 			}
-			string[] result = new string[names.size()];
-			for (int i = 0; i < result.Length; i++)
-			{
-				result[i] = (string)names.elementAt(i);
-			}
-			return result;
+			return toArray(names);
 		}
 
 		/// <summary>
@@ -229,10 +224,16 @@ namespace com.calranex.services.jtprefs
 					}
 				}
 			}
-			string[] result = new string[paths.size()];
+			return toArray(paths);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string[] toArray(Vector strings)
+		{
+			string[] result = new string[strings.size()];
 			for (int i = 0; i < result.Length; i++)
 			{
-				result[i] = (string)paths.elementAt(i);
+				result[i] = (string)strings.elementAt(i);
 			}
 			return result;
 		}
