@@ -458,20 +458,7 @@ namespace java.awt.@event
 	public class ItemEvent : AWTEvent
 	{
 		internal const int ITEM_STATE_CHANGED = 701;
-		public const int SELECTED = 1;
-		public const int DESELECTED = 2;
-		private readonly object item;
-		private readonly int stateChange;
-
-		internal ItemEvent(object source, object item, int stateChange) : base(source, ITEM_STATE_CHANGED)
-		{
-			this.item = item;
-			this.stateChange = stateChange;
-		}
-
-		public object getItem() => item;
-
-		public int getStateChange() => stateChange;
+		internal ItemEvent(object source) : base(source, ITEM_STATE_CHANGED) { }
 	}
 
 	public class ComponentEvent : AWTEvent

@@ -106,7 +106,6 @@ namespace java.security
 			return new KeyPair(new RsaKey(pair.Public), new RsaKey(pair.Private));
 		}
 
-		public KeyPair genKeyPair() => generateKeyPair();
 	}
 
 	public class KeyFactory : lang.Object
@@ -115,7 +114,6 @@ namespace java.security
 		public static KeyFactory getInstance(string algorithm, string provider) => getInstance(algorithm);
 
 		public PrivateKey generatePrivate(spec.KeySpec keySpec) => new RsaKey(PrivateKeyFactory.CreateKey(((spec.EncodedKeySpec)keySpec).getEncoded()));
-		public PublicKey generatePublic(spec.KeySpec keySpec) => new RsaKey(PublicKeyFactory.CreateKey(((spec.EncodedKeySpec)keySpec).getEncoded()));
 	}
 
 	public class SecureRandom : lang.Object
@@ -244,9 +242,6 @@ namespace java.security
 		}
 
 		public util.Enumeration aliases() => new util.ArrayEnumeration(loaded().Aliases.Cast<object>().ToArray());
-		public bool containsAlias(string alias) => loaded().ContainsAlias(alias);
-		public bool isKeyEntry(string alias) => loaded().IsKeyEntry(alias);
-		public void deleteEntry(string alias) => loaded().DeleteEntry(alias);
 		public int size() => loaded().Count;
 
 		/// <summary>The key entries, for the TLS key managers.</summary>

@@ -372,8 +372,6 @@ namespace java.util
 
 		public TimeZone getTimeZone() => zone;
 		public Date getTime() { complete(); return new Date(time); }
-		public long getTimeInMillis() { complete(); return time; }
-
 		public void setTimeInMillis(long millis)
 		{
 			time = millis;

@@ -217,7 +217,7 @@ namespace javax.swing
 		{
 			if (selected == b) return;
 			selected = b;
-			fireItemStateChanged(b);
+			fireItemStateChanged();
 		}
 
 		public void addItemListener(ItemListener l)
@@ -234,10 +234,10 @@ namespace javax.swing
 		/// <summary>The code asks only for RIGHT, where a check box puts its text anyway.</summary>
 		public void setHorizontalTextPosition(int textPosition) { }
 
-		internal void fireItemStateChanged(bool nowSelected)
+		internal void fireItemStateChanged()
 		{
 			if (itemListeners == null) return;
-			var e = new ItemEvent(this, this, nowSelected ? ItemEvent.SELECTED : ItemEvent.DESELECTED);
+			var e = new ItemEvent(this);
 			foreach (ItemListener l in itemListeners.ToArray()) l.itemStateChanged(e);
 		}
 	}
@@ -272,7 +272,7 @@ namespace javax.swing
 		public JCheckBox(string text) : base(new WF.CheckBox(), text)
 		{
 			box = (WF.CheckBox)peer;
-			box.CheckedChanged += (s, e) => fireItemStateChanged(box.Checked);
+			box.CheckedChanged += (s, e) => fireItemStateChanged();
 		}
 
 		public override bool isSelected() => box.Checked;
@@ -360,9 +360,9 @@ namespace javax.swing
 			shown = now;
 			if (itemListeners == null) return;
 			foreach (ItemListener l in itemListeners.ToArray())
-				if (old != null) l.itemStateChanged(new ItemEvent(this, old, ItemEvent.DESELECTED));
+				if (old != null) l.itemStateChanged(new ItemEvent(this));
 			foreach (ItemListener l in itemListeners.ToArray())
-				if (now != null) l.itemStateChanged(new ItemEvent(this, now, ItemEvent.SELECTED));
+				if (now != null) l.itemStateChanged(new ItemEvent(this));
 		}
 
 		internal override Insets defaultInsets() => new Insets(3, 3, 3, 3);
