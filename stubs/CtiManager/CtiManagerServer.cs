@@ -278,42 +278,22 @@ namespace CtiManager
 		}
 
 		/// <summary>Sends an event to every provider that has the line open.</summary>
-		internal void toLine(LineEntry line, Event e)
-		{
-			Session[] sessions;
-			lock (line.openedBy)
-			{
-				sessions = line.openedBy.ToArray();
-			}
-			foreach (Session session in sessions)
-			{
-				session.sendEvent(e);
-			}
-		}
+		internal void toLine(LineEntry line, Event e) => toEach(line.openedBy, e);
 
 		/// <summary>Sends an event to every provider.</summary>
-		internal void toAll(Event e)
-		{
-			Session[] all;
-			lock (sessions)
-			{
-				all = sessions.ToArray();
-			}
-			foreach (Session session in all)
-			{
-				session.sendEvent(e);
-			}
-		}
+		internal void toAll(Event e) => toEach(sessions, e);
 
 		/// <summary>Sends an event to every provider that has the device open.</summary>
-		internal void toDevice(DeviceEntry device, Event e)
+		internal void toDevice(DeviceEntry device, Event e) => toEach(device.openedBy, e);
+
+		private static void toEach(List<Session> list, Event e)
 		{
-			Session[] sessions;
-			lock (device.openedBy)
+			Session[] each;
+			lock (list)
 			{
-				sessions = device.openedBy.ToArray();
+				each = list.ToArray();
 			}
-			foreach (Session session in sessions)
+			foreach (Session session in each)
 			{
 				session.sendEvent(e);
 			}
@@ -442,6 +422,30 @@ namespace CtiManager
 			send(new FailureResponse(request.sequenceNumber, result, description));
 		}
 
+		/// <summary>The device of that name, or null once the request has been failed for want of it.</summary>
+		private DeviceEntry deviceOrFail(Request request, string name)
+		{
+			DeviceEntry device = server.device(name);
+			if (device == null)
+			{
+				fail(request, CtiManagerServer.CANNOT_OPEN_DEVICE, "No device " + name);
+			}
+			return device;
+		}
+
+		/// <summary>Marks the device open by this provider, which hears its events from now on.</summary>
+		private void markOpen(DeviceEntry device)
+		{
+			lock (openDevices)
+			{
+				openDevices.Add(device);
+			}
+			lock (device.openedBy)
+			{
+				device.openedBy.Add(this);
+			}
+		}
+
 		internal static T answer<T>(Request request) where T : Response, new()
 		{
 			return new T { sequenceNumber = request.sequenceNumber };
@@ -524,10 +528,9 @@ namespace CtiManager
 			}
 			else if (request is ProviderGetSingleDeviceAndLinesRequest single)
 			{
-				DeviceEntry device = server.device(single.deviceName);
+				DeviceEntry device = deviceOrFail(request, single.deviceName);
 				if (device == null)
 				{
-					fail(request, CtiManagerServer.CANNOT_OPEN_DEVICE, "No device " + single.deviceName);
 					return;
 				}
 				send(answer<ProviderGetSingleDeviceAndLinesResponse>(request));
@@ -536,20 +539,12 @@ namespace CtiManager
 			}
 			else if (request is DeviceOpenRequest deviceOpen)
 			{
-				DeviceEntry device = server.device(deviceOpen.deviceName);
+				DeviceEntry device = deviceOrFail(request, deviceOpen.deviceName);
 				if (device == null)
 				{
-					fail(request, CtiManagerServer.CANNOT_OPEN_DEVICE, "No device " + deviceOpen.deviceName);
 					return;
 				}
-				lock (openDevices)
-				{
-					openDevices.Add(device);
-				}
-				lock (device.openedBy)
-				{
-					device.openedBy.Add(this);
-				}
+				markOpen(device);
 				var response = answer<DeviceOpenResponse>(request);
 				response.deviceCallManagerID = CtiManagerServer.NODE;
 				response.deviceID = device.id;
@@ -558,10 +553,9 @@ namespace CtiManager
 			}
 			else if (request is DeviceRemoteDestinationRequest destination)
 			{
-				DeviceEntry device = server.device(destination.deviceName);
+				DeviceEntry device = deviceOrFail(request, destination.deviceName);
 				if (device == null)
 				{
-					fail(request, CtiManagerServer.CANNOT_OPEN_DEVICE, "No device " + destination.deviceName);
 					return;
 				}
 				// 1 add, 2 remove, 3 update (name, number, active), 4 set active; the others are
@@ -598,20 +592,12 @@ namespace CtiManager
 			}
 			else if (request is DeviceRegisterRequest register)
 			{
-				DeviceEntry device = server.device(register.deviceName);
+				DeviceEntry device = deviceOrFail(request, register.deviceName);
 				if (device == null)
 				{
-					fail(request, CtiManagerServer.CANNOT_OPEN_DEVICE, "No device " + register.deviceName);
 					return;
 				}
-				lock (openDevices)
-				{
-					openDevices.Add(device);
-				}
-				lock (device.openedBy)
-				{
-					device.openedBy.Add(this);
-				}
+				markOpen(device);
 				device.rtpAddress = register.ipV4Address;
 				device.rtpPort = register.rtpPort;
 				device.payloadType = register.mediaCapabilities != null && register.mediaCapabilities.Length > 0 ? register.mediaCapabilities[0].payloadType : 4;
