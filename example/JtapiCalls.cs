@@ -163,14 +163,27 @@ public class JtapiCalls : java.lang.Object
 	/// <summary>from calls to; to answers.</summary>
 	private static Call call(string from, string to)
 	{
+		Call call = dial(from, to, to);
+		answer(call, to, from);
+		return call;
+	}
+
+	/// <summary>from calls to, and the call rings at ringing.</summary>
+	private static Call dial(string from, string to, string ringing)
+	{
 		print("> " + from + " calls " + to);
 		Call call = provider.createCall();
 		call.connect(terminal(from), provider.getAddress(from), to);
-		waitFor(to, "TermConnRingingEv");
-		print("> " + to + " answers");
-		tc(call, to).answer();
-		waitFor(from, "ConnConnectedEv " + to);
+		waitFor(ringing, "TermConnRingingEv");
 		return call;
+	}
+
+	/// <summary>who answers the call, and from, who called, sees it connected.</summary>
+	private static void answer(Call call, string who, string from)
+	{
+		print("> " + who + " answers");
+		tc(call, who).answer();
+		waitFor(from, "ConnConnectedEv " + who);
 	}
 
 	public static void main(string[] args)
@@ -236,9 +249,7 @@ public class JtapiCalls : java.lang.Object
 			CallControlCall consult = (CallControlCall)provider.createCall();
 			consult.consult(tc(first, a), c);
 			waitFor(c, "TermConnRingingEv");
-			print("> " + c + " answers");
-			tc(consult, c).answer();
-			waitFor(a, "ConnConnectedEv " + c);
+			answer(consult, c, a);
 			if (job == "transfer")
 			{
 				print("> " + a + " transfers");
@@ -258,16 +269,11 @@ public class JtapiCalls : java.lang.Object
 			waitFor(c, "CallInvalidEv");
 			break;
 		case "redirect":
-			print("> " + a + " calls " + b);
-			first = provider.createCall();
-			first.connect(terminal(a), provider.getAddress(a), b);
-			waitFor(b, "TermConnRingingEv");
+			first = dial(a, b, b);
 			print("> " + b + " redirects to " + c);
 			((CallControlConnection)connection(first, b)).redirect(c);
 			waitFor(c, "TermConnRingingEv");
-			print("> " + c + " answers");
-			tc(first, c).answer();
-			waitFor(a, "ConnConnectedEv " + c);
+			answer(first, c, a);
 			((CallControlCall)first).drop();
 			break;
 		case "park":
@@ -283,10 +289,7 @@ public class JtapiCalls : java.lang.Object
 			waitFor(a, "ConnDisconnectedEv " + a);
 			break;
 		case "pickup":
-			print("> " + a + " calls " + b);
-			first = provider.createCall();
-			first.connect(terminal(a), provider.getAddress(a), b);
-			waitFor(b, "TermConnRingingEv");
+			first = dial(a, b, b);
 			print("> " + c + " picks it up");
 			Call picked = ((TerminalImpl)terminal(c)).pickup(provider.getAddress(c));
 			waitFor(a, "ConnConnectedEv " + c);
@@ -297,13 +300,8 @@ public class JtapiCalls : java.lang.Object
 			print("> " + b + " forwards all calls to " + c);
 			((CallControlAddress)provider.getAddress(b)).setForwarding(new[] { new CallControlForwarding(c, CallControlForwarding.FORWARD_UNCONDITIONALLY) });
 			waitFor(b, "CallCtlAddrFwdEv");
-			print("> " + a + " calls " + b);
-			first = provider.createCall();
-			first.connect(terminal(a), provider.getAddress(a), b);
-			waitFor(c, "TermConnRingingEv");
-			print("> " + c + " answers");
-			tc(first, c).answer();
-			waitFor(a, "ConnConnectedEv " + c);
+			first = dial(a, b, c);
+			answer(first, c, a);
 			((CallControlCall)first).drop();
 			waitFor(a, "ConnDisconnectedEv " + a);
 			print("> " + b + " cancels forwarding");
@@ -333,9 +331,7 @@ public class JtapiCalls : java.lang.Object
 			first = provider.createCall();
 			first.connect(terminal(a), provider.getAddress(a), b);
 			waitFor(c, "TermConnRingingEv");
-			print("> " + c + " answers");
-			tc(first, c).answer();
-			waitFor(a, "ConnConnectedEv " + c);
+			answer(first, c, a);
 			((CallControlCall)first).drop();
 			waitFor(a, "ConnDisconnectedEv " + a);
 			waitFor(b, "RouteEndEvent");
