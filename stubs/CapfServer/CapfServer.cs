@@ -201,6 +201,8 @@ namespace CapfServer
 					if (Interlocked.Decrement(ref retryLaterConnections) >= 0)
 					{
 						send(output, new CAPFServerRetryLaterEv { sessionId = session, delay = new CAPFDelayIE(300, 2) });
+						// The client hangs up itself once it has the delay, and comes back after it.
+						input.readMessage();
 						return;
 					}
 
@@ -208,7 +210,7 @@ namespace CapfServer
 					var authorization = (CAPFClientAutherizationRes)input.readMessage();
 					if (authorization.autherizationString == null || System.Text.Encoding.UTF8.GetString(authorization.autherizationString.autherizationString) != authString)
 					{
-						end(output, session, AUTHENTICATION_FAILED, "Authentication failed");
+						end(input, output, session, AUTHENTICATION_FAILED, "Authentication failed");
 						return;
 					}
 
@@ -216,7 +218,7 @@ namespace CapfServer
 					{
 						send(output, new CAPFServerAbortProcReq { sessionId = session });
 						input.readMessage();
-						end(output, session, ABORTED, "Enrolment aborted");
+						end(input, output, session, ABORTED, "Enrolment aborted");
 						return;
 					}
 
@@ -229,7 +231,7 @@ namespace CapfServer
 					var proof = (CAPFClientEncryptRes)input.readMessage();
 					if (proof.dataBlock == null || !proves(publicKey, challenge, proof.dataBlock.dataBlock))
 					{
-						end(output, session, PROOF_OF_POSSESSION_FAILED, "Proof of possession failed");
+						end(input, output, session, PROOF_OF_POSSESSION_FAILED, "Proof of possession failed");
 						return;
 					}
 
@@ -240,12 +242,10 @@ namespace CapfServer
 					var stored = (CAPFClientStoreCertRes)input.readMessage();
 					if (stored.reason == null || stored.reason.reason != 1)
 					{
-						end(output, session, NOT_STORED, "The client did not store the certificate");
+						end(input, output, session, NOT_STORED, "The client did not store the certificate");
 						return;
 					}
-					end(output, session, SUCCESS, "Certificate installed");
-					// The client closes the connection when it has the end of the session.
-					input.readMessage();
+					end(input, output, session, SUCCESS, "Certificate installed");
 				}
 				catch (Exception)
 				{
@@ -279,10 +279,12 @@ namespace CapfServer
 			return verifier.VerifySignature(proof);
 		}
 
-		private static void end(CAPFMessageOutputStream output, int session, byte reason, string info)
+		/// <summary>Ends the session and waits for the client, which closes the connection when it has the end.</summary>
+		private static void end(CAPFMessageInputStream input, CAPFMessageOutputStream output, int session, byte reason, string info)
 		{
 			byte[] text = System.Text.Encoding.UTF8.GetBytes(info);
 			send(output, new CAPFServerEndSessionEv { sessionId = session, reason = new CAPFReasonIE(reason, 1), reasonInfo = new CAPFReasonInfoIE(text, (short)text.Length) });
+			input.readMessage();
 		}
 
 		private static void send(CAPFMessageOutputStream output, CAPFMessage message)
