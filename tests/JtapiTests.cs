@@ -174,6 +174,7 @@ namespace Calranex.Tests
 			{
 				var terminal = (TerminalImpl)provider.getTerminal("SEP000000000001");
 				terminal.addObserver(events);
+				events.WaitFor<CalranexTermInServiceEv>();
 				terminal.setDNDStatus(true);
 				Assert.True(terminal.getDNDStatus());
 				Assert.Equal(0, events.Count<CalranexTermDNDStatusChangedEv>());
