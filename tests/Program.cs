@@ -1,8 +1,25 @@
 using System;
 using System.IO;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: Xunit.TestFramework("Calranex.Tests.StartUp", "Calranex.Tests")]
 
 namespace Calranex.Tests
 {
+	/// <summary>
+	/// Lets the launcher load the assemblies beside it before any test runs, as `mono java.exe`
+	/// does before the program: Mono fails an assembly that one thread loads by name while another
+	/// loads it through a reference.
+	/// </summary>
+	public sealed class StartUp : XunitTestFramework
+	{
+		public StartUp(IMessageSink sink) : base(sink)
+		{
+			JavaLauncher.FindType("java.lang.Object");
+		}
+	}
+
 	/// <summary>Runs a class's main as `mono bin/java.exe CLASS args` does, capturing System.out.</summary>
 	internal static class Program
 	{
