@@ -9,6 +9,8 @@ using javax.telephony.callcenter;
 using javax.telephony.callcenter.events;
 using javax.telephony.callcontrol;
 using javax.telephony.events;
+using javax.telephony.media;
+using javax.telephony.media.events;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -19,8 +21,8 @@ public class JtapiCalls : java.lang.Object
 	/// <summary>Where the lines of the current step begin: waitFor looks at those.</summary>
 	private static int step;
 
-	/// <summary>Prints, and keeps, the address and call events of one address.</summary>
-	private sealed class Observer : java.lang.Object, CallControlCallObserver, CallControlAddressObserver
+	/// <summary>Prints, and keeps, the address and call events of one address, the DTMF digits it hears among them.</summary>
+	private sealed class Observer : java.lang.Object, CallControlCallObserver, MediaCallObserver, CallControlAddressObserver
 	{
 		private readonly string name;
 
@@ -30,7 +32,7 @@ public class JtapiCalls : java.lang.Object
 		{
 			foreach (CallEv ev in events)
 			{
-				print(name + ": " + ev);
+				print(name + ": " + ev + (ev is MediaTermConnDtmfEv dtmf ? " digit " + dtmf.getDtmfDigit() : ""));
 			}
 		}
 
@@ -201,16 +203,16 @@ public class JtapiCalls : java.lang.Object
 			java.lang.Thread.sleep(100);
 		}
 		string a = args[4], b = args.Length > 5 ? args[5] : null, c = args.Length > 6 ? args[6] : null;
-		// The addresses are observed; the remote job is given a terminal instead.
-		for (int i = 4; i < args.Length && args[3] != "remote"; i++)
-		{
-			var observer = new Observer(args[i]);
-			provider.getAddress(args[i]).addObserver(observer);
-			provider.getAddress(args[i]).addCallObserver(observer);
-			waitFor(args[i], "CalranexAddrInServiceEv");
-		}
 		try
 		{
+			// The addresses are observed; the remote job is given a terminal instead.
+			for (int i = 4; i < args.Length && args[3] != "remote"; i++)
+			{
+				var observer = new Observer(args[i]);
+				provider.getAddress(args[i]).addObserver(observer);
+				provider.getAddress(args[i]).addCallObserver(observer);
+				waitFor(args[i], "CalranexAddrInServiceEv");
+			}
 			run(args[3], a, b, c);
 		}
 		finally
@@ -271,7 +273,8 @@ public class JtapiCalls : java.lang.Object
 		case "redirect":
 			first = dial(a, b, b);
 			print("> " + b + " redirects to " + c);
-			((CallControlConnection)connection(first, b)).redirect(c);
+			Connection redirected = ((CallControlConnection)connection(first, b)).redirect(c);
+			print("redirect returned " + redirected);
 			waitFor(c, "TermConnRingingEv");
 			answer(first, c, a);
 			((CallControlCall)first).drop();
@@ -331,10 +334,10 @@ public class JtapiCalls : java.lang.Object
 			first = provider.createCall();
 			first.connect(terminal(a), provider.getAddress(a), b);
 			waitFor(c, "TermConnRingingEv");
+			waitFor(b, "RouteEndEvent");
 			answer(first, c, a);
 			((CallControlCall)first).drop();
 			waitFor(a, "ConnDisconnectedEv " + a);
-			waitFor(b, "RouteEndEvent");
 			print("> " + b + " cancels its route callback");
 			routePoint.cancelRouteCallback(router);
 			print("route callbacks: " + (routePoint.getRouteCallback() == null ? 0 : routePoint.getRouteCallback().Length));
@@ -349,6 +352,10 @@ public class JtapiCalls : java.lang.Object
 			waitFor(b, "CalranexTermInServiceEv");
 			first = call(a, b);
 			waitFor(b, "RTP in at");
+			print("> " + b + " detects DTMF, " + a + " sends 12#");
+			((MediaTerminalConnection)tc(first, b)).setDtmfDetection(true);
+			((MediaTerminalConnection)tc(first, a)).generateDtmf("12#");
+			waitFor(b, "digit #");
 			((CallControlCall)first).drop();
 			waitFor(b, "CalranexRTPInputStoppedEv");
 			print("> " + b + " unregisters");

@@ -94,7 +94,7 @@ namespace Calranex.Tests
 			call.PlayDTMF("#", 0, 0);
 			ra.WaitFor("PlayDTMFComplete");
 			rb.WaitFor(_ => rb.Calls.Count(x => x.StartsWith("DTMF(")) == 3, "three digits");
-			Assert.Equal(new[] { "49", "50", "35" }, rb.Calls.Where(x => x.StartsWith("DTMF(")).Select(x => x.Split(',')[1].Trim(' ', ')')).ToArray());
+			Assert.Equal(new[] { "1", "2", "15" }, rb.Calls.Where(x => x.StartsWith("DTMF(")).Select(x => x.Split(',')[1].Trim(' ', ')')).ToArray());
 		}
 
 		[Fact]

@@ -68,8 +68,14 @@ namespace Calranex.Tests
 		[Fact]
 		public void RedirectParkAndPickupMoveTheCallToAnotherAddress()
 		{
-			InOrder(Events(Run("redirect", "1001", "2001", "3001"), "1001"), "TermConnRingingEv SEP000000000002", "ConnDisconnectedEv 2001:Internal:1", "ConnAlertingEv 3001:Internal:1", "ConnConnectedEv 3001:Internal:1");
-			string[] lines = Run("park", "1001", "2001", "3001");
+			var started = System.Diagnostics.Stopwatch.StartNew();
+			string[] lines = Run("redirect", "1001", "2001", "3001");
+			InOrder(Events(lines, "1001"), "TermConnRingingEv SEP000000000002", "ConnDisconnectedEv 2001:Internal:1", "ConnAlertingEv 3001:Internal:1", "ConnConnectedEv 3001:Internal:1");
+			// redirect() returns the new party's connection once it is offered, not after the
+			// post-condition timeout (15 s).
+			Assert.Contains(lines, l => l.StartsWith("redirect returned [3001:Internal:1/"));
+			Assert.True(started.Elapsed.TotalSeconds < 15, "redirect took " + started.Elapsed);
+			lines = Run("park", "1001", "2001", "3001");
 			Assert.Contains("parked at 7001", lines);
 			InOrder(Events(lines, "1001"), "ConnConnectedEv 2001:Internal:1", "ConnDisconnectedEv 2001:Internal:1", "ConnConnectedEv 3001:Internal:1");
 			InOrder(Events(Run("pickup", "1001", "2001", "3001"), "1001"), "TermConnRingingEv SEP000000000002", "ConnDisconnectedEv 2001:Internal:1", "ConnConnectedEv 3001:Internal:1");
@@ -97,11 +103,11 @@ namespace Calranex.Tests
 		}
 
 		[Fact]
-		public void CtiPortRegistersAndGetsTheRtpAddressesOfItsCall()
+		public void CtiPortRegistersGetsTheRtpAddressesOfItsCallAndHearsItsDigits()
 		{
 			string[] lines = Run("media", "1001", "5001");
 			InOrder(lines, "5001: CalranexTermInServiceEv", "5001: CalranexRTPOutputStartedEv", "5001: RTP out to 127.0.0.1:20002", "5001: CalranexRTPInputStartedEv",
-				"5001: RTP in at 127.0.0.1:4000", "5001: CalranexRTPOutputStoppedEv", "5001: CalranexRTPInputStoppedEv", "> 5001 unregisters");
+				"5001: RTP in at 127.0.0.1:4000", "5001: MediaTermConnDtmfEv CTIPORT1 digit 1", "5001: MediaTermConnDtmfEv CTIPORT1 digit 2", "5001: MediaTermConnDtmfEv CTIPORT1 digit #", "5001: CalranexRTPOutputStoppedEv", "5001: CalranexRTPInputStoppedEv", "> 5001 unregisters");
 		}
 
 		[Fact]

@@ -309,7 +309,7 @@ namespace CtiManager
 				session.send(Session.answer<CallRedirectResponse>(request));
 				GlobalCall call = leg.call;
 				end(leg, REASON_REDIRECT);
-				offer(call, destination, leg.calling, redirect.destination, leg.originalCalled ?? leg.called, leg.line.dn);
+				offer(call, destination, leg.calling, redirect.destination, leg.originalCalled ?? leg.called, leg.line.dn, REASON_REDIRECT);
 			}
 			else if (request is CallBlindTransferRequest blind)
 			{
@@ -478,15 +478,18 @@ namespace CtiManager
 			return caller;
 		}
 
-		/// <summary>Offers the call to a line, which then rings; a forwarded call keeps the number first dialed.</summary>
-		private void offer(GlobalCall call, LineEntry destination, string calling, string dialed, string originalCalled, string lastRedirecting)
+		/// <summary>
+		/// Offers the call to a line, which then rings; a forwarded call keeps the number first
+		/// dialed, a redirected one comes with the redirect reason.
+		/// </summary>
+		private void offer(GlobalCall call, LineEntry destination, string calling, string dialed, string originalCalled, string lastRedirecting, int reason = 0)
 		{
 			if (destination.dn != dialed)
 			{
 				originalCalled = originalCalled ?? dialed;
 				lastRedirecting = lastRedirecting ?? dialed;
 			}
-			Leg offered = newLeg(call, destination, OFFERING, calling, destination.dn, originalCalled, lastRedirecting);
+			Leg offered = newLeg(call, destination, OFFERING, calling, destination.dn, originalCalled, lastRedirecting, reason: reason);
 			state(offered, OFFERING, 0);
 			// A route point keeps the call offered until its application redirects it; an intercom
 			// line answers at once, without ringing.
@@ -661,7 +664,7 @@ namespace CtiManager
 			}
 		}
 
-		private Leg newLeg(GlobalCall call, LineEntry line, int state, string calling, string called, string originalCalled, string lastRedirecting, Leg monitored = null)
+		private Leg newLeg(GlobalCall call, LineEntry line, int state, string calling, string called, string originalCalled, string lastRedirecting, Leg monitored = null, int reason = 0)
 		{
 			var leg = new Leg { id = ++lastLegId, line = line, call = call, state = state, calling = calling, called = called, originalCalled = originalCalled, lastRedirecting = lastRedirecting, monitored = monitored };
 			legs[leg.id] = leg;
@@ -703,6 +706,7 @@ namespace CtiManager
 				// 1: the far end is a line of this CTI manager.
 				farEndpointType = 1,
 				callPresentable = true,
+				reason = reason,
 				uniqueProtocolCallReference = reference(leg)
 			};
 			server.toLine(line, e);
@@ -771,14 +775,14 @@ namespace CtiManager
 			send(leg, new CallRingEvent());
 		}
 
-		/// <summary>Each digit reaches the other connected parties as a DTMF event.</summary>
+		/// <summary>Each digit reaches the other connected parties as a DTMF event, coded 0-9, 10-13 for A-D, 14 for * and 15 for #.</summary>
 		private void digits(Leg leg, string digits)
 		{
 			foreach (char digit in digits ?? "")
 			{
 				foreach (Leg other in leg.call.legs.Where(l => l != leg && l.state == CONNECTED))
 				{
-					send(other, new CallDTMFEvent { digit = digit });
+					send(other, new CallDTMFEvent { digit = "0123456789ABCD*#".IndexOf(digit) });
 				}
 			}
 		}

@@ -3,7 +3,7 @@
 // checks each login against a users file, serves the devices and lines of a devices file, answers
 // the provider's open sequence and the opening and closing of devices and lines, sends
 // heartbeats, and keeps the calls between the lines (Calls.cs). Start it with
-// `mono bin/CtiManager.exe USERS DEVICES [PORT]`; tests start it in-process. README.md gives the
+// `mono bin/CtiManager.exe USERS DEVICES [PORT [PKCS12 PASSWORD]]`; tests start it in-process. README.md gives the
 // two file formats.
 using System;
 using System.Collections.Generic;

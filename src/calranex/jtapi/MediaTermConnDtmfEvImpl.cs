@@ -6,13 +6,11 @@ namespace com.calranex.jtapi
 
 	/// <summary>
 	/// Raised when a DTMF digit is detected on a terminal connection; carries the digit ('0'-'9',
-	/// '*', '#', 'A'-'D'). It is a media event, so only media call observers receive it. In Java it
-	/// implements MediaTermConnDtmfEv; the javax.telephony stand-in has no such interface, so here
-	/// it implements that interface's parent, MediaTermConnEv.
+	/// '*', '#', 'A'-'D'). It is a media event, so only media call observers receive it.
 	/// </summary>
 	[Implements(new string[] { "javax.telephony.media.events.MediaTermConnDtmfEv" })]
 	[SourceFile("CTQF")]
-	public sealed class MediaTermConnDtmfEvImpl : TermConnEvImpl, global::javax.telephony.media.events.MediaTermConnEv
+	public sealed class MediaTermConnDtmfEvImpl : TermConnEvImpl, global::javax.telephony.media.events.MediaTermConnDtmfEv
 	{
 		internal char dtmfDigit;
 

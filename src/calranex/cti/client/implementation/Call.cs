@@ -197,7 +197,7 @@ namespace com.calranex.cti.client.implementation
 				CallPlayDTMFCompleteEvent e = (CallPlayDTMFCompleteEvent)callEvent;
 				if (events != null)
 				{
-					events.PlayDTMFComplete(this, e.result, e.digitCount);
+					events.PlayDTMFComplete(this, e.digitCount, e.result);
 				}
 			}
 			else if (callEvent is GlobalCallHandleChangedEvent)

@@ -1,5 +1,5 @@
 // Stand-in for the JTAPI standard interfaces of package javax.telephony.media.events. The code
-// only tests events against these two (`is`), so they have no members.
+// tests events against these (`is`); a DTMF event also gives its digit.
 namespace javax.telephony.media.events
 {
 	using javax.telephony.events;
@@ -7,4 +7,9 @@ namespace javax.telephony.media.events
 	public interface MediaEv : Ev { }
 
 	public interface MediaTermConnEv : TermConnEv, MediaEv { }
+
+	public interface MediaTermConnDtmfEv : MediaTermConnEv
+	{
+		char getDtmfDigit();
+	}
 }
