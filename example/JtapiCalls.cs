@@ -21,7 +21,10 @@ public class JtapiCalls : java.lang.Object
 	/// <summary>Where the lines of the current step begin: waitFor looks at those.</summary>
 	private static int step;
 
-	/// <summary>Prints, and keeps, the address and call events of one address, the DTMF digits it hears among them.</summary>
+	/// <summary>
+	/// Prints, and keeps, the address and call events of one address, with the DTMF digit it hears
+	/// or the party that monitors, is monitored or records.
+	/// </summary>
 	private sealed class Observer : java.lang.Object, CallControlCallObserver, MediaCallObserver, CallControlAddressObserver
 	{
 		private readonly string name;
@@ -32,7 +35,11 @@ public class JtapiCalls : java.lang.Object
 		{
 			foreach (CallEv ev in events)
 			{
-				print(name + ": " + ev + (ev is MediaTermConnDtmfEv dtmf ? " digit " + dtmf.getDtmfDigit() : ""));
+				string detail = ev is MediaTermConnDtmfEv dtmf ? " digit " + dtmf.getDtmfDigit()
+					: ev is CalranexTermConnMonitorInitiatorInfoEv initiator ? " by " + initiator.getCalranexMonitorInitiatorInfo().getAddress().getName()
+					: ev is CalranexTermConnMonitorTargetInfoEv target ? " of " + target.getCalranexMonitorTargetInfo().getAddress().getName()
+					: ev is CalranexTermConnRecordingTargetInfoEv recording ? " by " + recording.getCalranexRecorderInfo().getAddress().getName() : "";
+				print(name + ": " + ev + detail);
 			}
 		}
 
@@ -161,6 +168,18 @@ public class JtapiCalls : java.lang.Object
 	}
 
 	private static Connection connection(Call call, string address) => tc(call, address).getConnection();
+
+	/// <summary>Prints who monitors address's terminal connection on call, whom it monitors and who records it.</summary>
+	private static void printAttributes(Call call, string address)
+	{
+		var terminalConnection = (TerminalConnectionImpl)tc(call, address);
+		CalranexMonitorInitiatorInfo initiator = terminalConnection.getCalranexMonitorInitiatorInfo();
+		CalranexMonitorTargetInfo target = terminalConnection.getCalranexMonitorTargetInfo();
+		CalranexRecorderInfo recorder = terminalConnection.getCalranexRecorderInfo();
+		print(address + " is monitored by " + (initiator == null ? "none" : initiator.getAddress().getName() + " on " + initiator.getTerminalName())
+			+ ", monitors " + (target == null ? "none" : target.getAddress().getName() + " on " + target.getTerminalName())
+			+ ", is recorded by " + (recorder == null ? "none" : recorder.getAddress().getName()));
+	}
 
 	/// <summary>from calls to; to answers.</summary>
 	private static Call call(string from, string to)
@@ -366,6 +385,7 @@ public class JtapiCalls : java.lang.Object
 			print("> " + a + " starts recording");
 			((TerminalConnectionImpl)tc(first, a)).startRecording();
 			waitFor(a, "CalranexTermConnRecordingStartEv");
+			printAttributes(first, a);
 			print("> " + a + " stops recording");
 			((TerminalConnectionImpl)tc(first, a)).stopRecording();
 			waitFor(a, "CalranexTermConnRecordingEndEv");
@@ -426,7 +446,10 @@ public class JtapiCalls : java.lang.Object
 			print("> " + c + " monitors " + b + "'s call");
 			Call monitorCall = provider.createCall();
 			((CallImpl)monitorCall).startMonitor(terminal(c), provider.getAddress(c), tc(first, b), 1, 2);
-			waitFor(b, "CalranexTermConnMonitoringStart");
+			waitFor(b, "CalranexTermConnMonitorInitiatorInfoEv");
+			waitFor(c, "CalranexTermConnMonitorTargetInfoEv");
+			printAttributes(first, b);
+			printAttributes(monitorCall, c);
 			print("> " + c + " stops monitoring");
 			((CallControlCall)monitorCall).drop();
 			waitFor(b, "CalranexTermConnMonitoringEndEv");

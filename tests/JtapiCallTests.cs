@@ -10,7 +10,7 @@ namespace Calranex.Tests
 	public class JtapiCallTests : CtiManagerTest
 	{
 		public JtapiCallTests() : base("SEP000000000001 7 1001:Internal/G1 8001:Internal>8003\nSEP000000000002 7 2001:Internal/G1 8002:Internal>8001\nSEP000000000003 7 3001:Internal/G1\n" +
-			"RP1 73 4001:Internal\nCTIPORT1 72 5001:Internal\nRDP1 635 6001:Internal\npark 7001 7002\n")
+			"RP1 73 4001:Internal\nCTIPORT1 72 5001:Internal\nRDP1 635 6001:Internal\npark 7001 7002\nrecorder 6000\n")
 		{
 		}
 
@@ -111,10 +111,21 @@ namespace Calranex.Tests
 		}
 
 		[Fact]
-		public void RecordingMonitoringDeviceDataRemoteDestinationsAndIntercom()
+		public void RecordingAndMonitoringNameWhoRecordsAndMonitors()
 		{
-			InOrder(Run("recording", "1001", "2001"), "2001: CalranexTermConnRecordingStartEv SEP000000000001", "2001: CalranexTermConnRecordingEndEv SEP000000000001");
-			InOrder(Events(Run("monitor", "1001", "2001", "3001"), "2001"), "CalranexTermConnMonitoringStartEv SEP000000000002", "CalranexTermConnMonitoringEndEv SEP000000000002");
+			string[] lines = Run("recording", "1001", "2001");
+			InOrder(lines, "2001: CalranexTermConnRecordingStartEv SEP000000000001", "2001: CalranexTermConnRecordingEndEv SEP000000000001");
+			InOrder(Events(lines, "1001"), "CalranexTermConnRecordingTargetInfoEv SEP000000000001 by 6000", "CalranexTermConnRecordingStartEv SEP000000000001");
+			Assert.Contains("1001 is monitored by none, monitors none, is recorded by 6000", lines);
+			lines = Run("monitor", "1001", "2001", "3001");
+			InOrder(Events(lines, "2001"), "CalranexTermConnMonitoringStartEv SEP000000000002", "CalranexTermConnMonitorInitiatorInfoEv SEP000000000002 by 3001", "CalranexTermConnMonitoringEndEv SEP000000000002");
+			Assert.Contains("3001: CalranexTermConnMonitorTargetInfoEv SEP000000000003 of 2001", lines);
+			InOrder(lines, "2001 is monitored by 3001 on SEP000000000003, monitors none, is recorded by none", "3001 is monitored by none, monitors 2001 on SEP000000000002, is recorded by none");
+		}
+
+		[Fact]
+		public void DeviceDataRemoteDestinationsAndIntercom()
+		{
 			InOrder(Run("device", "1001"), "reply: <Text>hello</Text>", "1001: CalranexTermSnapshotCompletedEv");
 			InOrder(Run("remote", "RDP1"), "remote destination cell 5551234 active True", "provider: CalranexProvTerminalRemoteDestinationChangedEv",
 				"remote destination cell 5551234 active False", "provider: CalranexProvTerminalRemoteDestinationChangedEv", "remote destinations: 0");

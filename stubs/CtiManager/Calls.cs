@@ -133,7 +133,8 @@ namespace CtiManager
 			else if (request is LineStartMonitorRequest monitor)
 			{
 				// The supervisor's line gets a call of its own whose far end is the monitored line,
-				// named "Monitoring"; the monitored leg hears that monitoring started.
+				// named "Monitoring"; the monitored leg hears that monitoring started and who
+				// monitors it, the supervisor's leg whom it monitors (coaching in mode 2).
 				if (!legs.TryGetValue(monitor.targetCallID, out Leg target) || target.line.dn != monitor.targetDN || target.state != CONNECTED)
 				{
 					session.fail(request, ILLEGAL_CALLSTATE, "No connected call " + monitor.targetCallID + " on " + monitor.targetDN);
@@ -146,6 +147,9 @@ namespace CtiManager
 				supervisor.monitorTransaction = ++lastTransactionId;
 				state(supervisor, CONNECTED, 0);
 				send(target, new CallMonitoringStartedEvent { monitorType = supervisor.monitorType, transactionID = supervisor.monitorTransaction });
+				int coaching = monitor.monitorMode == 2 ? 3 : 0;
+				send(target, attributeInfo(1 + coaching, supervisor, supervisor.monitorTransaction, monitor.toneDirection));
+				send(supervisor, attributeInfo(2 + coaching, target, supervisor.monitorTransaction, monitor.toneDirection));
 			}
 			else if (request is LineSetIntercomTargetRequest intercom)
 			{
@@ -390,10 +394,15 @@ namespace CtiManager
 				session.send(Session.answer<CallJoinResponse>(request));
 				conference(leg, others);
 			}
-			else if (request is CallStartRecordingRequest)
+			else if (request is CallStartRecordingRequest record)
 			{
 				if (!require(session, request, leg, ILLEGAL_CALLSTATE, CONNECTED)) return true;
 				session.send(Session.answer<CallStartRecordingResponse>(request));
+				// The leg hears who records it (the devices file's recorder), then that recording started.
+				if (server.recorderDN != null)
+				{
+					send(leg, new CallAttributeInfoEvent { callAttributeType = 3, number = server.recorderDN, partition = "", deviceName = "", transactionID = ++lastTransactionId, toneDirection = record.toneDirection, callRecordingType = record.recordingType });
+				}
 				send(leg, new CallRecordingStartedEvent());
 			}
 			else if (request is CallStopRecordingRequest)
@@ -808,6 +817,12 @@ namespace CtiManager
 		}
 
 		/// <summary>Sends an event about the leg to the providers that have its line open.</summary>
+		/// <summary>The call attribute info of the given type that names party's line, device and leg.</summary>
+		private static CallAttributeInfoEvent attributeInfo(int type, Leg party, int transaction, int toneDirection)
+		{
+			return new CallAttributeInfoEvent { callAttributeType = type, number = party.line.dn, partition = party.line.partition, deviceName = party.line.device.name, callID = party.id, transactionID = transaction, toneDirection = toneDirection };
+		}
+
 		private void send(Leg leg, CallEvent e)
 		{
 			e.lineCallManagerID = CtiManagerServer.NODE;

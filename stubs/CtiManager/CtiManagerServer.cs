@@ -75,6 +75,8 @@ namespace CtiManager
 		private readonly Dictionary<string, string> users = new Dictionary<string, string>();
 		internal readonly List<DeviceEntry> devices = new List<DeviceEntry>();
 		internal readonly List<string> parkDNs = new List<string>();
+		// The number that records calls; null when the devices file names none.
+		internal string recorderDN;
 		internal readonly CallTable calls;
 		private readonly int port;
 		private readonly List<Session> sessions = new List<Session>();
@@ -98,6 +100,11 @@ namespace CtiManager
 				if (fields[0] == "park")
 				{
 					parkDNs.AddRange(fields.Skip(1));
+					continue;
+				}
+				if (fields[0] == "recorder")
+				{
+					recorderDN = fields[1];
 					continue;
 				}
 				var device = new DeviceEntry { name = fields[0], type = int.Parse(fields[1]), id = devices.Count + 1 };

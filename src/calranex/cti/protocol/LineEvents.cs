@@ -417,4 +417,23 @@ namespace com.calranex.cti.protocol
 		public int cause;
 		public int transactionID;
 	}
+
+	/// <summary>
+	/// The party that monitors (type 1; 4 coaching), is monitored from (2; 5 coached) or records
+	/// (3) the call leg: its number, partition, device and call leg, whether it was there before
+	/// the leg was observed, the transaction, the tone direction and the recording type.
+	/// </summary>
+	[global::IKVM.Attributes.SourceFile("CTQF")]
+	public class CallAttributeInfoEvent : CallEvent
+	{
+		public int callAttributeType;
+		public string number;
+		public string partition;
+		public string deviceName;
+		public int callID;
+		public bool existing;
+		public int transactionID;
+		public int toneDirection;
+		public int callRecordingType;
+	}
 }

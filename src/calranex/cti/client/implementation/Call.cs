@@ -30,6 +30,9 @@ namespace com.calranex.cti.client.implementation
 		private bool closed;
 		private CallInfo callInfo;
 		private CallHandle handle;
+		private CCNCallAttributeInfo recorderInfo;
+		private CCNCallAttributeInfo monitorInitiatorInfo;
+		private CCNCallAttributeInfo monitorTargetInfo;
 
 		internal Call(Provider provider, Line line, int callManagerID, int callLegID, CCNGlobalCallID globalCallID, int state, int origin, byte[] userData, int destinationType, int destinationCallManagerID)
 		{
@@ -171,6 +174,7 @@ namespace com.calranex.cti.client.implementation
 			else if (callEvent is CallRecordingEndedEvent)
 			{
 				CallRecordingEndedEvent e = (CallRecordingEndedEvent)callEvent;
+				recorderInfo = null;
 				if (events != null)
 				{
 					events.CallRecordingEndedEvent(this, e.cause, e.reason);
@@ -187,9 +191,35 @@ namespace com.calranex.cti.client.implementation
 			else if (callEvent is CallMonitoringEndedEvent)
 			{
 				CallMonitoringEndedEvent e = (CallMonitoringEndedEvent)callEvent;
+				monitorInitiatorInfo = null;
 				if (events != null)
 				{
 					events.CallMonitoringEndedEvent(this, e.monitorType, e.eventCause, e.cause, e.transactionID);
+				}
+			}
+			else if (callEvent is CallAttributeInfoEvent)
+			{
+				CallAttributeInfoEvent e = (CallAttributeInfoEvent)callEvent;
+				CCNCallAttributeInfo info = new CCNCallAttributeInfo(e.callAttributeType, e.number, e.partition, e.deviceName, e.callID, e.existing, e.transactionID, e.toneDirection, e.callRecordingType);
+				// The leg keeps the info of each kind: the recorder (3), who monitors or coaches it
+				// (1, 4), whom it monitors or coaches (2, 5).
+				switch (e.callAttributeType)
+				{
+				case 3:
+					recorderInfo = info;
+					break;
+				case 1:
+				case 4:
+					monitorInitiatorInfo = info;
+					break;
+				case 2:
+				case 5:
+					monitorTargetInfo = info;
+					break;
+				}
+				if (events != null && events.getCallAttributeInfoEventEnabled())
+				{
+					events.CallAttributeInfoEvent(this, info);
 				}
 			}
 			else if (callEvent is CallPlayDTMFCompleteEvent)
@@ -439,9 +469,10 @@ namespace com.calranex.cti.client.implementation
 			return 0;
 		}
 
+		/// <summary>Records the leg: i1 is the tone direction, i2 the invocation (recording) type.</summary>
 		public void startRecording(int i1, int i2)
 		{
-			request(new CallStartRecordingRequest(provider.getRequestID(), lineCM(), lineID(), callManagerID, callLegID, i1, i2), "CallStartRecordingResponse");
+			request(new CallStartRecordingRequest(provider.getRequestID(), lineCM(), lineID(), callManagerID, callLegID, i2, i1), "CallStartRecordingResponse");
 			recording = true;
 		}
 
@@ -453,17 +484,17 @@ namespace com.calranex.cti.client.implementation
 
 		public CCNCallAttributeInfo getRecorderInfo()
 		{
-			return null;
+			return recorderInfo;
 		}
 
 		public CCNCallAttributeInfo getMonitorInitiatorInfo()
 		{
-			return null;
+			return monitorInitiatorInfo;
 		}
 
 		public CCNCallAttributeInfo getMonitorTargetInfo()
 		{
-			return null;
+			return monitorTargetInfo;
 		}
 
 		public bool isRecording()
