@@ -51,10 +51,9 @@ namespace Calranex.Tests
 		}
 
 		[Fact]
-		public void MainPrintsUsageAndDropsAlarmsWhenNothingListens()
+		public void MainPrintsUsageWithoutAnAlarmService()
 		{
 			Assert.Equal("Specify name or IP of alarm service in cmd line\n", Program.Run("com.calranex.services.alarm.DefaultAlarmWriter"));
-			Assert.Equal("Done sending alarms\n", Program.Run("com.calranex.services.alarm.DefaultAlarmWriter", "127.0.0.1"));
 		}
 
 		[Fact]

@@ -4,8 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using com.calranex.services.CAPFClient;
 using com.calranex.services.CAPFClient.client;
-using com.calranex.services.CTLParser;
-using com.calranex.services.TFTPClient;
 using java.security;
 using java.security.cert;
 using Xunit;
@@ -53,38 +51,14 @@ namespace Calranex.Tests
 		}
 
 		/// <summary>
-		/// The steps of JTAPIProperties.updateServerCertificate: the trust list of the CAPF address by
-		/// TFTP, its records, its signature checked with the certificate it names, and the server key
-		/// store the CAPF client then trusts. The store, or null when the signature doesn't check.
+		/// The trust list of the CAPF address, fetched by TFTP, checked and kept as the program does
+		/// it (JTAPIProperties.updateServerCertificate); the server key store it wrote.
 		/// </summary>
-		private KeyStore DownloadTrustList(Func<byte[], byte[]> change = null)
+		private KeyStore DownloadTrustList()
 		{
-			string ctl = certPath + "CTLFile.tlv.sgn";
-			var client = new TFTPClient();
-			client.open();
-			var output = new java.io.FileOutputStream(ctl);
-			string name = "CTLCAPF" + com.calranex.services.CAPFClient.util.BytePrinter.getStringFromBytes(new byte[] { 127, 0, 0, 1 }) + ".tlv";
-			Assert.True(client.receiveFile(name, 1, output, "127.0.0.1", tftpPort) > 0);
-			output.close();
-			client.close();
-			if (change != null) File.WriteAllBytes(ctl, change(File.ReadAllBytes(ctl)));
-
-			var signed = new SignedFile(CAPFClientMgr.OUT);
-			var input = new java.io.FileInputStream(ctl);
-			signed.readAll(input);
-			input.close();
-			signed.ReadRecord(new java.io.ByteArrayInputStream(signed.getAll()));
-			var records = new java.io.ByteArrayInputStream(signed.getLoad());
+			new com.calranex.jtapi.JTAPIProperties().updateServerCertificate("alice", "inst1", "127.0.0.1", tftpPort.ToString(), "127.0.0.1", capfPort.ToString(), certPath, "pass", false);
 			KeyStore store = KeyStore.getInstance("JKS");
-			store.load(null, "pass".ToCharArray());
-			for (var record = new CTLRecord(CAPFClientMgr.OUT); record.ReadRecord(records); record = new CTLRecord(CAPFClientMgr.OUT))
-			{
-				store.setCertificateEntry(record.getExtractedFileName(), record.getCert());
-			}
-			if (!signed.verifySignature((X509Certificate)store.getCertificate(signed.getCertAlias()))) return null;
-			var file = new java.io.FileOutputStream(certPath + "JtapiServerKeyStore-alice-inst1");
-			store.store(file, "pass".ToCharArray());
-			file.close();
+			store.load(new java.io.FileInputStream(certPath + "JtapiServerKeyStore-alice-inst1"), "pass".ToCharArray());
 			return store;
 		}
 
@@ -93,8 +67,12 @@ namespace Calranex.Tests
 		{
 			KeyStore store = DownloadTrustList();
 			Assert.Equal(new[] { "CAPF-CA.der", "CallManager.der", "capf" }, ProviderTests.Names(store.aliases()));
-			// A changed byte of the last certificate breaks the signature.
-			Assert.Null(DownloadTrustList(bytes => { bytes[bytes.Length - 300] ^= 1; return bytes; }));
+			// A changed byte of the last certificate of the served list breaks the signature.
+			string served = Directory.GetFiles(Path.Combine(folder, "server"), "CTLCAPF*.tlv")[0];
+			byte[] bytes = File.ReadAllBytes(served);
+			bytes[bytes.Length - 300] ^= 1;
+			File.WriteAllBytes(served, bytes);
+			Assert.Contains("Couldn't verify Signature", Assert.ThrowsAny<java.lang.Exception>(() => DownloadTrustList()).getMessage());
 		}
 
 		private CAPFClient Enrol(CAPFServerEv handler, bool fips, string authString)

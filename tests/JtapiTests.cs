@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Threading;
-using com.calranex.ccm.security;
 using com.calranex.jtapi;
 using com.calranex.jtapi.extensions;
 using javax.telephony;
@@ -83,14 +82,16 @@ namespace Calranex.Tests
 		}
 
 		[Fact]
-		public void EncryptAndHashToolsPrintAndWriteWhatCCMEncryptionGives()
+		public void EncryptAndHashToolsPrintAndWriteTheAesEncryptionAndSha256OfTheText()
 		{
-			var encryption = new CCMEncryption(null);
+			// Worked out with openssl: `printf s3cret | openssl enc -aes-128-cbc -K <key> -iv <IV>`
+			// under the key and IV of CCMEncryption, and `printf s3cret | sha256sum`.
+			const string encrypted = "eabaa5155f2382db16e44ba7f8bcc26d", hash = "1ec1c26b50d5d3c58d9583181af8076655fe00756bf7285940ba3670f99fcba0";
 			string file = Path.Combine(folder, "out.txt");
-			Assert.Equal(encryption.encryptPasswordHex("s3cret") + "\n", Program.Run("com.calranex.ccm.security.EncryptString", "s3cret", file));
-			Assert.Equal(encryption.encryptPasswordHex("s3cret"), File.ReadAllText(file).TrimEnd());
-			Assert.Equal(encryption.HashTextSHAString("s3cret") + "\n", Program.Run("com.calranex.ccm.security.HashString", "s3cret", file));
-			Assert.Equal(encryption.HashTextSHAString("s3cret"), File.ReadAllText(file).TrimEnd());
+			Assert.Equal(encrypted + "\n", Program.Run("com.calranex.ccm.security.EncryptString", "s3cret", file));
+			Assert.Equal(encrypted, File.ReadAllText(file).TrimEnd());
+			Assert.Equal(hash + "\n", Program.Run("com.calranex.ccm.security.HashString", "s3cret", file));
+			Assert.Equal(hash, File.ReadAllText(file).TrimEnd());
 		}
 
 		[Fact]
