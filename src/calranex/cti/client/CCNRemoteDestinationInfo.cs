@@ -21,7 +21,7 @@ namespace com.calranex.cti.client
 			if (obj != null && obj is CCNRemoteDestinationInfo)
 			{
 				CCNRemoteDestinationInfo other = (CCNRemoteDestinationInfo)obj;
-				return java.lang.String.instancehelper_equals(remoteDestinationName, other.getRemoteDestinationName()) && java.lang.String.instancehelper_equals(remoteDestinationNumber, other.getRemoteDestinationNumber()) && isActiveRD == other.getIsActiveRD();
+				return string.Equals(remoteDestinationName, other.getRemoteDestinationName()) && string.Equals(remoteDestinationNumber, other.getRemoteDestinationNumber()) && isActiveRD == other.getIsActiveRD();
 			}
 			return false;
 		}
