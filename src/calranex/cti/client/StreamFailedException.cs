@@ -1,13 +1,12 @@
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
-using j = java.lang.Object;
 
 namespace com.calranex.cti.client {
     /// <summary>
     /// Has nothing beyond a constructor; the type alone carries the meaning.
     /// </summary>
     [SourceFile("CTQF")]
-    public class StreamFailedException : j {
+    public class StreamFailedException : java.lang.Exception {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StreamFailedException() {
         }
