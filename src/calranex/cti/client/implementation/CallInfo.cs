@@ -448,7 +448,7 @@ namespace com.calranex.cti.client.implementation
 			callPresentable = cpe.bPresentable;
 		}
 
-		// Pulls the text between the park marker and the first ')' in a display name. The called
+		// Pulls the text between the park marker and the first ')' after it in a display name. The called
 		// name is checked first; the calling name is used only if the called name lacks the
 		// marker. If neither contains the marker, prefixCode is left unchanged. The marker "Park
 		// Number:(" is 13 characters long, so the text starts 13 past its index. For example,
@@ -461,12 +461,20 @@ namespace com.calranex.cti.client.implementation
 				// The 13 is the length of the marker string searched for. Keep the two in step if
 				// the marker ever changes.
 				int start = calledPartyName.IndexOf("Park Number:(") + 13;
-				prefixCode = calledPartyName.Substring(start, calledPartyName.IndexOf(")") - start);
+				int end = calledPartyName.IndexOf(")", start);
+				if (end >= 0)
+				{
+					prefixCode = calledPartyName.Substring(start, end - start);
+				}
 			}
 			else if (callingPartyName != null && callingPartyName.IndexOf("Park Number:(") >= 0)
 			{
 				int start = callingPartyName.IndexOf("Park Number:(") + 13;
-				prefixCode = callingPartyName.Substring(start, callingPartyName.IndexOf(")") - start);
+				int end = callingPartyName.IndexOf(")", start);
+				if (end >= 0)
+				{
+					prefixCode = callingPartyName.Substring(start, end - start);
+				}
 			}
 		}
 
