@@ -251,12 +251,12 @@ namespace com.calranex.cti.client.implementation
                 {
                     com.calranex.cti.protocol.FailureResponse failureResponse = (com.calranex.cti.protocol.FailureResponse)response;
                     // Results from -2147023175 to -2147023169 inclusive (seven codes) start a
-                    // shutdown instead of throwing. The check at 262 then fails because the class
-                    // differs, so the FailureResponse itself is returned and the caller receives
-                    // an object that is not of expectedType.
+                    // shutdown and then throw a CCNException that carries the server's
+                    // description.
                     if (failureResponse.result <= -2147023169 && failureResponse.result >= -2147023175)
                     {
                         this.PerformShutdown();
+                        throw new CCNException(failureResponse.result, failureResponse.description);
                     }
                     else
                     {
