@@ -115,6 +115,7 @@ namespace com.calranex.cti.util
                             // The wait is bounded by what is left of the timeout. Spurious or
                             // early wakeups loop back, and the remainder is recomputed from the
                             // original start, so the total wait never resets.
+                            this.waiting = true;
                             java.lang.Object.instancehelper_wait(this.syncRoot, remaining);
                             remaining = timeout - (java.lang.System.currentTimeMillis() - waitStart);
                         }
@@ -181,6 +182,7 @@ namespace com.calranex.cti.util
                                 counted = item != null;
                                 return item;
                             }
+                            this.waiting = true;
                             java.lang.Object.instancehelper_wait(this.syncRoot, remaining);
                             remaining = timeout - (java.lang.System.currentTimeMillis() - waitStart);
                         }
@@ -235,6 +237,7 @@ namespace com.calranex.cti.util
                                 counted = true;
                                 return drained;
                             }
+                            this.waiting = true;
                             java.lang.Object.instancehelper_wait(this.syncRoot);
                         }
                     }
@@ -290,6 +293,7 @@ namespace com.calranex.cti.util
                                 counted = true;
                                 return item;
                             }
+                            this.waiting = true;
                             java.lang.Object.instancehelper_wait(this.syncRoot);
                         }
                     }
@@ -325,16 +329,33 @@ namespace com.calranex.cti.util
         public void resetStatistics()
         {
             // The peak length is reset together with the timing figures.
-            this.maxLength = 0;
-            this.takeCount = 0;
-            this.averageTakeMillis = 0L;
-            this.totalTakeMillis = 0L;
+            lock (this.syncRoot)
+            {
+                this.maxLength = 0;
+                this.takeCount = 0;
+                this.averageTakeMillis = 0L;
+                this.totalTakeMillis = 0L;
+            }
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public object[] peekAll()
         {
-            return this.isEmpty() ? null : this.items;
+            lock (this.syncRoot)
+            {
+                if (this.isEmpty())
+                {
+                    return null;
+                }
+                object[] copy = new object[this.count];
+                int index = this.head;
+                for (int i = 0; i < this.count; i++)
+                {
+                    copy[i] = this.items[index];
+                    index = this.next(index);
+                }
+                return copy;
+            }
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
