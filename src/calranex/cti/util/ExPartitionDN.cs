@@ -24,8 +24,9 @@ namespace com.calranex.cti.util {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public sealed override bool equals(object obj)
 		{
-			// Comparing with an object that is not an ExPartitionDN throws rather than returning
-			// false.
+			// Comparing with an object that is not an ExPartitionDN returns false.
+			if (!(obj is ExPartitionDN))
+				return false;
 			string partition = ((ExPartitionDN) obj).getPartition();
 			string dn = ((ExPartitionDN) obj).getDN();
 			if (getDN().Equals(dn) && addrType == ((ExPartitionDN) obj).getAddrType())
