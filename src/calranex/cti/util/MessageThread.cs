@@ -185,7 +185,7 @@ namespace com.calranex.cti.util {
     {
     }
 
-    protected internal void uninitialize()
+    protected internal virtual void uninitialize()
     {
     }
 
