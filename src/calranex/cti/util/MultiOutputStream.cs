@@ -44,13 +44,11 @@ namespace com.calranex.cti.util {
                     for (Iterator iterator = outputStreams.elements(); iterator.isValid(); iterator.advance()) {
                         java.io.OutputStream outputStream = (java.io.OutputStream)iterator.get();
                         try {
-                            outputStream.close();
-                        } catch (java.io.IOException) {
-                            // a failing stream must not keep the others from being closed
-                        } finally {
                             if (outputStream != null) {
                                 outputStream.close();
                             }
+                        } catch (java.io.IOException) {
+                            // a failing stream must not keep the others from being closed
                         }
                     }
                 } finally {
