@@ -23,6 +23,17 @@ namespace Calranex.Tests
 		}
 
 		[Fact]
+		public void FullAlarmQueueDropsItsOldestItem()
+		{
+			var queue = new com.calranex.cti.util.NonResizingBlockingQueue(2);
+			queue.put("a");
+			queue.put("b");
+			queue.put("c");
+			Assert.Equal("b", queue.take());
+			Assert.Equal("c", queue.take());
+		}
+
+		[Fact]
 		public void ArrayListSelfCheckWalksItsElements()
 		{
 			Assert.Equal("Hello\nWorld\n\n\n", Program.Run("com.calranex.cti.util.ArrayList"));

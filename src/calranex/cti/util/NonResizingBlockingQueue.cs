@@ -54,6 +54,10 @@ namespace com.calranex.cti.util
 				{
 					count++;
 				}
+				else
+				{
+					head = next(head);
+				}
 				if (count > 1)
 				{
 					tail = next(tail);
@@ -176,6 +180,7 @@ namespace com.calranex.cti.util
 					// claimed it.
 					while ((obj = poll()) == null)
 					{
+						waiting = true;
 						Object.instancehelper_wait(lockObject);
 					}
 					waiting = false;
@@ -252,6 +257,7 @@ namespace com.calranex.cti.util
 					object[] array;
 					while ((array = drainAll()) == null)
 					{
+						waiting = true;
 						Object.instancehelper_wait(lockObject);
 					}
 					waiting = false;
