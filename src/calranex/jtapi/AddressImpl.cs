@@ -407,7 +407,7 @@ namespace com.calranex.jtapi
 					}
 				}
 				i4 = 0;
-				while (i4 < addressarr.Length)
+				while (addressarr != null && i4 < addressarr.Length)
 				{
 					CalranexPartyInfoImpl ciscopartyinfoimpl = null;
 					// Party info is built only when a SIP URL is present; otherwise a null party
@@ -418,7 +418,7 @@ namespace com.calranex.jtapi
 						ciscopartyinfoimpl = new CalranexPartyInfoImpl(ciscourlinfoimpl, addressarr[i4], ajtapiccnparticipantinfo[i4].name, ajtapiccnparticipantinfo[i4].I, ajtapiccnparticipantinfo[i4].Z, ajtapiccnparticipantinfo[i4].numberPI, ajtapiccnparticipantinfo[i4].namePI, ajtapiccnparticipantinfo[i4].partyDnInfo.getVoiceMailBox(), ajtapiccnparticipantinfo[i4].partyDnInfo.getNumberType(), ajtapiccnparticipantinfo[i4].bridgeParticipantID);
 					}
 					// A non-empty hunt member number marks the address as party type 6.
-					if (ajtapiccnparticipantinfo[i4].huntMemberDn != null && !ajtapiccnparticipantinfo[i4].huntMemberDn.Equals(""))
+					if (ajtapiccnparticipantinfo[i4] != null && ajtapiccnparticipantinfo[i4].huntMemberDn != null && !ajtapiccnparticipantinfo[i4].huntMemberDn.Equals(""))
 					{
 						addressarr[i4].partyType = 6;
 					}
