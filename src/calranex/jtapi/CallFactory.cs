@@ -53,7 +53,12 @@ namespace com.calranex.jtapi {
         /// </summary>
         internal CallImpl findCall(CCNGlobalCallID p0) {
             if (p0 != null) {
-                return (CallImpl) this.calls.get(p0);
+                CallImpl a = (CallImpl) this.calls.get(p0);
+                if (a == null) {
+                    a = (CallImpl) this.callAliases.get(p0);
+                }
+
+                return a;
             }
 
             return null;
