@@ -180,7 +180,7 @@ namespace com.calranex.jtapi
                                 }
                             }
                             CalranexUrlInfoImpl partyDnInfo = null;
-                            if (participant != null && participant.partyDnInfo != null && participant.partyDnInfo != null)
+                            if (participant != null && participant.partyDnInfo != null && participant.partyDnInfo.unModifiedsipUrl != null)
                             {
                                 partyDnInfo = new CalranexUrlInfoImpl(participant.partyDnInfo.unModifiedsipUrl.host, participant.partyDnInfo.unModifiedsipUrl.user, participant.partyDnInfo.unModifiedsipUrl.port, participant.partyDnInfo.unModifiedsipUrl.transPortType, participant.partyDnInfo.unModifiedsipUrl.urlType);
                             }
@@ -511,7 +511,7 @@ namespace com.calranex.jtapi
                 calledPartyPI = (ccnCallInfo.getCalledPartyPi() ? 1 : 0);
                 calledPartyNamePI = (ccnCallInfo.getCalledPartyPi() ? 1 : 0);
             }
-            else if (java.lang.String.instancehelper_equals(address.getName(), ccnCallInfo.getCallingParty()) && this.getCallSelectStatus(address.getPartition(), ccnCallInfo.getCalledPartyDnInfo().getPartition()))
+            else if (java.lang.String.instancehelper_equals(address.getName(), ccnCallInfo.getCallingParty()) && this.getCallSelectStatus(address.getPartition(), ccnCallInfo.getCallingPartyDnInfo().getPartition()))
             {
                 text = ccnCallInfo.getCallingPartyName();
                 calledPartyPI = (ccnCallInfo.getCallingPartyPi() ? 1 : 0);
