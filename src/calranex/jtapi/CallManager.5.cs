@@ -522,7 +522,7 @@ namespace com.calranex.jtapi
 		{
 			if (terminalConnection == null)
 			{
-				terminalConnection = this.callStateCause(call, metaCode, cause, address, connection, reason);
+				terminalConnection = this.callStateCause(call, cause, metaCode, address, connection, reason);
 			}
 			if (terminalConnection != null && terminalConnection.setState(terminalConnectionState, call))
 			{
