@@ -303,10 +303,9 @@ namespace com.calranex.jtapi
                         }
                         else if (jtapiCI.getCCNCallInfo().getCdpnPatternUsage() == 3)
                         {
-                            // This branch looks the original called address up with the calling
-                            // party's partition, while the branches around it use the called
-                            // party's partition.
-                            addressImpl2 = this.I(originalCalledAddress, jtapiCI.getCallingPartyPartition(), 1, originalCalledExternalAddress);
+                            // This branch looks the original called address up with the called
+                            // party's partition, as the branches around it do.
+                            addressImpl2 = this.I(originalCalledAddress, jtapiCI.getCalledPartyPartition(), 1, originalCalledExternalAddress);
                         }
                         else
                         {
