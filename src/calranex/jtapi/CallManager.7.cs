@@ -446,7 +446,7 @@ namespace com.calranex.jtapi
 					ConnectionImpl owningConn = (ConnectionImpl)cne.get(owningConfAddr);
 					confOwningCall = owningConn.getActiveCall();
 				}
-				for (int i = 0; i < callAddress.Length; i++)
+				for (int i = 0; i < callAddress.Length && callAddress[i] != null; i++)
 				{
 					com.calranex.jtapi.extensions.CalranexPartyInfo partyToDP = null;
 					// Party info is built only when the participant carries an unmodified SIP URL;
@@ -576,7 +576,7 @@ namespace com.calranex.jtapi
 			int[] states = null;
 			// The array holds one slot per party plus one for the initiator, so its length is
 			// parties.Length + 1 even when no initiator is given.
-			JTAPICCNParticipantInfo[] ccnParties = new JTAPICCNParticipantInfo[parties.Length + 1];
+			JTAPICCNParticipantInfo[] ccnParties = parties != null ? new JTAPICCNParticipantInfo[parties.Length + 1] : null;
 			if (parties != null && parties.Length > 0)
 			{
 				callAddress = new AddressImpl[parties.Length + 1];
@@ -650,7 +650,7 @@ namespace com.calranex.jtapi
 			{
 				javax.telephony.Connection[] receivedConnections = cnc.getConnections();
 				com.calranex.cti.util.ArrayList unhandledConnections = new com.calranex.cti.util.ArrayList((object[]) receivedConnections);
-				for (int i = 0; i < callAddress.Length; i++)
+				for (int i = 0; i < callAddress.Length && callAddress[i] != null; i++)
 				{
 					com.calranex.jtapi.extensions.CalranexPartyInfo partyToDP = null;
 					if (ccnParties[i] != null && ccnParties[i].partyDnInfo != null && ccnParties[i].partyDnInfo.unModifiedsipUrl != null)
