@@ -145,15 +145,15 @@ namespace com.calranex.jtapi
 			if (obj is com.calranex.jtapi.extensions.CalranexPartyInfo)
 			{
 				com.calranex.jtapi.extensions.CalranexPartyInfo other = (com.calranex.jtapi.extensions.CalranexPartyInfo)obj;
-				return java.lang.Object.instancehelper_equals(this.urlInfo, (object)other.getUrlInfo())
+				return (this.urlInfo == null ? other.getUrlInfo() == null : java.lang.Object.instancehelper_equals(this.urlInfo, (object)other.getUrlInfo()))
 					&& this.addressPI == other.getAddressPI()
 					&& this.displayNamePI == other.getDisplayNamePI()
-					&& java.lang.Object.instancehelper_equals(this.address, (object)other.getAddress())
-					&& java.lang.String.instancehelper_equals(this.displayName, (object)other.getDisplayName())
+					&& (this.address == null ? other.getAddress() == null : java.lang.Object.instancehelper_equals(this.address, (object)other.getAddress()))
+					&& (this.displayName == null ? other.getDisplayName() == null : java.lang.String.instancehelper_equals(this.displayName, (object)other.getDisplayName()))
 					&& this.locale == other.getlocale()
 					&& this.numberType == other.getNumberType()
-					&& java.lang.String.instancehelper_equals(this.unicodeDisplayName, (object)other.getUnicodeDisplayName())
-					&& java.lang.String.instancehelper_equals(this.voiceMailbox, (object)other.getVoiceMailbox());
+					&& (this.unicodeDisplayName == null ? other.getUnicodeDisplayName() == null : java.lang.String.instancehelper_equals(this.unicodeDisplayName, (object)other.getUnicodeDisplayName()))
+					&& (this.voiceMailbox == null ? other.getVoiceMailbox() == null : java.lang.String.instancehelper_equals(this.voiceMailbox, (object)other.getVoiceMailbox()));
 			}
 			return false;
 		}
@@ -168,22 +168,24 @@ namespace com.calranex.jtapi
 			// The host and port are appended with no separator between them, so host "h1" with
 			// port 23 and host "h" with port 123 produce the same text; that only costs
 			// collisions, not correctness.
-			buffer.append(this.urlInfo.getHost());
-			buffer.append(this.urlInfo.getPort());
-			buffer.append("|");
-			buffer.append(this.urlInfo.getTransportType());
-			buffer.append("|");
-			buffer.append(this.urlInfo.getUrlType());
-			buffer.append("|");
-			buffer.append(this.urlInfo.getUser());
+			if (this.urlInfo != null)
+			{
+				buffer.append(this.urlInfo.getHost());
+				buffer.append(this.urlInfo.getPort());
+				buffer.append("|");
+				buffer.append(this.urlInfo.getTransportType());
+				buffer.append("|");
+				buffer.append(this.urlInfo.getUrlType());
+				buffer.append("|");
+				buffer.append(this.urlInfo.getUser());
+			}
 			buffer.append("|");
 			buffer.append(this.addressPI);
 			buffer.append("|");
 			buffer.append(this.displayNamePI);
 			buffer.append("|");
-			// This throws when the URL info or address is null, even though the copy constructor
-			// can leave them null.
-			buffer.append(this.address.getName());
+			// The URL info or address may be null, since the copy constructor can leave them null.
+			buffer.append(this.address == null ? null : this.address.getName());
 			buffer.append("|");
 			buffer.append(this.displayName);
 			buffer.append("|");
