@@ -56,8 +56,8 @@ namespace com.calranex.jtapi
 			if (obj is com.calranex.jtapi.extensions.CalranexPickupGroup)
 			{
 				com.calranex.jtapi.extensions.CalranexPickupGroup other = (com.calranex.jtapi.extensions.CalranexPickupGroup)obj;
-				return java.lang.String.instancehelper_equals(this.pickupGroupDN, (object)other.getPickupGroupDN())
-					&& java.lang.String.instancehelper_equals(this.pickupGroupPartition, (object)other.getPickupGroupPartition());
+				return (this.pickupGroupDN == null ? other.getPickupGroupDN() == null : java.lang.String.instancehelper_equals(this.pickupGroupDN, (object)other.getPickupGroupDN()))
+					&& (this.pickupGroupPartition == null ? other.getPickupGroupPartition() == null : java.lang.String.instancehelper_equals(this.pickupGroupPartition, (object)other.getPickupGroupPartition()));
 			}
 			return false;
 		}
