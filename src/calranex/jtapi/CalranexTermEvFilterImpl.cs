@@ -149,6 +149,8 @@ namespace com.calranex.jtapi {
 				return false;
 			if (deviceStateWhisperEvFilter != ctef.getDeviceStateWhisperEvFilter())
 				return false;
+			if (dndChangedEvFilter != ctef.getDNDChangedEvFilter())
+				return false;
 			if (dndOptionChangedEvFilter != ctef.getDNDOptionChangedEvFilter())
 				return false;
 			return true;
