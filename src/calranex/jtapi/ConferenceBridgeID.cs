@@ -55,13 +55,13 @@ namespace com.calranex.jtapi {
 		}
 		
 		/// <summary>
-		/// Hashes the text "primary::secondary::qualifier". StringBuffer appends a null part as
-		/// "null", so primary "A", null secondary and qualifier "Q" hash "A::null::Q".
+		/// Hashes the text "primary::qualifier", taking a null qualifier as "". StringBuffer appends
+		/// a null primary key as "null", so primary "A" and qualifier "Q" hash "A::Q".
 		/// </summary>
 		public sealed override int hashCode() {
 			java.lang.StringBuffer buffer = new java.lang.StringBuffer().append(primaryKey).append("::");
-			string str = secondaryKey;
-			string text = buffer.append(str).append("::").append(qualifier).toString();
+			string str = qualifier == null ? "" : qualifier;
+			string text = buffer.append(str).toString();
 			return java.lang.String.instancehelper_hashCode(text);
 		}
 	}
