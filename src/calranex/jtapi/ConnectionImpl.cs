@@ -106,7 +106,7 @@ namespace com.calranex.jtapi
 				CalranexPartyInfo[] array = getPartyInfo();
 				for (int i = 0; i < array.Length; i++)
 				{
-					if (((CCNCallID)partyInfoTable.get(array[i])).equals(ccncid))
+					if (partyInfoTable.get(array[i]) != null && ((CCNCallID)partyInfoTable.get(array[i])).equals(ccncid))
 					{
 						if (((CalranexPartyInfoImpl)array[i]).getBridgeParticipantID() != null)
 						{
