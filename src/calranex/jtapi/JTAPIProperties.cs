@@ -1109,7 +1109,7 @@ namespace com.calranex.jtapi
 					string text = (string)hashtable.@get("AuthCode");
 					Boolean boolean = (Boolean)hashtable.@get("certificateStatus");
 					Boolean boolean2 = (Boolean)hashtable.@get("FIPSCompliant");
-					bool flag5 = !boolean.booleanValue() || !String.instancehelper_equals(text, str3) || !(boolean2.booleanValue() ^ (num != 0));
+					bool flag5 = !boolean.booleanValue() || !String.instancehelper_equals(text, str3) || (boolean2.booleanValue() ^ (num != 0));
 					flag4 = !flag5;
 				}
 				bool flag6 = com.calranex.services.CAPFClient.client.CAPFClientMgr.OUT.capfDebugTraceEnabled();
@@ -1685,7 +1685,7 @@ namespace com.calranex.jtapi
 		})]
 		public void updateServerCertificate(string str1, string str2, string str3, string str4, string str5, string str6, string str7, string str8)
 		{
-			this.updateServerCertificate(null, null, str3, str4, str5, str6, str7, str8, false);
+			this.updateServerCertificate(str1, str2, str3, str4, str5, str6, str7, str8, false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2006,7 +2006,7 @@ namespace com.calranex.jtapi
 		{
 			Hashtable securityPropertyForInstance = this.getSecurityPropertyForInstance(str1, str2);
 			Boolean @boolean = (Boolean)securityPropertyForInstance.@get("certificateStatus");
-			return @boolean.booleanValue();
+			return @boolean != null && @boolean.booleanValue();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
