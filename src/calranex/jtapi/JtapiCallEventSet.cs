@@ -130,7 +130,7 @@ namespace com.calranex.jtapi
 				while (enumeration.hasMoreElements())
 				{
 					CallEv nextCallControlEv = (CallEv)enumeration.nextElement();
-					if (!(nextCallControlEv is CallCtlCallEv) && !(nextCallControlEv is MediaTermConnEv))
+					if (!(nextCallControlEv is MediaTermConnEv) && (nextCallControlEv is CallCentCallEv || !(nextCallControlEv is CallCtlCallEv)))
 					{
 						array[index++] = nextCallControlEv;
 					}
@@ -174,7 +174,7 @@ namespace com.calranex.jtapi
 				while (enumeration.hasMoreElements())
 				{
 					CallEv nextCallControlEv = (CallEv)enumeration.nextElement();
-					if (!(nextCallControlEv is CallCtlCallEv) && !(nextCallControlEv is CallCentCallEv))
+					if (nextCallControlEv is MediaTermConnEv || (!(nextCallControlEv is CallCtlCallEv) && !(nextCallControlEv is CallCentCallEv)))
 					{
 						array[index++] = nextCallControlEv;
 					}
@@ -198,7 +198,7 @@ namespace com.calranex.jtapi
 				while (enumeration.hasMoreElements())
 				{
 					CallEv nextCallControlEv = (CallEv)enumeration.nextElement();
-					if (!(nextCallControlEv is CallCentCallEv))
+					if (nextCallControlEv is MediaTermConnEv || !(nextCallControlEv is CallCentCallEv))
 					{
 						array[index++] = nextCallControlEv;
 					}
@@ -220,7 +220,7 @@ namespace com.calranex.jtapi
 				while (enumeration.hasMoreElements())
 				{
 					CallEv nextCallControlEv = (CallEv)enumeration.nextElement();
-					if (!(nextCallControlEv is CallCtlCallEv))
+					if (nextCallControlEv is MediaTermConnEv || nextCallControlEv is CallCentCallEv || !(nextCallControlEv is CallCtlCallEv))
 					{
 						array[index++] = nextCallControlEv;
 					}
@@ -233,7 +233,7 @@ namespace com.calranex.jtapi
 		public object[] getAllEvents(bool b)
 		{
 			CallEv[] array = null;
-			if (!eventList.isEmpty())
+			if (eventList != null && !eventList.isEmpty())
 			{
 				array = new CallEv[eventList.size()];
 				Iterator enumeration = eventList.elements();
