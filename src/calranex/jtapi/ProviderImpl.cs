@@ -137,10 +137,11 @@ namespace com.calranex.jtapi
 			string urlTftp = (string)urlProperties.get("TFTP");
 			string urlTftpPort = (string)urlProperties.get("TFTPPort");
 			string urlCapfPort = (string)urlProperties.get("CAPFPort");
-			// java.lang.Boolean(String) yields false for null or any text other than "true", so
-			// this is never null and the URL value always replaces the FIPS flag read from the
-			// security properties.
-			global::java.lang.Boolean urlFipsCompliant = new global::java.lang.Boolean((string)urlProperties.get("FIPSCompliant"));
+			// java.lang.Boolean(String) yields false for any text other than "true". With no
+			// FIPSCompliant in the URL this stays null and the FIPS flag read from the security
+			// properties is kept.
+			string urlFips = (string)urlProperties.get("FIPSCompliant");
+			global::java.lang.Boolean urlFipsCompliant = (urlFips != null) ? new global::java.lang.Boolean(urlFips) : null;
 			this.appInfo = (string)urlProperties.get("appinfo");
 			if (this.appInfo == null)
 			{
@@ -295,7 +296,7 @@ namespace com.calranex.jtapi
 						this.traceModule.jtapiImplTrace("ProviderImpl(): username =" + login + " InstanceID=" + propInstanceID + "tftp =" + tftpServer + " tftpPort=" + tftpPort + " capf=" + capfServer + " capfPort=" + capfPort);
 					}
 					config.enableCapfTrace();
-					config.updateServerCertificate(login, propInstanceID, tftpServer, tftpPort, capfServer, capfPort, certificatePath, certStorePassphrase, fipsCompliant.booleanValue());
+					config.updateServerCertificate(login, propInstanceID, tftpServer, tftpPort, capfServer, capfPort, certificatePath, certStorePassphrase, fipsCompliant != null && fipsCompliant.booleanValue());
 					this.traceModule.errorTrace("ProviderImpl.ProviderImpl() : successfully updated server certificate ");
 				}
 				catch (global::System.Exception t)
@@ -814,7 +815,7 @@ namespace com.calranex.jtapi
 				{
 					javax.telephony.Address address = (javax.telephony.Address)enumeration.nextElement();
 					// == on two strings compares values in C#, so this is a text match.
-					if (address.getName() == partition)
+					if (((com.calranex.jtapi.extensions.CalranexAddress)address).getPartition() == partition)
 					{
 						vectorLight.addElement(address);
 					}
@@ -2866,7 +2867,7 @@ namespace com.calranex.jtapi
 				{
 					javax.telephony.Address[] addresses = this.getAddresses();
 					com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
-					for (int i = 0; i < addresses.Length; i++)
+					for (int i = 0; addresses != null && i < addresses.Length; i++)
 					{
 						if (addresses[i] is global::javax.telephony.callcenter.RouteAddress)
 						{
@@ -2965,7 +2966,7 @@ namespace com.calranex.jtapi
 			{
 				javax.telephony.Address[] addresses = this.getAddresses();
 				com.calranex.cti.util.ArrayList vectorLight = new com.calranex.cti.util.ArrayList();
-				for (int i = 0; i < addresses.Length; i++)
+				for (int i = 0; addresses != null && i < addresses.Length; i++)
 				{
 					if (addresses[i] is global::com.calranex.jtapi.extensions.CalranexIntercomAddress)
 					{
