@@ -58,13 +58,13 @@ namespace com.calranex.jtapi
 		}
 		if (routecb != null)
 		{
-		    // This checks an Integer call ID, but sessions are stored under ConnectionIDImpl keys.
-		    if (!ht.containsKey(new java.lang.Integer(ci1.getCallID().intValue())))
+		    // This checks the same ConnectionIDImpl key that sessions are stored under.
+		    ConnectionIDImpl cidi = new ConnectionIDImpl(iccnCall.getCallID(), ci2);
+		    if (!ht.containsKey(cidi))
 		    {
 			RouteSessionImpl mm = new RouteSessionImpl(ci1, RouteAddress, ci2);
 			if (mm != null)
 			{
-			    ConnectionIDImpl cidi = new ConnectionIDImpl(iccnCall.getCallID(), ci2);
 			    ht.put(cidi, mm);
 			    // The session runs in its own thread so the observer callback returns without
 			    // waiting for the application's routing decision.
