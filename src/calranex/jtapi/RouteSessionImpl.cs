@@ -441,14 +441,14 @@ namespace com.calranex.jtapi
 				return;
 			}
 			
-			// An empty or null list ends the session with value 1 and cause 103. Since
-			// routeSelected is already true, endRoute lets this through only when value 1 passes
-			// its early return test, so in practice it returns at once.
+			// An empty or null list ends the session with value 1 and cause 103. routeSelected
+			// is cleared first so that endRoute does not take its early return for value 1.
 			if (strarr1 == null || strarr1.Length == 0)
 			{
 				this.provider.jtapiImplDebugTrace("Invalid Destination provided by RouteCallback");
 				this.cause = 103;
 				this.errorValue = 1;
+				this.routeSelected = false;
 				this.endRoute(this.errorValue);
 				return;
 			}
