@@ -1334,6 +1334,10 @@ namespace com.calranex.jtapi
 				{
 					throw;
 				}
+				else
+				{
+					throw;
+				}
 			}
 		}
 		
