@@ -227,6 +227,7 @@ namespace com.calranex.services.CAPFClient{
                 array = new byte[array2.Length];
                 var num = jSAFE_AsymmetricCipher.decryptUpdate(array2, 0, array2.Length, array, 0);
                 var num2 = num + jSAFE_AsymmetricCipher.decryptFinal(array, num);
+                global::System.Array.Resize(ref array, num2);
                 jSAFE_AsymmetricCipher.clearSensitiveData();
                 if (CAPFClientMgr.OUT.capfDebugTraceEnabled())
                 {
@@ -365,7 +366,7 @@ namespace com.calranex.services.CAPFClient{
             var instanceID = cAPFClientMgr.getInstanceID();
             var certificatePath = cAPFClientMgr.getCertificatePath();
             var text =
-                new java.lang.StringBuffer().append(certificatePath).append("JtapiClientKeyStore").toString();
+                new java.lang.StringBuffer().append(certificatePath).append("JtapiClientKeyStore").append("-").append(userName).append("-").append(instanceID).toString();
             java.security.cert.Certificate[] array = null;
             java.security.KeyStore keyStore = null;
             java.io.FileInputStream fileInputStream = null;
@@ -373,7 +374,7 @@ namespace com.calranex.services.CAPFClient{
             {
                 fileInputStream = new java.io.FileInputStream(text);
                 keyStore = java.security.KeyStore.getInstance("JKS");
-                keyStore.load(fileInputStream, "LEGACY_KEYSTORE_PASSPHRASE".ToCharArray());
+                keyStore.load(fileInputStream, keyStorePassword);
             }
             catch(global::System.Exception ex)
             {
