@@ -480,6 +480,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 		}
 		public void  installCertificate()
 		{
+			capfEvent = new CAPFCondition();
 			try
 			{
 				connect();
@@ -596,6 +597,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 					CAPFClientMgr.OUT.logException(e);
 				}
 			}
+			retryPending = false;
 		}
 		
 		
@@ -728,7 +730,7 @@ namespace com.calranex.services.CAPFClient.client.implementation
 		public void  sendDecryptRes(int sessionId, byte reason, System.String reasonInfo, byte[] data)
 		{
 			com.calranex.services.CAPFClient.protocol.CAPFDataBlockIE dataIE = new com.calranex.services.CAPFClient.protocol.CAPFDataBlockIE(data, (short) data.Length);
-			com.calranex.services.CAPFClient.protocol.CAPFReasonIE reasonIE = new com.calranex.services.CAPFClient.protocol.CAPFReasonIE((byte) 1, (short) 1);
+			com.calranex.services.CAPFClient.protocol.CAPFReasonIE reasonIE = new com.calranex.services.CAPFClient.protocol.CAPFReasonIE(reason, (short) 1);
 			com.calranex.services.CAPFClient.protocol.CAPFReasonInfoIE reasonInfoIE = new com.calranex.services.CAPFClient.protocol.CAPFReasonInfoIE(System.Text.Encoding.Default.GetBytes(reasonInfo), (short) System.Convert.ToInt32(reasonInfo.Length));
 			com.calranex.services.CAPFClient.protocol.CAPFClientDecryptRes resp = new com.calranex.services.CAPFClient.protocol.CAPFClientDecryptRes(sessionId, dataIE, reasonIE, reasonInfoIE);
 			//I18N:ImplementationLog
