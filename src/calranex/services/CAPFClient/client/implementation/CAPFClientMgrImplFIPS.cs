@@ -366,6 +366,7 @@ namespace com.calranex.services.CAPFClient.client.implementation {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new string[] { "java.lang.Exception" })]
         public void installCertificate() {
+            eventCondition = new com.calranex.services.CAPFClient.util.CAPFCondition();
             try {
                 connect();
             } catch (global::System.Exception __e) {
@@ -466,6 +467,7 @@ namespace com.calranex.services.CAPFClient.client.implementation {
                         throw;
                 }
             }
+            retryPending = false;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public byte getCAPFProtocolVersion() {
@@ -566,7 +568,7 @@ namespace com.calranex.services.CAPFClient.client.implementation {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void sendDecryptRes(int i, byte b, string str, byte[] barr) {
-            com.calranex.services.CAPFClient.protocol.CAPFClientDecryptRes cadecryptres = new com.calranex.services.CAPFClient.protocol.CAPFClientDecryptRes(i, new global::com.calranex.services.CAPFClient.protocol.CAPFDataBlockIE(barr, (short)barr.Length), new global::com.calranex.services.CAPFClient.protocol.CAPFReasonIE((byte)1, (short)1), new global::com.calranex.services.CAPFClient.protocol.CAPFReasonInfoIE(java.lang.String.instancehelper_getBytes(str), (short)str.Length));
+            com.calranex.services.CAPFClient.protocol.CAPFClientDecryptRes cadecryptres = new com.calranex.services.CAPFClient.protocol.CAPFClientDecryptRes(i, new global::com.calranex.services.CAPFClient.protocol.CAPFDataBlockIE(barr, (short)barr.Length), new global::com.calranex.services.CAPFClient.protocol.CAPFReasonIE(b, (short)1), new global::com.calranex.services.CAPFClient.protocol.CAPFReasonInfoIE(java.lang.String.instancehelper_getBytes(str), (short)str.Length));
             if (CAPFClientMgr.OUT.capfDebugTraceEnabled()) {
                 CAPFClientMgr.OUT.capfDebugTrace(new java.lang.StringBuffer().append(this).append(".sendDecryptRes: sending response[ sessionId=").append(i).append(" ]").toString());
             }
