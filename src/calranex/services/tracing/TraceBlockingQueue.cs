@@ -295,18 +295,44 @@ namespace com.calranex.services.tracing
 
 		public void resetStatistics()
 		{
-			maxLength = 0;
-			takeCount = 0;
-			averageTakeMillis = 0L;
-			totalTakeMillis = 0L;
+			System.Threading.Monitor.Enter(lockObject);
+			try
+			{
+				maxLength = 0;
+				takeCount = 0;
+				averageTakeMillis = 0L;
+				totalTakeMillis = 0L;
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(lockObject);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public object[] peekAll()
 		{
-			// This returns the backing array itself, not a copy. It is indexed from 0, not from
-			// head, and includes empty slots.
-			return isEmpty() ? null : buffer;
+			// A copy of the queued items in order from head, so the caller never sees empty slots.
+			System.Threading.Monitor.Enter(lockObject);
+			try
+			{
+				if (isEmpty())
+				{
+					return null;
+				}
+				object[] copy = new object[count];
+				int index = head;
+				for (int i = 0; i < count; i++)
+				{
+					copy[i] = buffer[index];
+					index = nextIndex(index);
+				}
+				return copy;
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(lockObject);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -379,12 +405,9 @@ namespace com.calranex.services.tracing
 				{
 					maxLength = count;
 				}
-				// Producers notify only when a consumer has flagged that it is waiting, so puts
-				// with no consumers waiting skip the notify.
-				if (waiting)
-				{
-					Object.instancehelper_notifyAll(lockObject);
-				}
+				// Producers always notify, since the shared waiting flag cannot tell whether other
+				// consumers are still waiting.
+				Object.instancehelper_notifyAll(lockObject);
 			}
 			finally
 			{
