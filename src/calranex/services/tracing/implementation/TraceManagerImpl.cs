@@ -160,8 +160,8 @@ namespace com.calranex.services.tracing.implementation
 			// Facility "CALL" with type 3 gives the key "CALL_3". With no facility the key is the
 			// integer type alone, so each facility and type share one slot.
 			object key = createKey(facility, type);
-			// Conditional and unconditional traces share this table and key, so asking for the
-			// other kind under a key already used fails this cast.
+			// Conditional and unconditional traces share this table; unconditional ones are kept
+			// under a wrapped key, so the two kinds never occupy the same slot.
 			ConditionalTrace conditionalTrace = (ConditionalTrace)traces.get(key);
 			if (conditionalTrace == null)
 			{
@@ -199,7 +199,7 @@ namespace com.calranex.services.tracing.implementation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public UnconditionalTrace getUnconditionalTrace(string facility, int type)
 		{
-			object key = createKey(facility, type);
+			object key = global::System.Tuple.Create(createKey(facility, type));
 			UnconditionalTrace unconditionalTrace = (UnconditionalTrace)traces.get(key);
 			if (unconditionalTrace == null)
 			{
