@@ -156,8 +156,10 @@ namespace com.evreren.asn1
             {
                 if ((asn1Def[k].state & 0x2000000) != 0)
                 {
-                    k = setEntryDecodeEmpty(k);
-                    k--;
+                    if (asn1Def[k].aConstructed == flag)
+                    {
+                        k = findLastIndex(asn1Def, k);
+                    }
                     continue;
                 }
                 int i1 = asn1Def[k].berDecodeUpdate(this, k, buffer, i, j + i);
