@@ -215,7 +215,7 @@ namespace com.evreren.asn1
 			int position = dataOffset + (octetsPerChar - 2);
 			while (index < chars.Length)
 			{
-				chars[index] = unchecked((char)(data[position] << 8 | data[position + 1]));
+				chars[index] = unchecked((char)((position < dataOffset + dataLen ? data[position] << 8 : 0) | (position + 1 < dataOffset + dataLen ? data[position + 1] : 0)));
 				index++;
 				position += octetsPerChar;
 			}
