@@ -125,6 +125,7 @@ namespace com.evreren.asn1
 				appendNewData(saveData, 0, saveData.Length);
 				copyFlag = 1;
 				totalLength -= saveData.Length;
+				saveData = null;
 			}
 			// Header bytes held over from a partial read go ahead of the content that follows
 			// them.
