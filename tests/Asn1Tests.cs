@@ -88,6 +88,11 @@ namespace Calranex.Tests
 			high.setExtendedTag(200);
 			Assert.Equal("BF 81 48 03 04 01 09", Der(high));
 			Assert.Equal("03 04 00 02 01 05", Der(new WrapContainer(0, true, 0, ASN1.BIT_STRING, Int(new byte[] { 5 }, 0, true))));
+			// SET OF sorts its elements as unsigned octets.
+			var setOf = new OfContainer(0, true, 0, ASN1.SET, new OctetStringContainer(0, true, 0, null, 0, 0));
+			setOf.addContainer(new OctetStringContainer(0, true, 0, new byte[] { 0x80 }, 0, 1));
+			setOf.addContainer(new OctetStringContainer(0, true, 0, new byte[] { 0x01 }, 0, 1));
+			Assert.Equal("31 06 04 01 01 04 01 80", Der(setOf));
 			IntegerContainer optional = new IntegerContainer(ASN1.OPTIONAL, true, 0, null, 0, 0, true);
 			var flag = new BooleanContainer(0, true, 0, false);
 			Assert.Equal(5, Decode("30 03 01 01 FF", new SequenceContainer(0, true, 0), optional, flag, new EndContainer()));

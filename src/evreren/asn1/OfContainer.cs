@@ -19,7 +19,7 @@ namespace com.evreren.asn1
         /// <summary>
         /// Ordering test for DER SET OF: returns true, after putting index into order at position,
         /// when element index sorts before the element already there; shorter encoded data sorts
-        /// first, equal lengths compare byte by byte as signed values.
+        /// first, equal lengths compare byte by byte as unsigned values.
         /// </summary>
         private bool compareContainerData(int index, int[] order, int position)
         {
@@ -41,13 +41,13 @@ namespace com.evreren.asn1
             int count = 0;
             while (count < container.dataLen)
             {
-                // Bytes are compared as signed values, so 0x80 to 0xFF rank below 0x00 to 0x7F.
-                if ((sbyte)container.data[offset] > (sbyte)other.data[otherOffset])
+                // Bytes are compared as unsigned values, so 0x80 to 0xFF rank above 0x00 to 0x7F.
+                if (container.data[offset] > other.data[otherOffset])
                 {
                     return false;
                 }
 
-                if ((sbyte)container.data[offset] < (sbyte)other.data[otherOffset])
+                if (container.data[offset] < other.data[otherOffset])
                 {
                     break;
                 }
