@@ -233,6 +233,7 @@ namespace com.evreren.asn1
 		protected internal override int berDecodeData(ASN1Template asnt, int i1, byte[] barr, int i2, int i3, bool b)
 		{
 			int a = i2;
+			bool g = encodeOrder == null;
 			if (encodeOrder == null)
 			{
 				this.setDecodeFlags(asnt.asn1Def, i1);
@@ -240,8 +241,8 @@ namespace com.evreren.asn1
 			int c = 1;
 			int d = encodeOrder[c];
 			// Clears any earlier data of the children so a reused template holds no stale values;
-			// a zero slot ends the loop.
-			while (d > 0)
+			// this runs only on the first call of a decode, and a zero slot ends the loop.
+			while (g && d > 0)
 			{
 				asnt.asn1Def[d].data = null;
 				asnt.asn1Def[d].dataOffset = 0;
