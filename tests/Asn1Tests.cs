@@ -88,6 +88,9 @@ namespace Calranex.Tests
 			high.setExtendedTag(200);
 			Assert.Equal("BF 81 48 03 04 01 09", Der(high));
 			Assert.Equal("03 04 00 02 01 05", Der(new WrapContainer(0, true, 0, ASN1.BIT_STRING, Int(new byte[] { 5 }, 0, true))));
+			IntegerContainer wrapped = Int(null, 0, true);
+			Assert.Equal(6, Decode("03 04 00 02 01 05", new WrapContainer(0, true, 0, ASN1.BIT_STRING, wrapped)));
+			Assert.Equal(5, wrapped.getValueAsInt());
 			// SET OF sorts its elements as unsigned octets.
 			var setOf = new OfContainer(0, true, 0, ASN1.SET, new OctetStringContainer(0, true, 0, null, 0, 0));
 			setOf.addContainer(new OctetStringContainer(0, true, 0, new byte[] { 0x80 }, 0, 1));

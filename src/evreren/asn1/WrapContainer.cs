@@ -142,7 +142,7 @@ namespace com.evreren.asn1
 			if (wrapType == 768)
 				theLength++;
 			//handle the new unused-bits byte as part of the data length
-			int totLen = ASN1Lengths.getTagLen(theTag) + theLength + ASN1Lengths.getLengthLen(dataLen);
+			int totLen = ASN1Lengths.getTagLen(theTag) + theLength + ASN1Lengths.getLengthLen(theLength);
 			// With explicitTag at -1 there is no outer tag. Otherwise the whole inner encoding
 			// becomes the explicit tag's content.
 			if (explicitTag == - 1)
@@ -260,10 +260,12 @@ namespace com.evreren.asn1
 				unusedBits = (sbyte) barr[i2];
 				i2++;
 				i3--;
+				if (theLength > 0)
+					theLength--;
 			}
 			int tempAmt = checkDecodeWrapComplete(asnt, barr, i2, i3);
 			if (((state & COMPLETE) != 0) || ((state & CANNOT_CONTINUE) != 0))
-				return tempAmt;
+				return i2 + tempAmt - startIndex;
 			tempAmt = internalContainer.berDecodeUpdate(asnt, i1, barr, i2, i2 + i3);
 			// Only definite lengths count down here. Indefinite lengths end on 00 00 markers.
 			if (theLength > 0)
@@ -272,7 +274,7 @@ namespace com.evreren.asn1
 			if ((internalContainer.state & COMPLETE) == 0)
 			{
 				state |= CANNOT_CONTINUE;
-				return tempAmt;
+				return i2 + tempAmt - startIndex;
 			}
 			i2 += tempAmt;
 			i3 -= tempAmt;
@@ -311,8 +313,8 @@ namespace com.evreren.asn1
 		/// </summary>
 		public override ASN1Container getBlankCopy()
 		{
-			// The copy reuses the same wrapType and the same inner container reference.
-			return new WrapContainer(special, true, optionTag, wrapType, internalContainer);
+			// The copy reuses the same wrapType and holds a blank copy of the inner container.
+			return new WrapContainer(special, true, optionTag, wrapType, internalContainer == null ? null : internalContainer.getBlankCopy());
 		}
 	}
 }
