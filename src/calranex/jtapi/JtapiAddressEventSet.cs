@@ -68,7 +68,7 @@ namespace com.calranex.jtapi
 			{
 				// An empty set leaves allEvents null. The check above then runs again on every
 				// call, and callers get null rather than an empty array.
-				if (!eventList.isEmpty())
+				if (eventList != null && !eventList.isEmpty())
 				{
 					allEvents = new AddrEv[eventList.size()];
 					Iterator enumeration = eventList.elements();
