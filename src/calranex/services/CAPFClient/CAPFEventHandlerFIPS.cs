@@ -180,11 +180,12 @@ namespace com.calranex.services.CAPFClient
 				// generation.
 				instance.init(2, this.keyPair.getPrivate());
 				// The buffer is sized by getOutputSize, which can exceed the bytes actually
-				// produced. num3 holds the real count, while the whole buffer is what gets sent.
+				// produced, so it is cut to num3, the real count, before it is sent.
 				byte[] array = new byte[instance.getOutputSize(bytes.Length)];
 				int num = instance.update(bytes, 0, bytes.Length, array, 0);
 				int num2 = instance.doFinal(array, num);
 				int num3 = num + num2;
+				System.Array.Resize(ref array, num3);
 				if (CAPFClientMgr.OUT.capfDebugTraceEnabled())
 				{
 					CAPFClientMgr.OUT.capfDebugTrace(new java.lang.StringBuffer().append(this).append(".decryptionEv: Decrypted data (").append(num3).append(" bytes):").toString());
@@ -274,7 +275,7 @@ namespace com.calranex.services.CAPFClient
 			string userName = cAPFClientMgr.getUserName();
 			string instanceID = cAPFClientMgr.getInstanceID();
 			string certificatePath = cAPFClientMgr.getCertificatePath();
-			string text = new java.lang.StringBuffer().append(certificatePath).append(this.keyStoreName).toString();
+			string text = new java.lang.StringBuffer().append(certificatePath).append(this.keyStoreName).append("-").append(userName).append("-").append(instanceID).toString();
 			java.security.cert.Certificate[] array = null;
 			KeyStore keyStore = null;
 			FileInputStream fileInputStream = null;
@@ -285,7 +286,7 @@ namespace com.calranex.services.CAPFClient
 				// lookup below is then skipped, and the reply becomes "not found".
 				fileInputStream = new FileInputStream(text);
 				keyStore = KeyStore.getInstance("PKCS12", "JsafeJCE");
-				keyStore.load(fileInputStream, "<keystore-password>".ToCharArray());
+				keyStore.load(fileInputStream, this.keyStorePassword);
 			}
 			catch (System.Exception ex)
 			{
