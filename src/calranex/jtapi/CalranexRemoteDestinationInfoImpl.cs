@@ -74,7 +74,7 @@ namespace com.calranex.jtapi
 			if (obj != null && obj is CalranexRemoteDestinationInfo)
 			{
 				CalranexRemoteDestinationInfo calranexRemoteDestinationInfo = (CalranexRemoteDestinationInfo)obj;
-				return java.lang.String.instancehelper_equals(this.name, (object)calranexRemoteDestinationInfo.getRemoteDestinationName()) && java.lang.String.instancehelper_equals(this.number, (object)calranexRemoteDestinationInfo.getRemoteDestinationNumber()) && this.isActiveRD == calranexRemoteDestinationInfo.getIsActiveRD();
+				return string.Equals(this.name, calranexRemoteDestinationInfo.getRemoteDestinationName()) && string.Equals(this.number, calranexRemoteDestinationInfo.getRemoteDestinationNumber()) && this.isActiveRD == calranexRemoteDestinationInfo.getIsActiveRD();
 			}
 			return false;
 		}
