@@ -73,7 +73,7 @@ namespace com.calranex.cti.client.implementation
 
 					currentServerAddress = CloseForProtocolSwitchover();
 					InetAddress thisAddress = InetAddress.getByName(currentServerAddress);
-					if (callingPartyName)
+					if (securityOptions)
 					{
 						if (traceModule.ctiImplDebugTraceEnabled())
 						{
@@ -87,7 +87,7 @@ namespace com.calranex.cti.client.implementation
 						{
 							traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(" Trying to create normal socket connection to ").Append(currentServerAddress).ToString());
 						}
-						if (deviceConfigChangeNotify == 0)
+						if (connectTimeout == 0)
 						{
 							socket = new Socket(thisAddress, WELL_KNOWN_SERVER_PORT);
 						}
@@ -95,7 +95,7 @@ namespace com.calranex.cti.client.implementation
 						{
 							socket = new Socket();
 							InetSocketAddress thisSockAddress = new InetSocketAddress(thisAddress, WELL_KNOWN_SERVER_PORT);
-							socket.connect(thisSockAddress, deviceConfigChangeNotify * 1000);
+							socket.connect(thisSockAddress, connectTimeout * 1000);
 						}
 					}
 
@@ -157,7 +157,7 @@ namespace com.calranex.cti.client.implementation
 							}
 
 							callManagerID = providerOpenResponse.providerId;
-							calledParty = providerOpenResponse.fipsCompliant;
+							serverFipsCompliant = providerOpenResponse.fipsCompliant;
 
 							// start client heartbeat thread
 							heartbeatWorker = new ae(this, clientHeartbeatInterval);
@@ -180,7 +180,7 @@ namespace com.calranex.cti.client.implementation
 						}
 
 						// connected to CTIManager
-						calledPartyLocale = allowCallMonitoring.providerInfoString;
+						callManagerVersion = allowCallMonitoring.providerInfoString;
 
 						if (allowCallMonitoring.loginUserName != null && allowCallMonitoring.loginUserName.unicodedisplayName != null && allowCallMonitoring.loginUserName.unicodedisplayName.Length > 0)
 						{
@@ -456,12 +456,12 @@ namespace com.calranex.cti.client.implementation
 		{
 			if (traceModule.ctiImplDebugTraceEnabled())
 			{
-				traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append("Provider.createSSLSocket: creating SSLSocket with UserName=").Append(userName).Append(" InstanceID=").Append(callingPartyNamePi).Append(" CAPFServer=").Append(callingPartyDNInfo).Append(" callingPartyLocale=").Append(callingPartyLocale).ToString());
+				traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append("Provider.createSSLSocket: creating SSLSocket with UserName=").Append(userName).Append(" InstanceID=").Append(instanceID).Append(" CAPFServer=").Append(capfServer).Append(" callingPartyLocale=").Append(certificatePath).ToString());
 			}
 
 			SSLSocket socket = null;
 			java.lang.StringBuffer traceBuff = new java.lang.StringBuffer();
-			SSLSocketFactory factory = JTAPISSLSocketFactory.getFactoryInstance(callingPartyLocale, callingPartyPi, callingPartyDNInfo, userName, callingPartyNamePi, traceBuff, clone);
+			SSLSocketFactory factory = JTAPISSLSocketFactory.getFactoryInstance(certificatePath, certStorePassphrase, capfServer, userName, instanceID, traceBuff, fipsCompliant);
 			if (traceModule.ctiImplDebugTraceEnabled())
 			{
 				traceModule.ctiImplDebugTrace(new System.Text.StringBuilder().Append(this).Append(traceBuff.toString()).ToString());
@@ -474,13 +474,13 @@ namespace com.calranex.cti.client.implementation
 				socket = (SSLSocket)factory.createSocket();
 
 				InetSocketAddress sockAddress = new InetSocketAddress(str, WELL_KNONW_TLS_SERVER_PORT);
-				if (deviceConfigChangeNotify == 0)
+				if (connectTimeout == 0)
 				{
 					socket.connect(sockAddress);
 				}
 				else
 				{
-					socket.connect(sockAddress, deviceConfigChangeNotify * 1000);
+					socket.connect(sockAddress, connectTimeout * 1000);
 				}
 
 				JTAPITLSHandshakeCompletedListener hsListener = new JTAPITLSHandshakeCompletedListener(traceModule);

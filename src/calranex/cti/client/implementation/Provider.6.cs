@@ -273,57 +273,57 @@ namespace com.calranex.cti.client.implementation
         }
         public virtual void setInstanceID(string str)
         {
-            this.callingPartyNamePi = str;
+            this.instanceID = str;
         }
         public virtual string getInstanceID()
         {
-            return this.callingPartyNamePi;
+            return this.instanceID;
         }
         public virtual void setTFTPServer(string str)
         {
-            this.callingPartyInfo = str;
+            this.tftpServer = str;
         }
         public virtual string getTFTPServer()
         {
-            return this.callingPartyInfo;
+            return this.tftpServer;
         }
         public virtual void setCAPFServer(string str)
         {
-            this.callingPartyDNInfo = str;
+            this.capfServer = str;
         }
         public virtual string getCAPFServer()
         {
-            return this.callingPartyDNInfo;
+            return this.capfServer;
         }
         public virtual void setCertificatePath(string str)
         {
-            this.callingPartyLocale = str;
+            this.certificatePath = str;
         }
         public virtual string getCertificatePath()
         {
-            return this.callingPartyLocale;
+            return this.certificatePath;
         }
         public virtual void setSecurityOptions(bool b)
         {
             int num = b ? 1 : 0;
-            this.callingPartyName = num != 0;
+            this.securityOptions = num != 0;
         }
         public virtual bool getSecurityOptions()
         {
-            return this.callingPartyName;
+            return this.securityOptions;
         }
         public virtual void setFIPSCompliant(bool b)
         {
             int num = b ? 1 : 0;
-            this.clone = num != 0;
+            this.fipsCompliant = num != 0;
         }
         public virtual bool isFIPSCompliant()
         {
-            return this.calledParty;
+            return this.serverFipsCompliant;
         }
         public virtual void setCertStorePassphrase(string str)
         {
-            this.callingPartyPi = str;
+            this.certStorePassphrase = str;
         }
         public virtual int getCTIProviderID()
         {
@@ -331,7 +331,7 @@ namespace com.calranex.cti.client.implementation
         }
         public virtual string getCallManagerVersion()
         {
-            return this.calledPartyLocale;
+            return this.callManagerVersion;
         }
         public CTITraceModule getTraceModule()
         {
@@ -367,8 +367,8 @@ namespace com.calranex.cti.client.implementation
             addElement = false;
             allowCallMonitoring = null;
             allowCallRecording = new Object();
-            calledPartyLocale = "";
-            callingPartyPi = null;
+            callManagerVersion = "";
+            certStorePassphrase = null;
             lineCount = 1;
             canOpen = 0;
             pendingRequests = new ArrayList();
@@ -433,7 +433,7 @@ namespace com.calranex.cti.client.implementation
             ProviderOutOfService = ccp.getCMAssignedApplicationID();
             calledPartyName = ccp.getApplicationPriority();
             canAppControlDevice = ccp.getProviderOpenRetryAttempts();
-            deviceConfigChangeNotify = ccp.getJavaSocketConnectTimeout();
+            connectTimeout = ccp.getJavaSocketConnectTimeout();
             deviceConfigInfo = ccp.getHuntListEnabled();
             if (traceModule.ctiDebugTraceEnabled())
             {
@@ -447,7 +447,7 @@ namespace com.calranex.cti.client.implementation
                 traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider open request timeout is set to ").append(ccp.getProviderOpenRequestTimeout()).append(" seconds").toString());
                 traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider priority is set to ").append(ccp.getApplicationPriority()).toString());
                 traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Provider Reconnect attempts is set to ").append(canAppControlDevice).toString());
-                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" JAVA Socket Connect Timeout is set to ").append(deviceConfigChangeNotify).append(" seconds").toString());
+                traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" JAVA Socket Connect Timeout is set to ").append(connectTimeout).append(" seconds").toString());
                 traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Hunt List is ").append(!deviceConfigInfo ? "disabled" : "enabled").toString());
                 traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Call Redirect Response Timeout is set to ").append(ccp.getCallRedirectResponseTimeout()).append(" seconds").toString());
                 traceModule.ctiDebugTrace((new StringBuffer()).append((object)this).append(" Java vendor ").append(java.lang.System.getProperty("java.vendor")).toString());

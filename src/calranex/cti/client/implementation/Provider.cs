@@ -612,13 +612,13 @@ namespace com.calranex.cti.client.implementation
 
         private int callManagerID;
 
-        private bool calledParty;
+        private bool serverFipsCompliant;
 
         private static com.calranex.cti.util.SequenceFactory calledPartyDNInfo;
 
         private bool calledPartyInfo;
 
-        private string calledPartyLocale;
+        private string callManagerVersion;
 
         private int calledPartyName;
 
@@ -630,17 +630,17 @@ namespace com.calranex.cti.client.implementation
 
         internal string callingParty;
 
-        private string callingPartyDNInfo;
+        private string capfServer;
 
-        private string callingPartyInfo;
+        private string tftpServer;
 
-        private string callingPartyLocale;
+        private string certificatePath;
 
-        private bool callingPartyName;
+        private bool securityOptions;
 
-        private string callingPartyNamePi;
+        private string instanceID;
 
-        private string callingPartyPi;
+        private string certStorePassphrase;
 
         private bool callingPartyUnicodeDisplayName;
 
@@ -662,7 +662,7 @@ namespace com.calranex.cti.client.implementation
 
         private com.calranex.cti.util.ArrayList clientHeartbeat;
 
-        private bool clone;
+        private bool fipsCompliant;
 
         private bool close;
 
@@ -710,7 +710,7 @@ namespace com.calranex.cti.client.implementation
 
         private bool deviceConfigChangeBitMap;
 
-        private int deviceConfigChangeNotify;
+        private int connectTimeout;
 
         private bool deviceConfigInfo;
 
