@@ -48,7 +48,7 @@ namespace com.calranex.jtapi
 				this.traceModule = new TraceModuleImpl("JTAPI", config);
 				this.traceModule.configure(config);
 				this.ctiTraceModule = new CTITraceModule("CTI", this.traceModule.getTraceWriterManager(), this.traceModule.getAlarmManager(), config);
-				new be(config, this.traceModule, this.ctiTraceModule).start();
+				new TraceSettingsReloadThread(config, this.traceModule, this.ctiTraceModule).start();
 				this.properties = config;
 				if (!config.getUniqueJTAPIPropertiesPerPeer())
 				{

@@ -1567,7 +1567,7 @@ namespace com.calranex.jtapi
 			{
 				this.traceModule.miscTrace("Provider " + this.systemName + " open, beginning device initialization");
 			}
-			new bi(this, this).start();
+			new DeviceInitThread(this, this).start();
 		}
 
 		/// <summary>

@@ -8,7 +8,7 @@ namespace com.calranex.services.alarm
 	[SourceFile("CTQF")]
 	public class DefaultAlarmWriter : java.lang.Object, AlarmWriter
 	{
-		// These static accessors give the sender class "bt" access to private state; I(a, b) sets
+		// These static accessors give the sender class "AlarmSenderThread" access to private state; I(a, b) sets
 		// the connection flag and returns the value it set.
 		[Modifiers(Modifiers.Static | Modifiers.Final)]
 		internal static bool I(DefaultAlarmWriter a, bool b)
@@ -93,7 +93,7 @@ namespace com.calranex.services.alarm
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
 		private com.calranex.cti.util.NonResizingBlockingQueue queue;
 
-		private bt sender;
+		private AlarmSenderThread sender;
 
 		private static string localHostName;
 
@@ -171,7 +171,7 @@ namespace com.calranex.services.alarm
 			// The queue and everything the sender reads have to be assigned before start(),
 			// because the sender thread may read them at once.
 			this.queue = new com.calranex.cti.util.NonResizingBlockingQueue(i2);
-			this.sender = new bt(this);
+			this.sender = new AlarmSenderThread(this);
 			this.sender.start();
 		}
 

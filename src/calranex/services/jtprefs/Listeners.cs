@@ -8,13 +8,13 @@ namespace com.calranex.services.jtprefs
 	/// The window is closing: ends the process with status 0 without saving.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class bu : java.lang.Object, WindowListener
+	internal sealed class FrameWindowListener : java.lang.Object, WindowListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal bu(jtprefsFrame frame)
+		internal FrameWindowListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -37,13 +37,13 @@ namespace com.calranex.services.jtprefs
 	/// The CallManagers tab is shown: enables Add and Remove.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class bv : java.lang.Object, ComponentListener
+	internal sealed class ServersTabComponentListener : java.lang.Object, ComponentListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal bv(jtprefsFrame frame)
+		internal ServersTabComponentListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -63,13 +63,13 @@ namespace com.calranex.services.jtprefs
 	/// A click on the CallManager list field textField1 (row 0) selects that row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class bw : java.lang.Object, MouseListener
+	internal sealed class ServerRow0MouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal bw(jtprefsFrame frame)
+		internal ServerRow0MouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -90,13 +90,13 @@ namespace com.calranex.services.jtprefs
 	/// A click on the CallManager list field textField3 (row 1) selects that row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class bx : java.lang.Object, MouseListener
+	internal sealed class ServerRow1MouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal bx(jtprefsFrame frame)
+		internal ServerRow1MouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -117,13 +117,13 @@ namespace com.calranex.services.jtprefs
 	/// A click on the CallManager list field textField2 (row 9) selects that row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class bz : java.lang.Object, MouseListener
+	internal sealed class ServerRow9MouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal bz(jtprefsFrame frame)
+		internal ServerRow9MouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -144,13 +144,13 @@ namespace com.calranex.services.jtprefs
 	/// A click on the CallManager list field textField10 (row 8) selects that row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cb : java.lang.Object, MouseListener
+	internal sealed class ServerRow8MouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cb(jtprefsFrame frame)
+		internal ServerRow8MouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -171,13 +171,13 @@ namespace com.calranex.services.jtprefs
 	/// A click on the CallManager list field textField9 (row 7) selects that row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cd : java.lang.Object, MouseListener
+	internal sealed class ServerRow7MouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cd(jtprefsFrame frame)
+		internal ServerRow7MouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -198,13 +198,13 @@ namespace com.calranex.services.jtprefs
 	/// A click on the CallManager list field textField8 (row 6) selects that row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class ce : java.lang.Object, MouseListener
+	internal sealed class ServerRow6MouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal ce(jtprefsFrame frame)
+		internal ServerRow6MouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -225,13 +225,13 @@ namespace com.calranex.services.jtprefs
 	/// A click on the CallManager list field textField7 (row 5) selects that row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cf : java.lang.Object, MouseListener
+	internal sealed class ServerRow5MouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cf(jtprefsFrame frame)
+		internal ServerRow5MouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -252,13 +252,13 @@ namespace com.calranex.services.jtprefs
 	/// A click on the CallManager list field textField6 (row 4) selects that row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cg : java.lang.Object, MouseListener
+	internal sealed class ServerRow4MouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cg(jtprefsFrame frame)
+		internal ServerRow4MouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -279,13 +279,13 @@ namespace com.calranex.services.jtprefs
 	/// A click on the CallManager list field textField5 (row 3) selects that row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class ch : java.lang.Object, MouseListener
+	internal sealed class ServerRow3MouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal ch(jtprefsFrame frame)
+		internal ServerRow3MouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -306,13 +306,13 @@ namespace com.calranex.services.jtprefs
 	/// A click on the CallManager list field textField4 (row 2) selects that row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class ck : java.lang.Object, MouseListener
+	internal sealed class ServerRow2MouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal ck(jtprefsFrame frame)
+		internal ServerRow2MouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -333,13 +333,13 @@ namespace com.calranex.services.jtprefs
 	/// The JTAPI Tracing tab is shown: disables Add and Remove.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cj : java.lang.Object, ComponentListener
+	internal sealed class TracingTabComponentListener : java.lang.Object, ComponentListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cj(jtprefsFrame frame)
+		internal TracingTabComponentListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -359,13 +359,13 @@ namespace com.calranex.services.jtprefs
 	/// The Advanced tab is shown: disables Add and Remove.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cl : java.lang.Object, ComponentListener
+	internal sealed class AdvancedTabComponentListener : java.lang.Object, ComponentListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cl(jtprefsFrame frame)
+		internal AdvancedTabComponentListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -385,13 +385,13 @@ namespace com.calranex.services.jtprefs
 	/// Enable Periodic Wakeup (checkBox1) toggled: enables or disables its interval fields.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cm : java.lang.Object, ItemListener
+	internal sealed class PeriodicWakeupCheckBoxItemListener : java.lang.Object, ItemListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cm(jtprefsFrame frame)
+		internal PeriodicWakeupCheckBoxItemListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -407,13 +407,13 @@ namespace com.calranex.services.jtprefs
 	/// Enter in the Route Select Timeout field (textField48): its handler does nothing.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cn : java.lang.Object, ActionListener
+	internal sealed class RouteSelectTimeoutFieldActionListener : java.lang.Object, ActionListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cn(jtprefsFrame frame)
+		internal RouteSelectTimeoutFieldActionListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -429,13 +429,13 @@ namespace com.calranex.services.jtprefs
 	/// Enable Queue Stats (checkBox2) toggled: enables or disables its threshold fields.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cp : java.lang.Object, ItemListener
+	internal sealed class QueueStatsCheckBoxItemListener : java.lang.Object, ItemListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cp(jtprefsFrame frame)
+		internal QueueStatsCheckBoxItemListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -451,13 +451,13 @@ namespace com.calranex.services.jtprefs
 	/// The Security tab is shown: disables Add and Remove.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cq : java.lang.Object, ComponentListener
+	internal sealed class SecurityTabComponentListener : java.lang.Object, ComponentListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cq(jtprefsFrame frame)
+		internal SecurityTabComponentListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -477,13 +477,13 @@ namespace com.calranex.services.jtprefs
 	/// Delete Certificate (button5) clicked.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cr : java.lang.Object, MouseListener
+	internal sealed class DeleteCertificateButtonMouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cr(jtprefsFrame frame)
+		internal DeleteCertificateButtonMouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -504,13 +504,13 @@ namespace com.calranex.services.jtprefs
 	/// Enter or Space on Delete Certificate (button5).
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cs : java.lang.Object, KeyListener
+	internal sealed class DeleteCertificateButtonKeyListener : java.lang.Object, KeyListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cs(jtprefsFrame frame)
+		internal DeleteCertificateButtonKeyListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -529,13 +529,13 @@ namespace com.calranex.services.jtprefs
 	/// Update Certificate (button6) clicked.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cu : java.lang.Object, MouseListener
+	internal sealed class UpdateCertificateButtonMouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cu(jtprefsFrame frame)
+		internal UpdateCertificateButtonMouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -556,13 +556,13 @@ namespace com.calranex.services.jtprefs
 	/// Enter or Space on Update Certificate (button6).
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cv : java.lang.Object, KeyListener
+	internal sealed class UpdateCertificateButtonKeyListener : java.lang.Object, KeyListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cv(jtprefsFrame frame)
+		internal UpdateCertificateButtonKeyListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -581,13 +581,13 @@ namespace com.calranex.services.jtprefs
 	/// The Log Destination tab is shown: disables Add and Remove.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cw : java.lang.Object, ComponentListener
+	internal sealed class LogDestinationTabComponentListener : java.lang.Object, ComponentListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cw(jtprefsFrame frame)
+		internal LogDestinationTabComponentListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -607,13 +607,13 @@ namespace com.calranex.services.jtprefs
 	/// The Language tab is shown: disables Add and Remove.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cx : java.lang.Object, ComponentListener
+	internal sealed class LanguageTabComponentListener : java.lang.Object, ComponentListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cx(jtprefsFrame frame)
+		internal LanguageTabComponentListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -633,13 +633,13 @@ namespace com.calranex.services.jtprefs
 	/// Language combo box (comboBox1) changed: switches the window to the selected language.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cy : java.lang.Object, ItemListener
+	internal sealed class LanguageComboBoxItemListener : java.lang.Object, ItemListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cy(jtprefsFrame frame)
+		internal LanguageComboBoxItemListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -656,13 +656,13 @@ namespace com.calranex.services.jtprefs
 	/// uses the language one too; the switch does nothing when the language is already current.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class cz : java.lang.Object, ItemListener
+	internal sealed class LanguageComboBoxExtraItemListener : java.lang.Object, ItemListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal cz(jtprefsFrame frame)
+		internal LanguageComboBoxExtraItemListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -678,13 +678,13 @@ namespace com.calranex.services.jtprefs
 	/// UpdateLocale (button7) clicked: downloads and extracts the locale files.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class da : java.lang.Object, MouseListener
+	internal sealed class UpdateLocaleButtonMouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal da(jtprefsFrame frame)
+		internal UpdateLocaleButtonMouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -705,13 +705,13 @@ namespace com.calranex.services.jtprefs
 	/// Enter or Space on UpdateLocale (button7).
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class db : java.lang.Object, KeyListener
+	internal sealed class UpdateLocaleButtonKeyListener : java.lang.Object, KeyListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal db(jtprefsFrame frame)
+		internal UpdateLocaleButtonKeyListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -730,13 +730,13 @@ namespace com.calranex.services.jtprefs
 	/// Add (button4) clicked: adds the typed address to the CallManager list.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dc : java.lang.Object, MouseListener
+	internal sealed class AddButtonMouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dc(jtprefsFrame frame)
+		internal AddButtonMouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -757,13 +757,13 @@ namespace com.calranex.services.jtprefs
 	/// Enter or Space on Add (button4).
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dd : java.lang.Object, KeyListener
+	internal sealed class AddButtonKeyListener : java.lang.Object, KeyListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dd(jtprefsFrame frame)
+		internal AddButtonKeyListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -782,13 +782,13 @@ namespace com.calranex.services.jtprefs
 	/// Remove (button3) clicked: removes the selected CallManager row.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class de : java.lang.Object, MouseListener
+	internal sealed class RemoveButtonMouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal de(jtprefsFrame frame)
+		internal RemoveButtonMouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -809,13 +809,13 @@ namespace com.calranex.services.jtprefs
 	/// Enter or Space on Remove (button3).
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class df : java.lang.Object, KeyListener
+	internal sealed class RemoveButtonKeyListener : java.lang.Object, KeyListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal df(jtprefsFrame frame)
+		internal RemoveButtonKeyListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -834,13 +834,13 @@ namespace com.calranex.services.jtprefs
 	/// OK (button2) clicked: saves every setting, notifies JTAPI and exits.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dg : java.lang.Object, MouseListener
+	internal sealed class OkButtonMouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dg(jtprefsFrame frame)
+		internal OkButtonMouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -861,13 +861,13 @@ namespace com.calranex.services.jtprefs
 	/// Enable Alarm Service (checkBox3) toggled: greys or enables the alarm group.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dh : java.lang.Object, ItemListener
+	internal sealed class AlarmServiceCheckBoxItemListener : java.lang.Object, ItemListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dh(jtprefsFrame frame)
+		internal AlarmServiceCheckBoxItemListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -883,13 +883,13 @@ namespace com.calranex.services.jtprefs
 	/// Enter or Space on OK (button2).
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dj : java.lang.Object, KeyListener
+	internal sealed class OkButtonKeyListener : java.lang.Object, KeyListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dj(jtprefsFrame frame)
+		internal OkButtonKeyListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -908,13 +908,13 @@ namespace com.calranex.services.jtprefs
 	/// OK (button2) action: its handler does nothing; the mouse and key listeners do the work.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dk : java.lang.Object, ActionListener
+	internal sealed class OkButtonActionListener : java.lang.Object, ActionListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dk(jtprefsFrame frame)
+		internal OkButtonActionListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -930,13 +930,13 @@ namespace com.calranex.services.jtprefs
 	/// Cancel (button1) clicked: exits without saving.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dl : java.lang.Object, MouseListener
+	internal sealed class CancelButtonMouseListener : java.lang.Object, MouseListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dl(jtprefsFrame frame)
+		internal CancelButtonMouseListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -957,13 +957,13 @@ namespace com.calranex.services.jtprefs
 	/// Enter or Space on Cancel (button1).
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dm : java.lang.Object, KeyListener
+	internal sealed class CancelButtonKeyListener : java.lang.Object, KeyListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dm(jtprefsFrame frame)
+		internal CancelButtonKeyListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -982,13 +982,13 @@ namespace com.calranex.services.jtprefs
 	/// Cancel (button1) action: its handler does nothing; the mouse and key listeners do the work.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dn : java.lang.Object, ActionListener
+	internal sealed class CancelButtonActionListener : java.lang.Object, ActionListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dn(jtprefsFrame frame)
+		internal CancelButtonActionListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -1004,13 +1004,13 @@ namespace com.calranex.services.jtprefs
 	/// The Debug trace-level box toggled: enables or disables the debug boxes.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dq : java.lang.Object, ItemListener
+	internal sealed class DebugCheckBoxItemListener : java.lang.Object, ItemListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dq(jtprefsFrame frame)
+		internal DebugCheckBoxItemListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -1023,16 +1023,16 @@ namespace com.calranex.services.jtprefs
 	}
 
 	/// <summary>
-	/// Same as dq, registered on the Debug box rebuilt after a language switch.
+	/// Same as DebugCheckBoxItemListener, registered on the Debug box rebuilt after a language switch.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dr : java.lang.Object, ItemListener
+	internal sealed class RebuiltDebugCheckBoxItemListener : java.lang.Object, ItemListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dr(jtprefsFrame frame)
+		internal RebuiltDebugCheckBoxItemListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -1048,13 +1048,13 @@ namespace com.calranex.services.jtprefs
 	/// Use Syslog (checkBox4) toggled: greys or enables the syslog group.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class ds : java.lang.Object, ItemListener
+	internal sealed class SyslogCheckBoxItemListener : java.lang.Object, ItemListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal ds(jtprefsFrame frame)
+		internal SyslogCheckBoxItemListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -1070,13 +1070,13 @@ namespace com.calranex.services.jtprefs
 	/// Use Rotating Log Files (checkBox5) toggled: greys or enables the log file group.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dt : java.lang.Object, ItemListener
+	internal sealed class RotatingLogFilesCheckBoxItemListener : java.lang.Object, ItemListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dt(jtprefsFrame frame)
+		internal RotatingLogFilesCheckBoxItemListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -1093,13 +1093,13 @@ namespace com.calranex.services.jtprefs
 	/// KEY_MSG_BODY warning once; losing focus re-arms it.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class du : java.lang.Object, FocusListener
+	internal sealed class MaxLogFilesFieldFocusListener : java.lang.Object, FocusListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal du(jtprefsFrame frame)
+		internal MaxLogFilesFieldFocusListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -1121,13 +1121,13 @@ namespace com.calranex.services.jtprefs
 	/// Enter in the Maximum Log File Size field (textField39): its handler does nothing.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dv : java.lang.Object, ActionListener
+	internal sealed class MaxLogFileSizeFieldActionListener : java.lang.Object, ActionListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dv(jtprefsFrame frame)
+		internal MaxLogFileSizeFieldActionListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -1143,13 +1143,13 @@ namespace com.calranex.services.jtprefs
 	/// Action on the read-only Host Port caption (textField18): its handler does nothing.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dw : java.lang.Object, ActionListener
+	internal sealed class HostPortCaptionActionListener : java.lang.Object, ActionListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dw(jtprefsFrame frame)
+		internal HostPortCaptionActionListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -1166,13 +1166,13 @@ namespace com.calranex.services.jtprefs
 	/// the user and instance now typed (or reset to defaults if there is none).
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dx : java.lang.Object, FocusListener
+	internal sealed class InstanceIdFieldFocusListener : java.lang.Object, FocusListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dx(jtprefsFrame frame)
+		internal InstanceIdFieldFocusListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}
@@ -1191,13 +1191,13 @@ namespace com.calranex.services.jtprefs
 	/// stored in the JTAPI properties, where UpdateLocale reads it.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class dy : java.lang.Object, FocusListener
+	internal sealed class LanguageTFTPServerFieldFocusListener : java.lang.Object, FocusListener
 	{
 		[Modifiers(Modifiers.Final)]
 		internal jtprefsFrame frame;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal dy(jtprefsFrame frame)
+		internal LanguageTFTPServerFieldFocusListener(jtprefsFrame frame)
 		{
 			this.frame = frame;
 		}

@@ -117,7 +117,7 @@ namespace com.calranex.services.jtprefs
 
 		/// <summary>
 		/// Enables or disables the log-file widgets to match checkBox5. Each call also registers a fresh
-		/// dq item listener on traceCheckBoxes[traceIndex], so repeated calls add repeated listeners.
+		/// DebugCheckBoxItemListener item listener on traceCheckBoxes[traceIndex], so repeated calls add repeated listeners.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getKeyCode()
@@ -135,7 +135,7 @@ namespace com.calranex.services.jtprefs
 			((JComponent)textField14).setEnabled(checkBox5.isSelected());
 			((JComponent)textField16).setEnabled(checkBox5.isSelected());
 			((JComponent)textField15).setEnabled(checkBox5.isSelected());
-			traceCheckBoxes[traceIndex].addItemListener(new dq(this));
+			traceCheckBoxes[traceIndex].addItemListener(new DebugCheckBoxItemListener(this));
 		}
 
 		/// <summary>

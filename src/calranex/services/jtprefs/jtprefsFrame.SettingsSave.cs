@@ -220,7 +220,7 @@ namespace com.calranex.services.jtprefs
 					}
 					num++;
 				}
-				((AbstractButton)traceCheckBoxes[traceIndex]).addItemListener((ItemListener)new dr(this));
+				((AbstractButton)traceCheckBoxes[traceIndex]).addItemListener((ItemListener)new RebuiltDebugCheckBoxItemListener(this));
 				// Security trace levels are cleared so they can be refilled in the new language.
 				comboBox2.removeAllItems();
 				getID();
@@ -430,7 +430,7 @@ namespace com.calranex.services.jtprefs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void getSource()
 		{
-			dz dz2 = new dz(this, jtapiProperties.getLanguageTFTPServerIP(), this);
+			LocaleUpdateThread dz2 = new LocaleUpdateThread(this, jtapiProperties.getLanguageTFTPServerIP(), this);
 			dz2.tryUploadingLocale(true, true);
 		}
 

@@ -155,7 +155,7 @@ namespace com.calranex.services.jtprefs
             // DISPOSE_ON_CLOSE releases this window when it is closed without exiting the JVM.
             // That matters when the window runs inside a host process that should keep running.
             setDefaultCloseOperation(WindowConstants.__Fields.DISPOSE_ON_CLOSE);
-            addWindowListener(new bu(this));
+            addWindowListener(new FrameWindowListener(this));
             // panel1 is the outer panel. Row 0 holds the tabbed pane, and row 1 holds the Add,
             // Remove, OK and Cancel buttons in columns 0 to 3.
             panel1.setLayout(new GridBagLayout());
@@ -175,7 +175,7 @@ namespace com.calranex.services.jtprefs
             panel2.setLayout(new GridBagLayout());
             panel2.setPreferredSize(new Dimension(580, 461));
             panel2.setMinimumSize(new Dimension(500, 400));
-            panel2.addComponentListener(new cj(this));
+            panel2.addComponentListener(new TracingTabComponentListener(this));
             label4.setText("Trace Levels");
             label4.setForeground(Color.@black);
             // A fresh GridBagConstraints is created for every add(). This resets gridwidth,
@@ -240,13 +240,13 @@ namespace com.calranex.services.jtprefs
             // checkboxes, and rows 4 to 10 hold the log file settings.
             panel3.setLayout(new GridBagLayout());
             panel3.setAutoscrolls(true);
-            panel3.addComponentListener(new cw(this));
+            panel3.addComponentListener(new LogDestinationTabComponentListener(this));
             checkBox3.setFont(font);
             // The checkbox text is assigned through a local variable. The result is the same as
             // the literal text used by the other checkboxes.
             string text = "Enable Alarm Settings";
             checkBox3.setText(text);
-            checkBox3.addItemListener(new dh(this));
+            checkBox3.addItemListener(new AlarmServiceCheckBoxItemListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 0;
@@ -255,7 +255,7 @@ namespace com.calranex.services.jtprefs
             panel3.add(checkBox3, gridbagconstraints);
             checkBox4.setFont(font);
             checkBox4.setText("Use Syslog");
-            checkBox4.addItemListener(new ds(this));
+            checkBox4.addItemListener(new SyslogCheckBoxItemListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 1;
             gridbagconstraints.gridy = 0;
@@ -267,7 +267,7 @@ namespace com.calranex.services.jtprefs
             panel3.add(checkBox4, gridbagconstraints);
             checkBox5.setFont(font);
             checkBox5.setText("Use Rotating Log Files");
-            checkBox5.addItemListener(new dt(this));
+            checkBox5.addItemListener(new RotatingLogFilesCheckBoxItemListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 3;
@@ -424,10 +424,10 @@ namespace com.calranex.services.jtprefs
             panel3.add(textField38, gridbagconstraints);
             // A focus listener is attached to the file count field and not to the other log file
             // fields.
-            textField38.addFocusListener(new du(this));
+            textField38.addFocusListener(new MaxLogFilesFieldFocusListener(this));
             // Row 5 pairs with the "Maximum Log File Size (MB)" caption, so the default is 1 MB.
             textField39.setText("1");
-            textField39.addActionListener(new dv(this));
+            textField39.addActionListener(new MaxLogFileSizeFieldActionListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 1;
             gridbagconstraints.gridy = 5;
@@ -487,7 +487,7 @@ namespace com.calranex.services.jtprefs
             textField18.setMinimumSize(new Dimension(64, 18));
             // An action listener is attached to this read-only caption. It is the only caption in
             // the tab that has one.
-            textField18.addActionListener(new dw(this));
+            textField18.addActionListener(new HostPortCaptionActionListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 2;
@@ -601,7 +601,7 @@ namespace com.calranex.services.jtprefs
             // panel4 is the "CallManagers" tab. It has an input row for a new server address and a
             // boxed list of existing entries.
             panel4.setLayout(new GridBagLayout());
-            panel4.addComponentListener(new bv(this));
+            panel4.addComponentListener(new ServersTabComponentListener(this));
             label6.setText("New Calranex Unified Communications Manager:");
             label6.setToolTipText("Add the IP Address of the New Calranex Unified Communications Manager");
             label6.setForeground(Color.@black);
@@ -629,7 +629,7 @@ namespace com.calranex.services.jtprefs
             // field is disabled.
             textField1.setDisabledTextColor(Color.@white);
             textField1.setBorder(new EmptyBorder(new Insets(1, 1, 1, 1)));
-            textField1.addMouseListener(new bw(this));
+            textField1.addMouseListener(new ServerRow0MouseListener(this));
             // The list rows are added in the order 0, 1, 9, 8, 7, ..., 2. Their on-screen order
             // comes from gridy alone, so rows show from 0 at the top to 9 at the bottom.
             gridbagconstraints = new GridBagConstraints();
@@ -641,7 +641,7 @@ namespace com.calranex.services.jtprefs
             textField3.setEditable(false);
             textField3.setBackground(Color.@white);
             textField3.setBorder(new EmptyBorder(new Insets(1, 1, 1, 1)));
-            textField3.addMouseListener(new bx(this));
+            textField3.addMouseListener(new ServerRow1MouseListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 1;
@@ -651,7 +651,7 @@ namespace com.calranex.services.jtprefs
             textField2.setEditable(false);
             textField2.setBackground(Color.@white);
             textField2.setBorder(new EmptyBorder(new Insets(1, 1, 1, 1)));
-            textField2.addMouseListener(new bz(this));
+            textField2.addMouseListener(new ServerRow9MouseListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 9;
@@ -663,7 +663,7 @@ namespace com.calranex.services.jtprefs
             textField10.setEditable(false);
             textField10.setBackground(Color.@white);
             textField10.setBorder(new EmptyBorder(new Insets(1, 1, 1, 1)));
-            textField10.addMouseListener(new cb(this));
+            textField10.addMouseListener(new ServerRow8MouseListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 8;
@@ -673,7 +673,7 @@ namespace com.calranex.services.jtprefs
             textField9.setEditable(false);
             textField9.setBackground(Color.@white);
             textField9.setBorder(new EmptyBorder(new Insets(1, 1, 1, 1)));
-            textField9.addMouseListener(new cd(this));
+            textField9.addMouseListener(new ServerRow7MouseListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 7;
@@ -683,7 +683,7 @@ namespace com.calranex.services.jtprefs
             textField8.setEditable(false);
             textField8.setBackground(Color.@white);
             textField8.setBorder(new EmptyBorder(new Insets(1, 1, 1, 1)));
-            textField8.addMouseListener(new ce(this));
+            textField8.addMouseListener(new ServerRow6MouseListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 6;
@@ -693,7 +693,7 @@ namespace com.calranex.services.jtprefs
             textField7.setEditable(false);
             textField7.setBackground(Color.@white);
             textField7.setBorder(new EmptyBorder(new Insets(1, 1, 1, 1)));
-            textField7.addMouseListener(new cf(this));
+            textField7.addMouseListener(new ServerRow5MouseListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 5;
@@ -703,7 +703,7 @@ namespace com.calranex.services.jtprefs
             textField6.setEditable(false);
             textField6.setBackground(Color.@white);
             textField6.setBorder(new EmptyBorder(new Insets(1, 1, 1, 1)));
-            textField6.addMouseListener(new cg(this));
+            textField6.addMouseListener(new ServerRow4MouseListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 4;
@@ -713,7 +713,7 @@ namespace com.calranex.services.jtprefs
             textField5.setEditable(false);
             textField5.setBackground(Color.@white);
             textField5.setBorder(new EmptyBorder(new Insets(1, 1, 1, 1)));
-            textField5.addMouseListener(new ch(this));
+            textField5.addMouseListener(new ServerRow3MouseListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 3;
@@ -723,7 +723,7 @@ namespace com.calranex.services.jtprefs
             textField4.setEditable(false);
             textField4.setBackground(Color.@white);
             textField4.setBorder(new EmptyBorder(new Insets(1, 1, 1, 1)));
-            textField4.addMouseListener(new ck(this));
+            textField4.addMouseListener(new ServerRow2MouseListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 2;
@@ -747,12 +747,12 @@ namespace com.calranex.services.jtprefs
             // input belongs to the caption with the same gridy.
             panel5.setLayout(new GridBagLayout());
             panel5.setPreferredSize(new Dimension(475, 531));
-            panel5.addComponentListener(new cl(this));
+            panel5.addComponentListener(new AdvancedTabComponentListener(this));
             this.checkBox1.setPreferredSize(new Dimension(190, 25));
             this.checkBox1.setText("Enable Periodic Wakeup ");
             this.checkBox1.setMaximumSize(new Dimension(190, 25));
             this.checkBox1.setMinimumSize(new Dimension(190, 25));
-            this.checkBox1.addItemListener(new cm(this));
+            this.checkBox1.addItemListener(new PeriodicWakeupCheckBoxItemListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 0;
@@ -808,7 +808,7 @@ namespace com.calranex.services.jtprefs
             textField48.setBorder(new LineBorder(Color.@black));
             // Of the Advanced tab inputs, only the route select timeout field has an action
             // listener, which is notified when Enter is pressed in it.
-            textField48.addActionListener(new cn(this));
+            textField48.addActionListener(new RouteSelectTimeoutFieldActionListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 1;
             gridbagconstraints.gridy = 8;
@@ -841,7 +841,7 @@ namespace com.calranex.services.jtprefs
             checkBox2.setMinimumSize(new Dimension(190, 25));
             // The item listener is attached only after the stored value was applied during
             // construction, so loading that value does not fire it.
-            checkBox2.addItemListener(new cp(this));
+            checkBox2.addItemListener(new QueueStatsCheckBoxItemListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 2;
@@ -1000,7 +1000,7 @@ namespace com.calranex.services.jtprefs
             // passphrase, 13 update status.
             panel10.setLayout(new GridBagLayout());
             panel10.setPreferredSize(new Dimension(475, 531));
-            panel10.addComponentListener(new cq(this));
+            panel10.addComponentListener(new SecurityTabComponentListener(this));
             textField52.setEditable(false);
             textField52.setFont(font);
             textField52.setText("User Name");
@@ -1044,7 +1044,7 @@ namespace com.calranex.services.jtprefs
             instanceIdTextField.setBorder(new LineBorder(Color.@black));
             instanceIdTextField.setFont(font);
             // A focus listener is attached to the instance ID input (row 3).
-            instanceIdTextField.addFocusListener(new dx(this));
+            instanceIdTextField.addFocusListener(new InstanceIdFieldFocusListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 1;
             gridbagconstraints.gridy = 3;
@@ -1258,8 +1258,8 @@ namespace com.calranex.services.jtprefs
             // The certificate buttons respond to both mouse and key listeners. A mouse listener
             // does not fire when a button is triggered from the keyboard, so the key listener
             // handles that case.
-            button5.addMouseListener(new cr(this));
-            button5.addKeyListener(new cs(this));
+            button5.addMouseListener(new DeleteCertificateButtonMouseListener(this));
+            button5.addKeyListener(new DeleteCertificateButtonKeyListener(this));
             panel10.add(button5, gridbagconstraints);
             button6.setPreferredSize(new Dimension(16, 19));
 			button6.setFont(font);
@@ -1270,8 +1270,8 @@ namespace com.calranex.services.jtprefs
             gridbagconstraints.gridy = 14;
             gridbagconstraints.ipadx = 104;
             gridbagconstraints.insets = new Insets(15, 50, 0, 85);
-            button6.addMouseListener(new cu(this));
-            button6.addKeyListener(new cv(this));
+            button6.addMouseListener(new UpdateCertificateButtonMouseListener(this));
+            button6.addKeyListener(new UpdateCertificateButtonKeyListener(this));
             panel10.add(button6, gridbagconstraints);
             securityCheckBox.setFont(font);
             securityCheckBox.setText("Enable Secure Connection");
@@ -1337,13 +1337,13 @@ namespace com.calranex.services.jtprefs
             // panel6 is the "Language" tab. It holds a caption, the language combo box, an address
             // row and the locale button, all anchored to LINE_START.
             panel6.setLayout(new GridBagLayout());
-            panel6.addComponentListener(new cx(this));
+            panel6.addComponentListener(new LanguageTabComponentListener(this));
             // Two item listeners are registered on the language combo box, and both are notified
             // of every change. A JComboBox selection change fires two events: DESELECTED for the
             // old item and SELECTED for the new one. A listener that should act once per change
             // has to check the state of the event.
-            comboBox1.addItemListener(new cy(this));
-            comboBox1.addItemListener(new cz(this));
+            comboBox1.addItemListener(new LanguageComboBoxItemListener(this));
+            comboBox1.addItemListener(new LanguageComboBoxExtraItemListener(this));
             label7.setText("Select Language");
             label7.setForeground(Color.@black);
             gridbagconstraints = new GridBagConstraints();
@@ -1382,7 +1382,7 @@ namespace com.calranex.services.jtprefs
             textField62.setBorder(new LineBorder(Color.@black));
             // The address input has a focus listener, so its handling runs when the field loses or
             // gains focus rather than on Enter.
-            textField62.addFocusListener(new dy(this));
+            textField62.addFocusListener(new LanguageTFTPServerFieldFocusListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 1;
             gridbagconstraints.gridy = 9;
@@ -1396,8 +1396,8 @@ namespace com.calranex.services.jtprefs
             button7.setPreferredSize(new Dimension(150, 25));
             // As with the other buttons, the mouse and key listeners together cover both pointer
             // and keyboard activation.
-            button7.addMouseListener(new da(this));
-            button7.addKeyListener(new db(this));
+            button7.addMouseListener(new UpdateLocaleButtonMouseListener(this));
+            button7.addKeyListener(new UpdateLocaleButtonKeyListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 10;
@@ -1429,8 +1429,8 @@ namespace com.calranex.services.jtprefs
             // The Add and Remove buttons are on the outer panel, outside any tab, so they remain
             // visible on every tab.
             button4.setText("Add");
-            button4.addMouseListener(new dc(this));
-            button4.addKeyListener(new dd(this));
+            button4.addMouseListener(new AddButtonMouseListener(this));
+            button4.addKeyListener(new AddButtonKeyListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 0;
             gridbagconstraints.gridy = 1;
@@ -1438,8 +1438,8 @@ namespace com.calranex.services.jtprefs
             gridbagconstraints.insets = new Insets(18, 80, 16, 0);
             panel1.add(button4, gridbagconstraints);
             button3.setText("Remove");
-            button3.addMouseListener(new de(this));
-            button3.addKeyListener(new df(this));
+            button3.addMouseListener(new RemoveButtonMouseListener(this));
+            button3.addKeyListener(new RemoveButtonKeyListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 1;
             gridbagconstraints.gridy = 1;
@@ -1447,11 +1447,11 @@ namespace com.calranex.services.jtprefs
             gridbagconstraints.insets = new Insets(18, 23, 16, 0);
             panel1.add(button3, gridbagconstraints);
             button2.setText("OK");
-            button2.addMouseListener(new dg(this));
-            button2.addKeyListener(new dj(this));
+            button2.addMouseListener(new OkButtonMouseListener(this));
+            button2.addKeyListener(new OkButtonKeyListener(this));
             // OK and Cancel have an action listener in addition to their mouse and key listeners.
             // A single click can reach both a mouse listener and the action listener.
-            button2.addActionListener(new dk(this));
+            button2.addActionListener(new OkButtonActionListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 2;
             gridbagconstraints.gridy = 1;
@@ -1459,9 +1459,9 @@ namespace com.calranex.services.jtprefs
             gridbagconstraints.insets = new Insets(18, 29, 16, 0);
             panel1.add(button2, gridbagconstraints);
             button1.setText("Cancel");
-            button1.addMouseListener(new dl(this));
-            button1.addKeyListener(new dm(this));
-            button1.addActionListener(new dn(this));
+            button1.addMouseListener(new CancelButtonMouseListener(this));
+            button1.addKeyListener(new CancelButtonKeyListener(this));
+            button1.addActionListener(new CancelButtonActionListener(this));
             gridbagconstraints = new GridBagConstraints();
             gridbagconstraints.gridx = 3;
             gridbagconstraints.gridy = 1;

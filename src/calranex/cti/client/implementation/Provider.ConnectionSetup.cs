@@ -160,7 +160,7 @@ namespace com.calranex.cti.client.implementation
 							serverFipsCompliant = providerOpenResponse.fipsCompliant;
 
 							// start client heartbeat thread
-							heartbeatWorker = new ae(this, clientHeartbeatInterval);
+							heartbeatWorker = new HeartbeatSendThread(this, clientHeartbeatInterval);
 							heartbeatWorker.start();
 
 							// start server heartbeat thread

@@ -532,7 +532,7 @@ namespace com.calranex.cti.client.implementation
 						if (!ctiImplDebug)
 						{
 							ctiImplDebug = true;
-							ctiDebugTrace = new ah(this, lineInfoEvent.deviceName);
+							ctiDebugTrace = new RetryFetchThread(this, lineInfoEvent.deviceName);
 							ctiDebugTrace.start();
 							ctiDebugTrace.startRetryingFetch();
 						}
@@ -759,7 +759,7 @@ namespace com.calranex.cti.client.implementation
 												{
 													traceModule.protocolDebugTrace(new java.lang.StringBuffer().append(this).append(" ").append(device).append(" DeviceLineInfoEvent event: Provider in retry, it is the last app to set an active RD (Number: ").append(activeDestinations[0].getRemoteDestinationNumber()).append(") for this device, so need to reset it again.").toString());
 												}
-												ag resetActiveDestination = new ag(this, device, activeDestinations[0].getRemoteDestinationNumber());
+												ResetActiveRDThread resetActiveDestination = new ResetActiveRDThread(this, device, activeDestinations[0].getRemoteDestinationNumber());
 												resetActiveDestination.start();
 											}
 											else if (traceModule.protocolDebugTraceEnabled())

@@ -677,10 +677,10 @@ namespace com.calranex.cti.client.implementation
             if (this.activeIPAddrMode)
                 this.activeIPAddrMode = false;
             Provider provider = this;
-            af.xu();
-            // The new af gets the provider retry interval and the reconnect attempt count read in
-            // the constructor. af.xu() is called on the type just before it is built.
-            provider.monitorWorker = new af(this, ProviderPickupNotificationRegistrationClosedEvent, canAppControlDevice);
+            ProviderRetryThread.xu();
+            // The new ProviderRetryThread gets the provider retry interval and the reconnect attempt count read in
+            // the constructor. ProviderRetryThread.xu() is called on the type just before it is built.
+            provider.monitorWorker = new ProviderRetryThread(this, ProviderPickupNotificationRegistrationClosedEvent, canAppControlDevice);
             monitorWorker.start();
         }
         public virtual bool canMonitorParkDNs()

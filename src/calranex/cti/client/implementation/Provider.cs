@@ -560,13 +560,13 @@ namespace com.calranex.cti.client.implementation
 
         private ProviderEventThread dispatchWorker;
 
-        private ae heartbeatWorker;
+        private HeartbeatSendThread heartbeatWorker;
 
         private HeartbeatReceiveThread timerWorker;
 
         private DeviceLineUpdateThread eventWorker;
 
-        private af monitorWorker;
+        private ProviderRetryThread monitorWorker;
 
         private ResponseTable responseTable;
 
@@ -684,7 +684,7 @@ namespace com.calranex.cti.client.implementation
 
         private com.calranex.cti.protocol.ProviderGetAllDevicesAndLinesCompletedEvent createSocket;
 
-        private ah ctiDebugTrace;
+        private RetryFetchThread ctiDebugTrace;
 
         internal com.calranex.cti.util.ArrayList ctiDebugTraceEnabled;
 

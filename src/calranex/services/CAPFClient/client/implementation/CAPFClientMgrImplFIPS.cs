@@ -17,7 +17,7 @@ namespace com.calranex.services.CAPFClient.client.implementation {
         private bool sessionActive = false;
         private javax.net.ssl.SSLSocket sslSocket;
         private CAPFReceiveThread receiveThread;
-        private bq queueThread;
+        private CAPFEventHandlerThreadFIPS queueThread;
         private com.calranex.services.CAPFClient.protocol.CAPFMessageOutputStream messageOutputStream;
         private com.calranex.services.CAPFClient.util.CAPFCondition eventCondition;
         [Modifiers(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final)]
@@ -168,7 +168,7 @@ namespace com.calranex.services.CAPFClient.client.implementation {
                 sslSocket.setNeedClientAuth(false);
                 sslSocket.setEnabledCipherSuites(auths);
                 global::com.calranex.services.CAPFClient.util.CAPFCondition handShakeCondition = new com.calranex.services.CAPFClient.util.CAPFCondition();
-                global::com.calranex.services.CAPFClient.client.implementation.br handShaker = new br(this, sslSocket, handShakeCondition);
+                global::com.calranex.services.CAPFClient.client.implementation.TLSHandshakeThreadFIPS handShaker = new TLSHandshakeThreadFIPS(this, sslSocket, handShakeCondition);
                 handShaker.start();
                 CAPFClientMgr.OUT.capfDebugTrace(new java.lang.StringBuffer().append(this).append(".connect : going to wait for handShake completion").toString());
                 if (handShakeCondition.waitTrue(90000L)) {
@@ -183,7 +183,7 @@ namespace com.calranex.services.CAPFClient.client.implementation {
                 if (CAPFClientMgr.OUT.capfDebugTraceEnabled()) {
                     CAPFClientMgr.OUT.capfDebugTrace(new java.lang.StringBuffer().append(this).append(".connect : successfully connected to CAPF").toString());
                 }
-                queueThread = new bq(this, messageQueue);
+                queueThread = new CAPFEventHandlerThreadFIPS(this, messageQueue);
                 receiveThread = new com.calranex.services.CAPFClient.client.implementation.CAPFReceiveThread(new com.calranex.services.CAPFClient.protocol.CAPFMessageInputStream(sslSocket.getInputStream()), this);
                 messageOutputStream = new com.calranex.services.CAPFClient.protocol.CAPFMessageOutputStream(sslSocket.getOutputStream());
                 messageOutputStream.flush();

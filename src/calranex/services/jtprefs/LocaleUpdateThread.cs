@@ -7,7 +7,7 @@ using javax.swing;
 
 namespace com.calranex.services.jtprefs
 {
-	internal sealed class dz : Thread
+	internal sealed class LocaleUpdateThread : Thread
 	{
 		private jtprefsFrame frame;
 		private string serverAddress;
@@ -231,7 +231,7 @@ namespace com.calranex.services.jtprefs
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public dz(jtprefsFrame jTPS, string str, jtprefsFrame frame) : base("LocaleUpdateThread")
+		public LocaleUpdateThread(jtprefsFrame jTPS, string str, jtprefsFrame frame) : base("LocaleUpdateThread")
 		{
 			this.prefsFrame = jTPS;
 			this.jarFileName = "jtapilocale.jar";

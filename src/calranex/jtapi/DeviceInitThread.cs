@@ -4,7 +4,7 @@ namespace com.calranex.jtapi {
 	/// Startup thread: creates terminals for all devices, applies login users, sends registration
 	/// events, then marks the provider in service.
 	/// </summary>
-	internal sealed class bi : java.lang.Thread {
+	internal sealed class DeviceInitThread : java.lang.Thread {
 		internal bool CTQF;
 		
 		private ProviderImpl provider;
@@ -14,7 +14,7 @@ namespace com.calranex.jtapi {
 		public static void cwa() {
 		}
 		
-		internal bi(ProviderImpl providerimpl, ProviderImpl providerimpl1) {
+		internal DeviceInitThread(ProviderImpl providerimpl, ProviderImpl providerimpl1) {
 		    provider = providerimpl;
 		    CTQF = false;
 		    EnumerateDevices = providerimpl1;

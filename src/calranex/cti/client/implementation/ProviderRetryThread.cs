@@ -7,7 +7,7 @@ namespace com.calranex.cti.client.implementation
 	/// Reconnect thread. It sleeps while paused. Once resumed, it retries tryOpen until it
 	/// succeeds, hits the attempt limit, or gets a login error that cannot be recovered.
 	/// </summary>
-	internal sealed class af : Thread
+	internal sealed class ProviderRetryThread : Thread
 	{
 		internal bool paused;
 
@@ -79,7 +79,7 @@ namespace com.calranex.cti.client.implementation
 			}
 		}
 
-		internal af(Provider provider, int retryIntervalSeconds, int maxRetries)
+		internal ProviderRetryThread(Provider provider, int retryIntervalSeconds, int maxRetries)
 		{
 			this.provider = provider;
 			this.paused = true;

@@ -5,27 +5,27 @@ namespace com.calranex.services.CAPFClient.client.implementation
     using IKVM.Attributes;
     using IKVM.Runtime;
 
-    using com.calranex.services.CAPFClient.protocol;
+    using javax.net.ssl;
     using com.calranex.services.CAPFClient.util;
     
     /// <summary>
-    /// Worker thread that hands queued messages to the client manager one at a time until shutdown
-    /// clears the running flag.
+    /// Worker thread that runs one TLS handshake on the given socket and then signals the
+    /// condition, whether the handshake succeeded or failed.
     /// </summary>
     [SourceFile("CTQF")]
-    sealed class bq : java.lang.Thread
+    sealed class TLSHandshakeThreadFIPS : java.lang.Thread
     {
         #region Fields
         
         [Modifiers(Modifiers.Final)]
-        internal CAPFToken shutdownToken;
+        internal SSLSocket sslSocket;
+        [Modifiers(Modifiers.Final)]
+        internal CAPFCondition handshakeDone;
         /// <summary>
-        /// Volatile because shutdown writes it from another thread while run reads it on every
-        /// pass.
+        /// Volatile because shutdown writes it from another thread while run reads it.
         /// </summary>
         internal volatile bool running;
         internal System.String threadName;
-        internal CAPFMessageQueue messageQueue;
         [Modifiers(Modifiers.Private | Modifiers.Final)]
         readonly CAPFClientMgrImplFIPS clientManager;
         
@@ -34,15 +34,14 @@ namespace com.calranex.services.CAPFClient.client.implementation
         #region Constructors
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bq(CAPFClientMgrImplFIPS manager, CAPFMessageQueue queue)
+        internal TLSHandshakeThreadFIPS(CAPFClientMgrImplFIPS manager, SSLSocket socket, CAPFCondition condition)
         {
             this.clientManager = manager;
-            this.shutdownToken = new CAPFToken();
             running = true;
-            threadName = "CAPFEventHandlerThread";
-            messageQueue = null;
+            threadName = "TLSHandShakeThread";
             setName(threadName);
-            messageQueue = queue;
+            sslSocket = socket;
+            handshakeDone = condition;
         }
         #endregion
         
@@ -60,32 +59,46 @@ namespace com.calranex.services.CAPFClient.client.implementation
                 CAPFClientMgr.OUT.capfDebugTrace(new System.Text.StringBuilder().Append(this).Append(".run  : starting up ..").ToString());
             while (true)
             {
-                // The flag is read once per pass, so a message already being handled is finished
-                // before the loop exits.
                 if (!running)
                 {
                     break;
                 }
 
-                if (messageQueue.isAvailable())
+                try
                 {
-                    // Only CAPFMessage objects may be put on this queue; anything else fails this
-                    // cast and ends the thread.
-                    clientManager.handleMessageFromQueue((CAPFMessage)messageQueue.get());
+                    sslSocket.startHandshake();
+                    // The handshake is tried only once; clearing the flag ends the loop after one
+                    // success.
+                    running = false;
+                }
+                catch (System.Exception caught)
+                {
+                    // Only Java exceptions are logged here; anything that does not map to
+                    // java.lang.Exception is rethrown and the condition is never set.
+                    java.lang.Exception e = IKVM.Runtime.ByteCodeHelper.MapException<java.lang.Exception>(caught, IKVM.Runtime.ByteCodeHelper.MapFlags.None);
+                    if (e == null)
+                    {
+                        throw;
+                    }
+                    CAPFClientMgr.OUT.errorTrace(new System.Text.StringBuilder().Append(this).Append(".run : Caught Exception : ").Append(e).ToString());
+                    // A failure also ends the loop, so there is no retry.
+                    running = false;
                 }
             }
 
+            // Set on both success and failure, so a waiting caller has to check the socket itself
+            // to know whether the handshake worked.
+            handshakeDone.set();
             if (CAPFClientMgr.OUT.capfDebugTraceEnabled())
                 CAPFClientMgr.OUT.capfDebugTrace(new System.Text.StringBuilder().Append(this).Append(".run : exiting ..").ToString());
         }
-
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void shutdown()
         {
-            // take() is evaluated before running, so the token is taken on every call, even when
-            // the thread has already stopped.
-            if (shutdownToken.take() && running)
+            // Clearing the flag only matters before the loop starts; it does not stop a
+            // startHandshake call that is already running.
+            if (running)
             {
                 if (CAPFClientMgr.OUT.capfDebugTraceEnabled())
                     CAPFClientMgr.OUT.capfDebugTrace(new System.Text.StringBuilder().Append(this).Append(".shutdown : shutting down..").ToString());

@@ -8,7 +8,7 @@ namespace com.calranex.cti.client.implementation
 	/// Thread that retries the device-and-line fetch for one device name, at most once for each
 	/// name in the provider's shared list.
 	/// </summary>
-	internal sealed class ah : Thread
+	internal sealed class RetryFetchThread : Thread
 	{
 		internal string deviceName;
 
@@ -60,7 +60,7 @@ namespace com.calranex.cti.client.implementation
 			}
 		}
 
-		internal ah(Provider provider, string deviceName)
+		internal RetryFetchThread(Provider provider, string deviceName)
 		{
 			this.provider = provider;
 			this.paused = true;

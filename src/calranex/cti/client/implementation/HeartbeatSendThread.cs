@@ -9,7 +9,7 @@ namespace com.calranex.cti.client.implementation
 	/// Heartbeat sender thread. It sends a heartbeat on every pass while provider.zg is above 1,
 	/// and otherwise it increments zg and waits half the timeout.
 	/// </summary>
-	internal sealed class ae : Thread
+	internal sealed class HeartbeatSendThread : Thread
 	{
 		internal readonly AutoResetCondition wakeCondition;
 
@@ -65,7 +65,7 @@ namespace com.calranex.cti.client.implementation
 			}
 		}
 
-		internal ae(Provider provider, long timeoutSeconds)
+		internal HeartbeatSendThread(Provider provider, long timeoutSeconds)
 		{
 			this.provider = provider;
 			this.wakeCondition = new AutoResetCondition();

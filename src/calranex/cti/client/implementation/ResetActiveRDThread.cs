@@ -5,7 +5,7 @@ namespace com.calranex.cti.client.implementation
 	/// <summary>
 	/// One-shot thread that resets a device's active remote destination.
 	/// </summary>
-	internal sealed class ag : Thread
+	internal sealed class ResetActiveRDThread : Thread
 	{
 		internal Device device;
 
@@ -15,7 +15,7 @@ namespace com.calranex.cti.client.implementation
 
 		private readonly Provider provider;
 
-		internal ag(Provider provider, Device device, string destination)
+		internal ResetActiveRDThread(Provider provider, Device device, string destination)
 		{
 			this.provider = provider;
 			this.device = null;

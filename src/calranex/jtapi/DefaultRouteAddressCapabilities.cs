@@ -4,8 +4,8 @@ namespace com.calranex.jtapi {
 	/// Fixed route address capabilities: observable and able to route calls, with no forwarding,
 	/// do-not-disturb or message-waiting support.
 	/// </summary>
-	internal sealed class bj : java.lang.Object, javax.telephony.capabilities.AddressCapabilities, javax.telephony.callcontrol.capabilities.CallControlAddressCapabilities, javax.telephony.callcenter.capabilities.RouteAddressCapabilities {
-		internal bj() {
+	internal sealed class DefaultRouteAddressCapabilities : java.lang.Object, javax.telephony.capabilities.AddressCapabilities, javax.telephony.callcontrol.capabilities.CallControlAddressCapabilities, javax.telephony.callcenter.capabilities.RouteAddressCapabilities {
+		internal DefaultRouteAddressCapabilities() {
 		}
 		
 		public bool isObservable() {

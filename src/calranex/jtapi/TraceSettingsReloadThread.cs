@@ -4,7 +4,7 @@ namespace com.calranex.jtapi
 {
 	[global::IKVM.Attributes.SourceFileAttribute("CTQF")]
 	[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Super)]
-	internal sealed class be : global::java.lang.Thread
+	internal sealed class TraceSettingsReloadThread : global::java.lang.Thread
 	{
 		private global::java.net.ServerSocket serverSocket;
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
@@ -22,7 +22,7 @@ namespace com.calranex.jtapi
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal be(global::com.calranex.jtapi.JTAPIProperties properties, global::com.calranex.jtapi.TraceModuleImpl traceModule, global::com.calranex.cti.client.CTITraceModule ctiTraceModule)
+		internal TraceSettingsReloadThread(global::com.calranex.jtapi.JTAPIProperties properties, global::com.calranex.jtapi.TraceModuleImpl traceModule, global::com.calranex.cti.client.CTITraceModule ctiTraceModule)
 		{
 			this.isAlive = true;
 			this.properties = properties;
@@ -38,7 +38,7 @@ namespace com.calranex.jtapi
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
-		internal static void I(be a)
+		internal static void I(TraceSettingsReloadThread a)
 		{
 			a.reloadTraceSettings();
 		}
@@ -276,7 +276,7 @@ namespace com.calranex.jtapi
 		}
 
 		[global::IKVM.Attributes.HideFromJava]
-		static be()
+		static TraceSettingsReloadThread()
 		{
 			global::java.lang.Thread.__n3f1040d18b54b1c2cd1e4b5e();
 		}

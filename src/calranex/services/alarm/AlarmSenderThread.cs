@@ -9,7 +9,7 @@ namespace com.calranex.services.alarm
 	/// alarm that finds no connection is dropped; the failed connect is traced by the writer.
 	/// </summary>
 	[SourceFile("CTQF")]
-	internal sealed class bt : java.lang.Thread
+	internal sealed class AlarmSenderThread : java.lang.Thread
 	{
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
 		private DefaultAlarmWriter writer;
@@ -17,7 +17,7 @@ namespace com.calranex.services.alarm
 		private volatile bool running;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal bt(DefaultAlarmWriter writer)
+		internal AlarmSenderThread(DefaultAlarmWriter writer)
 			: base("DefaultAlarmWriter")
 		{
 			this.writer = writer;
