@@ -59,12 +59,12 @@ namespace com.evreren.asn1
 			// Builds theTag (or explicitTag) from subTag and the class bits in special; a COMPLETE
 			// state is reopened with NEW_DATA so the value can be written again.
 			bool flag = true;
-			if ((state & 33554432) != 0)
+			if ((state & COMPLETE) != 0)
 			{
 				state &= -33554433;
-				state |= 131072;
+				state |= NEW_DATA;
 			}
-			if ((special & 131072) != 0)
+			if ((special & ASN1.DEFAULT) != 0)
 			{
 				optionTag = 0;
 			}
@@ -122,7 +122,7 @@ namespace com.evreren.asn1
 			}
 			// Bit 21 asks for an explicit wrapper: the computed tag becomes the outer tag and
 			// theTag stays universal.
-			if ((special & 2097152) != 0)
+			if ((special & ASN1.EXPLICIT) != 0)
 			{
 				explicitTag = num;
 			}
@@ -166,7 +166,7 @@ namespace com.evreren.asn1
 			// either way.
 			int num = write ? 1 : 0;
 			// A value replaced by NULL is written as 05 00.
-			if ((special & 65536) != 0 && optionTag == 5)
+			if ((special & ASN1.OPTIONAL) != 0 && optionTag == 5)
 			{
 				if (num == 1)
 				{
@@ -244,7 +244,7 @@ namespace com.evreren.asn1
 				offset += ASN1Lengths.writeLength(barr, offset, theLength);
 			}
 			// Clears WRITE_TAG, which berEncodeInit set, so the header is written once.
-			state ^= 65536;
+			state ^= WRITE_TAG;
 			return offset - num;
 		}
 
@@ -285,7 +285,7 @@ namespace com.evreren.asn1
 				offset += dataLen;
 			}
 			// Clears NEW_DATA; addData sets it again for the next chunk.
-			state ^= 131072;
+			state ^= NEW_DATA;
 			return offset - num;
 		}
 
@@ -308,7 +308,7 @@ namespace com.evreren.asn1
 		{
 			// Closes the value: one 00 00 for its own indefinite length and one for the explicit
 			// wrapper.
-			state = 33554432;
+			state = COMPLETE;
 			int num = offset;
 			if (theLength == -1)
 			{
@@ -436,7 +436,7 @@ namespace com.evreren.asn1
 			bool flag = true;
 			int num = offset;
 			int num2 = this.placeTagAndLen(asnt, barr, offset, alen);
-			if ((state & 16777216) != 0)
+			if ((state & CANNOT_CONTINUE) != 0)
 			{
 				return num2;
 			}
@@ -444,14 +444,14 @@ namespace com.evreren.asn1
 			alen -= num2;
 			// An expected explicit wrapper is matched first; a mismatch may still be an optional
 			// value that is absent.
-			if ((state & 2097152) != 0)
+			if ((state & CHECK_EXPLICIT_TAG) != 0)
 			{
 				if (!this.sameTag(asnt, explicitTag))
 				{
 					this.checkOptional(asnt, i1);
 					return offset - num;
 				}
-				state ^= 2097152;
+				state ^= CHECK_EXPLICIT_TAG;
 				this.explicitLength = ASN1Lengths.determineLength(asnt.tagAndLen, asnt.tagLen);
 				// Each indefinite length adds 2 to the low count of end-of-contents bytes to be
 				// consumed.
@@ -463,7 +463,7 @@ namespace com.evreren.asn1
 				asnt.tagAndLenLen = 0;
 				num2 = this.placeTagAndLen(asnt, barr, offset, alen);
 				offset += num2;
-				if ((state & 16777216) != 0)
+				if ((state & CANNOT_CONTINUE) != 0)
 				{
 					return offset - num;
 				}
@@ -481,7 +481,7 @@ namespace com.evreren.asn1
 					}
 					state += 2;
 				}
-				state ^= 1048576;
+				state ^= CHECK_TAG;
 				asnt.tagAndLenLen = 0;
 				return offset - num;
 			}
@@ -492,7 +492,7 @@ namespace com.evreren.asn1
 			num3 |= theTag;
 			// Types allowed to grow in chunks may arrive constructed, but then only with
 			// indefinite length.
-			if ((special & 67108864) != 0 && this.sameTag(asnt, num3) == flag)
+			if ((special & ASN1.INDEFINITE_LENGTH) != 0 && this.sameTag(asnt, num3) == flag)
 			{
 				this.theLength = ASN1Lengths.determineLength(asnt.tagAndLen, asnt.tagLen);
 				if (this.theLength != -1)
@@ -500,7 +500,7 @@ namespace com.evreren.asn1
 					string msg2 = "Primitive promoted to constructed must be indefinite length.";
 					throw new ASN_Exception(msg2);
 				}
-				state ^= 1048576;
+				state ^= CHECK_TAG;
 				state += 2;
 				// Restores the universal tag used for the inner primitive segments.
 				theTag = (int)((uint)subTag >> 8);
@@ -588,7 +588,7 @@ namespace com.evreren.asn1
 				offset += num3;
 				if (this.theLength > 0)
 				{
-					state |= 16777216;
+					state |= CANNOT_CONTINUE;
 					return offset - num2;
 				}
 				alen -= num3;
@@ -598,14 +598,14 @@ namespace com.evreren.asn1
 			int num4 = this.checkNextBytes(asnt, barr, offset, alen);
 			offset += num4;
 			alen -= num4;
-			if ((state & 16777216) != 0 || (state & 33554432) != 0)
+			if ((state & CANNOT_CONTINUE) != 0 || (state & COMPLETE) != 0)
 			{
 				return offset - num2;
 			}
-			state |= 1048576;
+			state |= CHECK_TAG;
 			num4 = this.checkTagAndLen(asnt, i1, barr, offset, alen);
 			offset += num4;
-			if ((state & 16777216) != 0)
+			if ((state & CANNOT_CONTINUE) != 0)
 			{
 				return offset - num2;
 			}
@@ -617,7 +617,7 @@ namespace com.evreren.asn1
 			}
 			else
 			{
-				state |= 16777216;
+				state |= CANNOT_CONTINUE;
 			}
 			return offset - num2;
 		}
@@ -705,10 +705,10 @@ namespace com.evreren.asn1
 		{
 			// i2 is the count of end-of-contents bytes still owed; zero means the value is
 			// finished.
-			int i2 = state & 65535;
+			int i2 = state & ZEROES_MASK;
 			if (i2 == 0)
 			{
-				state = 33554432;
+				state = COMPLETE;
 				return 0;
 			}
 			if (len < 1)
@@ -718,7 +718,7 @@ namespace com.evreren.asn1
 			int num = i1;
 			int num2 = placeTagAndLen(asnt, barr, i1, len);
 			i1 += num2;
-			if ((state & 16777216) != 0)
+			if ((state & CANNOT_CONTINUE) != 0)
 			{
 				return i1 - num;
 			}
@@ -736,7 +736,7 @@ namespace com.evreren.asn1
 				asnt.tagAndLenLen = 0;
 				if (i2 == 0)
 				{
-					state = 33554432;
+					state = COMPLETE;
 					return i1 - num;
 				}
 				i1 += checkNextBytes(asnt, barr, i1, len);
@@ -782,7 +782,7 @@ namespace com.evreren.asn1
 		protected internal virtual int placeTagAndLen(ASN1Template asnt, byte[] barr, int i1, int len)
 		{
 			// Set until the whole header arrives; cleared only when no bytes are still needed.
-			state |= 16777216;
+			state |= CANNOT_CONTINUE;
 			int num = i1;
 			// The count of bytes needed grows as the tag and length forms are learned, so it is
 			// asked again after each batch.
@@ -805,7 +805,7 @@ namespace com.evreren.asn1
 			}
 			if (num2 < 1)
 			{
-				state ^= 16777216;
+				state ^= CANNOT_CONTINUE;
 			}
 			return i1 - num;
 		}
@@ -860,14 +860,14 @@ namespace com.evreren.asn1
 		protected internal virtual void checkOptional(ASN1Template asnt, int i)
 		{
 			// After the header has been accepted the value can no longer be treated as absent.
-			if ((state & 4194304) != 0)
+			if ((state & NOT_OPTIONAL) != 0)
 			{
 				string msg = "Invalid encoding: expected tag or data not there.";
 				throw new ASN_Exception(msg);
 			}
 			// A NULL in place of the value marks it absent, with optionTag 5 used again when
 			// encoding.
-			if ((special & 65536) != 0 && asnt.tagAndLenLen > 0 && (sbyte)asnt.tagAndLen[0] == 5)
+			if ((special & ASN1.OPTIONAL) != 0 && asnt.tagAndLenLen > 0 && (sbyte)asnt.tagAndLen[0] == 5)
 			{
 				dataPresent = false;
 				optionTag = 5;
@@ -876,7 +876,7 @@ namespace com.evreren.asn1
 					string msg2 = "Length after NULL not zero.";
 					throw new ASN_Exception(msg2);
 				}
-				state |= 33554432;
+				state |= COMPLETE;
 				asnt.tagAndLenLen = 0;
 				return;
 			}
@@ -887,7 +887,7 @@ namespace com.evreren.asn1
 				throw new ASN_Exception(msg3);
 			}
 			dataPresent = false;
-			state |= 33554432;
+			state |= COMPLETE;
 		}
 
 		[LineNumberTable(new byte[]
@@ -1060,7 +1060,7 @@ namespace com.evreren.asn1
 
 		public virtual bool isComplete()
 		{
-			if ((state & 33554432) != 0)
+			if ((state & COMPLETE) != 0)
 			{
 				return true;
 			}
@@ -1110,32 +1110,32 @@ namespace com.evreren.asn1
 			// accept more data.
 			if (num == 1)
 			{
-				if ((state & 33554432) != 0)
+				if ((state & COMPLETE) != 0)
 				{
-					state ^= 33554432;
+					state ^= COMPLETE;
 				}
 			}
 			else
 			{
-				if ((special & 67108864) == 0)
+				if ((special & ASN1.INDEFINITE_LENGTH) == 0)
 				{
 					string msg = "This type is not allowed to accept new data.";
 					throw new ASN_Exception(msg);
 				}
-				if ((state & 33554432) != 0)
+				if ((state & COMPLETE) != 0)
 				{
 					string msg2 = "The container cannot accept new data, already encoded.";
 					throw new ASN_Exception(msg2);
 				}
 			}
 			// Once NO_MORE_DATA is set, only a closing null call is accepted.
-			if ((state & 262144) != 0 && barr != null)
+			if ((state & NO_MORE_DATA) != 0 && barr != null)
 			{
 				string msg3 = "The container cannot accept new data any more.";
 				throw new ASN_Exception(msg3);
 			}
 			data = barr;
-			state |= 131072;
+			state |= NEW_DATA;
 			// A null chunk only ends the data; NEW_DATA is cleared so nothing more is written.
 			if (barr == null)
 			{
@@ -1146,8 +1146,8 @@ namespace com.evreren.asn1
 				}
 				dataOffset = 0;
 				dataLen = 0;
-				state ^= 131072;
-				state |= 262144;
+				state ^= NEW_DATA;
+				state |= NO_MORE_DATA;
 				return;
 			}
 			else
@@ -1157,7 +1157,7 @@ namespace com.evreren.asn1
 				dataPresent = true;
 				if (num2 == 1)
 				{
-					state |= 262144;
+					state |= NO_MORE_DATA;
 					return;
 				}
 				return;
@@ -1176,7 +1176,7 @@ namespace com.evreren.asn1
 		})]
 		public virtual void noMoreData()
 		{
-			state |= 262144;
+			state |= NO_MORE_DATA;
 		}
 
 		[LineNumberTable(new byte[]
@@ -1207,7 +1207,7 @@ namespace com.evreren.asn1
 			// here.
 			bool flag = true;
 			setTag();
-			state |= 262144;
+			state |= NO_MORE_DATA;
 			if (!dataPresent)
 			{
 				return dataNotPresent(false, null, 0);
@@ -1253,7 +1253,7 @@ namespace com.evreren.asn1
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal virtual int derEncode(ASN1Container[] asncarr, int i1, byte[] barr, int offset)
 		{
-			state = 33554432;
+			state = COMPLETE;
 			if (!dataPresent)
 			{
 				return dataNotPresent(true, barr, offset);
@@ -1293,16 +1293,16 @@ namespace com.evreren.asn1
 			theLength = dataLen;
 			// Data still arriving forces constructed, indefinite form; otherwise one definite
 			// segment is written.
-			if ((special & 67108864) != 0 && (state & 262144) == 0)
+			if ((special & ASN1.INDEFINITE_LENGTH) != 0 && (state & NO_MORE_DATA) == 0)
 			{
 				theTag |= 32;
 				theLength = -1;
 			}
 			else
 			{
-				state |= 262144;
+				state |= NO_MORE_DATA;
 			}
-			state |= 65536;
+			state |= WRITE_TAG;
 		}
 
 		[LineNumberTable(new byte[]
@@ -1338,25 +1338,25 @@ namespace com.evreren.asn1
 				string msg = "Cannot continue BER encoding without new data.";
 				throw new ASN_Exception(msg);
 			}
-			if ((state & 33554432) != 0)
+			if ((state & COMPLETE) != 0)
 			{
 				return 0;
 			}
 			if (!dataPresent)
 			{
-				state = 33554432;
+				state = COMPLETE;
 				return dataNotPresent(true, barr, offset);
 			}
 			int num = offset;
-			if ((state & 65536) != 0)
+			if ((state & WRITE_TAG) != 0)
 			{
 				offset += writeTagBER(barr, offset);
 			}
-			if ((state & 131072) != 0)
+			if ((state & NEW_DATA) != 0)
 			{
 				offset += writeDataBER(asncarr, i1, barr, offset);
 			}
-			if ((state & 262144) != 0)
+			if ((state & NO_MORE_DATA) != 0)
 			{
 				offset += finishData(barr, offset);
 			}
@@ -1381,10 +1381,10 @@ namespace com.evreren.asn1
 			this.setTag();
 			// Decoding starts by checking the tag, and the explicit wrapper first when there is
 			// one.
-			state = 1048576;
+			state = CHECK_TAG;
 			if (explicitTag != -1)
 			{
-				state |= 2097152;
+				state |= CHECK_EXPLICIT_TAG;
 			}
 			dataPresent = true;
 		}
@@ -1418,14 +1418,14 @@ namespace com.evreren.asn1
 			int num = offset;
 			// len is the end index, not a count.
 			int num2 = len - offset;
-			if ((state & 1048576) != 0)
+			if ((state & CHECK_TAG) != 0)
 			{
 				int num3 = this.checkTagAndLen(asnt, i1, barr, offset, num2);
-				if ((state & 16777216) != 0 || (state & 33554432) != 0)
+				if ((state & CANNOT_CONTINUE) != 0 || (state & COMPLETE) != 0)
 				{
 					return num3;
 				}
-				state |= 4194304;
+				state |= NOT_OPTIONAL;
 				offset += num3;
 				num2 -= num3;
 			}
@@ -1439,11 +1439,11 @@ namespace com.evreren.asn1
 
 		internal virtual bool compareTag(int tag, ASN1Container[] asncarr, int opts)
 		{
-			if ((state & 33554432) != 0)
+			if ((state & COMPLETE) != 0)
 			{
 				return false;
 			}
-			if (tag == 5 && (special & 65536) != 0)
+			if (tag == 5 && (special & ASN1.OPTIONAL) != 0)
 			{
 				return true;
 			}
@@ -1462,7 +1462,7 @@ namespace com.evreren.asn1
 					return true;
 				}
 				// Accepts the constructed form of types that may be sent in chunks.
-				if ((special & 67108864) != 0 && tag == (theTag | 32))
+				if ((special & ASN1.INDEFINITE_LENGTH) != 0 && tag == (theTag | 32))
 				{
 					return true;
 				}

@@ -81,12 +81,12 @@ namespace com.evreren.asn1
             int k = i;
             for (; j < numberOfEntries; j++)
             {
-                if ((asn1Def[j].state & 0x2000000) != 0)
+                if ((asn1Def[j].state & ASN1Container.COMPLETE) != 0)
                 {
                     continue;
                 }
                 i += asn1Def[j].berEncodeUpdate(asn1Def, j, buffer, i);
-                if ((asn1Def[j].state & 0x2000000) == 0)
+                if ((asn1Def[j].state & ASN1Container.COMPLETE) == 0)
                 {
                     break;
                 }
@@ -109,17 +109,17 @@ namespace com.evreren.asn1
             int k = i;
             for (; j < numberOfEntries; j++)
             {
-                if ((asn1Def[j].state & 0x2000000) != 0)
+                if ((asn1Def[j].state & ASN1Container.COMPLETE) != 0)
                 {
                     continue;
                 }
-                asn1Def[j].state |= 0x40000;
+                asn1Def[j].state |= ASN1Container.NO_MORE_DATA;
             }
 
             j = 0;
             for (; j < numberOfEntries; j++)
             {
-                if ((asn1Def[j].state & 0x2000000) != 0)
+                if ((asn1Def[j].state & ASN1Container.COMPLETE) != 0)
                 {
                     continue;
                 }
@@ -154,7 +154,7 @@ namespace com.evreren.asn1
             int l = i;
             for (; k < numberOfEntries; k++)
             {
-                if ((asn1Def[k].state & 0x2000000) != 0)
+                if ((asn1Def[k].state & ASN1Container.COMPLETE) != 0)
                 {
                     if (asn1Def[k].aConstructed == flag)
                     {
@@ -165,7 +165,7 @@ namespace com.evreren.asn1
                 int i1 = asn1Def[k].berDecodeUpdate(this, k, buffer, i, j + i);
                 i += i1;
                 j -= i1;
-                if ((asn1Def[k].state & 0x2000000) == 0)
+                if ((asn1Def[k].state & ASN1Container.COMPLETE) == 0)
                 {
                     break;
                 }
@@ -231,7 +231,7 @@ namespace com.evreren.asn1
             bool flag = true;
             asn1Def[i].setEntryEmpty();
             asn1Def[i].dataPresent = false;
-            asn1Def[i].state = 0x2000000;
+            asn1Def[i].state = ASN1Container.COMPLETE;
             if (asn1Def[i].aConstructed == flag)
             {
                 for (i++; asn1Def[i].theTag != -1; i = setEntryDecodeEmpty(i))
@@ -262,7 +262,7 @@ namespace com.evreren.asn1
             for (int k = i + 1; k < j; k = checkComplete(k), k++)
             {
             }
-            asn1Def[i].state = 0x2000000;
+            asn1Def[i].state = ASN1Container.COMPLETE;
             return j;
         }
 
