@@ -58,7 +58,6 @@ namespace com.evreren.asn1
 		{
 			// Builds theTag (or explicitTag) from subTag and the class bits in special; a COMPLETE
 			// state is reopened with NEW_DATA so the value can be written again.
-			bool flag = true;
 			if ((state & COMPLETE) != 0)
 			{
 				state &= -33554433;
@@ -80,7 +79,7 @@ namespace com.evreren.asn1
 			// Moves the class bits into the top two bits of the identifier octet, e.g. 0x800000
 			// becomes 0x80 (context-specific).
 			num = (int)((uint)num >> 16);
-			if (aConstructed == flag)
+			if (aConstructed)
 			{
 				num |= 32;
 			}
@@ -359,8 +358,7 @@ namespace com.evreren.asn1
 		public virtual void clearSensitiveData()
 		{
 			// Only buffers this container allocated are wiped; caller arrays are just dropped.
-			bool flag = true;
-			if (data != null && createBuffer == flag)
+			if (data != null && createBuffer)
 			{
 				for (int i = 0; i < data.Length; i++)
 				{
@@ -433,7 +431,6 @@ namespace com.evreren.asn1
 		{
 			// Reads the header, which may be split across calls; CANNOT_CONTINUE means more bytes
 			// are needed and the partial header stays in asnt.
-			bool flag = true;
 			int num = offset;
 			int num2 = this.placeTagAndLen(asnt, barr, offset, alen);
 			if ((state & CANNOT_CONTINUE) != 0)
@@ -468,7 +465,7 @@ namespace com.evreren.asn1
 					return offset - num;
 				}
 			}
-			if (this.sameTag(asnt, theTag) == flag)
+			if (this.sameTag(asnt, theTag))
 			{
 				this.theLength = ASN1Lengths.determineLength(asnt.tagAndLen, asnt.tagLen);
 				if (this.theLength == -1)
@@ -492,7 +489,7 @@ namespace com.evreren.asn1
 			num3 |= theTag;
 			// Types allowed to grow in chunks may arrive constructed, but then only with
 			// indefinite length.
-			if ((special & ASN1.INDEFINITE_LENGTH) != 0 && this.sameTag(asnt, num3) == flag)
+			if ((special & ASN1.INDEFINITE_LENGTH) != 0 && this.sameTag(asnt, num3))
 			{
 				this.theLength = ASN1Lengths.determineLength(asnt.tagAndLen, asnt.tagLen);
 				if (this.theLength != -1)
@@ -644,7 +641,6 @@ namespace com.evreren.asn1
 		{
 			// Joins a new segment onto the current data in a fresh buffer; the old one is wiped
 			// only if this container made it.
-			bool flag = true;
 			if (dataLen < 1)
 			{
 				return;
@@ -655,7 +651,7 @@ namespace com.evreren.asn1
 				global::System.Array.Copy(data, dataOffset, array, 0, this.dataLen);
 			}
 			global::System.Array.Copy(barr, i1, array, this.dataLen, dataLen);
-			if (createBuffer == flag)
+			if (createBuffer)
 			{
 				this.clearSensitiveData();
 			}
@@ -1205,7 +1201,6 @@ namespace com.evreren.asn1
 		{
 			// Computes the DER length first; derEncode needs theLength and explicitLength set
 			// here.
-			bool flag = true;
 			setTag();
 			state |= NO_MORE_DATA;
 			if (!dataPresent)
@@ -1213,7 +1208,7 @@ namespace com.evreren.asn1
 				return dataNotPresent(false, null, 0);
 			}
 			// Already encoded data is copied as is, so its length is the whole size.
-			if (encoded == flag)
+			if (encoded)
 			{
 				return dataLen;
 			}

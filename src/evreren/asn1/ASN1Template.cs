@@ -17,14 +17,13 @@ namespace com.evreren.asn1
 
         public virtual int derEncodeInit()
         {
-            bool flag = true;
             completed = false;
             int i = 0;
             int j = 0;
             for (; i < numberOfEntries; i++)
             {
                 j += asn1Def[i].derEncodeInit(asn1Def, i);
-                if (asn1Def[i].aConstructed == flag)
+                if (asn1Def[i].aConstructed)
                 {
                     i = findLastIndex(asn1Def, i);
                 }
@@ -34,7 +33,6 @@ namespace com.evreren.asn1
 
         public virtual int derEncode(byte[] buffer, int i)
         {
-            bool flag = true;
             if (buffer == null)
             {
                 string s = "Passed in byte array in null in ASN1Template.";
@@ -51,7 +49,7 @@ namespace com.evreren.asn1
             for (; j < numberOfEntries; j++)
             {
                 i += asn1Def[j].derEncode(asn1Def, j, buffer, i);
-                if (asn1Def[j].aConstructed == flag)
+                if (asn1Def[j].aConstructed)
                 {
                     j = findLastIndex(asn1Def, j);
                 }
@@ -62,12 +60,11 @@ namespace com.evreren.asn1
 
         public virtual void berEncodeInit()
         {
-            bool flag = true;
             completed = false;
             for (int i = 0; i < numberOfEntries; i++)
             {
                 asn1Def[i].berEncodeInit(asn1Def, i);
-                if (asn1Def[i].aConstructed == flag)
+                if (asn1Def[i].aConstructed)
                 {
                     i = findLastIndex(asn1Def, i);
                 }
@@ -76,7 +73,6 @@ namespace com.evreren.asn1
 
         public virtual int berEncodeUpdate(byte[] buffer, int i)
         {
-            bool flag = true;
             int j = 0;
             int k = i;
             for (; j < numberOfEntries; j++)
@@ -90,7 +86,7 @@ namespace com.evreren.asn1
                 {
                     break;
                 }
-                if (asn1Def[j].aConstructed == flag)
+                if (asn1Def[j].aConstructed)
                 {
                     j = findLastIndex(asn1Def, j);
                 }
@@ -104,7 +100,6 @@ namespace com.evreren.asn1
 
         public virtual int berEncodeFinal(byte[] buffer, int i)
         {
-            bool flag = true;
             int j = 0;
             int k = i;
             for (; j < numberOfEntries; j++)
@@ -124,7 +119,7 @@ namespace com.evreren.asn1
                     continue;
                 }
                 i += asn1Def[j].berEncodeUpdate(asn1Def, j, buffer, i);
-                if (asn1Def[j].aConstructed == flag)
+                if (asn1Def[j].aConstructed)
                 {
                     j = findLastIndex(asn1Def, j);
                 }
@@ -149,14 +144,13 @@ namespace com.evreren.asn1
 
         public virtual int berDecodeUpdate(byte[] buffer, int i, int j)
         {
-            bool flag = true;
             int k = 0;
             int l = i;
             for (; k < numberOfEntries; k++)
             {
                 if ((asn1Def[k].state & ASN1Container.COMPLETE) != 0)
                 {
-                    if (asn1Def[k].aConstructed == flag)
+                    if (asn1Def[k].aConstructed)
                     {
                         k = findLastIndex(asn1Def, k);
                     }
@@ -169,7 +163,7 @@ namespace com.evreren.asn1
                 {
                     break;
                 }
-                if (asn1Def[k].aConstructed == flag)
+                if (asn1Def[k].aConstructed)
                 {
                     k = findLastIndex(asn1Def, k);
                 }
@@ -183,8 +177,7 @@ namespace com.evreren.asn1
 
         public virtual void berDecodeFinal()
         {
-            bool flag = true;
-            if (completed == flag)
+            if (completed)
             {
                 return;
             }
@@ -194,7 +187,7 @@ namespace com.evreren.asn1
             for (; i < numberOfEntries; i++)
             {
                 i = checkComplete(i);
-                if (asn1Def[i].aConstructed == flag)
+                if (asn1Def[i].aConstructed)
                 {
                     i = findLastIndex(asn1Def, i);
                 }
@@ -204,7 +197,6 @@ namespace com.evreren.asn1
 
         internal static int findLastIndex(ASN1Container[] containers, int i)
         {
-            bool flag = true;
             int j = 1;
             int k = i;
             while (j > 0)
@@ -214,7 +206,7 @@ namespace com.evreren.asn1
                     break;
                 }
                 k++;
-                if (containers[k].aConstructed == flag)
+                if (containers[k].aConstructed)
                 {
                     j++;
                 }
@@ -228,11 +220,10 @@ namespace com.evreren.asn1
 
         internal virtual int setEntryDecodeEmpty(int i)
         {
-            bool flag = true;
             asn1Def[i].setEntryEmpty();
             asn1Def[i].dataPresent = false;
             asn1Def[i].state = ASN1Container.COMPLETE;
-            if (asn1Def[i].aConstructed == flag)
+            if (asn1Def[i].aConstructed)
             {
                 for (i++; asn1Def[i].theTag != -1; i = setEntryDecodeEmpty(i))
                 {
@@ -244,13 +235,12 @@ namespace com.evreren.asn1
 
         internal virtual int checkComplete(int i)
         {
-            bool flag = true;
             int j = i;
-            if (asn1Def[i].aConstructed == flag)
+            if (asn1Def[i].aConstructed)
             {
                 j = findLastIndex(asn1Def, i);
             }
-            else if (asn1Def[i].isComplete() == flag)
+            else if (asn1Def[i].isComplete())
             {
                 return j;
             }

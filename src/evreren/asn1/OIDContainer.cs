@@ -21,11 +21,10 @@ namespace com.evreren.asn1
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal override int derEncode(ASN1Container[] containers, int index, byte[] output, int offset)
 		{
-			bool flag = true;
-			// A present value needs a transformation name when encoding is not flagged
-			// CANNOT_CONTINUE, or there are no OID bytes to write. The same check guards BER
+			// A present value needs a transformation name when the container is not flagged
+			// UNLISTED_OID, or there are no OID bytes to write. The same check guards BER
 			// encoding below.
-			if (dataPresent == flag && (special & CANNOT_CONTINUE) == 0 && transformation == null)
+			if (dataPresent && (special & ASN1.UNLISTED_OID) == 0 && transformation == null)
 			{
 				System.String message = "No OID for this transformation.";
 				throw new ASN_Exception(message);
@@ -36,8 +35,7 @@ namespace com.evreren.asn1
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal override int berEncodeUpdate(ASN1Container[] containers, int index, byte[] output, int offset)
 		{
-			bool flag = true;
-			if (dataPresent == flag && (special & CANNOT_CONTINUE) == 0 && transformation == null)
+			if (dataPresent && (special & ASN1.UNLISTED_OID) == 0 && transformation == null)
 			{
 				System.String message = "No OID for this transformation.";
 				throw new ASN_Exception(message);
@@ -61,7 +59,7 @@ namespace com.evreren.asn1
 			// The name is looked up only once decoding is complete, and only within the
 			// startIndex..endIndex range of OIDList. A match that is not found leaves
 			// transformation null.
-			if ((state & COMPLETE) != 0 && (special & CANNOT_CONTINUE) == 0)
+			if ((state & COMPLETE) != 0 && (special & ASN1.UNLISTED_OID) == 0)
 			{
 				transformation = OIDList.getTrans(data, dataOffset, dataLen, startIndex, endIndex);
 			}
@@ -83,7 +81,7 @@ namespace com.evreren.asn1
 				return;
 			}
 			addData(data, offset, len, true, true);
-			if ((this.special & CANNOT_CONTINUE) == 0)
+			if ((this.special & ASN1.UNLISTED_OID) == 0)
 			{
 				transformation = OIDList.getTrans(data, offset, len, start, end);
 			}

@@ -109,7 +109,6 @@ namespace com.evreren.asn1
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static System.String getTrans(byte[] barr, int offset, int length, int start, int end)
 		{
-			bool flag = true;
 			if (start < 0)
 				start = 0;
 			if (end < 0 || end > transformationList.Length - 1)
@@ -119,7 +118,7 @@ namespace com.evreren.asn1
 				// The same first-match rule applies in reverse. An OID listed under two names
 				// returns the lower index, so the PKCS SHA1 with RSA bytes at 1 and 7 map to
 				// "SHA1/RSA/PKCS1Block01Pad".
-				if (oidCompare(barr, offset, length, start) == flag)
+				if (oidCompare(barr, offset, length, start))
 					break;
 				start++;
 			}
