@@ -97,6 +97,7 @@ namespace com.calranex.services.tracing
 							}
 							return items;
 						}
+						waiting = true;
 						Object.instancehelper_wait(lockObject, remaining);
 						// Remaining time is measured from the first wait, so early or spurious
 						// wakeups do not extend the total. For example, with a timeout of 100 and
@@ -166,6 +167,7 @@ namespace com.calranex.services.tracing
 							taken = item != null;
 							return item;
 						}
+						waiting = true;
 						Object.instancehelper_wait(lockObject, remaining);
 						remaining = timeout - (java.lang.System.currentTimeMillis() - waitStart);
 					}
@@ -217,6 +219,7 @@ namespace com.calranex.services.tracing
 							taken = true;
 							return items;
 						}
+						waiting = true;
 						Object.instancehelper_wait(lockObject);
 					}
 				}
@@ -265,6 +268,7 @@ namespace com.calranex.services.tracing
 							taken = true;
 							return item;
 						}
+						waiting = true;
 						Object.instancehelper_wait(lockObject);
 					}
 				}
@@ -405,9 +409,12 @@ namespace com.calranex.services.tracing
 				{
 					maxLength = count;
 				}
-				// Producers always notify, since the shared waiting flag cannot tell whether other
-				// consumers are still waiting.
-				Object.instancehelper_notifyAll(lockObject);
+				// Producers notify only when a consumer has flagged that it is waiting; each
+				// consumer sets the flag again before every wait.
+				if (waiting)
+				{
+					Object.instancehelper_notifyAll(lockObject);
+				}
 			}
 			finally
 			{
