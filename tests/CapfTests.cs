@@ -73,6 +73,12 @@ namespace Calranex.Tests
 			bytes[bytes.Length - 300] ^= 1;
 			File.WriteAllBytes(served, bytes);
 			Assert.Contains("Couldn't verify Signature", Assert.ThrowsAny<java.lang.Exception>(() => DownloadTrustList()).getMessage());
+			// A server key store on disk that doesn't load fails the update and stays as it was.
+			bytes[bytes.Length - 300] ^= 1;
+			File.WriteAllBytes(served, bytes);
+			File.WriteAllText(certPath + "JtapiServerKeyStore-alice-inst1", "not a key store");
+			Assert.ThrowsAny<java.lang.Exception>(() => DownloadTrustList());
+			Assert.Equal("not a key store", File.ReadAllText(certPath + "JtapiServerKeyStore-alice-inst1"));
 		}
 
 		private CAPFClient Enrol(CAPFServerEv handler, bool fips, string authString)

@@ -194,7 +194,7 @@ namespace CapfServer
 			{
 				try
 				{
-					ssl.AuthenticateAsServer(serverCertificate, false, SslProtocols.Tls12 | SslProtocols.Tls11 | SslProtocols.Tls, false);
+					ssl.AuthenticateAsServer(serverCertificate, false, SslProtocols.Tls12, false);
 					var input = new CAPFMessageInputStream(new java.io.NativeInputStream(ssl));
 					var output = new CAPFMessageOutputStream(new java.io.NativeOutputStream(ssl));
 					int session = Interlocked.Increment(ref sessions);

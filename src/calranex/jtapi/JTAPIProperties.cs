@@ -1491,20 +1491,16 @@ namespace com.calranex.jtapi
 						}
 					}
 					File keyStoreFile = new File(keyStorePath);
+					// The key store already on disk names the trusted signer; only the first
+					// update, with none there yet, takes the signer from the list itself. One that
+					// doesn't load fails the update.
 					KeyStore trustedStore = keyStore;
 					if (keyStoreFile.exists())
 					{
-						try
-						{
-							keyStoreInput = new FileInputStream(keyStoreFile);
-							KeyStore existingStore = KeyStore.getInstance("JKS");
-							existingStore.load(keyStoreInput, (str8 == null || String.instancehelper_length(str8) == 0) ? JTAPIProperties.defaultKeyStorePassword : String.instancehelper_toCharArray(str8));
-							trustedStore = existingStore;
-						}
-						catch (IOException)
-						{
-							trustedStore = keyStore;
-						}
+						keyStoreInput = new FileInputStream(keyStoreFile);
+						KeyStore existingStore = KeyStore.getInstance("JKS");
+						existingStore.load(keyStoreInput, (str8 == null || String.instancehelper_length(str8) == 0) ? JTAPIProperties.defaultKeyStorePassword : String.instancehelper_toCharArray(str8));
+						trustedStore = existingStore;
 					}
 					string certAlias = signedFile.getCertAlias();
 					X509Certificate signer = (X509Certificate)trustedStore.getCertificate(certAlias);

@@ -194,21 +194,15 @@ namespace com.calranex.jtapi
 						}
 						global::com.calranex.services.CAPFClient.client.CAPFClientMgr.OUT.capfDebugTrace("done writing... verifying signature with SAST...");
 						global::java.io.File keyStoreFile = new global::java.io.File(keyStorePath);
-						// The signer is looked up in the keystore already on disk when it can be
-						// read; otherwise the freshly filled store is used.
+						// The signer is looked up in the keystore already on disk; only the first
+						// update, with none there yet, uses the freshly filled store. One that
+						// can't be read fails the update.
 						global::java.security.KeyStore trustStore = keyStore;
 						if (keyStoreFile.exists())
 						{
-							try
-							{
-								keyStoreInput = new global::java.io.FileInputStream(keyStoreFile);
-								trustStore = global::java.security.KeyStore.getInstance("PKCS12", "JsafeJCE");
-								trustStore.load((global::java.io.InputStream)keyStoreInput, str8 == null || java.lang.String.instancehelper_length(str8) == 0 ? global::com.calranex.jtapi.ServerCertDownloaderFIPS.defaultKeyStorePassword : java.lang.String.instancehelper_toCharArray(str8));
-							}
-							catch (global::java.io.IOException)
-							{
-								trustStore = keyStore;
-							}
+							keyStoreInput = new global::java.io.FileInputStream(keyStoreFile);
+							trustStore = global::java.security.KeyStore.getInstance("PKCS12", "JsafeJCE");
+							trustStore.load((global::java.io.InputStream)keyStoreInput, str8 == null || java.lang.String.instancehelper_length(str8) == 0 ? global::com.calranex.jtapi.ServerCertDownloaderFIPS.defaultKeyStorePassword : java.lang.String.instancehelper_toCharArray(str8));
 						}
 						string signerAlias = signedFile.getCertAlias();
 						// The signer must be present under the alias the signed file names, or the

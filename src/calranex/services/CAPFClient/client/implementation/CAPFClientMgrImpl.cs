@@ -199,8 +199,8 @@ namespace com.calranex.services.CAPFClient.client.implementation
 		{
 			try
 			{
-				System.String[] sArry = new System.String[]{"TLS_RSA_WITH_AES_128_CBC_SHA", "TLS_DHE_RSA_WITH_AES_128_CBC_SHA", "SSL_RSA_WITH_3DES_EDE_CBC_SHA"};
-				System.String[] sArry1 = new System.String[]{"TLSv1"};
+				System.String[] sArry = new System.String[]{"TLS_RSA_WITH_AES_128_CBC_SHA", "TLS_DHE_RSA_WITH_AES_128_CBC_SHA"};
+				System.String[] sArry1 = new System.String[]{"TLSv1.2"};
 				ssl = createSSLSocket(this.capfSrv, this.capfPortTS);
 				CAPFHandshakeCompletedListener hsList = new CAPFHandshakeCompletedListener();
 				ssl.addHandshakeCompletedListener(hsList);

@@ -160,7 +160,7 @@ namespace com.calranex.services.CAPFClient.client.implementation {
         public void connect() {
             try {
                 string[] auths = new string[] {"TLS_RSA_WITH_AES_128_CBC_SHA"};
-                string[] protocol = new string[] {"TLSv1"};
+                string[] protocol = new string[] {"TLSv1.2"};
                 sslSocket = createSSLSocket(capfServer, capfPort);
                 global::com.calranex.services.CAPFClient.client.implementation.CAPFHandshakeCompletedListener handShakeListener = new CAPFHandshakeCompletedListener();
                 sslSocket.addHandshakeCompletedListener(handShakeListener);
