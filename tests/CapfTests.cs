@@ -140,7 +140,6 @@ namespace Calranex.Tests
 			// Plain connections go to a port the provider doesn't use: it can only open on the TLS port 2749.
 			var cti = new CtiManager.CtiManagerServer(Path.Combine(folder, "users.txt"), Path.Combine(folder, "devices.txt"), FreePort());
 			cti.start();
-			cti.startTls(Path.Combine(folder, "server", "ctimanager.p12"), CapfServer.CapfServer.PASSWORD, 2749);
 			var provider = new com.calranex.cti.client.CCNProvider(new com.calranex.cti.client.CTITraceModule("TLS", null, null, new TestProperties()));
 			try
 			{
@@ -153,6 +152,9 @@ namespace Calranex.Tests
 				provider.setCertificatePath(certPath);
 				provider.setCertStorePassphrase("pass");
 				var events = new Recorder();
+				// While nothing listens on the TLS port, the open fails with the connect's own error.
+				Assert.StartsWith("Connection refused", Assert.ThrowsAny<com.calranex.cti.client.CCNException>(() => provider.Open(events.As<com.calranex.cti.client.ICCNProviderEvents>())).getMessage());
+				cti.startTls(Path.Combine(folder, "server", "ctimanager.p12"), CapfServer.CapfServer.PASSWORD, 2749);
 				provider.Open(events.As<com.calranex.cti.client.ICCNProviderEvents>());
 				Assert.Equal("ProviderInService()", events.Calls[events.Calls.Length - 1]);
 				Assert.Equal("[SEP000000000001]", ProviderTests.Names(provider.EnumerateDevices())[0]);

@@ -34,6 +34,15 @@ namespace Calranex.Tests
 		}
 
 		[Fact]
+		public void HeartbeatWakeupSetBeforeTheWaitEndsItOnce()
+		{
+			var wakeup = new com.calranex.cti.util.AutoResetCondition();
+			wakeup.set();
+			Assert.True(wakeup.waitTrue(2000));
+			Assert.False(wakeup.waitTrue(50));
+		}
+
+		[Fact]
 		public void ArrayListSelfCheckWalksItsElements()
 		{
 			Assert.Equal("Hello\nWorld\n\n\n", Program.Run("com.calranex.cti.util.ArrayList"));

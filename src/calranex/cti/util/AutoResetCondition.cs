@@ -57,9 +57,7 @@ namespace com.calranex.cti.util
 			{
 				if ((!interrupted))
 				{
-					// Any signal raised before this call is discarded, so only a set during the
-					// wait counts.
-					signaled = false;
+					// A signal raised before this call is kept and ends the wait at once.
 					// An argument of -1 waits without limit; any other value is a timeout in
 					// milliseconds, and zero or negative returns at once.
 					while (!signaled && !interrupted && (l == -1 || remaining > 0))

@@ -451,7 +451,7 @@ namespace com.calranex.cti.client.implementation
 		/// </summary>
 		/// <param name="str">
 		///            - the address of the server</param>
-		/// <returns> - the SSLSocket, or null if it could not be created </returns>
+		/// <returns> - the connected SSLSocket; a failure to create, connect or handshake is thrown </returns>
 		public Socket createSSLSocket(string str)
 		{
 			if (traceModule.ctiImplDebugTraceEnabled())
@@ -496,9 +496,10 @@ namespace com.calranex.cti.client.implementation
 			}
 			catch (java.lang.Exception t)
 			{
-				// No need to promote the exception here. Promotion of the exception is handled in the calling layer
+				// Traced here and passed on: tryOpen turns it into the CCNException of the open
 				traceModule.errorTrace(new System.Text.StringBuilder().Append(this).Append("provider.createSSLSocket: Caught exception while creating  socket").Append(t).ToString());
 				logApplicationException(t);
+				throw;
 			}
 			return socket;
 		}

@@ -301,8 +301,10 @@ namespace com.calranex.cti.client.implementation {
 						traceModule.ctiDebugTrace(((object)this).ToString() + " couldn't create device \"" + deviceInfo.name + "\", will omit it from Provider: " + ex.getMessage());
 					}
 				}
-				deviceMap.addDevice(device);
-				providerEvents.DeviceAdded(device, cause);
+				if (device != null) {
+					deviceMap.addDevice(device);
+					providerEvents.DeviceAdded(device, cause);
+				}
 			}
 			else {
 				device.I(lineInfos, lineUpdate);
@@ -510,7 +512,7 @@ namespace com.calranex.cti.client.implementation {
 						else if (device.canAppControlDevice(canOpen ^ getProviderCapabilityBitmask(), device.getSupportsFeature(), device.getRoleOverMode(), false) != device.canAppControlDevice(getProviderCapabilityBitmask(), di.supportsFeature, di.roleOverMode, false)) {
 							cause = -1932787472;
 						}
-						if (!device.canAppControlDevice(getProviderCapabilityBitmask(), device.getSupportsFeature(), device.getRoleOverMode(), device.isRestricted())) {
+						if (!device.canAppControlDevice(getProviderCapabilityBitmask(), di.supportsFeature, di.roleOverMode, di.isRestricted)) {
 							device.disableReOpen();
 							providerEvents.DeviceRestricted(device, cause);
 						}

@@ -626,10 +626,9 @@ namespace com.calranex.cti.client.implementation
 								{
 									restrictionReason = -1932787472;
 								}
-								// This runs before the setters below, so the device still holds
-								// its old feature, role-over and restricted values here. The
-								// branch therefore follows the device's pre-update state.
-								if (!device.canAppControlDevice(getProviderCapabilityBitmask(), device.getSupportsFeature(), device.getRoleOverMode(), device.isRestricted()))
+								// This runs before the setters below, so the branch reads the
+								// incoming feature, role-over and restricted values.
+								if (!device.canAppControlDevice(getProviderCapabilityBitmask(), deviceInfo.supportsFeature, deviceInfo.roleOverMode, deviceInfo.isRestricted))
 								{
 									device.disableReOpen();
 									providerEvents.DeviceRestricted(device, restrictionReason);
@@ -968,12 +967,15 @@ namespace com.calranex.cti.client.implementation
 				else if (notificationType != 4 && (notificationType == 258 || !isUserLoggedIn() && notificationType == 260))
 				{
 					device = deviceMap.getDevice(deviceInfo.name);
-					device.setDeviceControlFlag(deviceControlFlagBitMask);
+					if (device != null)
+					{
+						device.setDeviceControlFlag(deviceControlFlagBitMask);
+					}
 					if (userChangedEvent.deviceControlFlagBitMask == 0)
 					{
 						DeviceActivated(deviceInfo, true, deviceControlFlagBitMask, OpenParkDns(notificationType));
 					}
-					else if (!device.isRegistered() && notificationType == 258)
+					else if (device != null && !device.isRegistered() && notificationType == 258)
 					{
 						try
 						{

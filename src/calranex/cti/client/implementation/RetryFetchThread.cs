@@ -111,7 +111,6 @@ namespace com.calranex.cti.client.implementation
 				{
 					if (this.paused)
 					{
-						this.condition = new Condition();
 						if (this.provider.traceModule.miscDebugTraceEnabled())
 						{
 							this.provider.traceModule.miscDebugTrace(new StringBuffer().append(this).append(" waiting until notified").toString());
