@@ -77,6 +77,9 @@ namespace Calranex.Tests
 			var oid = new OIDContainer(0, true, 0, null, 0, 0, OIDList.SIGNATURE_START + 6, OIDList.SIGNATURE_END);
 			Decode("06 05 2B 0E 03 02 1D", oid);
 			Assert.Equal("RSAWithSHA1ISO_OIW", oid.transformation);
+			var aes = new OIDContainer(0, true, 0, null, 0, 0, OIDList.BLOCK_START, OIDList.BLOCK_END);
+			Decode("06 09 60 86 48 01 65 03 04 01 02", aes);
+			Assert.Equal("AES128/CBC/NoPad", aes.transformation);
 		}
 
 		[Fact]
