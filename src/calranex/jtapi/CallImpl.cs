@@ -1539,8 +1539,8 @@ namespace com.calranex.jtapi
         /// <summary>
         /// Sends jes to every observer, except those queued in observedAndDropped. Those receive a
         /// snapshot built once for this delivery and are then taken off the queue. Locks are taken
-        /// in the order m_observers, observedAndDropped, m_inServiceProviders; keep that order in
-        /// any code that holds more than one of them.
+        /// in the order m_observers, observedAndDropped; keep that order in any code that holds
+        /// both. m_inServiceProviders is taken after both are released.
         /// </summary>
         public void deliverEvents(JtapiEventSet jes)
         {
@@ -1582,16 +1582,18 @@ namespace com.calranex.jtapi
                                 op.queueEvents(ev);
                             }
                         }
-                        // Pending observation-ended work runs after the events above, so observers
-                        // receive this delivery before their reference to the call is dropped.
-                        lock (m_inServiceProviders)
-                        {
-                            if (!m_inServiceProviders.isEmpty())
-                            {
-                                sendPendingObservationEnded();
-                            }
-                        }
                     }
+                }
+            }
+            // Pending observation-ended work runs after the events above, so observers receive
+            // this delivery before their reference to the call is dropped. It runs once the locks
+            // above are released: it takes this object's monitor, which addConnection() holds
+            // while it takes them.
+            lock (m_inServiceProviders)
+            {
+                if (!m_inServiceProviders.isEmpty())
+                {
+                    sendPendingObservationEnded();
                 }
             }
         }
@@ -2403,14 +2405,15 @@ namespace com.calranex.jtapi
                 }
                 else
                 {
-                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, transferCtlr.getState(), "Terminal connection is not in correct state."));
+                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, transferCtlr != null ? transferCtlr.getState() : TerminalConnection.UNKNOWN, "Terminal connection is not in correct state."));
                 }
             }
             finally
             {
                 // The explicit controller is cleared on every exit, so a later blind transfer
                 // chooses again.
-                transferCtlr.tcDroppedSemaphore = null;
+                if (transferCtlr != null)
+                    transferCtlr.tcDroppedSemaphore = null;
                 m_transferController = null;
             }
             return null;
@@ -2449,12 +2452,13 @@ namespace com.calranex.jtapi
                 }
                 else
                 {
-                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, transferCtlr.getState(), "Terminal connection is not in correct state."));
+                    m_provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 5, transferCtlr != null ? transferCtlr.getState() : TerminalConnection.UNKNOWN, "Terminal connection is not in correct state."));
                 }
             }
             finally
             {
-                transferCtlr.tcDroppedSemaphore = null;
+                if (transferCtlr != null)
+                    transferCtlr.tcDroppedSemaphore = null;
                 m_transferController = null;
             }
             return null;

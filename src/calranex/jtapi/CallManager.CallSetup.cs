@@ -76,7 +76,7 @@ namespace com.calranex.jtapi
 							urlInfo = new CalranexUrlInfoImpl(party.partyDnInfo.unModifiedsipUrl.host, party.partyDnInfo.unModifiedsipUrl.user, party.partyDnInfo.unModifiedsipUrl.port, party.partyDnInfo.unModifiedsipUrl.transPortType, party.partyDnInfo.unModifiedsipUrl.urlType);
 						}
 						string name = hidden ? "" : party.name;
-						this.I(call, this.cnr[i], name, cause, origin, 0, reason, false, hidden || party.numberPI, hidden || party.namePI, new CalranexPartyInfoImpl(urlInfo, this.cnr[i], name, party.I, party.Z, hidden || party.numberPI, hidden || party.namePI, party.partyDnInfo.getVoiceMailBox(), party.partyDnInfo.getNumberType(), party.bridgeParticipantID), party.callId);
+						this.I(call, this.cnr[i], name, cause, origin, 0, reason, false, hidden || party.numberPI, hidden || party.namePI, new CalranexPartyInfoImpl(urlInfo, this.cnr[i], name, party.I, party.Z, hidden || party.numberPI, hidden || party.namePI, party.partyDnInfo != null ? party.partyDnInfo.getVoiceMailBox() : null, party.partyDnInfo != null ? party.partyDnInfo.getNumberType() : 0, party.bridgeParticipantID), party.callId);
 					}
 				}
 			}

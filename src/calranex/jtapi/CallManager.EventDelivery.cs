@@ -94,7 +94,8 @@ namespace com.calranex.jtapi
                 // removed from it, so what is left at the end are connections no longer among the
                 // participants.
                 var enumeration = new com.calranex.cti.util.ArrayList(cnc.getConnections());
-                for (var l = 0; l < array.Length; l++)
+                // A null primary participant leaves the last slot empty, which ends the loop.
+                for (var l = 0; l < array.Length && array[l] != null; l++)
                 {
                     var connectionImpl = (ConnectionImpl)cnc.getConnection(array[l]);
                     CalranexUrlInfoImpl calranexUrlInfoImpl = null;
@@ -103,9 +104,8 @@ namespace com.calranex.jtapi
                     if (inner2[l] != null && inner2[l].partyDnInfo != null && inner2[l].partyDnInfo.unModifiedsipUrl != null)
                         calranexUrlInfoImpl = new CalranexUrlInfoImpl(inner2[l].partyDnInfo.unModifiedsipUrl.host, inner2[l].partyDnInfo.unModifiedsipUrl.user, inner2[l].partyDnInfo.unModifiedsipUrl.port, inner2[l].partyDnInfo.unModifiedsipUrl.transPortType, inner2[l].partyDnInfo.unModifiedsipUrl.urlType);
 
-                    // Reads inner2[l] without a null check, so every slot up to array.Length must
-                    // be filled before this point.
-                    var participantInfo = new CalranexPartyInfoImpl(calranexUrlInfoImpl, array[l], inner2[l].name, inner2[l].I, inner2[l].Z, inner2[l].numberPI, inner2[l].namePI, inner2[l].partyDnInfo.getVoiceMailBox(), inner2[l].partyDnInfo.getNumberType(), inner2[l].bridgeParticipantID);
+                    // Every slot the loop reaches is filled in inner2 as in array.
+                    var participantInfo = new CalranexPartyInfoImpl(calranexUrlInfoImpl, array[l], inner2[l].name, inner2[l].I, inner2[l].Z, inner2[l].numberPI, inner2[l].namePI, inner2[l].partyDnInfo != null ? inner2[l].partyDnInfo.getVoiceMailBox() : null, inner2[l].partyDnInfo != null ? inner2[l].partyDnInfo.getNumberType() : 0, inner2[l].bridgeParticipantID);
                     // No connection exists yet for this address: one is created, unless
                     // array[l].isPartyInfoUpdatable() holds for the address.
                     if (connectionImpl == null)

@@ -118,7 +118,7 @@ namespace com.calranex.jtapi
 						}
 						else
 						{
-							for (int i = 0; i < this.consultCalls.Length; i++)
+							for (int i = 0; this.consultCalls != null && i < this.consultCalls.Length; i++)
 							{
 								if (this.consultCalls[i] != null)
 								{
@@ -174,6 +174,11 @@ namespace com.calranex.jtapi
 							// The CCN call's global ID was changed to the final call's for the
 							// event above. Here it is put back to its own consult call ID.
 							iccnCall.setGlobalCallID(ccngcidarr[consultIndex]);
+							// A new call event that made no final call stops the method as below.
+							if (this.finalCall == null)
+							{
+								return;
+							}
 						}
 						else
 						{
@@ -253,8 +258,7 @@ namespace com.calranex.jtapi
 					{
 						this.provider.jtapiDebugTrace(new StringBuffer().append(this).append(" confStartEndCount for ConferenceManager = ").append(this.confStartEndCount).toString());
 					}
-					// finalCall is used without a null check from here on. If it is still null at
-					// this point, the calls below throw.
+					// finalCall is set from here on: each branch above without one has returned.
 					ICCNCall controllerCall = this.finalCall.getCCNCall(this.controllerAddress);
 					if (controllerCall != null)
 					{

@@ -364,9 +364,8 @@ namespace com.calranex.jtapi
         }
 
         /// <summary>
-        /// Built from name, "|", partition and type. A null partition appends "null" here, while
-        /// equals treats null as "". So a null partition and an empty one compare equal but hash
-        /// differently.
+        /// Built from name, "|", partition and type. A null partition counts as "", as in equals,
+        /// so addresses that compare equal hash alike.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public sealed override int hashCode()
@@ -374,7 +373,7 @@ namespace com.calranex.jtapi
             java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer();
             stringBuffer.append(this.name);
             stringBuffer.append("|");
-            stringBuffer.append(this.partition);
+            stringBuffer.append(this.partition != null ? this.partition : "");
             stringBuffer.append(this.partyType);
             return java.lang.String.instancehelper_hashCode(stringBuffer.toString());
         }

@@ -118,9 +118,9 @@ namespace com.calranex.jtapi
             else
             {
                 // The same ID on both sides means nothing moved. This also skips the semaphore
-                // clearing at the end. newGlobalCallID is dereferenced here, so a null new ID
-                // throws.
-                if (newGlobalCallID.equals(oldGlobalCallID))
+                // clearing at the end. The old ID, under which thisCall was found, makes the
+                // comparison, so a null new ID goes on as a change.
+                if (oldGlobalCallID.equals(newGlobalCallID))
                     return;
                 // Reason 2 moves the connection to the new call and then removes this address's
                 // connection from the old call.

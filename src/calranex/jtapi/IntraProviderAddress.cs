@@ -197,7 +197,7 @@ namespace com.calranex.jtapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void LinePickupGroupChanged(com.calranex.cti.client.ICCNLine iccnl, string str1, string str2, string str3, string str4)
 		{
-			if (iccnl != null && eventFilter.getCalranexAddrRecordingConfigChangedEvFilter())
+			if (iccnl != null && eventFilter.getCalranexAddrPickupGroupChangedEvFilter())
 			{
 				if (provider.jtapiImplDebugTraceEnabled())
 				{

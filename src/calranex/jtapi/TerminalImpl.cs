@@ -3122,7 +3122,7 @@ namespace com.calranex.jtapi
             {
                 provider.getExHandler().handle(this, new InvalidStateExceptionImpl(this, 3, getState(), "Terminal is not registered"));
             }
-            return device.canConsultCallRollOver(option);
+            return device.canOutBoundCallRollOver(option);
         }
 
         public virtual bool canDirectTransferAcrossLines(int option)

@@ -800,7 +800,7 @@ namespace com.calranex.jtapi{
 				}
 				finalCall.m_callManager.I(12);
 			}
-			else if (finalCall.m_callManager.cne.size() != 0)
+			else if (finalCall != null && finalCall.m_callManager.cne.size() != 0)
 			{
 				int l = 0;
 				for (Enumeration enumeration = finalCall.m_callManager.cne.elements(); enumeration.hasMoreElements(); )
@@ -853,7 +853,7 @@ namespace com.calranex.jtapi{
 				}
 			}
 			//send observation ended to the observers that do not observe the final call
-			if (eventObservers != null && !eventObservers.isEmpty())
+			if (finalCall != null && eventObservers != null && !eventObservers.isEmpty())
 			{
 				// Observers that still watch the final call keep receiving its events. Only the
 				// rest are sent observation ended.
