@@ -109,6 +109,10 @@ namespace Calranex.Tests
 		[Fact]
 		public void CertificateIsEnrolledAndStoredWithItsKey()
 		{
+			// A key store that can't be written is reported to the server, which ends the enrolment as failed.
+			Directory.CreateDirectory(certPath + "JtapiClientKeyStore-alice-inst1");
+			Assert.Equal(5, Enrol(new CAPFEventHandler("pass"), false, "1234").getCertInstallStatus().getReason());
+			Directory.Delete(certPath + "JtapiClientKeyStore-alice-inst1");
 			CAPFClient client = Enrol(new CAPFEventHandler("pass"), false, "1234");
 			Assert.True(client.getCertInstallStatus().isSuccess());
 			AssertEnrolled();

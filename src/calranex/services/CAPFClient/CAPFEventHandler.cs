@@ -146,6 +146,8 @@ namespace com.calranex.services.CAPFClient{
                 stringBuffer5.append(ex2);
                 CAPFClientMgr.OUT.errorTrace(stringBuffer5.toString());
                 CAPFClientMgr.OUT.logException(ex2);
+                // No reply: there is no result to send, and the session ends by its timeout.
+                return;
             }
             var text2 = "Key generation successful";
             capfServer.sendKeyGenRes(sessionId, 1, text2, jSAFE_PublicKey);
@@ -199,6 +201,8 @@ namespace com.calranex.services.CAPFClient{
                 stringBuffer3.append(ex2);
                 CAPFClientMgr.OUT.errorTrace(stringBuffer3.toString());
                 CAPFClientMgr.OUT.logException(ex2);
+                // No reply: there is no result to send, and the session ends by its timeout.
+                return;
             }
             var text = "successfully encrypted datablock";
             capfServer.sendEncryptRes(sessionId, 1, text, array2);
@@ -252,6 +256,8 @@ namespace com.calranex.services.CAPFClient{
                 stringBuffer3.append(ex2);
                 CAPFClientMgr.OUT.errorTrace(stringBuffer3.toString());
                 CAPFClientMgr.OUT.logException(ex2);
+                // No reply: there is no result to send, and the session ends by its timeout.
+                return;
             }
             var text = "successful decrypted datablock";
             capfServer.sendDecryptRes(sessionId, 1, text, array);
@@ -320,6 +326,9 @@ namespace com.calranex.services.CAPFClient{
                 stringBuffer3.append(ex2);
                 CAPFClientMgr.OUT.errorTrace(stringBuffer3.toString());
                 CAPFClientMgr.OUT.logException(ex2);
+                // Any status but 1 tells the server that nothing was stored.
+                capfServer.sendStoreCertRes(sessionId, 0, "failed to store the certificate");
+                return;
             }
             finally
             {
